@@ -1,0 +1,11 @@
+namespace selvalin
+{
+    public class Request_Service
+    {
+        public Request_Service()
+        {
+        }
+
+        
+    }
+}
