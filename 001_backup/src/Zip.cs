@@ -4,7 +4,7 @@ using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Zip.Compression;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 namespace backup
 {
 	public class Zip
@@ -24,9 +24,7 @@ namespace backup
 				// files are held in memory at once.
 				byte[] buffer=new byte[Fstream.Length];
 				Fstream.Read(buffer,0,buffer.Length);
-				// target.Replace(target,"") always yields an empty string, so the archive holds
-				// one entry with an empty name.
-				ZipEntry entry=new ZipEntry(target.Replace(target,""));
+				ZipEntry entry=new ZipEntry(Path.GetFileName(target));
 				entry.DateTime=DateTime.Now;
 				entry.Size=Fstream.Length;
 				Fstream.Close();
@@ -77,9 +75,9 @@ namespace backup
 			}
 			catch(Exception exp)
 			{
-				// A source that is not a zip archive fails with this message; only then is it
+				// A source that is not a zip archive fails with one of these messages; only then is it
 				// copied unchanged, and every other error is dropped.
-				if(exp.Message.Length >28 && exp.Message.Substring(0,28) =="Wrong Local header signature")
+				if((exp.Message.Length >28 && exp.Message.Substring(0,28) =="Wrong Local header signature") || exp.Message=="EOF in header")
 				{
 					File.Copy(target,dest,true);
 				}
