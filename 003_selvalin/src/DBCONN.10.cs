@@ -663,22 +663,22 @@ namespace selvalin
                 var tbl_name = "iuname";
                 switch (clsCommon.LANGUAGE_TYPE)
                 {
-                    case clsCommon.LANGUAGE_TYPE_ENUM.English:
+                    case clsCommon.language_enum.English:
                         tbl_name = "iguname_eng";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Japan:
+                    case clsCommon.language_enum.Japan:
                         tbl_name = "iguname_jap";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.China:
+                    case clsCommon.language_enum.China:
                         tbl_name = "iguname_chn";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Vietnam:
+                    case clsCommon.language_enum.Vietnam:
                         tbl_name = "iguname_viet";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Etc1:
+                    case clsCommon.language_enum.Etc1:
                         tbl_name = "iguname_etc1";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Etc2:
+                    case clsCommon.language_enum.Etc2:
                         tbl_name = "iguname_etc2";
                         break;
                 }
@@ -747,27 +747,27 @@ namespace selvalin
                 var iuTblName = "iuname";
                 switch (clsCommon.LANGUAGE_TYPE)
                 {
-                    case clsCommon.LANGUAGE_TYPE_ENUM.English:
+                    case clsCommon.language_enum.English:
                         igTblName = "igname_eng";
                         iuTblName = "iguname_eng";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Japan:
+                    case clsCommon.language_enum.Japan:
                         igTblName = "igname_jap";
                         iuTblName = "iguname_jap";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.China:
+                    case clsCommon.language_enum.China:
                         igTblName = "igname_chn";
                         iuTblName = "iguname_chn";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Vietnam:
+                    case clsCommon.language_enum.Vietnam:
                         igTblName = "igname_viet";
                         iuTblName = "iguname_viet";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Etc1:
+                    case clsCommon.language_enum.Etc1:
                         igTblName = "igname_etc1";
                         iuTblName = "iguname_etc1";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Etc2:
+                    case clsCommon.language_enum.Etc2:
                         igTblName = "igname_etc2";
                         iuTblName = "iguname_etc2";
                         break;
@@ -1035,22 +1035,22 @@ namespace selvalin
                 var tbl_name = "igname";
                 switch(clsCommon.LANGUAGE_TYPE)
                 {                       
-                    case clsCommon.LANGUAGE_TYPE_ENUM.English:
+                    case clsCommon.language_enum.English:
                         tbl_name = "igname_eng";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Japan:
+                    case clsCommon.language_enum.Japan:
                         tbl_name = "igname_jap";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.China:
+                    case clsCommon.language_enum.China:
                         tbl_name = "igname_chn";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Vietnam:
+                    case clsCommon.language_enum.Vietnam:
                         tbl_name = "igname_viet";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Etc1:
+                    case clsCommon.language_enum.Etc1:
                         tbl_name = "igname_etc1";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Etc2:
+                    case clsCommon.language_enum.Etc2:
                         tbl_name = "igname_etc2";
                         break;
                 }
@@ -1083,22 +1083,22 @@ namespace selvalin
                 var tbl_name = "igname";
                 switch (clsCommon.LANGUAGE_TYPE)
                 {
-                    case clsCommon.LANGUAGE_TYPE_ENUM.English:
+                    case clsCommon.language_enum.English:
                         tbl_name = "igname_eng";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Japan:
+                    case clsCommon.language_enum.Japan:
                         tbl_name = "igname_jap";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.China:
+                    case clsCommon.language_enum.China:
                         tbl_name = "igname_chn";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Vietnam:
+                    case clsCommon.language_enum.Vietnam:
                         tbl_name = "igname_viet";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Etc1:
+                    case clsCommon.language_enum.Etc1:
                         tbl_name = "igname_etc1";
                         break;
-                    case clsCommon.LANGUAGE_TYPE_ENUM.Etc2:
+                    case clsCommon.language_enum.Etc2:
                         tbl_name = "igname_etc2";
                         break;
                 }

@@ -6,7 +6,6 @@ using System.Net.Mail;
 using System.Net.Security;
 using System.Xml.Serialization;
 using System.Data;
-using ADOX;
 using System.Windows;
 using DevExpress.XtraEditors;
 using DevExpress.XtraCharts;

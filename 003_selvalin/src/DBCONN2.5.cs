@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Data.Odbc;
 using System.Data.OleDb;
-using ADOX;
 using System.Windows.Forms;
-using office;
 using selvalin;
 
 namespace selvalin

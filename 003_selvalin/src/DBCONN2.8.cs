@@ -833,7 +833,7 @@ namespace selvalin
         /// <param name="amount">세율</param> 
         /// <param name="type">1.세전 2.세후 3.영세</param> 
         /// <returns>세전금액,세액</returns> 
-        private string[] tax_calcu(string str, string amount, string type)
+        internal string[] tax_calcu(string str, string amount, string type)
         {
             string[] ar = { str, "0" };
             double am = 0;
@@ -889,7 +889,7 @@ namespace selvalin
         }
 
         //거래처명 호출
-        private string[] get_office(string num)
+        internal string[] get_office(string num)
         {
             string[] str ={ "", "" };
             // num_ok allows only digits, which keeps the number concatenated into the query free
@@ -916,7 +916,7 @@ namespace selvalin
             return str;
         }
 
-        private string[] get_user(string num)
+        internal string[] get_user(string num)
         {
             string[] str ={ "", "" };
             if (num.Trim() != "" && num_ok(num))
@@ -964,7 +964,7 @@ namespace selvalin
             return str;
         }
 
-        private string[] get_card(string num)
+        internal string[] get_card(string num)
         {
             string[] str ={ "", "" };
             if (num.Trim() != "" && num_ok(num))
@@ -1021,7 +1021,7 @@ namespace selvalin
             return str;
         }
 
-        private string[] get_item(string num)
+        internal string[] get_item(string num)
         {
             string[] str ={ "", "", "", "", "", "" };
             if (num.Trim() != "" && num_ok(num))
@@ -1081,7 +1081,7 @@ namespace selvalin
             return str;
         }
 
-        private string[] get_bank(string num)
+        internal string[] get_bank(string num)
         {
             string[] str = { "", "", "" };
             if (num.Trim() != "" && num_ok(num))

@@ -3,7 +3,6 @@ using System.Data.OleDb;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
-using selvalin.login;
 
 namespace selvalin
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Globalization;
-using selvalin.clsFunction;
 using System.Windows.Forms;
 
 namespace selvalin

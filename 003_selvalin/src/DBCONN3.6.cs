@@ -1,6 +1,5 @@
 using System;
 //ADOX
-using ADOX;
 using System.IO;
 using System.Data.OleDb;
 using System.Data;
@@ -624,7 +623,7 @@ namespace selvalin
             }
         }
 
-        private string com_clong(string aa, bool com)
+        private string com_clong(string aa, bool com = true)
         {
             //,추가함
             if (aa.Trim() == "")

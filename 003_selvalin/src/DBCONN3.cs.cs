@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Data;
-using ralvotro;
 using System.Net.Mail;
 using System.Net.Mime;
 using System.Security.Cryptography;
