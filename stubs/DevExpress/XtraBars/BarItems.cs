@@ -61,7 +61,7 @@ namespace DevExpress.XtraBars
             get { views.RemoveAll(v => v.Owner == null); return views.ToArray(); }
         }
 
-        protected void Refresh() { foreach (ToolStripItem view in Views) UpdateView(view); }
+        protected void Refresh() { foreach (ToolStripItem view in Views) { UpdateView(view); view.Owner?.PerformLayout(); } }
 
         protected virtual void UpdateView(ToolStripItem view)
         {
@@ -72,6 +72,8 @@ namespace DevExpress.XtraBars
             view.DisplayStyle = image == null || (!inMenu && paintStyle == BarItemPaintStyle.Caption) ? ToolStripItemDisplayStyle.Text
                 : inMenu || paintStyle == BarItemPaintStyle.CaptionGlyph ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
             view.Available = IsVisible;
+            int index = view.Owner == null ? -1 : view.Owner.Items.IndexOf(view);
+            if (index > 0 && view.Owner.Items[index - 1] is ToolStripSeparator separator) separator.Available = IsVisible;
         }
     }
 

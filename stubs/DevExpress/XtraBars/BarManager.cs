@@ -47,7 +47,7 @@ namespace DevExpress.XtraBars
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
     }
 
-    // One link of a bar, menu or sub-menu to an item; BeginGroup puts a separator before it.
+    // One link of a bar, menu or sub-menu to an item; BeginGroup puts a separator before it, shown while the item is.
     public class LinkPersistInfo
     {
         public LinkPersistInfo() { }
@@ -66,8 +66,8 @@ namespace DevExpress.XtraBars
             foreach (LinkPersistInfo link in this)
             {
                 if (link.Item == null) continue;
-                if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
                 if (link.Item.Manager == null) link.Item.Manager = manager;
+                if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator { Available = link.Item.IsVisible });
                 target.Add(link.Item.CreateView(inMenu));
             }
         }

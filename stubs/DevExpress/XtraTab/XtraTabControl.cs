@@ -92,7 +92,7 @@ namespace DevExpress.XtraTab
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }
-            set { selected = value; if (value != null && base.TabPages.Contains(value)) SelectedTab = value; }
+            set { selected = value; if (value != null && base.TabPages.Contains(value)) { SelectedTab = value; RaisePageChanged(); } }
         }
 
         public int SelectedTabPageIndex
@@ -116,7 +116,8 @@ namespace DevExpress.XtraTab
 
         public override Rectangle DisplayRectangle { get { return headerHidden ? ClientRectangle : base.DisplayRectangle; } }
 
-        // Puts the visible pages, in list order, into the WinForms control and keeps the wanted page selected.
+        // Puts the visible pages, in list order, into the WinForms control and keeps the wanted page selected
+        // (a page chosen before it was added is selected once it is shown).
         internal void SyncPages()
         {
             syncing = true;
@@ -133,6 +134,7 @@ namespace DevExpress.XtraTab
                     base.TabPages.Insert(i, want[i]);
                 }
                 if (selected != null && want.Contains(selected)) SelectedTab = selected;
+                selected = SelectedTabPage ?? selected;
             }
             finally { syncing = false; }
             RaisePageChanged();
