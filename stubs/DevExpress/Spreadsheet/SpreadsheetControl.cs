@@ -47,13 +47,16 @@ namespace DevExpress.XtraSpreadsheet
             AllowUserToResizeRows = false,
             BackgroundColor = SystemColors.Window,
             SelectionMode = DataGridViewSelectionMode.CellSelect,
+            DefaultCellStyle = { SelectionBackColor = Color.LightSteelBlue, SelectionForeColor = SystemColors.WindowText },
         };
         SheetBook book;
         bool pending;
+        readonly Dictionary<Point, Rectangle> spans = new Dictionary<Point, Rectangle>();
 
         public SpreadsheetControl()
         {
             Controls.Add(grid);
+            grid.CellPainting += PaintSpan;
             grid.CellEndEdit += (s, e) =>
             {
                 string text = Convert.ToString(grid[e.ColumnIndex, e.RowIndex].Value);
@@ -108,11 +111,19 @@ namespace DevExpress.XtraSpreadsheet
                 for (int c = 0; c < columns; c++)
                 {
                     ICell cell = row?.GetCell(c);
-                    texts[c] = cell == null ? "" : formatter.FormatCellValue(cell, evaluator);
+                    texts[c] = cell == null ? "" : Text(cell, formatter, evaluator);
                 }
                 rows.Add(texts);
             }
             return rows;
+        }
+
+        static string Text(ICell cell, DataFormatter formatter, IFormulaEvaluator evaluator)
+        {
+            string text = formatter.FormatCellValue(cell, evaluator);
+            // A format whose digits are all '#' shows no digit for zero ("#,#": 0 is an empty cell); the formatter writes 0.
+            string format = cell.CellStyle.GetDataFormatString().Split(';')[0];
+            return text == "0" && format.Contains("#") && format.IndexOfAny(new[] { '0', '?' }) < 0 ? "" : text;
         }
 
         void Render()
@@ -120,6 +131,7 @@ namespace DevExpress.XtraSpreadsheet
             pending = false;
             grid.Rows.Clear();
             grid.ColumnCount = 0;
+            spans.Clear();
             if (book == null) return;
             List<string[]> texts = Texts(out ISheet sheet);
             int columns = texts.Count == 0 ? 0 : texts[0].Length;
@@ -133,23 +145,71 @@ namespace DevExpress.XtraSpreadsheet
                 grid.Columns[c].Width = Math.Max(5, (int)sheet.GetColumnWidthInPixels(c));
                 grid.Columns[c].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
-            var bold = new Font(grid.Font, FontStyle.Bold);
+            var fonts = new Dictionary<string, Font>();
             for (int r = 0; r < texts.Count; r++)
             {
                 DataGridViewRow line = grid.Rows[grid.Rows.Add(texts[r])];
                 line.HeaderCell.Value = (r + 1).ToString();
                 IRow row = sheet.GetRow(r);
-                if (row == null) continue;
-                line.Height = Math.Max(5, (int)(row.HeightInPoints * 96 / 72));
-                foreach (ICell cell in row)
+                int height = Math.Max(5, (int)((row?.HeightInPoints ?? sheet.DefaultRowHeightInPoints) * 96 / 72));
+                for (int c = 0; row != null && c < row.LastCellNum && c < columns; c++)
                 {
-                    if (cell.ColumnIndex >= columns) continue;
+                    ICell cell = row.GetCell(c);
+                    if (cell == null) continue;
                     ICellStyle style = cell.CellStyle;
+                    IFont font = style.GetFont(book.Book);
+                    string key = font.FontHeightInPoints + (font.IsBold ? "b" : "");
+                    if (!fonts.ContainsKey(key)) fonts[key] = new Font(grid.Font.FontFamily, (float)font.FontHeightInPoints, font.IsBold ? FontStyle.Bold : FontStyle.Regular);
                     DataGridViewCellStyle shown = line.Cells[cell.ColumnIndex].Style;
                     shown.Alignment = Alignment(style, cell);
-                    if (style.GetFont(book.Book).IsBold) shown.Font = bold;
+                    shown.Font = fonts[key];
+                    // The grid draws no text that is taller than its row.
+                    if (texts[r][c] != "") height = Math.Max(height, shown.Font.Height + 4);
                 }
+                line.Height = height;
             }
+            foreach (CellRangeAddress m in sheet.MergedRegions)
+                Span(m.FirstColumn, m.FirstRow, Math.Min(m.LastColumn, columns - 1), Math.Min(m.LastRow, texts.Count - 1));
+            // A left-aligned text runs on over the empty cells to its right.
+            for (int r = 0; r < texts.Count; r++)
+                for (int c = 0; c < columns; c++)
+                {
+                    if (texts[r][c] == "" || spans.ContainsKey(new Point(c, r)) || ((int)grid[c, r].InheritedStyle.Alignment & 0x111) == 0) continue;
+                    int last = c;
+                    while (last + 1 < columns && texts[r][last + 1] == "" && !spans.ContainsKey(new Point(last + 1, r))) last++;
+                    if (last > c) Span(c, r, last, r);
+                }
+            grid.ClearSelection();
+        }
+
+        // The cells from (left, top) to (right, bottom) show the text of the first one across all of them.
+        void Span(int left, int top, int right, int bottom)
+        {
+            for (int r = top; r <= bottom; r++)
+                for (int c = left; c <= right; c++) spans[new Point(c, r)] = Rectangle.FromLTRB(left, top, right + 1, bottom + 1);
+        }
+
+        // Each cell of a span draws the span's text clipped to its own bounds.
+        void PaintSpan(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !spans.TryGetValue(new Point(e.ColumnIndex, e.RowIndex), out Rectangle span)) return;
+            Rectangle area = e.CellBounds;
+            for (int c = span.Left; c < e.ColumnIndex; c++) area.X -= grid.Columns[c].Width;
+            for (int r = span.Top; r < e.RowIndex; r++) area.Y -= grid.Rows[r].Height;
+            area.Width = area.Height = 0;
+            for (int c = span.Left; c < span.Right; c++) area.Width += grid.Columns[c].Width;
+            for (int r = span.Top; r < span.Bottom; r++) area.Height += grid.Rows[r].Height;
+            DataGridViewCellStyle style = grid[span.Left, span.Top].InheritedStyle;
+            int bit = (int)Math.Log((int)style.Alignment, 2);
+            TextFormatFlags flags = (bit % 4 == 1 ? TextFormatFlags.HorizontalCenter : bit % 4 == 2 ? TextFormatFlags.Right : TextFormatFlags.Left)
+                | (bit / 4 == 0 ? TextFormatFlags.Top : bit / 4 == 1 ? TextFormatFlags.VerticalCenter : TextFormatFlags.Bottom)
+                | (span.Height > 1 ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
+            var saved = e.Graphics.Save();
+            e.Graphics.SetClip(e.CellBounds, System.Drawing.Drawing2D.CombineMode.Intersect);
+            using (var back = new SolidBrush(style.BackColor)) e.Graphics.FillRectangle(back, e.CellBounds);
+            TextRenderer.DrawText(e.Graphics, Convert.ToString(grid[span.Left, span.Top].Value), style.Font, area, style.ForeColor, flags);
+            e.Graphics.Restore(saved);
+            e.Handled = true;
         }
 
         static DataGridViewContentAlignment Alignment(ICellStyle style, ICell cell)
