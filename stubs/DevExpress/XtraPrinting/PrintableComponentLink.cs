@@ -121,10 +121,10 @@ namespace DevExpress.XtraPrinting
             IList<string[]> rows = table == null ? new List<string[]>() : table.GetPrintTable();
             if (rows.Count > 0)
             {
-                float[] widths = ColumnWidths(g, rows, area.Width);
+                Font bold = new Font(Brick.DefaultFont, FontStyle.Bold);
+                float[] widths = ColumnWidths(g, rows, area.Width, bold);
                 string[] head = rows[0];
                 bool hasHead = Array.Exists(head, t => !string.IsNullOrEmpty(t));
-                Font bold = new Font(Brick.DefaultFont, FontStyle.Bold);
                 if (hasHead) y += AddRow(g, pages[0], head, widths, area.Left, y, bold, true);
                 for (int r = 1; r < rows.Count; r++)
                 {
@@ -149,19 +149,34 @@ namespace DevExpress.XtraPrinting
 
         const float Pad = 4;
 
-        // Each column as wide as its longest text; all narrowed alike when they don't fit the page.
-        static float[] ColumnWidths(Graphics g, IList<string[]> rows, float width)
+        // Each column as wide as its longest text. When they don't fit the page, the columns narrower
+        // than an even share keep their width and the wider ones share the rest alike.
+        static float[] ColumnWidths(Graphics g, IList<string[]> rows, float width, Font headFont)
         {
             int count = 0;
             foreach (string[] row in rows) count = Math.Max(count, row.Length);
             float[] widths = new float[count];
-            foreach (string[] row in rows)
-                for (int c = 0; c < row.Length; c++)
-                    widths[c] = Math.Max(widths[c], g.MeasureString(row[c] ?? "", Brick.DefaultFont).Width + 2 * Pad);
-            float sum = 0;
-            foreach (float w in widths) sum += w;
-            if (sum > width) for (int c = 0; c < count; c++) widths[c] *= width / sum;
-            return widths;
+            for (int r = 0; r < rows.Count; r++)
+                for (int c = 0; c < rows[r].Length; c++)
+                    widths[c] = Math.Max(widths[c], g.MeasureString(rows[r][c] ?? "", r == 0 ? headFont : Brick.DefaultFont).Width + 2 * Pad + 1);
+            bool[] kept = new bool[count];
+            while (true)
+            {
+                float keptSum = 0, wideSum = 0;
+                int wide = 0;
+                for (int c = 0; c < count; c++)
+                    if (kept[c]) keptSum += widths[c]; else { wideSum += widths[c]; wide++; }
+                if (keptSum + wideSum <= width || wide == 0) return widths;
+                float share = (width - keptSum) / wide;
+                bool more = false;
+                for (int c = 0; c < count; c++)
+                    if (!kept[c] && widths[c] <= share) kept[c] = more = true;
+                if (!more)
+                {
+                    for (int c = 0; c < count; c++) if (!kept[c]) widths[c] *= (width - keptSum) / wideSum;
+                    return widths;
+                }
+            }
         }
 
         static float RowHeight(Graphics g, string[] row, float[] widths, Font font)

@@ -227,7 +227,8 @@ namespace DevExpress.XtraReports.UI
                         RectangleF inner = cellLook.Padding.Deflate(new RectangleF(0, 0, widths[c], 0));
                         string text = cell.DisplayText(ctx);
                         if (text.Length > 0)
-                            height = Math.Max(height, ctx.Graphics.MeasureString(text, cellLook.Font, (int)Math.Max(1, inner.Width)).Height - inner.Height);
+                            using (StringFormat f = Brick.Format(ContentAlignment.TopLeft, cell.WordWrap))
+                                height = Math.Max(height, ctx.Graphics.MeasureString(text, cellLook.Font, new SizeF(Math.Max(1, inner.Width), 0), f).Height - inner.Height);
                         height = Math.Max(height, cell.RenderControls(ctx, cellLook, new PointF(x, y), held) - y);
                     }
                     else cell.RenderControls(ctx, cellLook, new PointF(x, y), held);
