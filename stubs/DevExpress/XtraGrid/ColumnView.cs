@@ -97,9 +97,10 @@ namespace DevExpress.XtraGrid.Views.Base
             Changed(true);
         }
 
-        internal void ColumnChanged()
+        // data: the column now shows other values (its field), so the sort may change.
+        internal void ColumnChanged(bool data)
         {
-            rowsDirty = true;
+            if (data) rowsDirty = true;
             Changed(true);
         }
         #endregion
@@ -149,6 +150,7 @@ namespace DevExpress.XtraGrid.Views.Base
         void BuildRows()
         {
             rowsDirty = false;
+            int keep = focused >= 0 && focused < rows.Count ? rows[focused] : -1; // the focused row stays focused
             rows.Clear();
             if (list == null) { SetFocus(InvalidRowHandle); return; }
             HashSet<DataRow> pass = null;
@@ -162,7 +164,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 rows.Clear();
                 rows.AddRange(sorted);
             }
-            SetFocus(rows.Count == 0 ? InvalidRowHandle : focused < 0 ? 0 : Math.Min(focused, rows.Count - 1));
+            int h = keep >= 0 ? rows.IndexOf(keep) : -1;
+            SetFocus(rows.Count == 0 ? InvalidRowHandle : h >= 0 ? h : focused < 0 ? 0 : Math.Min(focused, rows.Count - 1));
         }
 
         int CompareRows(int a, int b)

@@ -19,10 +19,10 @@ namespace DevExpress.XtraGrid.Columns
 
         public string Name { get; set; }
         public object Tag { get; set; }
-        public string Caption { get { return caption; } set { caption = value; Changed(); } }
-        public string FieldName { get { return fieldName; } set { fieldName = value; Changed(); } }
-        public string ToolTip { get { return toolTip; } set { toolTip = value; Changed(); } }
-        public int Width { get { return width; } set { width = value; Changed(); } }
+        public string Caption { get { return caption; } set { caption = value; Changed(false); } }
+        public string FieldName { get { return fieldName; } set { fieldName = value; Changed(true); } }
+        public string ToolTip { get { return toolTip; } set { toolTip = value; Changed(false); } }
+        public int Width { get { return width; } set { width = value; Changed(false); } }
         internal void SetWidth(int value) { width = value; }
 
         // The position among the shown columns, -1 when hidden. Setting it moves the column there.
@@ -43,10 +43,10 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public ColumnSortMode SortMode { get; set; }
-        public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; Changed(); } }
+        public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; Changed(false); } }
         RepositoryItem columnEdit;
 
-        void Changed() { View?.ColumnChanged(); }
+        void Changed(bool data) { View?.ColumnChanged(data); }
 
         // A check editor (the editors group's RepositoryItemCheckEdit) shows the column as check boxes;
         // its DisplayValueChecked/Unchecked are the values stored for a ticked/unticked box.

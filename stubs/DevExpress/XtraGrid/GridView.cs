@@ -214,11 +214,18 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void SelectRow(int rowHandle) { FocusedRowHandle = rowHandle; }
 
+        // Widens or narrows each shown column to its caption and the display texts of its rows.
         public void BestFitColumns()
         {
             if (grid == null) return;
-            if (pending) Sync();
-            grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+            foreach (var c in VisibleColumns)
+            {
+                if (c.OptionsColumn.FixedWidth) continue;
+                int w = TextRenderer.MeasureText(c.Caption, c.AppearanceHeader.Options.UseFont && c.AppearanceHeader.Font != null ? c.AppearanceHeader.Font : grid.Font).Width + 24;
+                var font = c.AppearanceCell.Options.UseFont && c.AppearanceCell.Font != null ? c.AppearanceCell.Font : grid.Font;
+                for (int r = 0; r < RowCount; r++) w = Math.Max(w, TextRenderer.MeasureText(GetDisplayText(r, c), font).Width + 8);
+                c.Width = w;
+            }
         }
     }
 
