@@ -171,7 +171,6 @@ namespace DevExpress.XtraGrid.Views.Base
         int CompareRows(int a, int b)
         {
             object v1 = GetListValue(a, SortColumn), v2 = GetListValue(b, SortColumn);
-            int result;
             var e = new CustomColumnSortEventArgs(SortColumn, v1, v2, a, b, SortOrder);
             if (SortColumn.SortMode == ColumnSortMode.Custom && CustomColumnSort != null)
             {
@@ -179,7 +178,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 sorting = true;
                 try { CustomColumnSort(this, e); } finally { sorting = false; }
             }
-            result = e.Handled ? e.Result : CompareValues(v1, v2);
+            int result = e.Handled ? e.Result : CompareValues(v1, v2);
             return SortOrder == ColumnSortOrder.Descending ? -result : result;
         }
 

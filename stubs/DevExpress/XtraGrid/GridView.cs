@@ -81,10 +81,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             pending = false;
             if (grid == null) return;
-            var rows = Rows;
             syncing = true;
             try
             {
+                var rows = Rows;
                 int first = grid.FirstDisplayedScrollingRowIndex;
                 if (columnsDirty)
                 {
