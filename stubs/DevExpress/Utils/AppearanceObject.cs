@@ -13,19 +13,27 @@ namespace DevExpress.Utils
 
     public class AppearanceOptions
     {
-        public bool UseFont { get; set; }
-        public bool UseForeColor { get; set; }
-        public bool UseBackColor { get; set; }
-        public bool UseTextOptions { get; set; }
+        bool useFont, useForeColor, useBackColor, useTextOptions;
+        internal event EventHandler Changed;
+        bool Set(bool value) { Changed?.Invoke(this, EventArgs.Empty); return value; }
+        public bool UseFont { get { return useFont; } set { useFont = Set(value); } }
+        public bool UseForeColor { get { return useForeColor; } set { useForeColor = Set(value); } }
+        public bool UseBackColor { get { return useBackColor; } set { useBackColor = Set(value); } }
+        public bool UseTextOptions { get { return useTextOptions; } set { useTextOptions = Set(value); } }
         public bool UseBorderColor { get; set; }
         public bool UseImage { get; set; }
     }
 
     public class TextOptions
     {
-        public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
-        public WordWrap WordWrap { get; set; }
+        HorzAlignment hAlignment;
+        VertAlignment vAlignment;
+        WordWrap wordWrap;
+        internal event EventHandler Changed;
+        void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
+        public HorzAlignment HAlignment { get { return hAlignment; } set { hAlignment = value; OnChanged(); } }
+        public VertAlignment VAlignment { get { return vAlignment; } set { vAlignment = value; OnChanged(); } }
+        public WordWrap WordWrap { get { return wordWrap; } set { wordWrap = value; OnChanged(); } }
 
         public ContentAlignment ToContentAlignment()
         {
@@ -41,6 +49,12 @@ namespace DevExpress.Utils
         Color foreColor = Color.Empty, backColor = Color.Empty;
 
         public event EventHandler Changed;
+
+        public AppearanceObject()
+        {
+            Options.Changed += (s, e) => OnChanged();
+            TextOptions.Changed += (s, e) => OnChanged();
+        }
 
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
@@ -66,8 +80,11 @@ namespace DevExpress.Utils
 
     public class FormatInfo
     {
-        public FormatType FormatType { get; set; }
-        public string FormatString { get; set; } = "";
+        FormatType formatType;
+        string formatString = "";
+        internal event EventHandler Changed;
+        public FormatType FormatType { get { return formatType; } set { formatType = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public string FormatString { get { return formatString; } set { formatString = value ?? ""; Changed?.Invoke(this, EventArgs.Empty); } }
 
         public string Format(object value)
         {

@@ -1,0 +1,136 @@
+// Stand-in for DevExpress.XtraEditors.ComboBoxEdit and LookUpEdit, both hosting a WinForms ComboBox.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    // Lists Properties.Items; EditValue is the chosen item, or the typed text when the text editor is enabled.
+    public class ComboBoxEdit : ButtonEdit
+    {
+        public ComboBoxEdit() : base(new ComboBox(), new RepositoryItemComboBox())
+        {
+            Properties.Items.Target = Combo.Items;
+            Properties.Items.Mirror += op => { syncing++; try { op(); } finally { syncing--; } ShowEditValue(); };
+            Combo.SelectedIndexChanged += (s, e) => { UpdateEditValue(ParseText(Combo.Text)); SelectedIndexChanged?.Invoke(this, e); };
+            Combo.SelectedValueChanged += (s, e) => SelectedValueChanged?.Invoke(this, e);
+            Combo.DropDown += (s, e) =>
+            {
+                CancelEventArgs args = new CancelEventArgs();
+                QueryPopUp?.Invoke(this, args);
+                if (args.Cancel) Combo.DroppedDown = false;
+            };
+        }
+
+        ComboBox Combo { get { return (ComboBox)Host; } }
+        public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
+
+        public event EventHandler SelectedIndexChanged;
+        public event EventHandler SelectedValueChanged;
+        public event CancelEventHandler QueryPopUp;
+
+        public int SelectedIndex
+        {
+            get { return Combo.SelectedIndex; }
+            set { if (value >= -1 && value < Combo.Items.Count) Combo.SelectedIndex = value; }
+        }
+
+        public object SelectedItem
+        {
+            get { return Combo.SelectedItem; }
+            set { EditValue = value; }
+        }
+
+        public void ShowPopup() { Combo.Focus(); Combo.DroppedDown = true; }
+        public void ClosePopup() { Combo.DroppedDown = false; }
+
+        protected override object ParseText(string text)
+        {
+            if (Combo.SelectedIndex >= 0) return Combo.SelectedItem;
+            return Combo.DropDownStyle == ComboBoxStyle.DropDownList || text == "" ? null : text;
+        }
+
+        protected override string FormatValue(object value) { return Convert.ToString(value); }
+
+        protected override void ShowValue(object value)
+        {
+            int index = value == null ? -1 : Combo.Items.IndexOf(value);
+            if (index != Combo.SelectedIndex) Combo.SelectedIndex = index;
+            if (index < 0 && Combo.DropDownStyle != ComboBoxStyle.DropDownList) Combo.Text = FormatValue(value);
+        }
+
+        public override string Text
+        {
+            get { return Combo.Text; }
+            set { EditValue = value; }
+        }
+
+        protected override void ApplyProperties()
+        {
+            ComboBoxStyle style = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            if (Combo.DropDownStyle != style) { Combo.DropDownStyle = style; ShowEditValue(); }
+            Combo.MaxLength = Properties.MaxLength;
+        }
+
+        protected override void ApplyAlignment(DevExpress.Utils.HorzAlignment alignment) { }
+    }
+
+    // Lists the rows of Properties.DataSource by DisplayMember; EditValue is the ValueMember of the chosen row.
+    public class LookUpEdit : ButtonEdit
+    {
+        public LookUpEdit() : base(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, new RepositoryItemLookUpEdit())
+        {
+            Combo.SelectedIndexChanged += (s, e) => UpdateEditValue(SelectedValue());
+        }
+
+        ComboBox Combo { get { return (ComboBox)Host; } }
+        public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
+
+        public int ItemIndex
+        {
+            get { return Combo.SelectedIndex; }
+            set { if (value >= -1 && value < Combo.Items.Count) Combo.SelectedIndex = value; }
+        }
+
+        object SelectedValue()
+        {
+            if (Combo.SelectedIndex < 0) return null;
+            return Properties.ValueMember != "" ? Combo.SelectedValue : Combo.SelectedItem;
+        }
+
+        protected override object ParseText(string text) { return SelectedValue(); }
+
+        protected override void ShowValue(object value)
+        {
+            if (value == null || Properties.ValueMember == "") Combo.SelectedIndex = -1;
+            else Combo.SelectedValue = value;
+            if (value == null && Combo.SelectedIndex != -1) Combo.SelectedIndex = -1;
+        }
+
+        public override string Text
+        {
+            get { return Combo.Text; }
+            set { Combo.Text = value; }
+        }
+
+        protected override void ApplyProperties()
+        {
+            RepositoryItemLookUpEdit p = Properties;
+            if (Combo.DataSource == p.DataSource && Combo.DisplayMember == p.DisplayMember && Combo.ValueMember == p.ValueMember) return;
+            syncing++;
+            try
+            {
+                Combo.DataSource = null;
+                Combo.DisplayMember = p.DisplayMember;
+                Combo.ValueMember = p.ValueMember;
+                Combo.DataSource = p.DataSource;
+            }
+            finally { syncing--; }
+            ShowEditValue();
+        }
+
+        protected override void ApplyAlignment(DevExpress.Utils.HorzAlignment alignment) { }
+    }
+}
