@@ -39,7 +39,6 @@ namespace selvalin
             this.Datetimepicker.Name = "Datetimepicker";
             this.Datetimepicker.Size = new System.Drawing.Size(120, 20);
             this.Datetimepicker.TabIndex = 1;
-            this.Datetimepicker.DateTimeChanged += new System.EventHandler(this.Datetimepicker_DateTimeChanged);
             // 
             // Checkbox_asign
             // 

@@ -115,6 +115,7 @@ namespace selvalin
             Listview_main.Columns.Add(lang("적요"), 270, HorizontalAlignment.Left);
             menu_setting();
             Datetimepicker.DateTime = DateTime.Today;
+            Datetimepicker.DateTimeChanged += new EventHandler(Datetimepicker_DateTimeChanged);
             update_list(-1);
         }
 
