@@ -48,7 +48,9 @@ namespace DevExpress.DataAccess.Native.Sql.ConnectionProviders
         public string[] GetDatabases(string server, string port, string userId, string password)
         {
             var builder = new MySqlConnectionStringBuilder { Server = server, Port = uint.Parse(port), UserID = userId, Password = password };
-            return ReadNames(new MySqlConnection(builder.ConnectionString), "SHOW DATABASES");
+            // The names come converted to utf8mb4: MySql.Data 6.9 knows no character set named utf8mb3,
+            // which MariaDB gives its own tables' text.
+            return ReadNames(new MySqlConnection(builder.ConnectionString), "SELECT CONVERT(SCHEMA_NAME USING utf8mb4) FROM information_schema.SCHEMATA");
         }
     }
 
