@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.DataAccess.ConnectionParameters;
+using DevExpress.DataAccess.EntityFramework;
+using DevExpress.DataAccess.Native.Sql.ConnectionProviders;
+using DevExpress.DataAccess.UI.Native.Sql.DataConnectionControls;
+using DevExpress.DataAccess.UI.Wizard.Services;
+using DevExpress.DataAccess.UI.Wizard.Views;
+using DevExpress.DataAccess.Wizard.Views;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Tests
+{
+    // 002's connection panels and stored-procedure page. The database-list tests need MariaDB on
+    // 127.0.0.1:3306 with the user that .ci/run creates (dataaccess/dataaccess, database dataaccess_test).
+    public class DataAccessUITests
+    {
+        static void Type(Control panel, string editor, string text) { panel.Controls[editor].Text = text; }
+        static string Shown(Control panel, string editor) { return panel.Controls[editor].Text; }
+        static ComboBoxEdit Combo(Control panel, string editor) { return (ComboBoxEdit)panel.Controls[editor]; }
+
+        [Fact]
+        public void Each_panel_gives_back_the_parameters_typed_into_it()
+        {
+            var mySql = new MySqlControl();
+            Type(mySql, "serverName", "db.local"); Type(mySql, "port", "3307"); Type(mySql, "userName", "sa");
+            Type(mySql, "password", "pw"); Type(mySql, "databaseList", "shop");
+            var my = (MySqlConnectionParameters)mySql.Parameters;
+            Assert.Equal(new[] { "db.local", "3307", "sa", "pw", "shop" }, new[] { my.ServerName, my.Port, my.UserName, my.Password, my.DatabaseName });
+
+            var msSql = new MsSqlServerControl();
+            Combo(msSql, "authTypeComboBox").SelectedIndex = 1;
+            Type(msSql, "serverName", "sql.local"); Type(msSql, "userName", "sa"); Type(msSql, "password", "pw"); Type(msSql, "databaseList", "shop");
+            var ms = (MsSqlConnectionParameters)msSql.Parameters;
+            Assert.Equal(new[] { "sql.local", "sa", "pw", "shop" }, new[] { ms.ServerName, ms.UserName, ms.Password, ms.DatabaseName });
+            Assert.Equal(MsSqlAuthorizationType.SqlServer, ms.AuthorizationType);
+            Assert.True(msSql.Controls["userName"].Enabled);
+
+            var oracle = new OracleControl();
+            Type(oracle, "serverName", "orcl"); Type(oracle, "userName", "scott"); Type(oracle, "password", "tiger");
+            var ora = (OracleConnectionParameters)oracle.Parameters;
+            Assert.Equal(new[] { "orcl", "scott", "tiger" }, new[] { ora.ServerName, ora.UserName, ora.Password });
+
+            var firebird = new FirebirdControl();
+            Type(firebird, "serverName", "fb.local"); Type(firebird, "databaseList", "shop"); Type(firebird, "userName", "sysdba"); Type(firebird, "password", "pw");
+            var fbServer = (FireBirdConnectionParameters)firebird.Parameters;
+            Assert.Equal(new[] { "fb.local", "shop", "sysdba", "pw" }, new[] { fbServer.ServerName, fbServer.DatabaseName, fbServer.UserName, fbServer.Password });
+            Combo(firebird, "serverTypeComboBox").SelectedIndex = 1;
+            Type(firebird, "fileName", "/data/shop.fdb");
+            var fbFile = (FireBirdConnectionParameters)firebird.Parameters;
+            Assert.Equal(FireBirdConnectionType.Embedded, fbFile.ConnectionType);
+            Assert.Equal(new[] { "/data/shop.fdb", "sysdba", "pw" }, new[] { fbFile.FileName, fbFile.UserName, fbFile.Password });
+        }
+
+        [Fact]
+        public void Each_panel_shows_the_parameters_handed_to_it()
+        {
+            var mySql = new MySqlControl { Parameters = new MySqlConnectionParameters("db.local", "shop", "sa", "pw", "3306") };
+            Assert.Equal(new[] { "db.local", "shop", "sa", "pw" }, new[] { "serverName", "databaseList", "userName", "password" }.Select(e => Shown(mySql, e)));
+
+            var msSql = new MsSqlServerControl { Parameters = new MsSqlConnectionParameters("sql.local", "shop", "sa", "pw", MsSqlAuthorizationType.SqlServer) };
+            Assert.Equal(new[] { "sql.local", "shop", "sa", "pw" }, new[] { "serverName", "databaseList", "userName", "password" }.Select(e => Shown(msSql, e)));
+            Assert.Equal(1, Combo(msSql, "authTypeComboBox").SelectedIndex);
+
+            var oracle = new OracleControl { Parameters = new OracleConnectionParameters("orcl", "scott", "tiger") };
+            Assert.Equal(new[] { "orcl", "scott", "tiger" }, new[] { "serverName", "userName", "password" }.Select(e => Shown(oracle, e)));
+
+            var firebird = new FirebirdControl { Parameters = new FireBirdConnectionParameters("/data/shop.fdb", "sysdba", "pw") };
+            Assert.False(firebird.IsServerbased);
+            Assert.Equal(new[] { "/data/shop.fdb", "sysdba", "pw" }, new[] { "fileName", "userName", "password" }.Select(e => Shown(firebird, e)));
+        }
+
+        [Fact]
+        public void Each_panel_names_the_connection_from_its_server_and_database()
+        {
+            foreach (BaseContentControl panel in new BaseContentControl[] { new MySqlControl(), new MsSqlServerControl(), new FirebirdControl() })
+            {
+                Type(panel, "serverName", "db.local");
+                var databases = Combo(panel, "databaseList");
+                databases.Properties.Items.Add("shop");
+                databases.SelectedIndex = 0;
+                Assert.Equal("db.local_shop", panel.ConnectionName);
+            }
+            var oracle = new OracleControl();
+            Type(oracle, "serverName", "orcl");
+            Assert.Equal("orcl", oracle.ConnectionName);
+            var firebird = new FirebirdControl();
+            Combo(firebird, "serverTypeComboBox").SelectedIndex = 1;
+            Type(firebird, "fileName", "/data/shop.fdb");
+            Assert.Equal("/data/shop.fdb", firebird.ConnectionName);
+        }
+
+        [Fact]
+        public void MySql_panel_fills_its_database_list_from_the_server()
+        {
+            var list = OpenDatabaseList("3306", out string message);
+            Assert.Null(message);
+            Assert.Equal(new object[] { "dataaccess_test", "information_schema" }, list);
+        }
+
+        [Fact]
+        public void MySql_panel_reports_an_unreachable_server()
+        {
+            var list = OpenDatabaseList("1", out string message);
+            Assert.Empty(list);
+            Assert.Contains("Unable to connect", message);
+        }
+
+        // Opens the MySQL panel's database list on a window, as a user does, and gives back its items
+        // and the text of the error box that came up (closed at once), if any.
+        static object[] OpenDatabaseList(string port, out string message)
+        {
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            string shown = null;
+            var closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) => {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Error");
+                if (box == null) return;
+                // Mono's message box keeps its text in this field.
+                shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.Close();
+            };
+            try
+            {
+                using (var form = new XtraForm())
+                {
+                    var panel = new MySqlControl { Factory = new MySqlProviderFactory() };
+                    form.Controls.Add(panel);
+                    form.Show();
+                    Type(panel, "serverName", "127.0.0.1"); Type(panel, "port", port);
+                    Type(panel, "userName", "dataaccess"); Type(panel, "password", "dataaccess");
+                    closer.Start();
+                    var databases = Combo(panel, "databaseList");
+                    databases.ShowPopup();
+                    databases.ClosePopup();
+                    closer.Stop();
+                    message = shown;
+                    return databases.Properties.Items.Cast<object>().ToArray();
+                }
+            }
+            finally
+            {
+                closer.Dispose();
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        [Fact]
+        public void Stored_procedure_page_shows_the_procedures_and_gives_back_the_current_one_with_its_parameters()
+        {
+            var orders = new EFStoredProcedureInfo("GetOrders", new[] { new EFParameter("customer", typeof(int), 7) });
+            var stock = new EFStoredProcedureInfo("GetStock", new[] { new EFParameter("from", typeof(DateTime), DateTime.Today), new EFParameter("store", typeof(string), "main") });
+            var page = new ConfigureEFStoredProceduresPageView(null, null, null, DefaultRepositoryItemsProvider.Instance);
+            page.Initialize(new EFDataConnection(), new[] { new StoredProcedureViewInfo(orders), new StoredProcedureViewInfo(stock) });
+
+            Assert.Equal(new[] { orders, stock }, page.Procedures);
+            var list = (ListBox)page.Controls.Find("procedureList", true).Single();
+            Assert.Equal(new[] { "GetOrders", "GetStock" }, list.Items.Cast<object>().Select(list.GetItemText));
+            list.SelectedIndex = 1;
+            Assert.Same(stock, page.CurrentProcedure);
+            Assert.Equal(stock.Parameters, page.GetParameters());
+            Assert.Equal("Configure stored procedures", page.HeaderDescription);
+        }
+    }
+}
