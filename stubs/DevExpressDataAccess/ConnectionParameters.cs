@@ -4,31 +4,32 @@ namespace DevExpress.DataAccess.ConnectionParameters
 {
     public abstract class DataConnectionParametersBase { }
 
-    public enum MsSqlAuthorizationType { Windows, SqlServer }
-
-    public class MsSqlConnectionParameters : DataConnectionParametersBase
+    // Server, database and login, which most kinds of server take.
+    public abstract class ServerConnectionParametersBase : DataConnectionParametersBase
     {
-        public MsSqlConnectionParameters(string serverName, string databaseName, string userName, string password, MsSqlAuthorizationType authorizationType)
+        protected ServerConnectionParametersBase(string serverName, string databaseName, string userName, string password)
         {
-            ServerName = serverName; DatabaseName = databaseName; UserName = userName; Password = password; AuthorizationType = authorizationType;
+            ServerName = serverName; DatabaseName = databaseName; UserName = userName; Password = password;
         }
         public string ServerName { get; set; }
         public string DatabaseName { get; set; }
         public string UserName { get; set; }
         public string Password { get; set; }
+    }
+
+    public enum MsSqlAuthorizationType { Windows, SqlServer }
+
+    public class MsSqlConnectionParameters : ServerConnectionParametersBase
+    {
+        public MsSqlConnectionParameters(string serverName, string databaseName, string userName, string password, MsSqlAuthorizationType authorizationType)
+            : base(serverName, databaseName, userName, password) { AuthorizationType = authorizationType; }
         public MsSqlAuthorizationType AuthorizationType { get; set; }
     }
 
-    public class MySqlConnectionParameters : DataConnectionParametersBase
+    public class MySqlConnectionParameters : ServerConnectionParametersBase
     {
         public MySqlConnectionParameters(string serverName, string databaseName, string userName, string password, string port)
-        {
-            ServerName = serverName; DatabaseName = databaseName; UserName = userName; Password = password; Port = port;
-        }
-        public string ServerName { get; set; }
-        public string DatabaseName { get; set; }
-        public string UserName { get; set; }
-        public string Password { get; set; }
+            : base(serverName, databaseName, userName, password) { Port = port; }
         public string Port { get; set; }
     }
 
@@ -45,23 +46,13 @@ namespace DevExpress.DataAccess.ConnectionParameters
 
     public enum FireBirdConnectionType { Server, Embedded }
 
-    public class FireBirdConnectionParameters : DataConnectionParametersBase
+    public class FireBirdConnectionParameters : ServerConnectionParametersBase
     {
         public FireBirdConnectionParameters(string serverName, string databaseName, string userName, string password)
-        {
-            ConnectionType = FireBirdConnectionType.Server;
-            ServerName = serverName; DatabaseName = databaseName; UserName = userName; Password = password;
-        }
+            : base(serverName, databaseName, userName, password) { ConnectionType = FireBirdConnectionType.Server; }
         public FireBirdConnectionParameters(string fileName, string userName, string password)
-        {
-            ConnectionType = FireBirdConnectionType.Embedded;
-            FileName = fileName; UserName = userName; Password = password;
-        }
+            : base(null, null, userName, password) { ConnectionType = FireBirdConnectionType.Embedded; FileName = fileName; }
         public FireBirdConnectionType ConnectionType { get; set; }
         public string FileName { get; set; }
-        public string ServerName { get; set; }
-        public string DatabaseName { get; set; }
-        public string UserName { get; set; }
-        public string Password { get; set; }
     }
 }
