@@ -15,12 +15,14 @@ namespace Tests
     // constructor, answers the modal dialogs of the start as a user would, and prints what it saw
     // as key=value lines.
     //   args: "preset:<lang>" writes the language choice first (no languageSelect), "choose:<switch>"
-    //   turns that switch on in languageSelect, "cancel" cancels the folder prompt.
+    //   turns that switch on in languageSelect, "cancel" cancels the folder prompt, "login:<user>:<pass>;..."
+    //   signs in with these in turn, "close" closes the trial notice instead of going on.
     public static class StartHost
     {
         static string[] arguments;
         static readonly List<string> dialogs = new List<string>();
         static readonly HashSet<Form> answered = new HashSet<Form>();
+        static int attempt;
 
         [STAThread]
         public static int Main(string[] args)
@@ -38,6 +40,7 @@ namespace Tests
             Print("language", clsCommon.LANGUAGE_TYPE.ToString());
             Print("registry", Registry.CurrentUser.OpenSubKey(@"SOFTWARE\SolleRex2015WORLD").GetValue("lang"));
             Print("mdbpoint", MdbHelper.mdbConn.mdbpoint);
+            Print("user_num", MdbHelper.mdbConn.user_num);
 
             main.Show();
             for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(20); }
@@ -92,7 +95,19 @@ namespace Tests
                     ((Button)Find(form, "simpleButton1")).PerformClick();
                 }
                 else if (form is SAIMESSAGE)
-                    ((Button)Find(form, "Btn_left")).PerformClick();
+                {
+                    if (Arg("close") != null) form.Close();
+                    else ((Button)Find(form, "Btn_left")).PerformClick();
+                }
+                else if (form.GetType() == typeof(Form))
+                {
+                    string[] login = Arg("login:").Split(';')[attempt++].Split(':');
+                    TextBox[] boxes = form.Controls.OfType<TextBox>().ToArray();
+                    boxes[0].Text = login[0];
+                    boxes[1].Text = login[1];
+                    name = "login:" + form.Text;
+                    form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                }
                 else if (name == "MessageBoxForm")
                 {
                     name += ":" + form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

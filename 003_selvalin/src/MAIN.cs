@@ -17,7 +17,6 @@ namespace selvalin
     {
         DBCONN Dbconn;
         string id = "";
-        bool isFirstInstance;
 
         /// <summary>Busy flag: screens set it while they save, print or search.</summary>
         public bool running = false;
@@ -59,9 +58,10 @@ namespace selvalin
         // Language codes kept in the registry, in clsCommon.language_enum order (SYSCHECK.check_lang).
         static readonly string[] lang_codes = { "eng", "kor", "jap", "chn", "viet", "Etc1", "Etc2" };
 
+        /// <param name="isFirstInstance">false when the setup program starts it ("ApplicationRun");
+        /// the start is the same.</param>
         public MAIN(bool isFirstInstance)
         {
-            this.isFirstInstance = isFirstInstance;
             screens = new Dictionary<string, Func<Form>>
             {
             };
