@@ -36,23 +36,23 @@ namespace selvalin
         // report = (code, link) => Allowed(new DIAGRAM(code, this, id, Dbconn, link), f => f.can_open());
         Func<string, bool, Form> report = null;
 
-        // 권한 트리 (14.18.4.1_input_user.cs): a menu group's code and name, then its entries as
-        // code, name pairs.
+        // 권한 트리 (14.18.4.1_input_user.cs): a menu group's name, then its entries as code, name
+        // pairs.
         static readonly string[][] menu_tree =
         {
-            new[] { "slip", "전표작성", "slip_01", "매입전표", "slip_02", "매출전표", "slip_03", "지급전표", "slip_04", "수금전표", "slip_05", "입출금(경비)", "slip_06", "조립전표" },
-            new[] { "basic", "기초자료", "basic_01", "자사정보등록", "basic_02", "부서별사원등록", "basic_03", "상품등록", "basic_04", "거래처등록", "basic_05", "신용카드등록", "basic_06", "입출금항목등록", "basic_07", "자사은행계좌등록" },
-            new[] { "total", "종합현황", "total_01", "종합전표현황", "total_02", "일계표", "total_03", "일계표_상세", "total_04", "기간별통계분석", "total_05", "종합손익현황", "total_06", "월별현황차트" },
-            new[] { "stock", "재고", "stock_05", "입출고명세서", "stock_07", "입출고현황", "stock_08", "재고현황" },
-            new[] { "sell", "매출", "sell_01", "매출명세서", "sell_06", "상품별매출집계표", "sell_10", "거래처원장", "sell_11", "거래처원장_상세", "bussiness_01", "사원별영업현황", "price_02", "업체별상품단가표" },
-            new[] { "buy", "매입", "buy_01", "매입명세서", "buy_07", "상품별매출집계표" },
-            new[] { "supply", "수금/지급", "supply_01", "수금명세서", "supply_03", "지급명세서", "supply_05", "거래처별미수미지급현황", "supply_06", "미수미지급집계표" },
-            new[] { "payment", "결제관리", "payment_01", "현금명세서", "payment_02", "은행계좌명세서", "payment_03", "은행계좌잔고현황", "payment_04", "은행수수료명세서", "payment_05", "매출카드명세서", "payment_06", "지급어음명세서", "payment_07", "받을어음명세서", "payment_08", "어음만기일명세서", "payment_09", "어음발생명세서" },
-            new[] { "cost", "채권채무/비용수익", "cost_01", "채권채무명세서", "cost_02", "채권채무현황", "cost_03", "운송비명세서" },
-            new[] { "price", "단가관리", "price_01", "상품단가표", "price_03", "상품별업체단가표", "price_04", "거래처별마진표" },
-            new[] { "write", "발행관리", "write_01", "견적서관리", "write_02", "발주서관리" },
-            new[] { "state", "관리", "state_01", "상품원가재계산", "state_02", "재고조정", "state_04", "사업장마감", "state_06", "환경설정", "basic_08", "상품재고이월", "basic_09", "미수미지급금이월", "basic_10", "은행잔고이월", "basic_11", "어음이월", "basic_12", "채권채무이월", "basic_13", "현금잔고이월" },
-            new[] { "office", "기초정보", "office_02", "새사업장구성", "office_03", "사업장구성관리" },
+            new[] { "기초자료", "basic_01", "자사정보등록", "basic_02", "부서별사원등록", "basic_03", "상품등록", "basic_04", "거래처등록", "basic_05", "신용카드등록", "basic_06", "입출금항목등록", "basic_07", "자사은행계좌등록" },
+            new[] { "종합현황", "total_01", "종합전표현황", "total_02", "일계표", "total_03", "일계표_상세", "total_04", "기간별통계분석", "total_05", "종합손익현황", "total_06", "월별현황차트" },
+            new[] { "재고", "stock_05", "입출고명세서", "stock_07", "입출고현황", "stock_08", "재고현황" },
+            new[] { "매출", "sell_01", "매출명세서", "sell_06", "상품별매출집계표", "sell_10", "거래처원장", "sell_11", "거래처원장_상세", "bussiness_01", "사원별영업현황", "price_02", "업체별상품단가표" },
+            new[] { "매입", "buy_01", "매입명세서", "buy_07", "상품별매출집계표" },
+            new[] { "수금/지급", "supply_01", "수금명세서", "supply_03", "지급명세서", "supply_05", "거래처별미수미지급현황", "supply_06", "미수미지급집계표" },
+            new[] { "결제관리", "payment_01", "현금명세서", "payment_02", "은행계좌명세서", "payment_03", "은행계좌잔고현황", "payment_04", "은행수수료명세서", "payment_05", "매출카드명세서", "payment_06", "지급어음명세서", "payment_07", "받을어음명세서", "payment_08", "어음만기일명세서", "payment_09", "어음발생명세서" },
+            new[] { "채권채무/비용수익", "cost_01", "채권채무명세서", "cost_02", "채권채무현황", "cost_03", "운송비명세서" },
+            new[] { "단가관리", "price_01", "상품단가표", "price_03", "상품별업체단가표", "price_04", "거래처별마진표" },
+            new[] { "발행관리", "write_01", "견적서관리", "write_02", "발주서관리" },
+            new[] { "관리", "state_01", "상품원가재계산", "state_02", "재고조정", "state_04", "사업장마감", "state_06", "환경설정", "basic_08", "상품재고이월", "basic_09", "미수미지급금이월", "basic_10", "은행잔고이월", "basic_11", "어음이월", "basic_12", "채권채무이월", "basic_13", "현금잔고이월" },
+            new[] { "기초정보", "office_02", "새사업장구성", "office_03", "사업장구성관리" },
+            new[] { "전표작성", "slip_01", "매입전표", "slip_02", "매출전표", "slip_03", "지급전표", "slip_04", "수금전표", "slip_05", "입출금(경비)", "slip_06", "조립전표" },
         };
 
         // Language codes kept in the registry, in clsCommon.language_enum order (SYSCHECK.check_lang).
@@ -169,8 +169,8 @@ namespace selvalin
         {
             foreach (string[] group in menu_tree)
             {
-                MenuItem top = new MenuItem(lang(group[1]));
-                for (int i = 2; i < group.Length; i += 2)
+                MenuItem top = new MenuItem(lang(group[0]));
+                for (int i = 1; i < group.Length; i += 2)
                 {
                     string code = group[i];
                     if (screens.ContainsKey(code) || (report != null && is_report(code)))
@@ -185,7 +185,7 @@ namespace selvalin
         private static string menu_code(string name)
         {
             foreach (string[] group in menu_tree)
-                for (int i = 2; i < group.Length; i += 2)
+                for (int i = 1; i < group.Length; i += 2)
                     if (group[i] == name || group[i + 1] == name) return group[i];
             return name == "입출금전표" ? "slip_05" : name;
         }
