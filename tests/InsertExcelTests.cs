@@ -45,7 +45,7 @@ namespace Tests
                 Call(form, "Btn_excel_Click");
                 var preview = Get<ListView>(form, "Listview_excel");
                 Dialogs.WaitFor(() => preview.Items.Count == 3);
-                Assert.Equal("Products$", Get<ComboBox>(form, "Com").SelectedItem);
+                Assert.Equal("Sheet1$", Get<ComboBox>(form, "Com").SelectedItem);
 
                 Map(form, "B", "Name");
                 Map(form, "C", "Specification");
@@ -62,6 +62,38 @@ namespace Tests
                 Query("select pcode, pname, pstandard, pdstandard, psale_price, pstock_price from Products order by num"));
             Assert.Equal(new[] { "99|800|800", "99|150|150" },
                 Query("select bp.atype, bp.stock_price, bp.unit_price from BuySell_products bp join Products p on p.num = bp.p_num order by p.num"));
+        }
+
+        [Fact]
+        public void CustomersGetTheTypeCodeOfTheirTypeLabel()
+        {
+            string book = Path.Combine(dir, "customers.xls");
+            WriteSheet(book,
+                new object[] { "Code", "Name", "Type" },
+                new object[] { "", "Acme", "매출처" },
+                new object[] { "", "Beta", "고객" },
+                new object[] { "", "Gamma", "supplier" });
+
+            using (var dialogs = new Dialogs { FileToOpen = book })
+            using (var form = new Form1())
+            {
+                form.Show();
+                Get<ComboBox>(form, "Combo_point").SelectedIndex = 1;
+                Call(form, "Btn_excel_Click");
+                var preview = Get<ListView>(form, "Listview_excel");
+                Dialogs.WaitFor(() => preview.Items.Count == 4);
+
+                Map(form, "B", "Name");
+                Map(form, "C", "Type");
+                Call(form, "Btn_o_convert_Click");
+
+                Assert.Contains("3material(s) are entered.", dialogs.Shown);
+            }
+
+            // 매출처 (sales) is 2, 고객 (customer) 4, any other label 3; customers open no stock.
+            Assert.Equal(new[] { "O0002|Acme|2|0|0|0", "O0003|Beta|4|0|0|0", "O0004|Gamma|3|0|0|0" },
+                Query("select ocode, onames, otype, use_type, commision, olimit_price from Office order by num"));
+            Assert.Empty(Query("select num from BuySell_products"));
         }
 
         [Fact]
@@ -100,7 +132,7 @@ namespace Tests
         static void WriteSheet(string path, params object[][] rows)
         {
             var book = new HSSFWorkbook();
-            var sheet = book.CreateSheet("Products");
+            var sheet = book.CreateSheet("Sheet1");
             for (int r = 0; r < rows.Length; r++)
             {
                 var row = sheet.CreateRow(r);

@@ -48,6 +48,7 @@ namespace System.Data.OleDb
                 int i = sig[k];
                 string s = t[i];
                 string next = k + 1 < sig.Count ? t[sig[k + 1]] : "";
+                if (s == "") continue;
                 if (s[0] == '#' && s.Length > 2) t[i] = "'" + Text(JetDate(s.Trim('#'))) + "'";
                 else if (Is(s, "@@identity")) t[i] = "last_insert_rowid()";
                 else if (s[0] == '@' || s == "?") { t[i] = "?"; markers++; }
