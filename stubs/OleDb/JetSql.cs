@@ -18,6 +18,7 @@ namespace System.Data.OleDb
         static readonly Dictionary<string, string> Renamed = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
             { { "isnull", "jet_isnull" }, { "first", "jet_first" }, { "format", "jet_format" }, { "left", "jet_left" }, { "len", "length" } };
         static readonly string[] TextFunctions = { "cstr", "jet_format", "jet_left", "trim" };
+        static readonly string[] Keywords = { "select", "from", "where", "and", "or", "not", "on", "in", "like", "between", "values", "as", "by", "having", "set", "is", "join" };
         static bool registered;
 
         internal static void Register()
@@ -91,6 +92,7 @@ namespace System.Data.OleDb
                 }
                 else if (s == "+") { if (operand) plus.Add(i); operand = false; }
                 else if (s == ".") dot = true;
+                else if (Keywords.Contains(s.ToLowerInvariant())) end();
                 else if (s[0] == '\'' || s[0] == '[' || s[0] == '`' || s == "?" || char.IsLetterOrDigit(s[0]) || s[0] == '_')
                 {
                     if (operand && !dot) end();
