@@ -18,6 +18,7 @@ namespace System.Data.OleDb
         static readonly Dictionary<string, string> Renamed = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
             { { "isnull", "jet_isnull" }, { "first", "jet_first" }, { "format", "jet_format" }, { "left", "jet_left" }, { "len", "length" } };
         static readonly string[] TextFunctions = { "cstr", "jet_format", "jet_left", "trim" };
+        static readonly string[] Keywords = { "select", "from", "where", "and", "or", "not", "on", "in", "like", "between", "values", "as", "by", "having", "set", "is", "join" };
         static bool registered;
 
         internal static void Register()
@@ -48,6 +49,7 @@ namespace System.Data.OleDb
                 int i = sig[k];
                 string s = t[i];
                 string next = k + 1 < sig.Count ? t[sig[k + 1]] : "";
+                if (s == "") continue;
                 if (s[0] == '#' && s.Length > 2) t[i] = "'" + Text(JetDate(s.Trim('#'))) + "'";
                 else if (Is(s, "@@identity")) t[i] = "last_insert_rowid()";
                 else if (s[0] == '@' || s == "?") { t[i] = "?"; markers++; }
@@ -90,6 +92,7 @@ namespace System.Data.OleDb
                 }
                 else if (s == "+") { if (operand) plus.Add(i); operand = false; }
                 else if (s == ".") dot = true;
+                else if (Keywords.Contains(s.ToLowerInvariant())) end();
                 else if (s[0] == '\'' || s[0] == '[' || s[0] == '`' || s == "?" || char.IsLetterOrDigit(s[0]) || s[0] == '_')
                 {
                     if (operand && !dot) end();
