@@ -14,7 +14,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public class BaseEdit : Control
+    // A ScrollableControl, not a plain Control: Mono lays the hosted control out again only in the former.
+    public class BaseEdit : ScrollableControl
     {
         readonly Control host;
         readonly RepositoryItem properties;
@@ -67,18 +68,14 @@ namespace DevExpress.XtraEditors
         }
 
         // Sets the value; show = the hosted control must be brought in step (not when it is the source).
-        bool ChangeEditValue(object value, bool show)
+        void ChangeEditValue(object value, bool show)
         {
-            if (Equals(editValue, value)) return true;
+            if (Equals(editValue, value)) return;
             ChangingEventArgs args = new ChangingEventArgs(editValue, value);
             EditValueChanging?.Invoke(this, args);
-            if (!args.Cancel)
-            {
-                editValue = args.NewValue;
-                OnEditValueChanged();
-            }
+            if (!args.Cancel) editValue = args.NewValue;
             if (show || args.Cancel) ShowEditValue();
-            return !args.Cancel;
+            if (!args.Cancel) OnEditValueChanged();
         }
 
         // Called when the user changed the hosted control.
@@ -295,7 +292,7 @@ namespace DevExpress.XtraEditors
             {
                 if (!b.Visible) continue;
                 EditorButton editorButton = b;
-                Button button = new Button { Text = b.DisplayText, Dock = DockStyle.Right, Width = 22, TabStop = false, Enabled = b.Enabled };
+                Button button = new SimpleButton { Text = b.DisplayText, Dock = DockStyle.Right, Width = 22, TabStop = false, Enabled = b.Enabled };
                 button.Click += (s, e) =>
                 {
                     ButtonPressedEventArgs args = new ButtonPressedEventArgs(editorButton);

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.DateEdit (hosting a DateTimePicker) and SpinEdit (hosting a NumericUpDown).
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -10,20 +11,21 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     // Holds a date (EditValue is a DateTime, or null for none) and shows it in Properties' format.
+    // The date is typed (taken on Enter or when leaving) or picked from a calendar that the drop-down button opens.
+    // (Mono's DateTimePicker draws its calendar without days and takes no typing, so a text box hosts it;
+    // Mono's MonthCalendar draws the days only with a font of at most 8 points.)
     public class DateEdit : ButtonEdit
     {
-        public DateEdit() : base(new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = " " }, new RepositoryItemDateEdit())
+        readonly SimpleButton dropButton = new SimpleButton { Text = "\u25bc", Dock = DockStyle.Right, Width = 20, TabStop = false };
+
+        public DateEdit() : base(new TextBox(), new RepositoryItemDateEdit())
         {
-            Picker.ValueChanged += (s, e) =>
-            {
-                if (syncing > 0) return;
-                if (Properties.ReadOnly) ShowEditValue();
-                else UpdateEditValue(Picker.Value);
-                if (Picker.CustomFormat == " " && EditValue is DateTime) ShowEditValue();
-            };
+            Controls.Add(dropButton);
+            dropButton.Click += (s, e) => ShowPopup();
+            Host.Leave += (s, e) => TakeText();
+            Host.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) TakeText(); };
         }
 
-        DateTimePicker Picker { get { return (DateTimePicker)Host; } }
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
 
         public event EventHandler DateTimeChanged;
@@ -34,13 +36,30 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
+        public void ShowPopup()
+        {
+            if (Properties.ReadOnly) return;
+            MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1, Font = new Font(FontFamily.GenericSansSerif, 8F) };
+            if (EditValue is DateTime) calendar.SetDate(DateTime);
+            ToolStripDropDown popup = new ToolStripDropDown { Padding = Padding.Empty };
+            popup.Items.Add(new ToolStripControlHost(calendar) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = calendar.Size });
+            calendar.DateSelected += (s, e) =>
+            {
+                DateTime old = DateTime;
+                EditValue = e.Start.Date + (EditValue is DateTime ? old.TimeOfDay : TimeSpan.Zero);
+                popup.Close();
+            };
+            popup.Closed += (s, e) => popup.Dispose();
+            popup.Show(this, new Point(0, Height));
+        }
+
         // The mask when it is the display format, else the display format, else the mask, else the short date.
         string DateFormat
         {
             get
             {
                 RepositoryItemDateEdit p = Properties;
-                string display = BaseEdit.InnerFormat(p.DisplayFormat.FormatString);
+                string display = InnerFormat(p.DisplayFormat.FormatString);
                 if (p.Mask.EditMask != "" && (p.Mask.UseMaskAsDisplayFormat || display == "")) return p.Mask.EditMask;
                 if (display != "") return display;
                 return CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
@@ -55,18 +74,17 @@ namespace DevExpress.XtraEditors
         protected override object ParseText(string text)
         {
             DateTime date;
-            return DateTime.TryParse(text, out date) ? (object)date : null;
+            if (DateTime.TryParseExact(text, DateFormat, null, DateTimeStyles.None, out date) || DateTime.TryParse(text, out date)) return date;
+            return null;
         }
 
-        protected override void ShowValue(object value)
+        // A typed date becomes the value; a text that is no date gives way to the value's text again.
+        void TakeText()
         {
-            if (value is DateTime)
-            {
-                DateTime date = (DateTime)value;
-                Picker.CustomFormat = DateFormat;
-                Picker.Value = date < Picker.MinDate ? Picker.MinDate : date > Picker.MaxDate ? Picker.MaxDate : date;
-            }
-            else Picker.CustomFormat = " ";
+            if (Properties.ReadOnly) return;
+            object date = Host.Text.Trim() == "" ? null : ParseText(Host.Text);
+            if (date != null || Host.Text.Trim() == "") UpdateEditValue(date);
+            ShowEditValue();
         }
 
         public override object EditValue
@@ -77,10 +95,11 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get { return FormatValue(EditValue); }
+            get { return base.Text; }
             set { EditValue = ParseText(value ?? ""); }
         }
 
+        // The value changes when a typed date is taken, not on every key.
         protected override void OnHostTextChanged() { OnTextChanged(EventArgs.Empty); }
 
         protected override void OnEditValueChanged()
@@ -89,8 +108,11 @@ namespace DevExpress.XtraEditors
             DateTimeChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        protected override void ApplyProperties() { ShowEditValue(); }
-        protected override void ApplyAlignment(HorzAlignment alignment) { }
+        protected override void ApplyProperties()
+        {
+            base.ApplyProperties();
+            dropButton.Enabled = !Properties.ReadOnly;
+        }
     }
 
     // Holds a decimal Value between Properties.MinValue and MaxValue (both 0: no limits).

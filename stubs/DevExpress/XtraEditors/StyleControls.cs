@@ -70,12 +70,15 @@ namespace DevExpress.XtraEditors
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); ApplyAppearance(); }
     }
 
-    // A button that shows its Appearance; SimpleButton derives from it.
+    // A button that shows its Appearance; SimpleButton derives from it. It paints itself: Mono's Button
+    // leaves out a text that is taller than the button's inner height, which most designed buttons are.
     public class BaseStyleControl : Button
     {
+        bool pressed;
+
         public BaseStyleControl()
         {
-            Appearance.Changed += (s, e) => ApplyAppearance();
+            Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); Invalidate(); };
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -85,15 +88,39 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public object StyleController { get; set; }
 
-        void ApplyAppearance()
+        public new event PaintEventHandler Paint;
+
+        protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); pressed = e.Button == MouseButtons.Left; Invalidate(); }
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); pressed = false; Invalidate(); }
+        protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); pressed = false; Invalidate(); }
+
+        protected override void OnPaint(PaintEventArgs e)
         {
-            Appearance.ApplyTo(this);
-            // A button's text is centred unless the appearance says otherwise.
+            Graphics g = e.Graphics;
+            Rectangle r = ClientRectangle;
+            ControlPaint.DrawButton(g, r, pressed ? ButtonState.Pushed : Enabled ? ButtonState.Normal : ButtonState.Inactive);
+            if (Focused && ShowFocusCues) ControlPaint.DrawFocusRectangle(g, Rectangle.Inflate(r, -3, -3));
+            r = Rectangle.Inflate(r, -3, 0);
+            Image image = Image ?? (ImageList != null && ImageIndex >= 0 && ImageIndex < ImageList.Images.Count ? ImageList.Images[ImageIndex] : null);
+            if (image != null)
+            {
+                Point at = Text == "" ? new Point(r.Left + (r.Width - image.Width) / 2, r.Top + (r.Height - image.Height) / 2)
+                    : new Point(r.Left + 2, r.Top + (r.Height - image.Height) / 2);
+                if (Enabled) g.DrawImage(image, at.X, at.Y, image.Width, image.Height);
+                else ControlPaint.DrawImageDisabled(g, image, at.X, at.Y, BackColor);
+                if (Text != "") r = Rectangle.FromLTRB(at.X + image.Width + 2, r.Top, r.Right, r.Bottom);
+            }
+            // Centred unless the appearance's text options say otherwise.
             TextOptions t = Appearance.TextOptions;
-            if (!Appearance.Options.UseTextOptions) { TextAlign = ContentAlignment.MiddleCenter; return; }
-            int h = t.HAlignment == HorzAlignment.Near ? 0 : t.HAlignment == HorzAlignment.Far ? 2 : 1;
-            int v = t.VAlignment == VertAlignment.Top ? 0 : t.VAlignment == VertAlignment.Bottom ? 2 : 1;
-            TextAlign = (ContentAlignment)(1 << (v * 4 + h));
+            bool use = Appearance.Options.UseTextOptions;
+            TextFormatFlags flags = TextFormatFlags.NoPrefix
+                | (!use || t.HAlignment == HorzAlignment.Center || t.HAlignment == HorzAlignment.Default ? TextFormatFlags.HorizontalCenter
+                    : t.HAlignment == HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left)
+                | (use && t.VAlignment == VertAlignment.Top ? TextFormatFlags.Top : use && t.VAlignment == VertAlignment.Bottom ? TextFormatFlags.Bottom : TextFormatFlags.VerticalCenter)
+                | (use && t.WordWrap == WordWrap.Wrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
+            if (pressed) r.Offset(1, 1);
+            TextRenderer.DrawText(g, Text, Font, r, Enabled ? ForeColor : SystemColors.GrayText, flags);
+            Paint?.Invoke(this, e);
         }
     }
 
