@@ -51,6 +51,7 @@ namespace DevExpress.XtraEditors
             host.LostFocus += (s, e) => ApplyAppearance();
         }
 
+        protected override Size DefaultSize { get { return new Size(100, 20); } }
         protected Control Host { get { return host; } }
         protected virtual Control FocusTarget { get { return host; } }
 
@@ -124,26 +125,27 @@ namespace DevExpress.XtraEditors
 
         protected virtual void ApplyProperties() { }
 
-        // Picks the appearance for the editor's state (disabled, read-only, focused, normal).
+        // Applies the appearance for the editor's state (disabled, read-only, focused), where it sets
+        // a value, else the normal one.
         void ApplyAppearance()
         {
+            if (host == null) return;
             RepositoryItem p = properties;
             AppearanceObject state = !Enabled ? p.AppearanceDisabled : p.ReadOnly ? p.AppearanceReadOnly
                 : host.Focused ? p.AppearanceFocused : null;
-            AppearanceObject a = Pick(state, p.Appearance, o => o.UseFont);
-            if (a != null && a.Font != null) host.Font = a.Font; else host.ResetFont();
-            a = Pick(state, p.Appearance, o => o.UseForeColor);
-            if (a != null && !a.ForeColor.IsEmpty) host.ForeColor = a.ForeColor; else host.ResetForeColor();
-            a = Pick(state, p.Appearance, o => o.UseBackColor);
-            if (a != null && !a.BackColor.IsEmpty) host.BackColor = a.BackColor; else host.ResetBackColor();
-            a = Pick(state, p.Appearance, o => o.UseTextOptions);
+            AppearanceObject a = Pick(state, p.Appearance, o => o.Options.UseFont && o.Font != null);
+            if (a != null) host.Font = a.Font; else host.ResetFont();
+            a = Pick(state, p.Appearance, o => o.Options.UseForeColor && !o.ForeColor.IsEmpty);
+            if (a != null) host.ForeColor = a.ForeColor; else host.ResetForeColor();
+            a = Pick(state, p.Appearance, o => o.Options.UseBackColor && !o.BackColor.IsEmpty);
+            if (a != null) host.BackColor = a.BackColor; else host.ResetBackColor();
+            a = Pick(state, p.Appearance, o => o.Options.UseTextOptions);
             ApplyAlignment(a == null ? HorzAlignment.Default : a.TextOptions.HAlignment);
         }
 
-        static AppearanceObject Pick(AppearanceObject state, AppearanceObject normal, Func<AppearanceOptions, bool> use)
+        static AppearanceObject Pick(AppearanceObject state, AppearanceObject normal, Func<AppearanceObject, bool> sets)
         {
-            if (state != null && use(state.Options)) return state;
-            return use(normal.Options) ? normal : null;
+            return state != null && sets(state) ? state : sets(normal) ? normal : null;
         }
 
         protected virtual void ApplyAlignment(HorzAlignment alignment) { }
