@@ -44,7 +44,6 @@ namespace DevExpress.XtraEditors
         }
 
         public void ShowPopup() { Combo.Focus(); Combo.DroppedDown = true; }
-        public void ClosePopup() { Combo.DroppedDown = false; }
 
         protected override object ParseText(string text)
         {

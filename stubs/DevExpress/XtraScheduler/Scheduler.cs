@@ -24,10 +24,8 @@ namespace DevExpress.XtraScheduler
     {
         public string Subject { get; set; }
         public string Description { get; set; }
-        public string Location { get; set; }
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
-        public bool AllDay { get; set; }
         CustomFieldCollection customFields = new CustomFieldCollection();
         public CustomFieldCollection CustomFields { get { return customFields; } }
 
@@ -59,8 +57,7 @@ namespace DevExpress.XtraScheduler.UI
         public virtual bool IsAppointmentChanged()
         {
             Appointment a = SourceAppointment, b = EditedAppointmentCopy;
-            return a.Subject != b.Subject || a.Description != b.Description || a.Location != b.Location
-                || a.Start != b.Start || a.End != b.End || a.AllDay != b.AllDay;
+            return a.Subject != b.Subject || a.Description != b.Description || a.Start != b.Start || a.End != b.End;
         }
     }
 }
