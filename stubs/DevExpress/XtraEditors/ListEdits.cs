@@ -44,6 +44,7 @@ namespace DevExpress.XtraEditors
         }
 
         public void ShowPopup() { Combo.Focus(); Combo.DroppedDown = true; }
+        public void ClosePopup() { Combo.DroppedDown = false; }
 
         protected override object ParseText(string text)
         {
