@@ -83,7 +83,7 @@ namespace DevExpress.XtraBars
         bool actAsDropDown;
         PopupMenu dropDownControl;
 
-        public object Border { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
         public BarButtonStyle ButtonStyle { get { return buttonStyle; } set { buttonStyle = value; Manager?.BuildBars(); } }
         public bool ActAsDropDown { get { return actAsDropDown; } set { actAsDropDown = value; Manager?.BuildBars(); } }
         public PopupMenu DropDownControl { get { return dropDownControl; } set { dropDownControl = value; Manager?.BuildBars(); } }

@@ -48,12 +48,13 @@ namespace DevExpress.XtraGrid.Columns
 
         void Changed(bool data) { View?.ColumnChanged(data); }
 
-        // A check editor (the editors group's RepositoryItemCheckEdit) shows the column as check boxes;
-        // its DisplayValueChecked/Unchecked are the values stored for a ticked/unticked box.
-        internal bool IsCheck { get { return columnEdit != null && columnEdit.GetType().Name == "RepositoryItemCheckEdit"; } }
+        // A check editor shows the column as check boxes; its DisplayValueChecked/Unchecked are the
+        // values stored for a ticked/unticked box.
+        internal bool IsCheck { get { return columnEdit is RepositoryItemCheckEdit; } }
         internal object CheckValue(bool on)
         {
-            object v = columnEdit?.GetType().GetProperty(on ? "DisplayValueChecked" : "DisplayValueUnchecked")?.GetValue(columnEdit);
+            var check = columnEdit as RepositoryItemCheckEdit;
+            object v = check == null ? null : on ? check.DisplayValueChecked : check.DisplayValueUnchecked;
             return v ?? on;
         }
 
