@@ -1,5 +1,4 @@
 using System;
-//ADOX
 using System.IO;
 using System.Data.OleDb;
 using System.Data;
