@@ -1,5 +1,5 @@
 // Stands in for the Jet engine's Access SQL dialect on top of SQLite: rewrites the Access features
-// the code uses (IsNull, CDate, CStr, CInt, Format, First, Left, Len, Now, TOP n, #date#, + between
+// the code uses (IsNull, IIf with no false part, CDate, CStr, CInt, Format, First, Left, Len, Now, TOP n, #date#, + between
 // strings, / on whole numbers, @@IDENTITY, ALTER COLUMN ... COUNTER, @name and ? parameters) and
 // supplies Jet's functions as SQLite functions. Dates are kept as text in one form, yyyy-MM-dd or
 // yyyy-MM-dd HH:mm:ss, which sorts and compares as the dates do.
@@ -25,7 +25,7 @@ namespace System.Data.OleDb
         {
             if (registered) return;
             registered = true;
-            foreach (var t in new[] { typeof(IsNullFn), typeof(CDateFn), typeof(CStrFn), typeof(CIntFn), typeof(FormatFn), typeof(FirstFn), typeof(LeftFn), typeof(NowFn) })
+            foreach (var t in new[] { typeof(IsNullFn), typeof(CDateFn), typeof(CStrFn), typeof(CIntFn), typeof(FormatFn), typeof(FirstFn), typeof(LeftFn), typeof(NowFn), typeof(Iif2Fn) })
                 SqliteFunction.RegisterFunction(t);
         }
 
@@ -184,6 +184,10 @@ namespace System.Data.OleDb
 
         [SqliteFunction(Name = "jet_isnull", Arguments = 1, FuncType = FunctionType.Scalar)]
         class IsNullFn : SqliteFunction { public override object Invoke(object[] a) { return Null(a[0]) ? 1 : 0; } }
+
+        // Jet's IIf with no false part gives Null when the condition fails; SQLite's iif needs three arguments.
+        [SqliteFunction(Name = "iif", Arguments = 2, FuncType = FunctionType.Scalar)]
+        class Iif2Fn : SqliteFunction { public override object Invoke(object[] a) { return !Null(a[0]) && Convert.ToDouble(a[0]) != 0 ? a[1] : null; } }
 
         [SqliteFunction(Name = "cdate", Arguments = 1, FuncType = FunctionType.Scalar)]
         class CDateFn : SqliteFunction { public override object Invoke(object[] a) { return Null(a[0]) ? null : Text(ToDate(a[0])); } }
