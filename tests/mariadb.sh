@@ -1,0 +1,12 @@
+#!/bin/sh
+# Starts the local MariaDB that stands in for the MySQL servers the code names, and sets up
+# what the tests use (run as root). Called by .ci/run and by the README's test command.
+set -eu
+if ! mysqladmin ping >/dev/null 2>&1; then
+  (service mariadb start || service mysql start || (mysqld_safe >/dev/null 2>&1 &)) >/dev/null 2>&1 || true
+  for i in $(seq 1 30); do mysqladmin ping >/dev/null 2>&1 && break; sleep 1; done
+fi
+# MySql.Data 6.9 fails on the collations that MariaDB lists without an id: have it give them one.
+mysql -e "SET GLOBAL old_mode='UTF8_IS_UTF8MB3,NO_NULL_COLLATION_IDS'"
+# 002's tests list the databases that this user sees (information_schema and dataaccess_test).
+mysql -e "CREATE DATABASE IF NOT EXISTS dataaccess_test; CREATE USER IF NOT EXISTS 'dataaccess'@'127.0.0.1' IDENTIFIED BY 'dataaccess'; GRANT ALL ON dataaccess_test.* TO 'dataaccess'@'127.0.0.1';"
