@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.DataAccess.ConnectionParameters;
@@ -116,17 +115,9 @@ namespace Tests
         {
             var context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            string shown = null;
-            var closer = new System.Windows.Forms.Timer { Interval = 100 };
-            closer.Tick += (s, e) => {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Error");
-                if (box == null) return;
-                // Mono's message box keeps its text in this field.
-                shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                box.Close();
-            };
             try
             {
+                using (var dialogs = new Dialogs())
                 using (var form = new XtraForm())
                 {
                     var panel = new MySqlControl { Factory = new MySqlProviderFactory() };
@@ -134,18 +125,15 @@ namespace Tests
                     form.Show();
                     Type(panel, "serverName", "127.0.0.1"); Type(panel, "port", port);
                     Type(panel, "userName", "dataaccess"); Type(panel, "password", "dataaccess");
-                    closer.Start();
                     var databases = Combo(panel, "databaseList");
                     databases.ShowPopup();
                     databases.ClosePopup();
-                    closer.Stop();
-                    message = shown;
+                    message = dialogs.Shown.FirstOrDefault();
                     return databases.Properties.Items.Cast<object>().ToArray();
                 }
             }
             finally
             {
-                closer.Dispose();
                 SynchronizationContext.SetSynchronizationContext(context);
             }
         }
