@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace selvalin
 { 
-public partial class DIAGRAM: SelvaLin_Common.XtraFormExtendtion
+public partial class DIAGRAM: XtraFormExtendtion
 {
 		#region Listbox 이벤트
 		private void Listbox_12_MouseUp(object sender, MouseEventArgs e)

@@ -4,7 +4,6 @@ using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using easypanme2015w;
 using System;
 using System.ComponentModel;
 using System.Drawing;

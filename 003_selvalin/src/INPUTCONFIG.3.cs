@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
-using System.Eventing.Reader;
 using System.Xml;
 using System.IO;
 

@@ -3,18 +3,13 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using MySql.Data.MySqlClient;
-using selvalin.form;
 
 using System.IO;
 using DevExpress.XtraCharts;
 using DevExpress.XtraSpreadsheet.Commands;
 using System.IO.Ports;
-using selvalin.PL.HELP;
-using selvalin.NF.output;
-using selvalin.StdTX_Car;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
-using selvalin.NF.hometax;
 
 namespace selvalin
 {

@@ -19,7 +19,6 @@ using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
 using Repository = DevExpress.XtraEditors.Repository;
 
-using ADOX;
 #endregion
 
 namespace selvalin

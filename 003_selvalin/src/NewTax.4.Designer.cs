@@ -2,11 +2,6 @@ namespace selvalin
 {
     partial class NewTax
     {
-        /// <summary>
-        /// 필수 디자이너 변수입니다.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Windows Form Designer generated code
 
         /// <summary>

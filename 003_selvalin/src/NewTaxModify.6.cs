@@ -1,10 +1,5 @@
 #region Using directives
 
-using AutoUpdater;
-using biz.privora.data;
-using biz.privora.security;
-using biz.privora.utils;
-using biz.privora.win;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -16,15 +11,10 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 
-using spreadsheet50.common;
 using DevExpress.Spreadsheet;
 using System.Windows.Forms;
-using spreadsheet50.cmc;
 using System.Xml.Serialization;
 using System.Xml.Xsl;
-using AccTax.Source;
-using AccTax.Acc_V_event;
-using AccTax.Class;
 
 using System;
 using System.ComponentModel;

@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports;
 using DevExpress.Skins;
 using DevExpress.XtraGrid.Editors;
-using LorromexDBConnProject;
 
 
 

@@ -11,8 +11,6 @@ using System.Net.Mail;
 using DevExpress.XtraReports.UI;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet.Model;
-using WiseM;
-using Encrypt;
 
 
 namespace selvalin

@@ -8,7 +8,6 @@ using System.Data.OleDb;
 using System.Text.RegularExpressions;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using extend;
 namespace selvalin
 {
     public partial class Print_tax : XtraFormExtendtion

@@ -8,7 +8,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using clsCommon = ClsCommon.clsCommon;
 namespace selvalin
 {
     public class Print_totalacount : XtraFormExtendtion
