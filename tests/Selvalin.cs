@@ -1,0 +1,95 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Mono.Data.Sqlite;
+using selvalin;
+
+namespace Tests
+{
+    // 003 in this process, started as the program starts: probe.xml beside the test host names a fresh
+    // copy of the shipped office.mdb, the language is the one already chosen (Korean when none is), the
+    // trial notice is answered "continue with the trial", then MAIN's own constructor runs. Screens open
+    // through MAIN.Menu_click as its menu opens them; Opened<T> finds the window. Query and Execute reach
+    // the test's office.mdb.
+    sealed class Selvalin : IDisposable
+    {
+        public readonly string Mdb;
+        public readonly MAIN Main;
+        readonly string dir = Path.Combine(Path.GetTempPath(), "selvalin_" + Path.GetRandomFileName());
+
+        /// <param name="before">SQL run on the fresh office.mdb before the start, e.g. rows the test needs.</param>
+        public Selvalin(params string[] before)
+        {
+            Directory.CreateDirectory(dir);
+            Mdb = Path.Combine(dir, "office.mdb");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "office.mdb"), Mdb);
+            foreach (string sql in before) Execute(sql);
+            File.WriteAllText(Path.Combine(Application.StartupPath, "probe.xml"),
+                "<probe><basic><select>1</select></basic><office num=\"1\" name=\"Company\">" + Mdb + "</office></probe>");
+            RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\SolleRex2015WORLD");
+            if (key.GetValue("lang") == null) key.SetValue("lang", "kor");
+            key.Close();
+
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (SAIMESSAGE notice in Application.OpenForms.OfType<SAIMESSAGE>().Where(f => f.Visible).ToArray())
+                        ((Button)notice.Controls.Find("Btn_left", true)[0]).PerformClick();
+                };
+                timer.Start();
+                Main = new MAIN(true);
+            }
+            Main.Show();
+        }
+
+        /// <summary>The newest open window of type T (a screen that MAIN or another screen opened).</summary>
+        public static T Opened<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().LastOrDefault();
+        }
+
+        /// <summary>Opens the screen of a menu code as MAIN's menu does and returns it.</summary>
+        public T Open<T>(string code) where T : Form
+        {
+            Main.Menu_click(code);
+            Application.DoEvents();
+            return Opened<T>();
+        }
+
+        public DataTable Query(string sql, params object[] values)
+        {
+            using (var conn = Connect(sql, values, out SqliteCommand cmd))
+            {
+                var table = new DataTable();
+                table.Load(cmd.ExecuteReader());
+                return table;
+            }
+        }
+
+        public void Execute(string sql, params object[] values)
+        {
+            using (Connect(sql, values, out SqliteCommand cmd)) cmd.ExecuteNonQuery();
+        }
+
+        SqliteConnection Connect(string sql, object[] values, out SqliteCommand cmd)
+        {
+            var conn = new SqliteConnection("Data Source=" + Mdb);
+            conn.Open();
+            cmd = conn.CreateCommand();
+            cmd.CommandText = sql;
+            for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+            return conn;
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Main).ToArray()) form.Dispose();
+            Main.Dispose();
+            Directory.Delete(dir, true);
+        }
+    }
+}
