@@ -59,3 +59,16 @@ CREATE TABLE Users (num INTEGER PRIMARY KEY AUTOINCREMENT, ucode TEXT, upass TEX
 -- and the cash balance row that cash slips shift (update Cash set caremain=...).
 INSERT INTO Admin (login, accept_check, company_name, regdate) VALUES ('0', '0000000000', '', date('now'));
 INSERT INTO Cash (caremain) VALUES (0);
+
+-- db_language lists of the payment/collection/cash slips (INPUTOTHER), the payment dialog
+-- (INPUTAMOUNT) and the assembly slip, with the type codes the code compares: the slip kinds of
+-- MAIN's slip list (Db_list_main; 5 takes its item's name instead), the payment kinds
+-- (typeToShowName amount_option, the codes INPUTAMOUNT writes: cash 1-2, bank 11-15, bill 21-23,
+-- card 31-32) and the four kind boxes of INPUTAMOUNT (SettingCombobox, by index in type order).
+-- Korean texts from the code (MAIN's menu, INPUTOTHER.type_print, INPUTAMOUNT's designer lists).
+INSERT INTO db_language (gubun, type, kor) VALUES ('slip_type', 3, '수금전표'), ('slip_type', 4, '지급전표'), ('slip_type', 7, '조립전표');
+INSERT INTO db_language (gubun, type, kor) VALUES ('amount_option', 1, '현금입금'), ('amount_option', 2, '현금출금'), ('amount_option', 11, '자사현금을 예입'), ('amount_option', 12, '현금을 인출'), ('amount_option', 13, '은행으로 수금'), ('amount_option', 14, '은행으로 지급'), ('amount_option', 15, '자사통장간 이체'), ('amount_option', 21, '어음수취'), ('amount_option', 22, '어음발행'), ('amount_option', 23, '어음양도'), ('amount_option', 31, '카드입금'), ('amount_option', 32, '카드출금');
+INSERT INTO db_language (gubun, type, kor) VALUES ('cash_option', 1, '현금입금'), ('cash_option', 2, '현금출금');
+INSERT INTO db_language (gubun, type, kor) VALUES ('bank_option', 11, '자사 현금을 예입'), ('bank_option', 12, '현금을 인출'), ('bank_option', 13, '은행으로 수금'), ('bank_option', 14, '은행으로 지급'), ('bank_option', 15, '자사통장간 이체');
+INSERT INTO db_language (gubun, type, kor) VALUES ('bill_option', 21, '어음수취'), ('bill_option', 22, '어음발행'), ('bill_option', 23, '어음양도');
+INSERT INTO db_language (gubun, type, kor) VALUES ('card_option', 31, '카드입금'), ('card_option', 32, '카드출금');
