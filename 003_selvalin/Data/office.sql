@@ -37,7 +37,7 @@ CREATE TABLE Margin (num INTEGER PRIMARY KEY AUTOINCREMENT);
 CREATE TABLE Margin_cate (num INTEGER PRIMARY KEY AUTOINCREMENT, mg_num INT, cate_num INT, margin DOUBLE);
 CREATE TABLE Margin_group (num INTEGER PRIMARY KEY AUTOINCREMENT, mg_code TEXT, mg_name TEXT);
 CREATE TABLE Margin_tcate (num INTEGER PRIMARY KEY AUTOINCREMENT, mg_num INT, tcate_num INT, margin DOUBLE);
-CREATE TABLE New_tax (num INTEGER PRIMARY KEY AUTOINCREMENT, atype INT, o_num INT, onames TEXT, pdate DATETIME, tax_number TEXT, supply_price DOUBLE, tax_price DOUBLE);
+CREATE TABLE New_tax (num INTEGER PRIMARY KEY AUTOINCREMENT, atype INT, o_num INT, onames TEXT, pdate DATETIME, tax_number TEXT, supply_price DOUBLE, tax_price DOUBLE, write_type INT, pay_type INT, search_date1 DATETIME, search_date2 DATETIME, search_option1 INT, search_option2 INT, otype INT, oserial TEXT, osubcode TEXT, oname TEXT, oaddress1 TEXT, oaddress2 TEXT, ooption1 TEXT, ooption2 TEXT, oemail TEXT, detail_type INT, memos TEXT, tax_option INT, tax INT, total_price DOUBLE, month_0 TEXT, day_0 TEXT, product_0 TEXT, unit_0 TEXT, price_0 TEXT, supply_0 TEXT, tax_0 TEXT, month_1 TEXT, day_1 TEXT, product_1 TEXT, unit_1 TEXT, price_1 TEXT, supply_1 TEXT, tax_1 TEXT, month_2 TEXT, day_2 TEXT, product_2 TEXT, unit_2 TEXT, price_2 TEXT, supply_2 TEXT, tax_2 TEXT, month_3 TEXT, day_3 TEXT, product_3 TEXT, unit_3 TEXT, price_3 TEXT, supply_3 TEXT, tax_3 TEXT, bfo_issu_seqno TEXT, bfo_issu_id TEXT, MODY_CODE TEXT, tax_option_sub INT, cashs TEXT, checks TEXT, bills TEXT, nright_price TEXT, sbill_seq TEXT);
 CREATE TABLE Office (num INTEGER PRIMARY KEY AUTOINCREMENT, ocode TEXT, onames TEXT, otype INT, ophone TEXT, ocellphone TEXT, ofax TEXT, oemail TEXT, ohomepage TEXT, zipcode TEXT, oaddress1 TEXT, oaddress2 TEXT, onamed TEXT, oname TEXT, oserial TEXT, osubcode TEXT, ooption1 TEXT, ooption2 TEXT, obacode TEXT, memos TEXT, u_num INT, odate DATETIME, plevel TEXT, use_type TEXT, commision DOUBLE, olimit_price DOUBLE, tcate_use INT, opass TEXT, obank TEXT, obanknumber TEXT, obankowner TEXT);
 CREATE TABLE Office_deliver (num INTEGER PRIMARY KEY AUTOINCREMENT);
 CREATE TABLE Ord (a_num INT, title TEXT, office TEXT, enddate DATETIME, validate DATETIME, amount_option DOUBLE, amount DOUBLE, total_price DOUBLE, etcorder TEXT);
@@ -50,7 +50,7 @@ CREATE TABLE Products_punit (num INTEGER PRIMARY KEY AUTOINCREMENT, punit_name T
 CREATE TABLE Report_Type (Type INT, Language TEXT, Etc TEXT);
 CREATE TABLE Supply (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, adate DATETIME, atype INT, o_num INT, u_num INT, total_price DOUBLE, sale_price DOUBLE, addinfo TEXT);
 CREATE TABLE Tcategory (num INTEGER PRIMARY KEY AUTOINCREMENT, tcode TEXT, tname TEXT);
-CREATE TABLE Tran (num INTEGER PRIMARY KEY AUTOINCREMENT, t_date DATETIME);
+CREATE TABLE Tran (num INTEGER PRIMARY KEY AUTOINCREMENT, t_date DATETIME, total_price DOUBLE, supply_price DOUBLE, tax_price DOUBLE, nright_price DOUBLE, right_price DOUBLE, total_nright_price DOUBLE, issu_seqno TEXT, issu_id TEXT);
 CREATE TABLE Tran_office (num INTEGER PRIMARY KEY AUTOINCREMENT);
 CREATE TABLE Tran_products (num INTEGER PRIMARY KEY AUTOINCREMENT);
 CREATE TABLE Users (num INTEGER PRIMARY KEY AUTOINCREMENT, ucode TEXT, upass TEXT, uname TEXT, part_num INT, uphone TEXT, ucellphone TEXT, zipcode TEXT, uaddress1 TEXT, uaddress2 TEXT, uresno TEXT, udate DATETIME, odate DATETIME, sDate DATETIME, act TEXT, ulevel TEXT, ustatus TEXT, umemo TEXT, stype INT, price DOUBLE, amount DOUBLE, sstep INT, family_count INT, account TEXT, email TEXT);

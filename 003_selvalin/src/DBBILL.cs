@@ -38,7 +38,7 @@ namespace selvalin
         {
             try
             {
-                string conns = "workstation id=bill_easypanme;packet size=4096;user id=bill_easypanme;data source=\"203.0.113.10\";persist security info=True;Connect Timeout=3;initial catalog=bill_easypanme;password=\"<DB_PASSWORD>\"";
+                string conns = "workstation id=bill_easypanme;packet size=4096;user id=bill_easypanme;data source=\"" + DBCONN.server + "\";persist security info=True;Connect Timeout=3;initial catalog=bill_easypanme;password=\"<DB_PASSWORD>\"";
                 
                 conn = new SqlConnection();
                 com = new SqlCommand();

@@ -40,7 +40,7 @@ namespace selvalin
         {
             try
             {
-                string ss = "SERVER=203.0.113.10;Database=easypanme;Uid=dbuser;Pwd=<password>;allow user variables=true;charset=utf8;"; //mysql 연결  문자열
+                string ss = "SERVER=" + DBCONN.server + ";Database=easypanme;Uid=dbuser;Pwd=<password>;allow user variables=true;charset=utf8;"; //mysql 연결  문자열
 
                 conn = new MySqlConnection(); //mysql  연결함수
                 com = new MySqlCommand(); //mysql  연결함수

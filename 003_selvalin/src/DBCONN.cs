@@ -60,6 +60,9 @@ namespace selvalin
         public int user_num = 0;
         public int lang = 0;
         public string strHomepage = "http://en.vendor.example/";
+        // The e-tax, SMS and registration servers' address (probe.xml's server); the MySQL and
+        // SQL Server clients build their connection strings with it.
+        public static string server = "127.0.0.1";
 
         private string m_CdromChildPath = null;
         private ExtendedFolderBrowser m_ExtendedFolderBrowser = null;
@@ -273,6 +276,12 @@ namespace selvalin
                                 if (reader.Value.Trim() != "")
                                     exit_check = Convert.ToBoolean(reader.Value);
                             }
+                            else if (reader.Name == "server")
+                            {
+                                reader.Read();
+                                if (reader.Value.Trim() != "")
+                                    server = reader.Value.Trim();
+                            }
                             else if (reader.Name == "office")
                             {
                                 // Every office is added to names, nums and offices in file order,
@@ -346,6 +355,7 @@ namespace selvalin
                     write.WriteElementString("search_pbacode", "True");
                     write.WriteElementString("search_standard", "True");
                     write.WriteElementString("search_dstandard", "True");
+                    write.WriteElementString("server", server);
                     write.WriteEndElement();
 
                     write.WriteStartElement("print");

@@ -45,7 +45,7 @@ namespace selvalin
             try
             {
 
-                    string connectionstring_mysql = "SERVER=203.0.113.10;Database=sms_lgu;Uid=sms_lgu;Pwd=YOUR_PASSWORD";
+                    string connectionstring_mysql = "SERVER=" + DBCONN.server + ";Database=sms_lgu;Uid=sms_lgu;Pwd=YOUR_PASSWORD";
                 conn = new MySqlConnection();
                 com = new MySqlCommand();
                 conn.ConnectionString = connectionstring_mysql;

@@ -37,7 +37,7 @@ namespace selvalin
         {
             try
             {
-                String myConnectionString = "SERVER=db.example;Database=sms_lgu;Uid=sms_lgu;Pwd=PASSWORD";
+                String myConnectionString = "SERVER=" + DBCONN.server + ";Database=sms_lgu;Uid=sms_lgu;Pwd=PASSWORD";
                 conn = new MySqlConnection();
                
                 com = new MySqlCommand();

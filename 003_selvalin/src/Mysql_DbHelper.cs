@@ -9,7 +9,7 @@ namespace selvalin
 {
     class Mysql_DbHelper
     {
-        public static string connectionstring = "SERVER=203.0.113.10;Database=easypanme;Uid=easypanme;Pwd=YOUR_PASSWORD;allow user variables=true;";
+        public static string connectionstring = "SERVER=" + DBCONN.server + ";Database=easypanme;Uid=easypanme;Pwd=YOUR_PASSWORD;allow user variables=true;";
         private static bool mobile_transfer_yn = false;
         private static bool mobile_use = false;
 

@@ -18,7 +18,7 @@ namespace selvalin
 
         public SqlHelper()
         {
-            _SqlConnectionString = "Server=192.168.0.7;database=galrefen_language;uid=sa;pwd=YOUR_PASSWORD;";
+            _SqlConnectionString = "Server=" + DBCONN.server + ";database=galrefen_language;uid=sa;pwd=YOUR_PASSWORD;";
 
             conn = new SqlConnection(_SqlConnectionString);
         }

@@ -24,7 +24,7 @@ namespace selvalin
 		public sql_connect(string[] re)
 		{
 			string[] regcity=new string[8]{ "", "", "", "", "", "", "", ""};
-			string strConn="workstation id=TORVAVO11;packet size=4096;user id=DB_USER;data source=\"203.0.113.10\";"
+			string strConn="workstation id=TORVAVO11;packet size=4096;user id=DB_USER;data source=\"" + DBCONN.server + "\";"
 				+"persist security info=True;Connect Timeout=3;initial catalog=itopseed;password=\"DB_PASSWORD\"";
 
 			conn = new System.Data.SqlClient.SqlConnection();
