@@ -10,3 +10,9 @@ fi
 mysql -e "SET GLOBAL old_mode='UTF8_IS_UTF8MB3,NO_NULL_COLLATION_IDS'"
 # 002's tests list the databases that this user sees (information_schema and dataaccess_test).
 mysql -e "CREATE DATABASE IF NOT EXISTS dataaccess_test; CREATE USER IF NOT EXISTS 'dataaccess'@'127.0.0.1' IDENTIFIED BY 'dataaccess'; GRANT ALL ON dataaccess_test.* TO 'dataaccess'@'127.0.0.1';"
+# 003's e-tax / SMS clients (DBBILL_mysql, DB_SMS): the service's databases, users and tables, from the
+# stand-in schema in stubs/MariaDB (the users and passwords are those the clients' connection strings name).
+mysql -e "CREATE DATABASE IF NOT EXISTS easypanme CHARACTER SET utf8mb4; CREATE USER IF NOT EXISTS 'dbuser'@'127.0.0.1' IDENTIFIED BY '<password>'; GRANT ALL ON easypanme.* TO 'dbuser'@'127.0.0.1';"
+mysql -e "CREATE DATABASE IF NOT EXISTS sms_lgu CHARACTER SET utf8mb4; CREATE USER IF NOT EXISTS 'sms_lgu'@'127.0.0.1' IDENTIFIED BY 'PASSWORD'; GRANT ALL ON sms_lgu.* TO 'sms_lgu'@'127.0.0.1';"
+mysql easypanme < "$(dirname "$0")/../stubs/MariaDB/easypanme.sql"
+mysql sms_lgu < "$(dirname "$0")/../stubs/MariaDB/sms_lgu.sql"
