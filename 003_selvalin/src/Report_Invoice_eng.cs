@@ -98,7 +98,7 @@ namespace selvalin
         private XRTableCell xrTableCell65;
         private XRTableRow xrTableRow37;
         private XRTableCell xrTableCell51;
-        private XRTableCell xrTableCell35;
+        protected XRTableCell xrTableCell35;
         private XRTable xrTable6;
         private XRTableRow xrTableRow41;
         private XRTableCell xrTableCell87;
