@@ -59,3 +59,12 @@ CREATE TABLE Users (num INTEGER PRIMARY KEY AUTOINCREMENT, ucode TEXT, upass TEX
 -- and the cash balance row that cash slips shift (update Cash set caremain=...).
 INSERT INTO Admin (login, accept_check, company_name, regdate) VALUES ('0', '0000000000', '', date('now'));
 INSERT INTO Cash (caremain) VALUES (0);
+
+-- db_language lists that the purchase/sales slip (INPUTTRADE) and its line dialog (ADDPRODUCT) fill:
+-- slip_type (MAIN's slip list: 1 purchase, 2 sales, as Appear.atype), tax_option (the slip's tax
+-- kind, stored 1-based in BuySell.amount_option: 1 VAT on top, 2 VAT included, 3 exempt, as
+-- tax_calculate treats them), sub_type (kind of a product line, BuySell_products.sub_type, named as
+-- DBCONN2.Convert_type2 names the codes: 1-6 and 8 sales side, 2 and 7, 9-12 purchase side).
+INSERT INTO db_language (gubun, type, kor) VALUES ('slip_type', 1, '매입'), ('slip_type', 2, '매출');
+INSERT INTO db_language (gubun, type, kor) VALUES ('tax_option', 1, '부가세별도'), ('tax_option', 2, '부가세포함'), ('tax_option', 3, '면세율적용');
+INSERT INTO db_language (gubun, type, kor) VALUES ('sub_type', 1, '매출'), ('sub_type', 2, '반품출'), ('sub_type', 3, '기증'), ('sub_type', 4, '대여'), ('sub_type', 5, '샘플'), ('sub_type', 6, '지원'), ('sub_type', 7, '매입'), ('sub_type', 8, '반품입'), ('sub_type', 9, '기증'), ('sub_type', 10, '대여'), ('sub_type', 11, '샘플'), ('sub_type', 12, '지원');
