@@ -72,3 +72,11 @@ INSERT INTO db_language (gubun, type, kor) VALUES ('cash_option', 1, '현금입�
 INSERT INTO db_language (gubun, type, kor) VALUES ('bank_option', 11, '자사 현금을 예입'), ('bank_option', 12, '현금을 인출'), ('bank_option', 13, '은행으로 수금'), ('bank_option', 14, '은행으로 지급'), ('bank_option', 15, '자사통장간 이체');
 INSERT INTO db_language (gubun, type, kor) VALUES ('bill_option', 21, '어음수취'), ('bill_option', 22, '어음발행'), ('bill_option', 23, '어음양도');
 INSERT INTO db_language (gubun, type, kor) VALUES ('card_option', 31, '카드입금'), ('card_option', 32, '카드출금');
+-- db_language lists that the purchase/sales slip (INPUTTRADE) and its line dialog (ADDPRODUCT) fill:
+-- slip_type (MAIN's slip list: 1 purchase, 2 sales, as Appear.atype), tax_option (the slip's tax
+-- kind, stored 1-based in BuySell.amount_option: 1 VAT on top, 2 VAT included, 3 exempt, as
+-- tax_calculate treats them), sub_type (kind of a product line, BuySell_products.sub_type, named as
+-- DBCONN2.Convert_type2 names the codes: 1-6 and 8 sales side, 2 and 7, 9-12 purchase side).
+INSERT INTO db_language (gubun, type, kor) VALUES ('slip_type', 1, '매입'), ('slip_type', 2, '매출');
+INSERT INTO db_language (gubun, type, kor) VALUES ('tax_option', 1, '부가세별도'), ('tax_option', 2, '부가세포함'), ('tax_option', 3, '면세율적용');
+INSERT INTO db_language (gubun, type, kor) VALUES ('sub_type', 1, '매출'), ('sub_type', 2, '반품출'), ('sub_type', 3, '기증'), ('sub_type', 4, '대여'), ('sub_type', 5, '샘플'), ('sub_type', 6, '지원'), ('sub_type', 7, '매입'), ('sub_type', 8, '반품입'), ('sub_type', 9, '기증'), ('sub_type', 10, '대여'), ('sub_type', 11, '샘플'), ('sub_type', 12, '지원');
