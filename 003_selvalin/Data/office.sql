@@ -59,3 +59,11 @@ CREATE TABLE Users (num INTEGER PRIMARY KEY AUTOINCREMENT, ucode TEXT, upass TEX
 -- and the cash balance row that cash slips shift (update Cash set caremain=...).
 INSERT INTO Admin (login, accept_check, company_name, regdate) VALUES ('0', '0000000000', '', date('now'));
 INSERT INTO Cash (caremain) VALUES (0);
+
+-- db_language lists that the quotation/order entry (INPUTORDER) fills; the slips use the same groups.
+-- tax_option: the VAT mode combo, stored as its index + 1 (DBCONN2: 1 부가세별도, 2 부가세포함, 3 면세율적용).
+-- sub_type: the kind of a line (DBCONN5.c_sub_type; 1 매출, 8 반품입 and 3-6 go with sales, 7 매입, 2 반품출 and 9-12 with
+-- purchases, so 기증/대여/샘플/지원 stand twice, as INPUTORDER.Convert_type expects).
+INSERT INTO db_language (gubun, type, kor) VALUES ('tax_option', 1, '부가세별도'), ('tax_option', 2, '부가세포함'), ('tax_option', 3, '면세율적용');
+INSERT INTO db_language (gubun, type, kor) VALUES ('sub_type', 1, '매출'), ('sub_type', 2, '반품출'), ('sub_type', 3, '기증'), ('sub_type', 4, '대여'), ('sub_type', 5, '샘플'), ('sub_type', 6, '지원'),
+  ('sub_type', 7, '매입'), ('sub_type', 8, '반품입'), ('sub_type', 9, '기증'), ('sub_type', 10, '대여'), ('sub_type', 11, '샘플'), ('sub_type', 12, '지원');
