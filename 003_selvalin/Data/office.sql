@@ -8,6 +8,8 @@
 -- back as Int32, as Jet does. Column order matters only where the code reads by position:
 -- bsdate is the 14th column of BuySell_products (SELECT * ... GetDateTime(13), DBCONN2.2/DBCONN2).
 -- Tables that the code only names (the lists MOVEOFFICE and ENDING empty) have just their key.
+-- Tran is read by position too (select * by DBBILL_mysql's tran_load: 4 total_price, 15-19 supply,
+-- tax, balances), so its columns keep this order.
 
 CREATE TABLE Admin (login TEXT, accept_check TEXT, company_name TEXT, president TEXT, serial TEXT, subcode TEXT, cate1 TEXT, cate2 TEXT, phone TEXT, fax TEXT, email TEXT, zipcode TEXT, address1 TEXT, address2 TEXT, regdate DATETIME, aid TEXT, apass TEXT, web_id TEXT, memos TEXT, stamp_image IMAGE);
 CREATE TABLE Appear (keyindex INTEGER PRIMARY KEY AUTOINCREMENT, adate DATETIME, atype INT);
@@ -16,7 +18,7 @@ CREATE TABLE Bank (num INTEGER PRIMARY KEY AUTOINCREMENT, bacode TEXT, baname TE
 CREATE TABLE Bom (p_num INT, sp_num INT, sp_unit DOUBLE);
 CREATE TABLE BuySell (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, adate DATETIME, atype INT, o_num INT, u_num INT, amount_option DOUBLE, amount DOUBLE, supply_price DOUBLE, amount_price DOUBLE, sale_price DOUBLE, product_price DOUBLE, etc_price DOUBLE, card_price DOUBLE, bomprice DOUBLE, total_price DOUBLE, right_price DOUBLE, nright_price DOUBLE, addinfo TEXT, one_memo TEXT, tax_out INT, tran TEXT);
 CREATE TABLE BuySell_products (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, list_num INT, atype INT, sub_type INT, p_num INT, o_num INT, u_num INT, unit DOUBLE, unit_price DOUBLE, stock_price DOUBLE, remain_unit DOUBLE, amount_option DOUBLE, bsdate DATETIME, amount DOUBLE, supply_price DOUBLE, tax_price DOUBLE, pmemo TEXT);
-CREATE TABLE BuySell_tran (num INTEGER PRIMARY KEY AUTOINCREMENT);
+CREATE TABLE BuySell_tran (num INTEGER PRIMARY KEY AUTOINCREMENT, ttype INT, keyindex INT, o_num INT, total_price DOUBLE, amount_option INT, amount DOUBLE, adate DATETIME, tran_number TEXT);
 CREATE TABLE Call (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, atype INT, call_type INT, cdate DATETIME, o_num INT, u_num INT, call_price DOUBLE, charge DOUBLE, card_per DOUBLE, in_num INT, in_number TEXT, out_num INT, out_number TEXT, call_option TEXT);
 CREATE TABLE Cart (num INTEGER PRIMARY KEY AUTOINCREMENT);
 CREATE TABLE Card (num INTEGER PRIMARY KEY AUTOINCREMENT, bacode TEXT, baname TEXT, baamount DOUBLE);
@@ -37,7 +39,7 @@ CREATE TABLE Margin (num INTEGER PRIMARY KEY AUTOINCREMENT);
 CREATE TABLE Margin_cate (num INTEGER PRIMARY KEY AUTOINCREMENT, mg_num INT, cate_num INT, margin DOUBLE);
 CREATE TABLE Margin_group (num INTEGER PRIMARY KEY AUTOINCREMENT, mg_code TEXT, mg_name TEXT);
 CREATE TABLE Margin_tcate (num INTEGER PRIMARY KEY AUTOINCREMENT, mg_num INT, tcate_num INT, margin DOUBLE);
-CREATE TABLE New_tax (num INTEGER PRIMARY KEY AUTOINCREMENT, atype INT, o_num INT, onames TEXT, pdate DATETIME, tax_number TEXT, supply_price DOUBLE, tax_price DOUBLE);
+CREATE TABLE New_tax (num INTEGER PRIMARY KEY AUTOINCREMENT, atype INT, pdate DATETIME, tax_number TEXT, write_type INT, pay_type INT, search_date1 DATETIME, search_date2 DATETIME, search_option1 INT, search_option2 INT, o_num INT, otype INT, oserial TEXT, osubcode TEXT, onames TEXT, oname TEXT, oaddress1 TEXT, oaddress2 TEXT, ooption1 TEXT, ooption2 TEXT, oemail TEXT, moserial TEXT, monames TEXT, moname TEXT, mooption1 TEXT, mooption2 TEXT, mzipcode TEXT, moaddress1 TEXT, moaddress2 TEXT, detail_type INT, memos TEXT, tax_option INT, tax INT, supply_price DOUBLE, tax_price DOUBLE, total_price DOUBLE, month_0 TEXT, day_0 TEXT, product_0 TEXT, unit_0 TEXT, price_0 TEXT, supply_0 TEXT, tax_0 TEXT, month_1 TEXT, day_1 TEXT, product_1 TEXT, unit_1 TEXT, price_1 TEXT, supply_1 TEXT, tax_1 TEXT, month_2 TEXT, day_2 TEXT, product_2 TEXT, unit_2 TEXT, price_2 TEXT, supply_2 TEXT, tax_2 TEXT, month_3 TEXT, day_3 TEXT, product_3 TEXT, unit_3 TEXT, price_3 TEXT, supply_3 TEXT, tax_3 TEXT, etc TEXT, cashs TEXT, checks TEXT, bills TEXT, nright_price TEXT, bfo_issu_seqno TEXT, bfo_issu_id TEXT, MODY_CODE TEXT, tax_option_sub INT, issu_seqno TEXT, issu_id TEXT, stat_code TEXT, company_state INT);
 CREATE TABLE Office (num INTEGER PRIMARY KEY AUTOINCREMENT, ocode TEXT, onames TEXT, otype INT, ophone TEXT, ocellphone TEXT, ofax TEXT, oemail TEXT, ohomepage TEXT, zipcode TEXT, oaddress1 TEXT, oaddress2 TEXT, onamed TEXT, oname TEXT, oserial TEXT, osubcode TEXT, ooption1 TEXT, ooption2 TEXT, obacode TEXT, memos TEXT, u_num INT, odate DATETIME, plevel TEXT, use_type TEXT, commision DOUBLE, olimit_price DOUBLE, tcate_use INT, opass TEXT, obank TEXT, obanknumber TEXT, obankowner TEXT);
 CREATE TABLE Office_deliver (num INTEGER PRIMARY KEY AUTOINCREMENT);
 CREATE TABLE Ord (a_num INT, title TEXT, office TEXT, enddate DATETIME, validate DATETIME, amount_option DOUBLE, amount DOUBLE, total_price DOUBLE, etcorder TEXT);
@@ -50,12 +52,17 @@ CREATE TABLE Products_punit (num INTEGER PRIMARY KEY AUTOINCREMENT, punit_name T
 CREATE TABLE Report_Type (Type INT, Language TEXT, Etc TEXT);
 CREATE TABLE Supply (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, adate DATETIME, atype INT, o_num INT, u_num INT, total_price DOUBLE, sale_price DOUBLE, addinfo TEXT);
 CREATE TABLE Tcategory (num INTEGER PRIMARY KEY AUTOINCREMENT, tcode TEXT, tname TEXT);
-CREATE TABLE Tran (num INTEGER PRIMARY KEY AUTOINCREMENT, t_date DATETIME);
-CREATE TABLE Tran_office (num INTEGER PRIMARY KEY AUTOINCREMENT);
-CREATE TABLE Tran_products (num INTEGER PRIMARY KEY AUTOINCREMENT);
+CREATE TABLE Tran (num INTEGER PRIMARY KEY AUTOINCREMENT, d_type INT, o_num INT, t_date DATETIME, total_price DOUBLE, amount_option INT, amount DOUBLE, one_memo TEXT, addinfo TEXT, tran_number TEXT, b_num INT, issu_seqno TEXT, issu_id TEXT, stat_code TEXT, company_state INT, supply_price DOUBLE, tax_price DOUBLE, tran_bremain DOUBLE, right_price DOUBLE, tran_remain DOUBLE);
+CREATE TABLE Tran_office (num INTEGER PRIMARY KEY AUTOINCREMENT, t_num INT, oserial TEXT, onames TEXT, oname TEXT, oaddress1 TEXT, oaddress2 TEXT, ooption1 TEXT, ooption2 TEXT, ophone TEXT, oemail TEXT);
+CREATE TABLE Tran_products (num INTEGER PRIMARY KEY AUTOINCREMENT, t_num INT, p_name TEXT, p_standard TEXT, p_unit DOUBLE, p_stock DOUBLE, p_price DOUBLE, p_tax DOUBLE, p_punit TEXT, p_code TEXT, memos TEXT);
 CREATE TABLE Users (num INTEGER PRIMARY KEY AUTOINCREMENT, ucode TEXT, upass TEXT, uname TEXT, part_num INT, uphone TEXT, ucellphone TEXT, zipcode TEXT, uaddress1 TEXT, uaddress2 TEXT, uresno TEXT, udate DATETIME, odate DATETIME, sDate DATETIME, act TEXT, ulevel TEXT, ustatus TEXT, umemo TEXT, stype INT, price DOUBLE, amount DOUBLE, sstep INT, family_count INT, account TEXT, email TEXT);
 
 -- The one Admin row the start reads (select login from Admin; login '0' = no per-user sign-in)
 -- and the cash balance row that cash slips shift (update Cash set caremain=...).
 INSERT INTO Admin (login, accept_check, company_name, regdate) VALUES ('0', '0000000000', '', date('now'));
 INSERT INTO Cash (caremain) VALUES (0);
+
+-- The lists the tax invoice and statement screens fill (SettingCombobox): the tax option, stored
+-- 1-based (BuySell.amount_option, New_tax.tax_option), and how picked slips are written on an invoice.
+INSERT INTO db_language (gubun, type, kor) VALUES ('tax_option', 1, '부가세 별도'), ('tax_option', 2, '부가세 포함'), ('tax_option', 3, '면세율 포함'), ('tax_option', 4, '영세율 포함'), ('tax_option', 5, '부가세 없음');
+INSERT INTO db_language (gubun, type, kor) VALUES ('detail_wirte_option', 0, '대표품목 외'), ('detail_wirte_option', 1, '상세 내역');
