@@ -63,7 +63,7 @@ namespace selvalin
         byte[] byteImage;
 
         MAIN Main;
-        private string regist = @"SOFTWARE\EasyPanme2015WORLD";
+        private string regist = @"SOFTWARE\SolleRex2015WORLD";
 
         private string folder;
 
