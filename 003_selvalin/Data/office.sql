@@ -47,6 +47,7 @@ CREATE TABLE Orders_products (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex IN
 CREATE TABLE Part (num INTEGER PRIMARY KEY AUTOINCREMENT, part_code TEXT, part_name TEXT, part_content TEXT);
 CREATE TABLE Products (num INTEGER PRIMARY KEY AUTOINCREMENT, pcode TEXT, pname TEXT, c_num INT, t_num INT, pstandard TEXT, pdstandard TEXT, punit TEXT, pstock_price DOUBLE, psale_price DOUBLE, pretail_price DOUBLE, pright_unit DOUBLE, last_price DOUBLE, pinfo TEXT, pstatus TEXT, pdate DATETIME, prate DOUBLE, prate_option TEXT, padd_unit DOUBLE, pact INT, ptype INT, pbacode TEXT, box INT);
 CREATE TABLE Products_punit (num INTEGER PRIMARY KEY AUTOINCREMENT, punit_name TEXT);
+CREATE TABLE Product_change (num INTEGER PRIMARY KEY AUTOINCREMENT, pc_date DATETIME, pc_memo TEXT, p_num INT, pc_count INT, total_price DOUBLE);
 CREATE TABLE Report_Type (Type INT, Language TEXT, Etc TEXT);
 CREATE TABLE Supply (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, adate DATETIME, atype INT, o_num INT, u_num INT, total_price DOUBLE, sale_price DOUBLE, addinfo TEXT);
 CREATE TABLE Tcategory (num INTEGER PRIMARY KEY AUTOINCREMENT, tcode TEXT, tname TEXT);
@@ -59,3 +60,54 @@ CREATE TABLE Users (num INTEGER PRIMARY KEY AUTOINCREMENT, ucode TEXT, upass TEX
 -- and the cash balance row that cash slips shift (update Cash set caremain=...).
 INSERT INTO Admin (login, accept_check, company_name, regdate) VALUES ('0', '0000000000', '', date('now'));
 INSERT INTO Cash (caremain) VALUES (0);
+
+-- db_language: the lists the settings screen (INPUTCONFIG) fills, type as its code compares or
+-- saves it (SelectedIndex, or SelectedIndex+1 for cost_cal_option), Korean from the code.
+INSERT INTO db_language (gubun, type, kor) VALUES ('tax_option', 1, '부가세 별도');
+INSERT INTO db_language (gubun, type, kor) VALUES ('tax_option', 2, '부가세 포함');
+INSERT INTO db_language (gubun, type, kor) VALUES ('tax_option', 3, '면세율 포함');
+INSERT INTO db_language (gubun, type, kor) VALUES ('tax_option', 4, '영세율 포함');
+INSERT INTO db_language (gubun, type, kor) VALUES ('tax_option', 5, '부가세 없음');
+INSERT INTO db_language (gubun, type, kor) VALUES ('digit_option', 0, '절상');
+INSERT INTO db_language (gubun, type, kor) VALUES ('digit_option', 1, '반올림');
+INSERT INTO db_language (gubun, type, kor) VALUES ('digit_option', 2, '절삭');
+INSERT INTO db_language (gubun, type, kor) VALUES ('message_type', 0, '표시');
+INSERT INTO db_language (gubun, type, kor) VALUES ('message_type', 1, '표시안함');
+INSERT INTO db_language (gubun, type, kor) VALUES ('cost_cal_option', 1, '선입선출');
+INSERT INTO db_language (gubun, type, kor) VALUES ('cost_cal_option', 2, '이동평균');
+INSERT INTO db_language (gubun, type, kor) VALUES ('slip_barcode_type', 0, '수량 합산');
+INSERT INTO db_language (gubun, type, kor) VALUES ('slip_barcode_type', 1, '새 품목 추가');
+INSERT INTO db_language (gubun, type, kor) VALUES ('slip_barcode_type', 2, '상품추가창 열기');
+INSERT INTO db_language (gubun, type, kor) VALUES ('language_type', 0, '한글');
+INSERT INTO db_language (gubun, type, kor) VALUES ('language_type', 1, '영문');
+INSERT INTO db_language (gubun, type, kor) VALUES ('unit_type', 1, '입고가');
+INSERT INTO db_language (gubun, type, kor) VALUES ('unit_type', 2, '도매가');
+INSERT INTO db_language (gubun, type, kor) VALUES ('unit_type', 3, '소매가(소비자가)');
+INSERT INTO db_language (gubun, type, kor) VALUES ('unit_type', 4, '최종단가');
+INSERT INTO db_language (gubun, type, kor) VALUES ('barcode_type', 0, '거래처 바코드');
+INSERT INTO db_language (gubun, type, kor) VALUES ('barcode_type', 1, '상품 바코드');
+INSERT INTO db_language (gubun, type, kor) VALUES ('totalAmt_option', 0, '이월');
+INSERT INTO db_language (gubun, type, kor) VALUES ('totalAmt_option', 1, '이전페이지');
+INSERT INTO db_language (gubun, type, kor) VALUES ('totalAmt_option', 2, '공백');
+INSERT INTO db_language (gubun, type, kor) VALUES ('item_create_option', 0, '품목 외 합산');
+INSERT INTO db_language (gubun, type, kor) VALUES ('item_create_option', 1, '품목별 작성');
+-- Hangul texts that the stock adjustment and new-site screens use as keys (grid and export column
+-- names, the kept-data check list): without them every one reads "None" and the keys collide.
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '상품코드', 'Product code');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '품목명', 'Item name');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '규격', 'Standard');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '상세규격', 'Detail standard');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '현재수량', 'Current qty');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '조정수량', 'Adjustment qty');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '단가', 'Unit price');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '조정후수량', 'Qty after adjustment');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '날짜', 'Date');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '적요(조정사유)', 'Memo (reason)');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '요약', 'Summary');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '금액', 'Amount');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '거래처', 'Partners');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '상품정보', 'Products');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '사원정보', 'Employees');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '계좌정보', 'Bank accounts');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '신용카드정보', 'Credit cards');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '입출금항목정보', 'Deposit/withdrawal items');
