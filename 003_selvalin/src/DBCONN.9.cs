@@ -757,7 +757,7 @@ where num > 10 {1} order by icode,{2},{3}
                             System.Windows.Forms.MessageBox.Show(Language_Message_Get("DBCONN","Message","3"));
                             return 0;
                         }
-                        Oledbcomm.CommandText = "select stock_price from Products where num=" + _num1;
+                        Oledbcomm.CommandText = "select pstock_price from Products where num=" + _num1;
                         last_price = Convert.ToDouble(Oledbcomm.ExecuteScalar().ToString());
                         Oledbcomm.CommandText = "update BuySell_products set stock_price=" + last_price + " where atype in (2,6) and p_num=" + _num1;
                         return ConvertInt64(Oledbcomm.ExecuteNonQuery());

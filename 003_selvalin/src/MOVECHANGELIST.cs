@@ -96,12 +96,12 @@ namespace selvalin
             {
 
                ds.ReadXml(Application.StartupPath.ToString() + "\\" + clsCommon.Language_Text_XML(clsCommon.config_type.config_xml));
-                // The first "form" row named "state_02" supplies the window bounds. Any missing
-                // table or non-numeric value jumps to the catch, which shows a message and closes
-                // the form.
+                // The first "form" row named "재고조정" (the name save_form writes) supplies the
+                // window bounds. Any missing table or non-numeric value jumps to the catch, which
+                // shows a message and closes the form.
                 for (int i = 0; i < ds.Tables["form"].Rows.Count; i++)
                 {
-                    if (ds.Tables["form"].Rows[i]["name"].ToString() == "state_02")
+                    if (ds.Tables["form"].Rows[i]["name"].ToString() == "재고조정")
                     {
                         this.Width = Convert.ToInt32(ds.Tables["form"].Rows[i]["width"].ToString());
                         this.Height = Convert.ToInt32(ds.Tables["form"].Rows[i]["height"].ToString());
@@ -110,7 +110,7 @@ namespace selvalin
                         break;
                     }
                 }
-                string name = "state_02";
+                string name = "재고조정";
 
 
 
