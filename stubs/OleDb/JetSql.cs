@@ -1,6 +1,7 @@
 // Stands in for the Jet engine's Access SQL dialect on top of SQLite: rewrites the Access features
 // the code uses (IsNull, IIf with no false part, CDate, CStr, CInt, Format, First, Left, Len, Now, TOP n, #date#, + between
-// strings, / on whole numbers, @@IDENTITY, ALTER COLUMN ... COUNTER, @name and ? parameters) and
+// strings, / on whole numbers, @@IDENTITY, ALTER COLUMN ... COUNTER, @name and ? parameters: as Jet
+// does, every use of one @name takes the same parameter) and
 // supplies Jet's functions as SQLite functions. Dates are kept as text in one form, yyyy-MM-dd or
 // yyyy-MM-dd HH:mm:ss, which sorts and compares as the dates do.
 using System.Collections.Generic;
@@ -29,9 +30,13 @@ namespace System.Data.OleDb
                 SqliteFunction.RegisterFunction(t);
         }
 
-        internal static string Translate(string sql, bool excel, out int markers)
+        /// <param name="markers">for each ? of the result, the index of the parameter it takes: each ? and
+        /// each new @name take the next parameter, a @name used again takes the one it took first.</param>
+        internal static string Translate(string sql, bool excel, out List<int> markers)
         {
-            markers = 0;
+            markers = new List<int>();
+            var named = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+            int taken = 0;
             var m = Counter.Match(sql);
             if (m.Success) return "DELETE FROM sqlite_sequence WHERE name='" + m.Groups[1].Value + "'";
             var t = Token.Matches(sql).Cast<Match>().Select(x => x.Value).ToList();
@@ -52,7 +57,13 @@ namespace System.Data.OleDb
                 if (s == "") continue;
                 if (s[0] == '#' && s.Length > 2) t[i] = "'" + Text(JetDate(s.Trim('#'))) + "'";
                 else if (Is(s, "@@identity")) t[i] = "last_insert_rowid()";
-                else if (s[0] == '@' || s == "?") { t[i] = "?"; markers++; }
+                else if (s == "?") { t[i] = "?"; markers.Add(taken++); }
+                else if (s[0] == '@')
+                {
+                    t[i] = "?";
+                    if (!named.ContainsKey(s)) named[s] = taken++;
+                    markers.Add(named[s]);
+                }
                 else if (s == "/") t[i] = "*1.0/";
                 else if (next == "(" && Renamed.ContainsKey(s)) t[i] = Renamed[s];
             }

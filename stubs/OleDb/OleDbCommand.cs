@@ -1,8 +1,9 @@
 // Stands in for System.Data.OleDb.OleDbCommand, OleDbParameterCollection, OleDbParameter and
 // OleDbType. The Access SQL is translated (JetSql) and run on the connection's SQLite database;
-// parameters bind by position, as OleDb binds them: the n-th @name or ? in the text takes the
-// n-th parameter added, whatever its name.
+// parameters bind by position, as OleDb binds them: the n-th distinct @name or ? in the text takes the
+// n-th parameter added, whatever its name (a @name used again takes the same one, as in Jet).
 using System.Collections.Generic;
+using System.Linq;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -44,12 +45,12 @@ namespace System.Data.OleDb
         {
             if (Connection == null || Connection.Sqlite == null)
                 throw new InvalidOperationException("The connection is not open.");
-            int markers;
+            List<int> markers;
             var cmd = Connection.Sqlite.CreateCommand();
             cmd.CommandText = JetSql.Translate(CommandText, Connection.Excel, out markers);
-            if (markers > Parameters.Count)
+            if (markers.Count > 0 && markers.Max() >= Parameters.Count)
                 throw new InvalidOperationException("No value given for one or more required parameters.");
-            for (int i = 0; i < markers; i++)
+            foreach (int i in markers)
                 cmd.Parameters.Add(new SqliteParameter { Value = JetSql.Bind(Parameters[i].Value) });
             return cmd;
         }
