@@ -12,12 +12,12 @@
 CREATE TABLE Admin (login TEXT, accept_check TEXT, company_name TEXT, president TEXT, serial TEXT, subcode TEXT, cate1 TEXT, cate2 TEXT, phone TEXT, fax TEXT, email TEXT, zipcode TEXT, address1 TEXT, address2 TEXT, regdate DATETIME, aid TEXT, apass TEXT, web_id TEXT, memos TEXT, stamp_image IMAGE);
 CREATE TABLE Appear (keyindex INTEGER PRIMARY KEY AUTOINCREMENT, adate DATETIME, atype INT);
 CREATE TABLE Appear_ord (num INTEGER PRIMARY KEY AUTOINCREMENT, a_date DATETIME, a_type INT);
-CREATE TABLE Bank (num INTEGER PRIMARY KEY AUTOINCREMENT, bacode TEXT, baname TEXT, banumber TEXT, baact TEXT, person TEXT, baurl TEXT, baremain DOUBLE);
+CREATE TABLE Bank (num INTEGER PRIMARY KEY AUTOINCREMENT, bacode TEXT, baname TEXT, banumber TEXT, baact TEXT, person TEXT, baurl TEXT, baremain DOUBLE DEFAULT 0);
 CREATE TABLE Bom (p_num INT, sp_num INT, sp_unit DOUBLE);
 CREATE TABLE BuySell (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, adate DATETIME, atype INT, o_num INT, u_num INT, amount_option DOUBLE, amount DOUBLE, supply_price DOUBLE, amount_price DOUBLE, sale_price DOUBLE, product_price DOUBLE, etc_price DOUBLE, card_price DOUBLE, bomprice DOUBLE, total_price DOUBLE, right_price DOUBLE, nright_price DOUBLE, addinfo TEXT, one_memo TEXT, tax_out INT, tran TEXT);
 CREATE TABLE BuySell_products (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, list_num INT, atype INT, sub_type INT, p_num INT, o_num INT, u_num INT, unit DOUBLE, unit_price DOUBLE, stock_price DOUBLE, remain_unit DOUBLE, amount_option DOUBLE, bsdate DATETIME, amount DOUBLE, supply_price DOUBLE, tax_price DOUBLE, pmemo TEXT);
 CREATE TABLE BuySell_tran (num INTEGER PRIMARY KEY AUTOINCREMENT);
-CREATE TABLE Call (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, atype INT, call_type INT, cdate DATETIME, o_num INT, u_num INT, call_price DOUBLE, charge DOUBLE, card_per DOUBLE, in_num INT, in_number TEXT, out_num INT, out_number TEXT, call_option TEXT);
+CREATE TABLE Call (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, atype INT, call_type INT, cdate DATETIME, o_num INT, u_num INT, call_price DOUBLE, charge DOUBLE, card_per DOUBLE, in_num INT, in_number TEXT, out_num TEXT, out_number TEXT, call_option TEXT);
 CREATE TABLE Cart (num INTEGER PRIMARY KEY AUTOINCREMENT);
 CREATE TABLE Card (num INTEGER PRIMARY KEY AUTOINCREMENT, bacode TEXT, baname TEXT, baamount DOUBLE);
 CREATE TABLE Cash (caremain DOUBLE);
@@ -53,9 +53,27 @@ CREATE TABLE Tcategory (num INTEGER PRIMARY KEY AUTOINCREMENT, tcode TEXT, tname
 CREATE TABLE Tran (num INTEGER PRIMARY KEY AUTOINCREMENT, t_date DATETIME);
 CREATE TABLE Tran_office (num INTEGER PRIMARY KEY AUTOINCREMENT);
 CREATE TABLE Tran_products (num INTEGER PRIMARY KEY AUTOINCREMENT);
-CREATE TABLE Users (num INTEGER PRIMARY KEY AUTOINCREMENT, ucode TEXT, upass TEXT, uname TEXT, part_num INT, uphone TEXT, ucellphone TEXT, zipcode TEXT, uaddress1 TEXT, uaddress2 TEXT, uresno TEXT, udate DATETIME, odate DATETIME, sDate DATETIME, act TEXT, ulevel TEXT, ustatus TEXT, umemo TEXT, stype INT, price DOUBLE, amount DOUBLE, sstep INT, family_count INT, account TEXT, email TEXT);
+CREATE TABLE Users (num INTEGER PRIMARY KEY AUTOINCREMENT, ucode TEXT, upass TEXT, uname TEXT, part_num INT, uphone TEXT, ucellphone TEXT, zipcode TEXT, uaddress1 TEXT, uaddress2 TEXT, uresno TEXT, udate DATETIME, odate DATETIME, sDate TEXT, act TEXT, ulevel TEXT, ustatus TEXT, umemo TEXT, stype TEXT, price DOUBLE, amount DOUBLE, sstep INT, family_count INT, account TEXT, email TEXT);
 
 -- The one Admin row the start reads (select login from Admin; login '0' = no per-user sign-in)
 -- and the cash balance row that cash slips shift (update Cash set caremain=...).
 INSERT INTO Admin (login, accept_check, company_name, regdate) VALUES ('0', '0000000000', '', date('now'));
 INSERT INTO Cash (caremain) VALUES (0);
+
+-- Item rows 1-10 are the program's own items (the lists show num > 10, the lookups num > 5, the
+-- bill carry-overs book to items 1 and 2); items entered on the screens start at 11.
+INSERT INTO sqlite_sequence (name, seq) VALUES ('Item', 10);
+
+-- Lists of the master-data screens (db_language: gubun = list, type = stored value, kor = shown
+-- text). otype, use_type: partners (INPUTOFFICE, the partner list); itype, iuact, relation_type:
+-- cash in/out items (INPUTINOUT, the item list, the debt carry-overs); bill_type: bill carry-overs
+-- (MOVEBILL); move_inout: debt carry-overs (MOVEINOUT); cate_prate: a product's margin rule
+-- (INPUTPRODUCT, DBCONN.Db_margin).
+INSERT INTO db_language (gubun, type, kor) VALUES ('otype', 1, '매입처'), ('otype', 2, '매출처'), ('otype', 3, '매입매출처'), ('otype', 4, '고객');
+INSERT INTO db_language (gubun, type, kor) VALUES ('use_type', 0, '사용'), ('use_type', 1, '미사용');
+INSERT INTO db_language (gubun, type, kor) VALUES ('itype', 1, '출금'), ('itype', 2, '입금');
+INSERT INTO db_language (gubun, type, kor) VALUES ('iuact', 1, '비용'), ('iuact', 2, '어음수취'), ('iuact', 3, '어음발행'), ('iuact', 4, '채무발생'), ('iuact', 5, '채무변재');
+INSERT INTO db_language (gubun, type, kor) VALUES ('relation_type', 1, '없음'), ('relation_type', 2, '거래처'), ('relation_type', 3, '사원'), ('relation_type', 4, '신용카드'), ('relation_type', 5, '어음');
+INSERT INTO db_language (gubun, type, kor) VALUES ('bill_type', 0, '받을어음'), ('bill_type', 1, '지급어음');
+INSERT INTO db_language (gubun, type, kor) VALUES ('move_inout', 0, '채권이월'), ('move_inout', 1, '채무이월');
+INSERT INTO db_language (gubun, type, kor) VALUES ('cate_prate', 1, '분류별마진율적용'), ('cate_prate', 2, '테마별마진율적용'), ('cate_prate', 3, '상품마진율적용');
