@@ -6,7 +6,8 @@
 -- yyyy-MM-dd or yyyy-MM-dd HH:mm:ss), TEXT -> String, IMAGE -> byte[]. The AutoNumber keys
 -- (num; keyindex in Appear; UniqueID in Diary_view) number themselves; the stand-in reads them
 -- back as Int32, as Jet does. Column order matters only where the code reads by position:
--- bsdate is the 14th column of BuySell_products (SELECT * ... GetDateTime(13), DBCONN2.2/DBCONN2).
+-- bsdate is the 14th column of BuySell_products (SELECT * ... GetDateTime(13), DBCONN2.2/DBCONN2), and cdate
+-- the 14th of Call (SELECT * FROM Call AS ca LEFT JOIN ... GetDateTime(13), DBCONN2.5).
 -- Tables that the code only names (the lists MOVEOFFICE and ENDING empty) have just their key.
 
 CREATE TABLE Admin (login TEXT, accept_check TEXT, company_name TEXT, president TEXT, serial TEXT, subcode TEXT, cate1 TEXT, cate2 TEXT, phone TEXT, fax TEXT, email TEXT, zipcode TEXT, address1 TEXT, address2 TEXT, regdate DATETIME, aid TEXT, apass TEXT, web_id TEXT, memos TEXT, stamp_image IMAGE);
@@ -17,7 +18,7 @@ CREATE TABLE Bom (p_num INT, sp_num INT, sp_unit DOUBLE);
 CREATE TABLE BuySell (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, adate DATETIME, atype INT, o_num INT, u_num INT, amount_option DOUBLE, amount DOUBLE, supply_price DOUBLE, amount_price DOUBLE, sale_price DOUBLE, product_price DOUBLE, etc_price DOUBLE, card_price DOUBLE, bomprice DOUBLE, total_price DOUBLE, right_price DOUBLE, nright_price DOUBLE, addinfo TEXT, one_memo TEXT, tax_out INT, tran TEXT);
 CREATE TABLE BuySell_products (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, list_num INT, atype INT, sub_type INT, p_num INT, o_num INT, u_num INT, unit DOUBLE, unit_price DOUBLE, stock_price DOUBLE, remain_unit DOUBLE, amount_option DOUBLE, bsdate DATETIME, amount DOUBLE, supply_price DOUBLE, tax_price DOUBLE, pmemo TEXT);
 CREATE TABLE BuySell_tran (num INTEGER PRIMARY KEY AUTOINCREMENT);
-CREATE TABLE Call (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, atype INT, call_type INT, cdate DATETIME, o_num INT, u_num INT, call_price DOUBLE, charge DOUBLE, card_per DOUBLE, in_num INT, in_number TEXT, out_num INT, out_number TEXT, call_option TEXT);
+CREATE TABLE Call (num INTEGER PRIMARY KEY AUTOINCREMENT, keyindex INT, atype INT, call_type INT, o_num INT, u_num INT, call_price DOUBLE, charge DOUBLE, card_per DOUBLE, in_num INT, in_number TEXT, out_num INT, out_number TEXT, cdate DATETIME, call_option TEXT);
 CREATE TABLE Cart (num INTEGER PRIMARY KEY AUTOINCREMENT);
 CREATE TABLE Card (num INTEGER PRIMARY KEY AUTOINCREMENT, bacode TEXT, baname TEXT, baamount DOUBLE);
 CREATE TABLE Cash (caremain DOUBLE);
@@ -59,3 +60,18 @@ CREATE TABLE Users (num INTEGER PRIMARY KEY AUTOINCREMENT, ucode TEXT, upass TEX
 -- and the cash balance row that cash slips shift (update Cash set caremain=...).
 INSERT INTO Admin (login, accept_check, company_name, regdate) VALUES ('0', '0000000000', '', date('now'));
 INSERT INTO Cash (caremain) VALUES (0);
+
+-- db_language lists that the report screen (DIAGRAM) fills, type as its code compares it (the
+-- combo's index in type order): slip_type 0 and 5 beside the slips' kinds (total_01's 거래구분: 0 all,
+-- 1-5 the slip kinds, then 7 as index 6, DBCONN3.Db_business_status), sub_type_diagram (the stock
+-- books' kinds as DIAGRAM.5 names them: 1-7 outgoing, 8-14 incoming), customer_payment_state (which
+-- partners supply_05/06 list: DBCONN2.Db_collect_payment_present's s_num), stock_state (stock_08:
+-- DBCONN3.Db_product_status's choice), group_type (cost_04/05: 0 costs, 1 revenue), tax_slip_type and
+-- tax_process (write_06, as DIAGRAM.5 names them).
+INSERT INTO db_language (gubun, type, kor) VALUES ('slip_type', 0, '모든거래'), ('slip_type', 5, '입출금전표');
+INSERT INTO db_language (gubun, type, kor) VALUES ('sub_type_diagram', 0, '모든입출고'), ('sub_type_diagram', 1, '매출'), ('sub_type_diagram', 2, '반품출'), ('sub_type_diagram', 3, '출고시기증'), ('sub_type_diagram', 4, '출고시대여'), ('sub_type_diagram', 5, '출고시샘플'), ('sub_type_diagram', 6, '출고시지원'), ('sub_type_diagram', 7, '출고시조립'), ('sub_type_diagram', 8, '매입'), ('sub_type_diagram', 9, '반품입'), ('sub_type_diagram', 10, '입고시기증'), ('sub_type_diagram', 11, '입고시대여'), ('sub_type_diagram', 12, '입고시샘플'), ('sub_type_diagram', 13, '입고시지원'), ('sub_type_diagram', 14, '입고시조립');
+INSERT INTO db_language (gubun, type, kor) VALUES ('customer_payment_state', 0, '모든거래처'), ('customer_payment_state', 1, '잔액없는거래처'), ('customer_payment_state', 2, '잔액있는거래처'), ('customer_payment_state', 3, '매출거래처'), ('customer_payment_state', 4, '매입거래처');
+INSERT INTO db_language (gubun, type, kor) VALUES ('stock_state', 0, '모든상품'), ('stock_state', 1, '재고없는상품'), ('stock_state', 2, '재고있는상품'), ('stock_state', 3, '입출고있는상품'), ('stock_state', 4, '적정재고이하상품');
+INSERT INTO db_language (gubun, type, kor) VALUES ('group_type', 0, '비용'), ('group_type', 1, '수익');
+INSERT INTO db_language (gubun, type, kor) VALUES ('tax_slip_type', 0, '매입'), ('tax_slip_type', 1, '매출(거래기준)'), ('tax_slip_type', 2, '매출(세금계산서 발행기준)');
+INSERT INTO db_language (gubun, type, kor) VALUES ('tax_process', 0, '과세'), ('tax_process', 1, '비과세');
