@@ -127,13 +127,13 @@ namespace System.Data.OleDb
             return items;
         }
 
-        /// <summary>The alias a table is given in the FROM clause (Table AS x, Table x), else the table's own name.</summary>
-        internal static string AliasOf(string sql, string table)
+        /// <summary>The aliases a table is given in the FROM clause (Table AS x, Table x), in their order there;
+        /// none when it has no alias.</summary>
+        internal static List<string> AliasesOf(string sql, string table)
         {
-            var m = Regex.Matches(sql, @"\[?\b" + Regex.Escape(table) + @"\b\]?\s+(?:AS\s+)?\[?(\w+)\]?", RegexOptions.IgnoreCase).Cast<Match>()
+            return Regex.Matches(sql, @"\[?\b" + Regex.Escape(table) + @"\b\]?\s+(?:AS\s+)?\[?(\w+)\]?", RegexOptions.IgnoreCase).Cast<Match>()
                 .Select(x => x.Groups[1].Value)
                 .Where(a => !Regex.IsMatch(a, "^(on|left|right|inner|outer|join|where|group|order|having|union|as)$", RegexOptions.IgnoreCase)).Distinct().ToList();
-            return m.Count == 1 ? m[0] : table;
         }
 
         internal static object Bind(object v)

@@ -64,6 +64,10 @@ namespace System.Data.OleDb
         {
             var items = JetSql.SelectItems(sql);
             DataTable schema = null;
+            // A table joined twice (Bank AS in_bk, Bank AS out_bk) brings its columns under *
+            // once per alias, in the FROM clause's order: a column name seen again starts the next.
+            var block = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
+            var nth = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
             var dup = names.GroupBy(s => s, StringComparer.OrdinalIgnoreCase).Where(g => g.Count() > 1).Select(g => g.Key).ToList();
             for (int i = 0; i < names.Length; i++)
             {
@@ -77,7 +81,11 @@ namespace System.Data.OleDb
                 else
                 {
                     if (schema == null) schema = r.GetSchemaTable();
-                    q = JetSql.AliasOf(sql, schema.Rows[i]["BaseTableName"].ToString());
+                    string table = schema.Rows[i]["BaseTableName"].ToString();
+                    var aliases = JetSql.AliasesOf(sql, table);
+                    if (!block.ContainsKey(table)) { block[table] = new HashSet<string>(StringComparer.OrdinalIgnoreCase); nth[table] = 0; }
+                    if (!block[table].Add(names[i])) { block[table] = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { names[i] }; nth[table]++; }
+                    q = aliases.Count == 0 ? table : aliases[Math.Min(nth[table], aliases.Count - 1)];
                 }
                 if (q != null) names[i] = q + "." + names[i];
             }
