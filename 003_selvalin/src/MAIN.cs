@@ -29,15 +29,13 @@ namespace selvalin
         // Open screens by window handle; each screen drops itself through form_close.
         Dictionary<IntPtr, Form> windows = new Dictionary<IntPtr, Form>();
 
-        // 메뉴 코드 -> 화면. A screen joins MAIN with its line here when its issue brings it into
-        // the build, e.g. { "slip_01", () => Allowed(new INPUTTRADE("1", this, id, Dbconn), f => f.can_open()) },
+        // 메뉴 코드 -> 화면.
         Dictionary<string, Func<Form>> screens;
-        // The report codes open DIAGRAM (then setting_document); it joins the same way:
-        // report = (code, link) => Allowed(new DIAGRAM(code, this, id, Dbconn, link), f => f.can_open());
+        // The report codes open DIAGRAM (then setting_document).
         Func<string, bool, Form> report = null;
 
         // 권한 트리 (14.18.4.1_input_user.cs): a menu group's name, then its entries as code, name
-        // pairs.
+        // pairs. 발행관리's write_03-06 come from the old TreeView of the same file.
         static readonly string[][] menu_tree =
         {
             new[] { "기초자료", "basic_01", "자사정보등록", "basic_02", "부서별사원등록", "basic_03", "상품등록", "basic_04", "거래처등록", "basic_05", "신용카드등록", "basic_06", "입출금항목등록", "basic_07", "자사은행계좌등록" },
@@ -49,7 +47,7 @@ namespace selvalin
             new[] { "결제관리", "payment_01", "현금명세서", "payment_02", "은행계좌명세서", "payment_03", "은행계좌잔고현황", "payment_04", "은행수수료명세서", "payment_05", "매출카드명세서", "payment_06", "지급어음명세서", "payment_07", "받을어음명세서", "payment_08", "어음만기일명세서", "payment_09", "어음발생명세서" },
             new[] { "채권채무/비용수익", "cost_01", "채권채무명세서", "cost_02", "채권채무현황", "cost_03", "운송비명세서" },
             new[] { "단가관리", "price_01", "상품단가표", "price_03", "상품별업체단가표", "price_04", "거래처별마진표" },
-            new[] { "발행관리", "write_01", "견적서관리", "write_02", "발주서관리" },
+            new[] { "발행관리", "write_01", "견적서관리", "write_02", "발주서관리", "write_03", "거래명세표관리", "write_04", "매출세금계산서", "write_05", "매입세금계산서", "write_06", "세금계산서합계표" },
             new[] { "관리", "state_01", "상품원가재계산", "state_02", "재고조정", "state_04", "사업장마감", "state_06", "환경설정", "basic_08", "상품재고이월", "basic_09", "미수미지급금이월", "basic_10", "은행잔고이월", "basic_11", "어음이월", "basic_12", "채권채무이월", "basic_13", "현금잔고이월" },
             new[] { "기초정보", "office_02", "새사업장구성", "office_03", "사업장구성관리" },
             new[] { "전표작성", "slip_01", "매입전표", "slip_02", "매출전표", "slip_03", "지급전표", "slip_04", "수금전표", "slip_05", "입출금(경비)", "slip_06", "조립전표" },
@@ -64,7 +62,33 @@ namespace selvalin
         {
             screens = new Dictionary<string, Func<Form>>
             {
+                { "slip_01", () => Allowed(new INPUTTRADE("1", this, id, Dbconn), f => f.can_open()) },
+                { "slip_02", () => Allowed(new INPUTTRADE("2", this, id, Dbconn), f => f.can_open()) },
+                { "slip_03", () => Allowed(new INPUTOTHER("4", this, id, Dbconn), f => f.can_open()) },
+                { "slip_04", () => Allowed(new INPUTOTHER("3", this, id, Dbconn), f => f.can_open()) },
+                { "slip_05", () => Allowed(new INPUTOTHER("5", this, id, Dbconn), f => f.can_open()) },
+                { "slip_06", () => new INPUTBOM(Dbconn, this, id) },
+                { "basic_01", () => new INPUTCONFIG(Dbconn, 1, Dbconn.user_num, this) },
+                { "office_03", () => new INPUTCONFIG(Dbconn, 1, Dbconn.user_num, this) },
+                { "state_06", () => new INPUTCONFIG(Dbconn, 0, Dbconn.user_num, this) },
+                { "basic_08", () => Allowed(new INPUTMOVEGRID("basic_08", this, id, Dbconn), f => f.can_open()) },
+                { "basic_09", () => Allowed(new INPUTMOVEGRID("basic_09", this, id, Dbconn), f => f.can_open()) },
+                { "basic_10", () => Allowed(new INPUTMOVEGRID("basic_10", this, id, Dbconn), f => f.can_open()) },
+                { "basic_13", () => Allowed(new MOVECASH("basic_13", this, id, Dbconn), f => f.can_open()) },
+                { "total_02", () => Allowed(new DAILY2EXCEL("total_02", this, id, Dbconn), f => f.can_open()) },
+                { "total_03", () => Allowed(new DAILYDETAIL("total_03", this, id, Dbconn), f => f.can_oepn()) },
+                { "total_04", () => Allowed(new ALLSTATUS("total_04", this, id, Dbconn), f => f.can_open()) },
+                { "state_01", () => Allowed(new RECALCU("state_01", this, id, Dbconn), f => f.can_open()) },
+                { "state_02", () => Allowed(new MOVECHANGELIST(this, id, Dbconn), f => f.can_oepn()) },
+                { "state_04", () => Allowed(new ENDING("state_04", this, id, Dbconn), f => f.can_open()) },
+                { "office_02", () => Allowed(new MOVEOFFICE("office_02", this, id, Dbconn), f => f.can_open()) },
             };
+            // 기초자료 lists and carry-overs (INPUTBASIC), documents (REGISTER).
+            foreach (string code in new[] { "basic_02", "basic_03", "basic_04", "basic_05", "basic_06", "basic_07", "basic_11", "basic_12" })
+                screens[code] = () => Allowed(new INPUTBASIC(code, this, id, Dbconn), f => f.can_open());
+            foreach (string code in new[] { "write_01", "write_02", "write_03", "write_04", "write_05" })
+                screens[code] = () => Allowed(new REGISTER(code, this, id, Dbconn), f => f.can_open());
+            report = (code, link) => Allowed(new DIAGRAM(code, this, id, Dbconn, link), f => f.can_open());
 
             // 언어: chosen once in languageSelect and kept in HKCU\SOFTWARE\SolleRex2015WORLD\lang.
             RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\SolleRex2015WORLD");
