@@ -10,7 +10,7 @@ using selvalin;
 namespace Tests
 {
     // 003 in this process, started as the program starts: probe.xml beside the test host names a fresh
-    // copy of the shipped office.mdb, the language is the one already chosen (Korean when none is), the
+    // copy of the shipped office.mdb, the shipped settings files (config*.xml) lie beside it, the language is the one already chosen (Korean when none is), the
     // trial notice is answered "continue with the trial", then MAIN's own constructor runs. Screens open
     // through MAIN.Menu_click as its menu opens them; Opened<T> finds the window. Query and Execute reach
     // the test's office.mdb.
@@ -27,6 +27,8 @@ namespace Tests
             Mdb = Path.Combine(dir, "office.mdb");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "office.mdb"), Mdb);
             foreach (string sql in before) Execute(sql);
+            foreach (string config in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "config*.xml"))
+                File.Copy(config, Path.Combine(Application.StartupPath, Path.GetFileName(config)), true);
             File.WriteAllText(Path.Combine(Application.StartupPath, "probe.xml"),
                 "<probe><basic><select>1</select></basic><office num=\"1\" name=\"Company\">" + Mdb + "</office></probe>");
             RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\SolleRex2015WORLD");
