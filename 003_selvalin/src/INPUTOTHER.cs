@@ -1420,12 +1420,6 @@ namespace selvalin
                 // Loading is not a user edit, so closing straight after opening must not ask to
                 // discard changes.
                 form_exit = true;
-                // After the loop, data_trade holds the last row only, so every item's first column
-                // is rewritten from that row's type.
-                foreach (ListViewItem li in Listview.Items)
-                {
-                    li.Text = Dbconn.typeToShowName("amount_option", data_trade[0]);
-                }
             }
             catch (Exception e)
             {
@@ -2016,13 +2010,12 @@ namespace selvalin
                     // loaded values.
                     update_amount(Inputamount.data);
 
-                    // This switch pairs "4" with accounts_set_seconds and "3" with
-                    // accounts_set_collect, the reverse of acount_item.
+                    // The same rule for each slip kind as acount_item.
                     switch (atype)
                     {
                         case "5": Label_total_price.Text = com(accounts_set().ToString()); break;
-                        case "4": Label_total_price.Text = com(accounts_set_seconds().ToString()); break;
-                        case "3": Label_total_price.Text = com(accounts_set_collect().ToString()); break;
+                        case "3": Label_total_price.Text = com(accounts_set_seconds().ToString()); break;
+                        case "4": Label_total_price.Text = com(accounts_set_collect().ToString()); break;
                     }
 
                     form_exit = false;
