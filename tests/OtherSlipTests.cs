@@ -148,7 +148,10 @@ namespace Tests
                 "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, unit, unit_price, stock_price, remain_unit, bsdate) values (0, 1, 1, 7, 2, 10, 5000, 5000, 10, '2020-01-01'), (0, 2, 1, 7, 3, 40, 1000, 1000, 40, '2020-01-01')"))
             {
                 var db = Get<DBCONN>(s.Main, "Dbconn");
+                // Cancel asks before an unsaved slip closes; No keeps it open.
                 var form = s.Open<INPUTBOM>("slip_06");
+                Answer(() => Call(form, "Button_cancel_Click", null, EventArgs.Empty), "No");
+                Assert.False(form.IsDisposed);
                 Modal<ADDPRODUCT_BOM>(() => Call(form, "Link_add_Click", null, EventArgs.Empty), a =>
                 {
                     Modal<MULTISEARCH>(() => Call(a, "Button_search_Click", null, EventArgs.Empty), m => Pick(m, "Desk"));
@@ -183,6 +186,11 @@ namespace Tests
 
                 Assert.Equal(new[] { "7|27000" }, Rows(s, "select atype, total_price from BuySell"));
                 Assert.Equal(new[] { "3", "7", "28" }, new[] { "1", "2", "3" }.Select(p => db.Db_product_now_unit(p)));
+
+                // A new slip left unsaved closes when the prompt is answered Yes.
+                form = s.Open<INPUTBOM>("slip_06");
+                Answer(() => Call(form, "Button_cancel_Click", null, EventArgs.Empty), "Yes");
+                Assert.True(form.IsDisposed);
             }
         }
 

@@ -645,9 +645,8 @@ namespace selvalin
             {
                 if (form_exit.Equals(false))
                 {
-                    // Only an OK button is offered, so the result is never Yes and the close is
-                    // always cancelled when this message shows.
-                    if (System.Windows.Forms.MessageBox.Show(Dbconn.Language_Message_Get("INPUTBANK", "Message", "2"), Dbconn.Language_Message_Get("COMMON", "Message", "1"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information) != System.Windows.Forms.DialogResult.Yes)
+                    // Only Yes lets the close go ahead.
+                    if (System.Windows.Forms.MessageBox.Show(Dbconn.Language_Message_Get("INPUTBANK", "Message", "2"), Dbconn.Language_Message_Get("COMMON", "Message", "1"), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Information) != System.Windows.Forms.DialogResult.Yes)
                         e.Cancel = true;
                 }
             }
