@@ -186,6 +186,8 @@ namespace Tests
 
                 Assert.Equal(new[] { "7|27000" }, Rows(s, "select atype, total_price from BuySell"));
                 Assert.Equal(new[] { "3", "7", "28" }, new[] { "1", "2", "3" }.Select(p => db.Db_product_now_unit(p)));
+                // The re-save gives the first save's components back to their purchase lots first.
+                Assert.Equal(new[] { "7", "28" }, Rows(s, "select remain_unit from BuySell_products where keyindex = 0 order by num"));
 
                 // A new slip left unsaved closes when the prompt is answered Yes.
                 form = s.Open<INPUTBOM>("slip_06");

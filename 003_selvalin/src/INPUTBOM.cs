@@ -620,10 +620,10 @@ namespace selvalin
             }
             else
             {
-                // delete_products_part and the update that follows read Dbconn.keyindex, so the
+                // delete_products_part_bom and the update that follows read Dbconn.keyindex, so the
                 // key is set first.
                 Dbconn.keyindex = keyindex;
-                Dbconn.delete_products_part(keyindex);
+                Dbconn.delete_products_part_bom();
                 //메모정보 수정
                 Dbconn.Db_buysell_input_bom(this.dateTimePicker1.DateTime.ToString("u").Substring(0, 10), memo, true);
             }
