@@ -350,6 +350,8 @@ namespace selvalin
             // The headers go first, then the items. Passing 0 clears all sheets and all items.
             this.ord_list_del(num);
             this.ord_product_del(num);
+            // INPUTORDER keeps a quotation's or order's header and lines in Orders and Orders_products.
+            this.Db_basic_delete("", (int)num, "견적서관리");
         }
         #endregion
 
