@@ -47,7 +47,7 @@ namespace selvalin
             new[] { "결제관리", "payment_01", "현금명세서", "payment_02", "은행계좌명세서", "payment_03", "은행계좌잔고현황", "payment_04", "은행수수료명세서", "payment_05", "매출카드명세서", "payment_06", "지급어음명세서", "payment_07", "받을어음명세서", "payment_08", "어음만기일명세서", "payment_09", "어음발생명세서" },
             new[] { "채권채무/비용수익", "cost_01", "채권채무명세서", "cost_02", "채권채무현황", "cost_03", "운송비명세서" },
             new[] { "단가관리", "price_01", "상품단가표", "price_03", "상품별업체단가표", "price_04", "거래처별마진표" },
-            new[] { "발행관리", "write_01", "견적서관리", "write_02", "발주서관리", "write_03", "거래명세표관리", "write_04", "매출세금계산서", "write_05", "매입세금계산서", "write_06", "세금계산서합계표" },
+            new[] { "발행관리", "write_01", "견적서관리", "write_02", "발주서관리", "write_03", "거래명세표관리", "write_04", "매출세금계산서", "write_05", "매입세금계산서", "write_06", "세금계산서합계표", "write_09", "문자 발송" },
             new[] { "관리", "state_01", "상품원가재계산", "state_02", "재고조정", "state_04", "사업장마감", "state_06", "환경설정", "basic_08", "상품재고이월", "basic_09", "미수미지급금이월", "basic_10", "은행잔고이월", "basic_11", "어음이월", "basic_12", "채권채무이월", "basic_13", "현금잔고이월" },
             new[] { "기초정보", "office_02", "새사업장구성", "office_03", "사업장구성관리" },
             new[] { "전표작성", "slip_01", "매입전표", "slip_02", "매출전표", "slip_03", "지급전표", "slip_04", "수금전표", "slip_05", "입출금(경비)", "slip_06", "조립전표" },
@@ -82,6 +82,7 @@ namespace selvalin
                 { "state_02", () => Allowed(new MOVECHANGELIST(this, id, Dbconn), f => f.can_oepn()) },
                 { "state_04", () => Allowed(new ENDING("state_04", this, id, Dbconn), f => f.can_open()) },
                 { "office_02", () => Allowed(new MOVEOFFICE("office_02", this, id, Dbconn), f => f.can_open()) },
+                { "write_09", () => new Form_sms(this, Dbconn) },
             };
             // 기초자료 lists and carry-overs (INPUTBASIC), documents (REGISTER).
             foreach (string code in new[] { "basic_02", "basic_03", "basic_04", "basic_05", "basic_06", "basic_07", "basic_11", "basic_12" })
