@@ -3,7 +3,8 @@
 -- connects to it as dbuser; tests/mariadb.sh creates the database, the user and these tables.
 -- Only the tables and columns that the program's SQL reads and writes (DBBILL_mysql: SMScheckCount,
 -- sms_send_count, checkCount, FillTaxState, tran_send_data, TrancheckCount, FillTranState).
--- ITIS_ISSU_MSTR and ITIS_BIZ_MAIL are filled by the service, not by the program, which only reads them.
+-- ITIS_ISSU_MSTR and ITIS_BIZ_MAIL are only read (REGISTER's state check): the tax invoice send that
+-- writes ITIS_ISSU_MSTR is in DBBILL_webcash, out of the build; the service fills ITIS_BIZ_MAIL.
 -- TRANS_STAT_SEQ numbers itself on insert, as the service numbers a statement it takes in.
 
 -- Member points: SMS 20 / statement 50 / tax invoice 200 a send (DBBILL_mysql.sms_send_count).
