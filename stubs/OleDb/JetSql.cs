@@ -77,7 +77,8 @@ namespace System.Data.OleDb
         static bool Is(string a, string b) { return string.Equals(a, b, StringComparison.OrdinalIgnoreCase); }
 
         /// <summary>Jet's + joins text when a string takes part: each chain a+b+c at one level of brackets
-        /// that holds a quoted string (or a text function) becomes a||b||c. Returns whether the level did.</summary>
+        /// that holds a quoted string (or a text function), or that LIKE matches (text columns), becomes
+        /// a||b||c. Returns whether the level did.</summary>
         static bool Concat(List<string> t, ref int i)
         {
             bool any = false, text = false, operand = false, dot = false;
@@ -103,7 +104,7 @@ namespace System.Data.OleDb
                 }
                 else if (s == "+") { if (operand) plus.Add(i); operand = false; }
                 else if (s == ".") dot = true;
-                else if (Keywords.Contains(s.ToLowerInvariant())) end();
+                else if (Keywords.Contains(s.ToLowerInvariant())) { text |= operand && Is(s, "like"); end(); }
                 else if (s[0] == '\'' || s[0] == '[' || s[0] == '`' || s == "?" || char.IsLetterOrDigit(s[0]) || s[0] == '_')
                 {
                     if (operand && !dot) end();
