@@ -48,6 +48,7 @@ namespace selvalin
                 Dt_users.Columns.Add("stamp", System.Type.GetType("System.Byte[]"));
                 Dt_users.Columns.Add("email");
                 Dt_users.Columns.Add("caccount");
+                Dt_users.Columns.Add("memos");
 
                 Dt_other.Columns.Add("year");
                 Dt_other.Columns.Add("month");
@@ -350,6 +351,7 @@ namespace selvalin
                     dr2["sfax"] = "";
                     dr2["office"] = "";
                     dr2["email"] = dt.Rows[0]["email"];
+                    dr2["memos"] = dt.Rows[0]["memos"];
 
                     Dt_users.Rows.Add(dr2);
                 }

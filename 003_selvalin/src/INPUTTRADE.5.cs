@@ -42,9 +42,9 @@ namespace selvalin
                         {
                             // The serial looks like the "yyyy-MM-" month prefix plus a four-digit
                             // counter, 12 characters in all. A number of that length from
-                            // Db_tax_serial is taken as the last one used this month and the
-                            // counter is bumped, zero-padded back to four digits.
-                            row["tax_number"] = row["tax_number"].ToString().Substring(0, 8) + (Convert.ToInt32(row["tax_number"].ToString().Substring(9)) + 1).ToString().PadLeft(4, '0');
+                            // Db_tax_serial is already the next one of this month (as FORMTAX and
+                            // NewTax take it); its counter is kept, zero-padded to four digits.
+                            row["tax_number"] = row["tax_number"].ToString().Substring(0, 8) + Convert.ToInt32(row["tax_number"].ToString().Substring(8)).ToString().PadLeft(4, '0');
                         }
                         catch
                         {
