@@ -11,8 +11,8 @@ namespace Tests
     // The collection, payment, cash in/out and assembly slips (INPUTOTHER "3"/"4"/"5", INPUTBOM), opened
     // from MAIN's menu and reopened from its slip list. The partner, item, account and product come from
     // MULTISEARCH, the payment lines from INPUTAMOUNT, the memo from INPUTMEMO: each dialog is driven
-    // through its own handlers inside its modal loop (Modal). None of these screens, nor MAIN's list,
-    // offers deleting a whole slip, so the tests change a saved slip but delete only its lines.
+    // through its own handlers inside its modal loop (Modal). A whole slip is deleted from MAIN's
+    // slip list (전표삭제).
     [Collection("Application.StartupPath")]
     public class OtherSlipTests
     {
@@ -64,6 +64,16 @@ namespace Tests
                 Assert.Equal(new[] { "1|35000", "13|20000" }, Rows(s, "select call_type, call_price from Call order by call_type"));
                 Assert.Equal(new[] { "45000", "35000", "20000" }, Balances(s, "nright"));
                 Assert.Equal(new[] { "수금전표|Hanbit Trading|Kim|55,000|March collection" }, SlipList(s));
+
+                // 전표삭제 on MAIN's slip list removes the slip with its cash and bank lines.
+                using (new Dialogs { Answer = "Yes" })
+                {
+                    Get<ListView>(s.Main, "Listview_main").Items[0].Selected = true;
+                    Call(s.Main, "menuItem_delete_Click", null, EventArgs.Empty);
+                }
+                Assert.Empty(SlipList(s));
+                Assert.Empty(Rows(s, "select num from Supply union all select num from Call"));
+                Assert.Equal(new[] { "100000", "0", "0" }, Balances(s, "nright"));
             }
         }
 

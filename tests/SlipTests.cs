@@ -269,7 +269,8 @@ namespace Tests
         }
 
         // A saved purchase slip opened from MAIN's slip list (update_trade): the first line's
-        // quantity changed in ADDPRODUCT, the second line and the payment deleted, saved again.
+        // quantity changed in ADDPRODUCT, the second line and the payment deleted, saved again;
+        // then the slip deleted from the list.
         [Fact]
         public void SavedSlipIsReopenedFromTheSlipListChangedAndItsLinesDeleted()
         {
@@ -313,6 +314,15 @@ namespace Tests
                 Assert.Equal("0", Stock(s, "P2"));
                 Assert.Equal("22,000", SlipList(s).Items.Cast<ListViewItem>().Single().SubItems[3].Text);
                 Answered();
+
+                // 전표삭제 on MAIN's slip list removes the slip whole and takes its stock back out.
+                dialogs.Answer = "Yes";
+                SlipList(s).Items[0].Selected = true;
+                Call(s.Main, "menuItem_delete_Click", null, EventArgs.Empty);
+                Assert.Empty(SlipList(s).Items);
+                Assert.Empty(s.Query("select * from BuySell_products where keyindex > 0").Rows);
+                Assert.Equal(0L, s.Query("select (select count(*) from BuySell) + (select count(*) from Appear)").Rows[0][0]);
+                Assert.Equal("0", Stock(s, "P1"));
             }
         }
 

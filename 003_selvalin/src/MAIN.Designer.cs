@@ -23,7 +23,19 @@ namespace selvalin
             this.Datetimepicker = new DevExpress.XtraEditors.DateEdit();
             this.Checkbox_asign = new System.Windows.Forms.CheckBox();
             this.Listview_main = new System.Windows.Forms.ListView();
+            this.contextMenu_list = new System.Windows.Forms.ContextMenu();
+            this.menuItem_delete = new System.Windows.Forms.MenuItem();
             this.SuspendLayout();
+            // 
+            // contextMenu_list
+            // 
+            this.contextMenu_list.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuItem_delete });
+            // 
+            // menuItem_delete
+            // 
+            this.menuItem_delete.Index = 0;
+            this.menuItem_delete.Text = "전표삭제";
+            this.menuItem_delete.Click += new System.EventHandler(this.menuItem_delete_Click);
             // 
             // label1
             // 
@@ -62,6 +74,7 @@ namespace selvalin
             this.Listview_main.Size = new System.Drawing.Size(760, 500);
             this.Listview_main.TabIndex = 3;
             this.Listview_main.View = System.Windows.Forms.View.Details;
+            this.Listview_main.ContextMenu = this.contextMenu_list;
             this.Listview_main.DoubleClick += new System.EventHandler(this.Listview_main_DoubleClick);
             // 
             // MAIN
@@ -87,5 +100,7 @@ namespace selvalin
         public DevExpress.XtraEditors.DateEdit Datetimepicker;
         private System.Windows.Forms.CheckBox Checkbox_asign;
         private System.Windows.Forms.ListView Listview_main;
+        private System.Windows.Forms.ContextMenu contextMenu_list;
+        private System.Windows.Forms.MenuItem menuItem_delete;
     }
 }

@@ -135,6 +135,7 @@ namespace selvalin
             if (Dbconn.office_title != "") Text += " - " + Dbconn.office_title;
             label1.Text = lang(label1.Text);
             Checkbox_asign.Text = lang(Checkbox_asign.Text);
+            menuItem_delete.Text = lang(menuItem_delete.Text);
             Listview_main.Columns.Add(lang("구분"), 100, HorizontalAlignment.Center);
             Listview_main.Columns.Add(lang("거래처"), 160, HorizontalAlignment.Left);
             Listview_main.Columns.Add(lang("담당자"), 100, HorizontalAlignment.Left);
@@ -360,6 +361,28 @@ namespace selvalin
             if (atype == "1" || atype == "2") update_trade(key, atype, true);
             else if (atype == "7") update_bom(key);
             else update_other(key, atype);
+        }
+
+        /// <summary>
+        /// 전표삭제: removes the selected slip whole, as DBCONN's delete_* pieces remove it (its product
+        /// lines giving their stock back, its payments, collections, cash in/out rows, the slip and its
+        /// day entry), then reloads the list.
+        /// </summary>
+        private void menuItem_delete_Click(object sender, EventArgs e)
+        {
+            if (Listview_main.SelectedItems.Count == 0) return;
+            DataRow dr = (DataRow)Listview_main.SelectedItems[0].Tag;
+            if (MessageBox.Show(lang("선택한 전표를 삭제하시겠습니까?"), Text, MessageBoxButtons.YesNo) != DialogResult.Yes) return;
+            long key = Convert.ToInt64(dr["keyindex"]);
+            Dbconn.keyindex = key;
+            if (dr["atype"].ToString() == "7") Dbconn.delete_products_part_bom();
+            else Dbconn.delete_products_part(key);
+            Dbconn.delete_call_key(key);
+            Dbconn.delete_call_sub(key);
+            Dbconn.delete_buysell();
+            Dbconn.delete_inout();
+            Dbconn.delete_appear();
+            update_list(-1);
         }
 
         private void MAIN_Load(object sender, EventArgs e)
