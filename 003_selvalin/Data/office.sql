@@ -164,3 +164,8 @@ INSERT INTO db_language (gubun, type, kor) VALUES ('stock_state', 0, '모든상�
 INSERT INTO db_language (gubun, type, kor) VALUES ('group_type', 0, '비용'), ('group_type', 1, '수익');
 INSERT INTO db_language (gubun, type, kor) VALUES ('tax_slip_type', 0, '매입'), ('tax_slip_type', 1, '매출(거래기준)'), ('tax_slip_type', 2, '매출(세금계산서 발행기준)');
 INSERT INTO db_language (gubun, type, kor) VALUES ('tax_process', 0, '과세'), ('tax_process', 1, '비과세');
+-- db_language: the labels the report statements (DBCONN2, DBCONN3, DBCONN5) tell their rows apart by,
+-- looked up by their Korean text (gubun 2, type 1, SOURCE/HANGUL): a line of kind 반품입/반품출 counts
+-- negative, and a total row is a day's (일계), month's (월계) or the grand total (누계) by its label.
+-- Without them every label reads "None" alike, so sale units summed negative and grand totals doubled.
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor) VALUES ('2', 1, 'SOURCE', 'HANGUL', '일계'), ('2', 1, 'SOURCE', 'HANGUL', '월계'), ('2', 1, 'SOURCE', 'HANGUL', '누계'), ('2', 1, 'SOURCE', 'HANGUL', '반품입'), ('2', 1, 'SOURCE', 'HANGUL', '반품출');
