@@ -35,17 +35,20 @@ namespace selvalin
         Func<string, bool, Form> report = null;
 
         // 권한 트리 (14.18.4.1_input_user.cs): a menu group's name, then its entries as code, name
-        // pairs. 발행관리's write_03-06 come from the old TreeView of the same file.
+        // pairs. 발행관리's write_03-06 come from the old TreeView of the same file, and so do the
+        // reports that DIAGRAM shows and only the old TreeView names (sell_02-05, sell_07-09,
+        // bussiness_02, buy_02-06, supply_02/04, stock_01-04/06, cost_04/05; the name is the one
+        // the slips' links give the report where they give one: 매출처원장_A sell_04, 매입처원장 buy_04).
         static readonly string[][] menu_tree =
         {
             new[] { "기초자료", "basic_01", "자사정보등록", "basic_02", "부서별사원등록", "basic_03", "상품등록", "basic_04", "거래처등록", "basic_05", "신용카드등록", "basic_06", "입출금항목등록", "basic_07", "자사은행계좌등록" },
             new[] { "종합현황", "total_01", "종합전표현황", "total_02", "일계표", "total_03", "일계표_상세", "total_04", "기간별통계분석", "total_05", "종합손익현황", "total_06", "월별현황차트" },
-            new[] { "재고", "stock_05", "입출고명세서", "stock_07", "입출고현황", "stock_08", "재고현황" },
-            new[] { "매출", "sell_01", "매출명세서", "sell_06", "상품별매출집계표", "sell_10", "거래처원장", "sell_11", "거래처원장_상세", "bussiness_01", "사원별영업현황", "price_02", "업체별상품단가표" },
-            new[] { "매입", "buy_01", "매입명세서", "buy_07", "상품별매출집계표" },
-            new[] { "수금/지급", "supply_01", "수금명세서", "supply_03", "지급명세서", "supply_05", "거래처별미수미지급현황", "supply_06", "미수미지급집계표" },
+            new[] { "재고", "stock_01", "입고명세서", "stock_02", "입고현황", "stock_03", "출고명세서", "stock_04", "출고현황", "stock_05", "입출고명세서", "stock_06", "품목별입출고명세서", "stock_07", "입출고현황", "stock_08", "재고현황" },
+            new[] { "매출", "sell_01", "매출명세서", "sell_02", "거래처별매출현황", "sell_03", "상품별매출현황", "sell_04", "매출처원장_A", "sell_05", "매출처원장_B", "sell_06", "상품별매출집계표", "sell_07", "상품별매출집계표_상세", "sell_08", "업체별매출집계표", "sell_09", "업체별매출집계표_상세", "sell_10", "거래처원장", "sell_11", "거래처원장_상세", "bussiness_01", "사원별영업현황", "bussiness_02", "사원별거래처영업현황", "price_02", "업체별상품단가표" },
+            new[] { "매입", "buy_01", "매입명세서", "buy_02", "거래처별매입현황", "buy_03", "상품별매입현황", "buy_04", "매입처원장", "buy_05", "매입매출장_일별", "buy_06", "매입매출장_거래처별", "buy_07", "상품별매출집계표" },
+            new[] { "수금/지급", "supply_01", "수금명세서", "supply_02", "수금현황", "supply_03", "지급명세서", "supply_04", "지급현황", "supply_05", "거래처별미수미지급현황", "supply_06", "미수미지급집계표" },
             new[] { "결제관리", "payment_01", "현금명세서", "payment_02", "은행계좌명세서", "payment_03", "은행계좌잔고현황", "payment_04", "은행수수료명세서", "payment_05", "매출카드명세서", "payment_06", "지급어음명세서", "payment_07", "받을어음명세서", "payment_08", "어음만기일명세서", "payment_09", "어음발생명세서" },
-            new[] { "채권채무/비용수익", "cost_01", "채권채무명세서", "cost_02", "채권채무현황", "cost_03", "운송비명세서" },
+            new[] { "채권채무/비용수익", "cost_01", "채권채무명세서", "cost_02", "채권채무현황", "cost_03", "운송비명세서", "cost_04", "비용수익현황", "cost_05", "비용수익명세서" },
             new[] { "단가관리", "price_01", "상품단가표", "price_03", "상품별업체단가표", "price_04", "거래처별마진표" },
             new[] { "발행관리", "write_01", "견적서관리", "write_02", "발주서관리", "write_03", "거래명세표관리", "write_04", "매출세금계산서", "write_05", "매입세금계산서", "write_06", "세금계산서합계표" },
             new[] { "관리", "state_01", "상품원가재계산", "state_02", "재고조정", "state_04", "사업장마감", "state_06", "환경설정", "basic_08", "상품재고이월", "basic_09", "미수미지급금이월", "basic_10", "은행잔고이월", "basic_11", "어음이월", "basic_12", "채권채무이월", "basic_13", "현금잔고이월" },
