@@ -1514,6 +1514,13 @@ namespace selvalin
                     int k = atype == "2" ? 0 : atype == "1" ? 1 : atype == "3" ? 2 : 3;
                     row[cols[k]] = com_clong(price.ToString(), true);
                     total[k] += price;
+                    // What a purchase or sale was paid at once stands beside it as paid, so each
+                    // row's balance follows from its amounts.
+                    if (k < 2 && price != (double)s["nright"])
+                    {
+                        row[cols[k + 2]] = com_clong((price - (double)s["nright"]).ToString(), true);
+                        total[k + 2] += price - (double)s["nright"];
+                    }
                     if (sale != 0)
                     {
                         row["discount"] = com_clong(sale.ToString(), true);
