@@ -221,14 +221,14 @@ namespace selvalin
             return final_com(total);
         }
 
-        //입출금 입금
+        //입출금 입금 (itype 2; 1 is 출금, as the daily sheet counts them)
         public string final_inout_in(string start, string date, string mode)
         {
             long total = 0;
             try
             {
                 final_set(start, date, mode);
-                total = final_sum("select sum(total_price) from Inout where atype=5 and itype=1 and not iuact=6 and adate between cdate(@from) and cdate(@to)", false, "", "");
+                total = final_sum("select sum(total_price) from Inout where atype=5 and itype=2 and not iuact=6 and adate between cdate(@from) and cdate(@to)", false, "", "");
             }
             catch (Exception e)
             {
@@ -244,7 +244,7 @@ namespace selvalin
             try
             {
                 final_set(start, date, mode);
-                total = final_sum("select sum(total_price) from Inout where atype=5 and itype=2 and not iuact=6 and adate between cdate(@from) and cdate(@to)", false, "", "");
+                total = final_sum("select sum(total_price) from Inout where atype=5 and itype=1 and not iuact=6 and adate between cdate(@from) and cdate(@to)", false, "", "");
             }
             catch (Exception e)
             {
