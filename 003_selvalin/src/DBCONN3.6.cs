@@ -622,7 +622,9 @@ namespace selvalin
             }
         }
 
-        private string com_clong(string aa, bool com = true)
+        // The callers that leave com out are the daily detail's lists, whose amounts DAILYDETAIL
+        // reads back as whole numbers (Convert.ToInt64), so they take no commas.
+        private string com_clong(string aa, bool com = false)
         {
             //,추가함
             if (aa.Trim() == "")
