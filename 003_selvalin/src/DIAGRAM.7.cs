@@ -250,6 +250,9 @@ namespace selvalin
                                             // stores "code,Bolt,M6,20".
                                             if (where_name[1] == "PR")
                                                 Listbox_11.Items.Add(dt.Rows[i]["name"] + "," + dt.Rows[i]["pstandard"] + "," + dt.Rows[i]["pdstandard"]);
+                                            // An account of payment_02/03 reads "name,number", as the search button gives it.
+                                            else if (type == "payment_02" || type == "payment_03")
+                                                Listbox_11.Items.Add(dt.Rows[i]["name"] + "," + dt.Rows[i]["banumber"]);
                                             else
                                                 Listbox_11.Items.Add(dt.Rows[i]["name"]);
                                         }

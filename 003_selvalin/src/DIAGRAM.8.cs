@@ -253,6 +253,8 @@ public partial class DIAGRAM: XtraFormExtendtion
 											// contains commas.
 											if (this.where_name[1] == "PR")
 												this.Listbox_12.Items.Add(dt.Rows[i]["name"] + "," + dt.Rows[i]["pstandard"] + "," + dt.Rows[i]["pdstandard"]);
+											else if (this.type == "payment_02" || this.type == "payment_03")
+												this.Listbox_12.Items.Add(dt.Rows[i]["name"] + "," + dt.Rows[i]["banumber"]);
 											else this.Listbox_12.Items.Add(dt.Rows[i]["name"]);
 										}
 									}
