@@ -34,6 +34,7 @@ namespace Tests
         // Numbers of the master rows (the first of each table).
         public const string A = "1", B = "2", P = "1", U = "1", Bank = "1";
         public static string Item;
+        public static long[] Keys;
 
         public static DBCONN Db(Selvalin s)
         {
@@ -93,6 +94,7 @@ namespace Tests
             db.Db_stand_call_input(new[] { Item, Today, "1", "0", "500", "", "", "1" }, keys[5]);
             db.Db_inout_supply_input(new[] { "1,1", "", "500", Today }, keys[5]);
             db.Db_inout_call_input(Cash("5", Today, null, null, "2", "500"), keys[5]);
+            Keys = keys;
             return keys;
         }
     }
@@ -237,7 +239,8 @@ namespace Tests
                 f = s.Open<DIAGRAM>("sell_10");
                 Assert.False(((Control)Field(f, "Button_1_search")).Enabled);
                 f = Report(s, "sell_10", 60, "11", "가나");
-                Assert.Equal(new[] { "(전기이월)", "0" }, Cells(Rows(f).Rows[0], "atype", "remain"));
+                // The balance carried in, then each slip with the balance after it.
+                Assert.Equal(new[] { "", "0" }, Cells(Rows(f).Rows[0], "date", "remain"));
                 Assert.Equal(new[] { "11,000", "5,000", "8,750" }, Cells(Rows(f).Rows[2], "sale", "collect", "remain"));
                 Assert.Equal(new[] { "13,750", "9,000", "4,750" }, Cells(Row(f, "atype", "(누계)"), "sale", "collect", "remain"));
                 // The collection leads to its collection slip.
@@ -246,6 +249,261 @@ namespace Tests
                 Assert.Equal(4L, Field(slip, "keyindex"));
             }
         }
+        [Fact]
+        public void Purchase_reports_and_the_old_trees_entries()
+        {
+            using (new Dialogs())
+            using (Selvalin s = Start())
+            {
+                // The menu offers what the old rights tree names, e.g. 매입처원장 under 매입.
+                MenuItem buy = s.Main.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "매입");
+                Assert.Contains("매입처원장", buy.MenuItems.Cast<MenuItem>().Select(m => m.Text));
+
+                DIAGRAM f = Report(s, "buy_01");
+                Assert.Equal(new[] { "다라상사", "10", "1,000", "11,000" }, Cells(Rows(f).Rows[0], "oname", "unit", "unit_price", "total_price"));
+                Assert.Equal(new[] { "10", "10,000", "1,000", "11,000" }, Cells(Row(f, "pstandard", "(누계)"), "unit", "supply_price", "amount", "total_price"));
+                Form slip = Open_row(f, "keyindex", "1");
+                Assert.IsType<INPUTTRADE>(slip);
+                Assert.Equal(1L, Field(slip, "keyindex"));
+                slip.Dispose();
+
+                // 매입처원장: the purchase, what was paid at once and later, and what is still owed.
+                f = Report(s, "매입처원장", 60, "11", "다라");
+                Assert.Equal(new[] { "11,000", "5,000", "6,000" }, Cells(Row(f, "keyindex", "1"), "total_price", "right_price", "nright_price"));
+                Assert.Equal(new[] { "0", "2,000", "4,000" }, Cells(Row(f, "keyindex", "5"), "total_price", "right_price", "nright_price"));
+                Assert.Equal(new[] { "11,000", "7,000" }, Cells(Row(f, "contents", "(누계)"), "total_price", "right_price"));
+
+                // 매입매출장_일별: each day's sales, collections, purchases and payments.
+                f = Report(s, "buy_05");
+                Assert.Equal(new[] { "11,000", "4,000", "11,000", "2,000" }, Cells(Row(f, "date", Slips.Today), "sale", "collect", "buy", "give"));
+                Assert.Equal(new[] { "13,750", "4,000", "11,000", "2,000" }, Cells(Row(f, "date", "(누계)"), "sale", "collect", "buy", "give"));
+            }
+        }
+
+        [Fact]
+        public void Collection_and_payment_reports_count_what_was_paid_and_what_remains()
+        {
+            using (new Dialogs())
+            using (Selvalin s = Start())
+            {
+                // 수금명세서: the sale's cash and bank parts and the collection.
+                DIAGRAM f = Report(s, "supply_01");
+                Assert.Equal(new[] { "3,000", "2,000", "4,000" }, Rows(f).Rows.Cast<DataRow>().Take(3).Select(r => r["price"].ToString()));
+                Assert.Equal("한빛은행,100-200", Rows(f).Rows[1]["note"]);
+                Assert.Equal("9,000", Row(f, "oname", "(누계)")["price"]);
+                Form slip = Open_row(f, "keyindex", "4");
+                Assert.IsType<INPUTOTHER>(slip);
+                Assert.Equal(4L, Field(slip, "keyindex"));
+                slip.Dispose();
+
+                // 수금현황 and 지급현황: owed, settled, remaining by partner.
+                f = Report(s, "supply_02");
+                Assert.Equal(new[] { "가나상사", "8,750", "4,000", "4,750" }, Cells(Rows(f).Rows[0], "onames", "adds", "price", "remain"));
+                f = Report(s, "supply_04");
+                Assert.Equal(new[] { "다라상사", "6,000", "2,000", "4,000" }, Cells(Rows(f).Rows[0], "onames", "adds", "price", "remain"));
+                // 지급명세서
+                f = Report(s, "supply_03");
+                Assert.Equal("7,000", Row(f, "oname", "(누계)")["price"]);
+            }
+        }
+
+        [Fact]
+        public void Cash_and_bank_books_carry_their_balance()
+        {
+            using (new Dialogs())
+            using (Selvalin s = Start())
+            {
+                // 현금명세서: the running balance after each cash movement of the day.
+                DIAGRAM f = Report(s, "payment_01");
+                Assert.Equal(new[] { "-5,000", "-2,000", "2,000", "0", "-500" },
+                    Rows(f).Rows.Cast<DataRow>().Where(r => r["keyindex"].ToString() != "").Select(r => r["remain_price"].ToString()));
+                Assert.Equal(new[] { "7,000", "7,500" }, Cells(Row(f, "contents", "  (누계)"), "in_price", "out_price"));
+
+                // 은행계좌잔고현황 leads to the account's 은행계좌명세서 (diagram_show_link).
+                f = Report(s, "payment_03");
+                Assert.Equal(new[] { "한빛은행", "2,000", "2,000" }, Cells(Rows(f).Rows[0], "bname", "in_price", "final_price"));
+                var view = (GridView)Field(f, "gviewMain");
+                view.FocusedRowHandle = 0;
+                Invoke(f, "Listview_DoubleClick", null, EventArgs.Empty);
+                DIAGRAM book = Selvalin.Opened<DIAGRAM>();
+                Assert.NotSame(f, book);
+                Assert.Equal("한빛은행,100-200", ((TextEdit)Field(book, "Textbox_11")).Text);
+                Assert.Equal(new[] { "2,000", "2,000" }, Cells(Row(book, "keyindex", "3"), "bank_in", "bank_remain"));
+
+                // 은행계좌명세서 of the account picked from the quick list.
+                f = Report(s, "payment_02", 60, "11", "한빛");
+                Assert.Equal(new[] { "2,000", "2,000" }, Cells(Row(f, "keyindex", "3"), "bank_in", "bank_remain"));
+            }
+        }
+
+        [Fact]
+        public void Cost_reports_show_the_cash_out_slip()
+        {
+            using (new Dialogs())
+            using (Selvalin s = Start())
+            {
+                // 비용수익명세서 and 비용수익현황 (old tree): the office supplies.
+                DIAGRAM f = Report(s, "비용수익명세서");
+                Assert.Equal(new[] { "일반경비", "사무용품", "500", "0" }, Cells(Rows(f).Rows[0], "igname", "iname", "minus", "plus"));
+                Assert.Equal("500", Row(f, "iname", "(누계)")["minus"]);
+                Form slip = Open_row(f, "keyindex", Slips.Keys[5].ToString());
+                Assert.IsType<INPUTOTHER>(slip);
+                Assert.Equal(Slips.Keys[5], Field(slip, "keyindex"));
+                slip.Dispose();
+                f = Report(s, "cost_04");
+                Assert.Equal(new[] { "사무용품", "500" }, Cells(Rows(f).Rows[0], "iname", "result_price"));
+                Assert.Equal(new[] { "500", "500" }, Rows(f).Rows.Cast<DataRow>().Where(r => r.RowError != "").Select(r => r["result_price"].ToString()));
+            }
+        }
+
+        [Fact]
+        public void Price_reports_show_the_last_prices_and_the_margin()
+        {
+            using (new Dialogs())
+            using (Selvalin s = Start())
+            {
+                DIAGRAM f = Report(s, "price_01");
+                Assert.Equal(new[] { "볼펜", "1,000", "2,500" }, Cells(Rows(f).Rows[0], "product_name", "pstock_price", "psale_price"));
+                // 업체별상품단가표 and 상품별업체단가표: the last price each partner got.
+                f = Report(s, "price_02");
+                Assert.Equal(new[] { "4", "2,500" }, Cells(Row(f, "onames", "가나상사"), "unit", "l_price"));
+                Assert.Equal(new[] { "10", "1,000" }, Cells(Row(f, "onames", "다라상사"), "unit", "l_price"));
+                f = Report(s, "price_03", 60, "01", "볼펜");
+                Assert.Equal(2, Rows(f).Rows.Count);
+                // 거래처별마진표: sales less their cost.
+                f = Report(s, "price_04");
+                Assert.Equal(new[] { "13,750", "13,750" }, Cells(Row(f, "onames", "가나상사"), "price", "merit"));
+            }
+        }
+
+        [Fact]
+        public void Stock_reports_follow_each_receipt_and_issue()
+        {
+            using (new Dialogs())
+            using (Selvalin s = Start())
+            {
+                DIAGRAM f = Report(s, "입고명세서");
+                Assert.Equal(new[] { "다라상사", "10", "11,000" }, Cells(Rows(f).Rows[0], "onames", "unit", "price"));
+                f = Report(s, "출고명세서");
+                Assert.Equal("5", Row(f, "pstandard", "(누계)")["unit"]);
+
+                // 재고현황 leads to the product's 입출고명세서 (diagram_show_link) of the last month:
+                // the sale of 40 days ago is carried in (-1), then 9 and 5 in stock.
+                f = Report(s, "stock_08");
+                Assert.Equal(new[] { "10", "5", "5" }, Cells(Rows(f).Rows[0], "input", "output", "remain"));
+                var view = (GridView)Field(f, "gviewMain");
+                view.FocusedRowHandle = 0;
+                Invoke(f, "Listview_DoubleClick", null, EventArgs.Empty);
+                DIAGRAM book = Selvalin.Opened<DIAGRAM>();
+                Assert.NotSame(f, book);
+                Assert.Equal(new[] { "", "-1" }, Cells(Rows(book).Rows[0], "adate", "remain"));
+                Assert.Equal(new[] { "9", "5" }, Rows(book).Rows.Cast<DataRow>().Where(r => r["keyindex"].ToString() != "").Select(r => r["remain"].ToString()));
+            }
+        }
+
+        [Fact]
+        public void Business_and_slip_overview_reports()
+        {
+            using (new Dialogs())
+            using (Selvalin s = Start())
+            {
+                // 사원별영업현황: the employee's sales, collections and what is still owed.
+                DIAGRAM f = Report(s, "bussiness_01");
+                Assert.Equal(new[] { "김영업", "13,750", "9,000", "4,750" }, Cells(Rows(f).Rows[0], "uname", "adds", "price", "nright"));
+                f = Report(s, "사원별거래처영업현황");
+                Assert.Equal(new[] { "13,750", "4,750" }, Cells(Row(f, "onames", "가나상사"), "adds", "nright"));
+
+                // 종합전표현황: every slip; the grand total is the sum of the month totals.
+                f = Report(s, "total_01");
+                Assert.Equal(6, Rows(f).Rows.Cast<DataRow>().Count(r => r.RowError == ""));
+                Assert.Equal("2,750", Row(f, "type", "(월계:" + Slips.Before.Substring(0, 7) + ")")["total_price"]);
+                Assert.Equal("28,500", Row(f, "type", "(월계:" + Slips.Today.Substring(0, 7) + ")")["total_price"]);
+                Assert.Equal("31,250", Row(f, "type", "(누계)")["total_price"]);
+                Form slip = Open_row(f, "keyindex", "6");
+                Assert.IsType<INPUTOTHER>(slip);
+            }
+        }
+
+        [Fact]
+        public void Tax_invoice_reports_list_the_issued_invoice()
+        {
+            using (new Dialogs())
+            using (Selvalin s = Start())
+            {
+                s.Execute("INSERT INTO New_tax (atype, pdate, tax_number, o_num, onames, tax_option, supply_price, tax_price, total_price) VALUES (2, @p0, 'T-1', 1, '가나상사', 1, 10000, 1000, 11000)", DateTime.Today);
+                // 세금계산서합계표 by issued invoices of sales (거래구분 2).
+                DIAGRAM f = s.Open<DIAGRAM>("write_06");
+                ((ComboBoxEdit)Field(f, "Combobox_1")).SelectedIndex = 2;
+                Invoke(f, "Button_1_search_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "1", "10,000", "1,000" }, Cells(Row(f, "o_name", "가나상사"), "counts", "supply", "tax"));
+                f = Report(s, "write_07");
+                Assert.Equal(new[] { "T-1", "가나상사", "10,000", "1,000", "11,000" }, Cells(Rows(f).Rows[0], "number", "onames", "p1", "p2", "p3"));
+            }
+        }
+
+        [Fact]
+        public void Daily_sheet_shows_the_day_and_its_preview()
+        {
+            using (new Dialogs())
+            using (var previews = new Previews())
+            using (Selvalin s = Start())
+            {
+                DAILY2EXCEL f = s.Open<DAILY2EXCEL>("total_02");
+                Invoke(f, "Bottun_ok_Click", null, EventArgs.Empty);
+                var sheet = ((DevExpress.XtraSpreadsheet.SpreadsheetControl)Field(f, "spreadsheetControl1")).Document.Worksheets[0];
+                // Cash, bank, receivable, payable at the day's end; the day's sales, collections
+                // (at the sale and later), purchases and payments; the account's balance.
+                var cells = new[] { "C5", "C6", "J5", "J6", "C15", "J14", "J18", "C22", "J25", "Q23", "A30", "Q30" };
+                Assert.Equal(new object[] { -500.0, 2000.0, 4750.0, 4000.0, 11000.0, 4000.0, 9000.0, 11000.0, 7000.0, 500.0, "한빛은행  100-200", 2000.0 },
+                    cells.Select(c => sheet.Cells[c].Value));
+                Invoke(f, "print_out");
+                Assert.Equal(new[] { "Print_diagram:1" }, previews.Shown);
+                // Its 매출 button opens the day's sales report.
+                Invoke(f, "Button_sale_Click", null, EventArgs.Empty);
+                DIAGRAM sales = Selvalin.Opened<DIAGRAM>();
+                Assert.Equal("11,000", Rows(sales).Rows[0]["total_price"]);
+            }
+        }
+
+        [Fact]
+        public void Daily_detail_lists_the_days_slips_with_their_sums()
+        {
+            using (new Dialogs())
+            using (var previews = new Previews())
+            using (Selvalin s = Start())
+            {
+                DAILYDETAIL f = s.Open<DAILYDETAIL>("total_03");
+                Invoke(f, "Bottun_ok_Click", null, EventArgs.Empty);
+                var sheet = ((DevExpress.XtraSpreadsheet.SpreadsheetControl)Field(f, "spreadsheetControl1")).Document.Worksheets[0];
+                // The sale, the collection, the purchase, the payment and the cash out, each
+                // section summed below its rows.
+                Assert.Equal(new object[] { "가나상사", 11000.0, 5000.0, 6000.0 }, new[] { "A17", "C17", "E17", "H17" }.Select(c => sheet.Cells[c].Value));
+                Assert.Equal("=SUM(C17:C17)", sheet.Cells["C18"].Formula);
+                Assert.Equal(new object[] { "가나상사", 4000.0 }, new[] { "A22", "C22" }.Select(c => sheet.Cells[c].Value));
+                Assert.Equal(new object[] { "다라상사", 11000.0, 2000.0, "사무용품", 500.0 }, new[] { "A27", "C27", "C32", "A42", "C42" }.Select(c => sheet.Cells[c].Value));
+                Invoke(f, "print_out");
+                Assert.Equal(new[] { "Print_diagram:2" }, previews.Shown);
+            }
+        }
+
+        [Fact]
+        public void Period_statistics_show_the_days_figures_and_preview()
+        {
+            using (new Dialogs())
+            using (var previews = new Previews())
+            using (Selvalin s = Start())
+            {
+                ALLSTATUS f = s.Open<ALLSTATUS>("total_04");
+                Invoke(f, "Button_ok_Click", null, EventArgs.Empty);
+                // Today's column: cash, bank, receivable, payable, bond, debt, sales, paid at the
+                // sale, collected, purchases, paid at the purchase, paid, cash in, cash out.
+                Assert.Equal(new[] { "-500", "2,000", "4,750", "4,000", "0", "0", "11,000", "5,000", "4,000", "11,000", "5,000", "2,000", "0", "500" },
+                    ((ListView)Field(f, "Listview_day")).Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
+                // A week ago only the old sale was owed.
+                Assert.Equal("2,750", ((ListView)Field(f, "Listview_day")).Items[2].SubItems[1].Text);
+                Invoke(f, "print_run");
+                Assert.Equal(new[] { "Print_allstatus:2" }, previews.Shown);
+            }
+        }
     }
 }
-
