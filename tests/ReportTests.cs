@@ -99,7 +99,7 @@ namespace Tests
         }
     }
 
-    // A print preview a screen opens modally (Print_diagram, Print_allstatus): its title and the
+    // A print preview a screen opens modally (Print_diagram, Print_allstatus): its kind and the
     // number of pages its document lays out are noted, then it is closed.
     sealed class Previews : IDisposable
     {
@@ -163,7 +163,7 @@ namespace Tests
         }
 
         // Opens a report from the menu, picks each filter from its quick list as a user types it
-        // (box 11 is the first filter, 21 the second), sets the period's start and searches.
+        // (box 01, 11, 21: the filter rows' first boxes), sets the period's start and searches.
         static DIAGRAM Report(Selvalin s, string code, int days = 60, params string[] picks)
         {
             DIAGRAM f = s.Open<DIAGRAM>(code);
