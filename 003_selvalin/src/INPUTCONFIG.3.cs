@@ -54,8 +54,9 @@ namespace selvalin
 				file2 = file2 + ".bak";
 				
 				// The copy overwrites any existing file with the same name. The success message
-				// appears only if the target exists afterwards.
-				System.IO.File.Copy(Textbox_basic_db.Text, file2, true);
+				// appears only if the target exists afterwards. Textbox_basic_db holds the folder
+				// of office.mdb (as Textbox_basic_db_TextChanged reads it).
+				System.IO.File.Copy(Textbox_basic_db.Text + "\\office.mdb", file2, true);
 				
 				if(System.IO.File.Exists(file2))
 				{
