@@ -8,12 +8,14 @@ using System.Windows.Forms;
 namespace Tests
 {
     // Answers the modal dialogs a form opens while a test drives it on the test thread, so no test waits
-    // on one: the file dialog is given FileToOpen, a message box is noted in Shown and answered No (or OK).
+    // on one: the file dialog (open or save) is given FileToOpen, a message box is noted in Shown and
+    // answered Answer (No unless a test sets it; OK when the box has no such button).
     // Its timer ticks inside the dialogs' own message loops.
     sealed class Dialogs : IDisposable
     {
         public readonly List<string> Shown = new List<string>();
         public string FileToOpen;
+        public string Answer = "No";
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 
         public Dialogs()
@@ -27,13 +29,13 @@ namespace Tests
                     if (text != null)
                     {
                         Shown.Add((string)text.GetValue(f));
-                        if (!Click(f, "No")) Click(f, "OK");
+                        if (!Click(f, Answer)) Click(f, "OK");
                     }
-                    else if (f.Text == "Open")
+                    else if (f.Text == "Open" || f.Text == "Save As")
                     {
                         foreach (Control c in All(f))
                             if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = FileToOpen;
-                        Click(f, "Open");
+                        Click(f, f.Text == "Open" ? "Open" : "Save");
                     }
                 }
             };
