@@ -1,0 +1,256 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using selvalin;
+using Xunit;
+
+namespace Tests
+{
+    // Issue 15: settings (INPUTCONFIG), cost recalculation (RECALCU), stock adjustment (MOVECHANGELIST,
+    // MOVECHANGE2), period close (ENDING) and a new business site (MOVEOFFICE), each opened from
+    // MAIN's menu and driven through its own handlers.
+    [Collection("Application.StartupPath")]
+    public class SettingsTests
+    {
+        static readonly BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static T Get<T>(object form, string name) { return (T)form.GetType().GetField(name, Any).GetValue(form); }
+
+        static object Call(object form, string name, params object[] args)
+        {
+            return form.GetType().GetMethod(name, Any).Invoke(form, args);
+        }
+
+        static void Click(object form, string handler) { Call(form, handler, form, EventArgs.Empty); }
+
+        static string[] Rows(System.Data.DataTable table)
+        {
+            return table.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+        }
+
+        // probe.xml as the program writes it on its first start (DBCONN.xml_setting), for the test's office.mdb.
+        static void DefaultProbe(string mdb)
+        {
+            string basic = "<dot>0</dot><stock>1</stock><backup>True</backup><stamp></stamp><message>1</message><select>1</select><taxdefault>0</taxdefault>"
+                + "<tax_add>True</tax_add><auto_card_amount>True</auto_card_amount><dot_unit>0</dot_unit><dot_price>0</dot_price><dot_process_unit>0</dot_process_unit>"
+                + "<dot_process_price>0</dot_process_price><show_stock>True</show_stock><search_lang>1</search_lang><server>127.0.0.1</server>";
+            string print = "<top>15</top><buttom>15</buttom><left>15</left><right>15</right><margin_top>5</margin_top><margin_left>5</margin_left>"
+                + "<first> </first><second> </second><third> </third><force> </force><fifth> </fifth><preview>True</preview><vertical>False</vertical>"
+                + "<autocash>False</autocash><colors>True</colors><billalert>False</billalert><remainunit>False</remainunit><limitprice>False</limitprice>"
+                + "<stackprice>True</stackprice><exitcheck>True</exitcheck><business_sum_visible>True</business_sum_visible>";
+            string tran = "<tranfont>Tahoma</tranfont><taxfont>Tahoma</taxfont><alllistfont>Tahoma</alllistfont><alllistfontsize>9</alllistfontsize>";
+            File.WriteAllText(Path.Combine(Application.StartupPath, "probe.xml"), "<?xml version=\"1.0\"?><probe><basic>" + basic + "</basic><print>" + print
+                + "</print><office num=\"1\" name=\"Company\">" + mdb + "</office><tran>" + tran + "</tran></probe>");
+        }
+
+        // A second start of the program on the same probe.xml and office.mdb, as Selvalin starts it.
+        static MAIN Restart()
+        {
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (SAIMESSAGE notice in Application.OpenForms.OfType<SAIMESSAGE>().Where(f => f.Visible).ToArray())
+                        ((Button)notice.Controls.Find("Btn_left", true)[0]).PerformClick();
+                };
+                timer.Start();
+                MAIN main = new MAIN(true);
+                main.Show();
+                return main;
+            }
+        }
+
+        // Runs act on the test thread once a (modal) window of type T is shown and ready: its timer ticks
+        // inside that window's message loop. A failure closes the window and is thrown again on Dispose.
+        sealed class While<T> : IDisposable where T : Form
+        {
+            readonly Timer timer = new Timer { Interval = 200 };
+            Exception failure;
+
+            public While(Action<T> act, Func<T, bool> ready = null)
+            {
+                timer.Tick += delegate
+                {
+                    T form = Selvalin.Opened<T>();
+                    if (form == null || !form.Visible || (ready != null && !ready(form))) return;
+                    timer.Stop();
+                    try { act(form); }
+                    catch (Exception e) { failure = e; form.Close(); }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+                if (failure != null) throw new Exception("in " + typeof(T).Name, failure);
+            }
+        }
+
+        [Fact]
+        public void CompanyInfoAndAnOptionStillHoldAfterARestart()
+        {
+            using (new Dialogs())
+            using (var s = new Selvalin())
+            {
+                DefaultProbe(s.Mdb);
+                INPUTCONFIG company = s.Open<INPUTCONFIG>("basic_01");
+                Get<TextEdit>(company, "Textbox_office_names").Text = "Hanbit Trading";
+                Get<TextEdit>(company, "Textbox_office_name").Text = "Kim Hana";
+                Get<TextEdit>(company, "Textbox_office_number").Text = "123-45-67890";
+                Click(company, "Button_ok_Click");
+                INPUTCONFIG options = s.Open<INPUTCONFIG>("state_06");
+                Assert.True(Get<CheckBox>(options, "Checkbox_exitcheck").Checked);
+                Get<CheckBox>(options, "Checkbox_exitcheck").Checked = false;
+                Click(options, "Button_ok_Click");
+
+                Assert.Equal(new[] { "Hanbit Trading|Kim Hana|123-45-67890" }, Rows(s.Query("select company_name, president, serial from Admin")));
+                MAIN again = Restart();
+                try
+                {
+                    // The site's name in the title, no question at exit, and the company page as saved.
+                    Assert.EndsWith(" - Hanbit Trading", again.Text);
+                    Assert.False(MdbHelper.mdbConn.exit_check);
+                    again.Menu_click("basic_01");
+                    company = Selvalin.Opened<INPUTCONFIG>();
+                    Assert.Equal("Kim Hana", Get<TextEdit>(company, "Textbox_office_name").Text);
+                    again.Menu_click("state_06");
+                    Assert.False(Get<CheckBox>(Selvalin.Opened<INPUTCONFIG>(), "Checkbox_exitcheck").Checked);
+                }
+                finally { again.Dispose(); }
+            }
+        }
+
+        [Fact]
+        public void OfficeMdbIsBackedUpByHandAndAtExit()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "backup_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            using (var dialogs = new Dialogs { Answer = "Yes" })
+            using (var s = new Selvalin("update Admin set company_name = 'Hanbit Trading'"))
+            {
+                DefaultProbe(s.Mdb);
+                INPUTCONFIG options = s.Open<INPUTCONFIG>("state_06");
+                Get<TextEdit>(options, "Textbox_basic_backup").Text = folder;
+                Click(options, "Button_backup_Click");
+                string copy = Directory.GetFiles(folder, "*.bak").Single();
+                Assert.Matches(@"^\d{12}\.bak$", Path.GetFileName(copy));
+                Assert.Equal(File.ReadAllBytes(s.Mdb), File.ReadAllBytes(copy));
+
+                // 종료시 백업 (probe.xml's backup): closing the program zips office.mdb beside it.
+                s.Main.Close();
+                string zip = Directory.GetFiles(Path.GetDirectoryName(s.Mdb), "*.pck").Single();
+                new backup.Zip().Unzip(zip, Path.Combine(folder, "restored.mdb"));
+                Assert.Equal(File.ReadAllBytes(s.Mdb), File.ReadAllBytes(Path.Combine(folder, "restored.mdb")));
+            }
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void CostRecalculationRewritesTheStockPriceOfTheSales()
+        {
+            using (new Dialogs())
+            using (var s = new Selvalin(
+                "insert into Products (pcode, pname, pstock_price, box) values ('P1', 'Bolt', 0, 0)",
+                "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, unit, unit_price, stock_price, remain_unit, bsdate) values (1, 1, 1, 1, 1, 10, 100, 100, 10, '2026-01-02')",
+                "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, unit, unit_price, stock_price, remain_unit, bsdate) values (2, 1, 1, 1, 1, 10, 200, 200, 10, '2026-01-03')",
+                "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, unit, unit_price, stock_price, remain_unit, bsdate) values (3, 1, 2, 1, 1, 5, 300, 0, 0, '2026-01-04')",
+                "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, unit, unit_price, stock_price, remain_unit, bsdate) values (4, 1, 2, 1, 1, 10, 300, 0, 0, '2026-01-05')"))
+            {
+                RECALCU screen = s.Open<RECALCU>("state_01");
+                Click(screen, "Button_go_Click");
+
+                Assert.Equal(new[] { 100.0, 150.0 }, s.Query("select stock_price from BuySell_products where atype=2 order by bsdate").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r[0])));
+                Assert.Equal((object)"End", Get<SimpleButton>(screen, "Button_go").Tag);
+            }
+        }
+
+        [Fact]
+        public void AStockAdjustmentIsEnteredListedExportedAndPrinted()
+        {
+            string book = Path.Combine(Path.GetTempPath(), "adjust_" + Path.GetRandomFileName() + ".xlsx");
+            using (var dialogs = new Dialogs { FileToOpen = book })
+            using (var s = new Selvalin(
+                "insert into Products (pcode, pname, pstock_price, box) values ('P1', 'Bolt', 120, 0)",
+                "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, unit, unit_price, stock_price, remain_unit, bsdate) values (1, 1, 1, 1, 1, 10, 100, 100, 10, '2026-01-02')"))
+            {
+                DefaultProbe(s.Mdb);
+                MOVECHANGELIST list = s.Open<MOVECHANGELIST>("state_02");
+
+                // 추가: MOVECHANGE2 lists the products with their stock; -3 Bolts, as counted.
+                System.Data.DataTable shown = null;
+                using (new While<MOVECHANGE2>(form =>
+                {
+                    shown = Get<System.Data.DataTable>(form, "dt_product").Copy();
+                    Get<TextEdit>(form, "Textbox_memo").Text = "stocktaking";
+                    Get<System.Data.DataTable>(form, "dt_product").Rows[0][6] = "-3";
+                    Click(form, "Button_save_Click");
+                }, form => Get<Control>(form, "Button_save").Enabled && Get<System.Data.DataTable>(form, "dt_product").Rows.Count > 0))
+                    Call(list, "Move_add");
+
+                Assert.Equal(new object[] { "1", "P1", "Bolt", "", "", "10", "0", "120", "10" }, shown.Rows[0].ItemArray);
+                Assert.Equal("3", s.Query("select -unit from BuySell_products where atype=93").Rows[0][0].ToString());
+                ListViewItem item = Get<ListView>(list, "Listview_main").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { DateTime.Today.ToString("yyyy-MM-dd"), "stocktaking", "1", "-360" }, item.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(x => x.Text));
+
+                Call(list, "excel_out");
+                using (var stream = File.OpenRead(book))
+                {
+                    var sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(stream).GetSheetAt(0);
+                    Assert.Equal("stocktaking", sheet.GetRow(1).GetCell(2).ToString());
+                }
+
+                int printed = -1;
+                using (new While<Print_allist>(preview =>
+                {
+                    Dialogs.WaitFor(() => Get<int>(preview, "unit_now") == 1);
+                    printed = Get<int>(preview, "unit_now");
+                    preview.Close();
+                }))
+                    Call(list, "print_go");
+                Assert.Equal(1, printed);
+                File.Delete(book);
+            }
+        }
+
+        [Fact]
+        public void APeriodIsClosed()
+        {
+            DateTime month = DateTime.Today.AddMonths(-1);
+            string inside = month.ToString("yyyy-MM-05"), after = DateTime.Today.ToString("yyyy-MM-01");
+            string end = new DateTime(month.Year, month.Month, 1).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd");
+            using (new Dialogs())
+            using (var s = new Selvalin(
+                "insert into Products (pcode, pname, pstock_price, box) values ('P1', 'Bolt', 100, 0)",
+                "insert into BuySell_products (p_num, atype, bsdate, stock_price, remain_unit, unit, unit_price) values (1, 99, '2026-01-01', 100, 0, 0, 0)",
+                "insert into Office (onames) values ('Hanbit Trading')",
+                "insert into Appear (adate, atype) values ('" + inside + "', 1)",
+                "insert into BuySell (keyindex, adate, atype, o_num, total_price, nright_price) values (1, '" + inside + "', 1, 1, 1000, 1000)",
+                "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, o_num, unit, unit_price, stock_price, remain_unit, bsdate) values (1, 1, 1, 1, 1, 1, 10, 100, 100, 10, '" + inside + "')",
+                "insert into Appear (adate, atype) values ('" + after + "', 2)",
+                "insert into BuySell (keyindex, adate, atype, o_num, total_price, nright_price) values (2, '" + after + "', 2, 1, 600, 600)",
+                "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, o_num, unit, unit_price, stock_price, remain_unit, bsdate) values (2, 1, 2, 1, 1, 1, 4, 150, 100, 0, '" + after + "')"))
+            {
+                DefaultProbe(s.Mdb);
+                ENDING screen = s.Open<ENDING>("state_04");
+                Get<ComboBoxEdit>(screen, "Combobox_year").Text = month.Year.ToString();
+                Get<ComboBoxEdit>(screen, "Combobox_month").Text = month.Month.ToString();
+                Click(screen, "button1_Click");
+                Dialogs.WaitFor(() => screen.IsDisposed);
+
+                Assert.True(screen.IsDisposed);
+                // The month's purchase is gone: what it left is the carry-over at the month's end (the
+                // product's stock, the partner's payable); the next month's sale stays.
+                Assert.Equal(new[] { "2|2|600", "-1|91|1000" }, Rows(s.Query("select keyindex, atype, total_price from BuySell order by atype")));
+                Assert.Equal(new[] { "99|10|100|" + end, "2|4|100|" + after }, Rows(s.Query("select atype, unit, stock_price, substr(bsdate, 1, 10) from BuySell_products order by bsdate")));
+                // The closed month's copy, listed as a business site.
+                string copy = Path.Combine(Path.GetDirectoryName(s.Mdb), "Close_" + month.Year + "-" + month.Month, "office.mdb");
+                Assert.True(File.Exists(copy));
+                Assert.Contains("Close_" + month.Year + "-" + month.Month, File.ReadAllText(Path.Combine(Application.StartupPath, "probe.xml")));
+            }
+        }
+    }
+}
