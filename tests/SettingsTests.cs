@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using Microsoft.Win32;
 using selvalin;
 using Xunit;
 
@@ -25,6 +26,19 @@ namespace Tests
         }
 
         static void Click(object form, string handler) { Call(form, handler, form, EventArgs.Empty); }
+
+        static System.Data.DataTable Query(string mdb, string sql)
+        {
+            using (var conn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + mdb))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = sql;
+                var table = new System.Data.DataTable();
+                table.Load(cmd.ExecuteReader());
+                return table;
+            }
+        }
 
         static string[] Rows(System.Data.DataTable table)
         {
@@ -145,6 +159,106 @@ namespace Tests
                 string zip = Directory.GetFiles(Path.GetDirectoryName(s.Mdb), "*.pck").Single();
                 new backup.Zip().Unzip(zip, Path.Combine(folder, "restored.mdb"));
                 Assert.Equal(File.ReadAllBytes(s.Mdb), File.ReadAllBytes(Path.Combine(folder, "restored.mdb")));
+            }
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void TheLanguageChangedInTheOptionsIsTheNextStartsLanguage()
+        {
+            const string path = @"SOFTWARE\SolleRex2015WORLD";
+            Func<object> lang = () => Registry.CurrentUser.OpenSubKey(path).GetValue("lang");
+            object before = Registry.CurrentUser.CreateSubKey(path).GetValue("lang");
+            Registry.CurrentUser.CreateSubKey(path).SetValue("lang", "kor");
+            try
+            {
+                using (new Dialogs { Answer = "Yes" })
+                using (var s = new Selvalin())
+                {
+                    DefaultProbe(s.Mdb);
+                    INPUTCONFIG options = s.Open<INPUTCONFIG>("state_06");
+                    // English; asked, then the program ends for the change to take effect.
+                    Get<ComboBoxEdit>(options, "Cmb_change_lang").SelectedIndex = 1;
+                    Assert.Equal("eng", lang());
+                    Assert.True(s.Main.IsDisposed);
+                    // Application.Exit leaves its quit message to the next message loop (in the program,
+                    // Application.Run's): a dialog of no use takes it before the next start.
+                    using (var sink = new Form())
+                    using (var timer = new Timer { Interval = 500 })
+                    {
+                        timer.Tick += delegate { sink.Close(); };
+                        timer.Start();
+                        sink.ShowDialog();
+                    }
+
+                    MAIN again = Restart();
+                    Assert.Equal(clsCommon.language_enum.English, clsCommon.LANGUAGE_TYPE);
+                    again.Dispose();
+                }
+            }
+            finally
+            {
+                Registry.CurrentUser.CreateSubKey(path).SetValue("lang", before ?? "kor");
+                clsCommon.LANGUAGE_TYPE = new SYSCHECK().check_lang();
+            }
+        }
+
+        [Fact]
+        public void ANewBusinessSiteIsMadeAndOpened()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sites_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            using (new Dialogs { Answer = "Yes" })
+            using (var s = new Selvalin(
+                "insert into Products (pcode, pname, pstock_price, box) values ('P1', 'Bolt', 100, 0)",
+                "insert into Office (onames) values ('Hanbit Trading')",
+                "insert into BuySell (keyindex, adate, atype, o_num, total_price) values (1, '2026-01-05', 2, 1, 600)"))
+            {
+                DefaultProbe(s.Mdb);
+                MOVEOFFICE screen = s.Open<MOVEOFFICE>("office_02");
+                Get<TextEdit>(screen, "Textbox_mdbpoint").Text = folder;
+                Get<TextEdit>(screen, "Textbox_onames").Text = "Branch";
+                // The products go along to the new site, the partners and slips do not.
+                Get<CheckedListBox>(screen, "Checklist_move").SetItemChecked(1, true);
+                Click(screen, "Button_insert_Click");
+
+                string mdb = Path.Combine(folder, "Branch", "office.mdb");
+                Assert.True(screen.IsDisposed);
+                Assert.Equal(new[] { "P1" }, Rows(Query(mdb, "select pcode from Products")));
+                Assert.Empty(Rows(Query(mdb, "select * from Office")));
+                Assert.Empty(Rows(Query(mdb, "select * from BuySell")));
+                Assert.Equal(new[] { "Branch" }, Rows(Query(mdb, "select company_name from Admin")));
+                // Listed in probe.xml and chosen: the next start opens it.
+                MAIN again = Restart();
+                try
+                {
+                    Assert.Equal(mdb, MdbHelper.mdbConn.mdbpoint.Replace('\\', '/'));
+                    Assert.EndsWith(" - Branch", again.Text);
+                }
+                finally { again.Dispose(); }
+            }
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void ANewSiteUnderTheNameOfOneListedAlreadyIsRefused()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sites_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            using (var dialogs = new Dialogs())
+            using (var s = new Selvalin())
+            {
+                DefaultProbe(s.Mdb);
+                string probe = File.ReadAllText(Path.Combine(Application.StartupPath, "probe.xml"));
+                MOVEOFFICE screen = s.Open<MOVEOFFICE>("office_02");
+                Get<TextEdit>(screen, "Textbox_mdbpoint").Text = folder;
+                Get<TextEdit>(screen, "Textbox_onames").Text = "Company";
+                Click(screen, "Button_insert_Click");
+
+                Assert.Equal(2, dialogs.Shown.Count);
+                Assert.False(screen.IsDisposed);
+                Assert.Empty(Directory.GetFileSystemEntries(folder));
+                Assert.Equal(probe, File.ReadAllText(Path.Combine(Application.StartupPath, "probe.xml")));
             }
             Directory.Delete(folder, true);
         }
