@@ -336,7 +336,7 @@ namespace Tests
             DateTime month = DateTime.Today.AddMonths(-1);
             string inside = month.ToString("yyyy-MM-05"), after = DateTime.Today.ToString("yyyy-MM-01");
             string end = new DateTime(month.Year, month.Month, 1).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd");
-            using (new Dialogs())
+            using (var dialogs = new Dialogs())
             using (var s = new Selvalin(
                 "insert into Products (pcode, pname, pstock_price, box) values ('P1', 'Bolt', 100, 0)",
                 "insert into BuySell_products (p_num, atype, bsdate, stock_price, remain_unit, unit, unit_price) values (1, 99, '2026-01-01', 100, 0, 0, 0)",
@@ -352,10 +352,12 @@ namespace Tests
                 ENDING screen = s.Open<ENDING>("state_04");
                 Get<ComboBoxEdit>(screen, "Combobox_year").Text = month.Year.ToString();
                 Get<ComboBoxEdit>(screen, "Combobox_month").Text = month.Month.ToString();
+                // The close runs on a thread of its own, which also shows the closing message and closes the screen.
                 Click(screen, "button1_Click");
                 Dialogs.WaitFor(() => screen.IsDisposed);
 
                 Assert.True(screen.IsDisposed);
+                Assert.Single(dialogs.Shown);
                 // The month's purchase is gone: what it left is the carry-over at the month's end (the
                 // product's stock, the partner's payable); the next month's sale stays.
                 Assert.Equal(new[] { "2|2|600", "-1|91|1000" }, Rows(s.Query("select keyindex, atype, total_price from BuySell order by atype")));
