@@ -8,8 +8,8 @@ using System.Windows.Forms;
 namespace Tests
 {
     // Answers the modal dialogs a form opens while a test drives it on the test thread, so no test waits
-    // on one: the file dialog (open or save) is given FileToOpen, a message box is noted in Shown and
-    // answered Answer (No unless a test sets it; OK when the box has no such button).
+    // on one: the file dialog is given FileToOpen, a message box is noted in Shown and answered Answer
+    // (No unless a test sets Yes; OK where the box has neither).
     // Its timer ticks inside the dialogs' own message loops.
     sealed class Dialogs : IDisposable
     {
