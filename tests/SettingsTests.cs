@@ -45,7 +45,8 @@ namespace Tests
             return table.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
         }
 
-        // probe.xml as the program writes it on its first start (DBCONN.xml_setting), for the test's office.mdb.
+        // probe.xml with the parts of the one the program writes on its first start (DBCONN.xml_setting) that
+        // these screens read (Selvalin's has only basic/select and the office), for the test's office.mdb.
         static void DefaultProbe(string mdb)
         {
             string basic = "<dot>0</dot><stock>1</stock><backup>True</backup><stamp></stamp><message>1</message><select>1</select><taxdefault>0</taxdefault>"
