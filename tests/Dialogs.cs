@@ -31,11 +31,11 @@ namespace Tests
                         Shown.Add((string)text.GetValue(f));
                         if (!Click(f, Answer)) Click(f, "OK");
                     }
-                    else if (f.Text == "Open")
+                    else if (f.Text == "Open" || f.Text == "Save As")
                     {
                         foreach (Control c in All(f))
                             if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = FileToOpen;
-                        Click(f, "Open");
+                        Click(f, f.Text == "Open" ? "Open" : "Save");
                     }
                 }
             };
