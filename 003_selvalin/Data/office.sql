@@ -132,6 +132,12 @@ INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2'
 INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '계좌정보', 'Bank accounts');
 INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '신용카드정보', 'Credit cards');
 INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '입출금항목정보', 'Deposit/withdrawal items');
+-- The column names of the tax invoice form's item grid (FORMTAX.setting_grid; 규격 and 단가 are above).
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '월', 'Month');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '일', 'Day');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '수량', 'Quantity');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '공급가액', 'Supply amount');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '세액', 'Tax amount');
 
 -- Item rows 1-10 are the program's own items (the lists show num > 10, the lookups num > 5, the
 -- bill carry-overs book to items 1 and 2); items entered on the screens start at 11.

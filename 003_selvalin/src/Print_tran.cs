@@ -1,12 +1,14 @@
 namespace selvalin
 {
     using System;
+    using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
     using System.Drawing.Imaging;
     using System.Drawing.Printing;
     using System.IO;
+    using System.Reflection;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
@@ -801,11 +803,16 @@ namespace selvalin
         private void doc_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             this.g = e.Graphics;
+            List<KeyValuePair<FieldInfo, Font>> fonts = null;
             try
             {
                 // Switches to millimetres so every hard-coded coordinate and pen width is read in
-                // mm.
-                this.g.PageUnit = GraphicsUnit.Millimeter;
+                // mm: by a scale, not the page unit, which Mono's DrawString leaves out of where it
+                // sets the text. The scale enlarges the text as well, so the page is drawn with the
+                // fonts shrunk by as much.
+                this.g.PageUnit = GraphicsUnit.Pixel;
+                this.g.ScaleTransform(this.g.DpiX / 25.4f, this.g.DpiY / 25.4f);
+                fonts = this.page_fonts(25.4f / this.g.DpiY);
                 this.mar_t = this.tax_margin_top;
                 this.mar_l = this.tax_margin_left;
                 // With colours off, the red and blue pens and brushes become black. The teal and
@@ -858,8 +865,29 @@ namespace selvalin
             catch
             {
             }
+            finally
+            {
+                if (fonts != null) foreach (KeyValuePair<FieldInfo, Font> font in fonts) font.Key.SetValue(this, font.Value);
+            }
             // The Graphics belongs to this event only and must not be used after it returns.
             this.g = null;
+        }
+
+        /// <summary>
+        /// Swaps each font of the form for one of its size times shrink and returns the fonts it
+        /// replaced, for putting them back.
+        /// </summary>
+        private List<KeyValuePair<FieldInfo, Font>> page_fonts(float shrink)
+        {
+            List<KeyValuePair<FieldInfo, Font>> fonts = new List<KeyValuePair<FieldInfo, Font>>();
+            foreach (FieldInfo field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                Font font = field.FieldType == typeof(Font) ? (Font)field.GetValue(this) : null;
+                if (font == null) continue;
+                fonts.Add(new KeyValuePair<FieldInfo, Font>(field, font));
+                field.SetValue(this, new Font(font.FontFamily, font.Size * shrink, font.Style, font.Unit));
+            }
+            return fonts;
         }
 
         /// <summary>
