@@ -8,12 +8,14 @@ using System.Windows.Forms;
 namespace Tests
 {
     // Answers the modal dialogs a form opens while a test drives it on the test thread, so no test waits
-    // on one: the file dialog is given FileToOpen, a message box is noted in Shown and answered No (or OK).
+    // on one: the file dialog is given FileToOpen, a message box is noted in Shown and answered Answer (No unless the test sets it; OK where it has none).
     // Its timer ticks inside the dialogs' own message loops.
     sealed class Dialogs : IDisposable
     {
         public readonly List<string> Shown = new List<string>();
         public string FileToOpen;
+        /// <summary>The button that answers a message box (OK where it has none).</summary>
+        public string Answer = "No";
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 
         public Dialogs()
@@ -27,7 +29,7 @@ namespace Tests
                     if (text != null)
                     {
                         Shown.Add((string)text.GetValue(f));
-                        if (!Click(f, "No")) Click(f, "OK");
+                        if (!Click(f, Answer)) Click(f, "OK");
                     }
                     else if (f.Text == "Open")
                     {

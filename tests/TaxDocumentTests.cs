@@ -1,0 +1,217 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using selvalin;
+using Xunit;
+
+namespace Tests
+{
+    // Issue 13, transaction statements and tax invoices: REGISTER's write_03 (거래명세표관리),
+    // write_04 (매출세금계산서) and write_05 (매입세금계산서) from MAIN's menu, the statement entry
+    // (INPUTTAX with its line dialog ADDPRODUCT2), the tax invoice form (FORMTAX) and their prints
+    // (Print_tran, Print_tax) in the preview.
+    [Collection("Application.StartupPath")]
+    public class TaxDocumentTests
+    {
+        // A partner of both kinds (otype 3), in use (use_type 0).
+        const string Partner = "INSERT INTO Office (ocode, onames, onamed, oname, oserial, oaddress1, ooption1, ooption2, ophone, otype, use_type) "
+            + "VALUES ('A001', '한빛상사', '(주)한빛상사', '김대표', '123-45-67890', '서울 중구', '도소매', '문구', '02-123-4567', 3, '0')";
+
+        static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        static void Text(Form form, string control, string text)
+        {
+            form.Controls.Find(control, true)[0].Text = text;
+        }
+
+        // Runs act once on the next window of type T that shows (a dialog that the next handler opens
+        // modally): act runs inside the dialog's own message loop.
+        static void OnOpen<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        // probe.xml's print settings as the program writes them when it makes its settings file
+        // (DBCONN): the preview on, the statement's font and column places.
+        const string PrintSettings = "<print><top>15</top><buttom>15</buttom><left>15</left><right>15</right><margin_top>5</margin_top>"
+            + "<margin_left>5</margin_left><preview>True</preview><colors>True</colors></print><tran><tranremain1>True</tranremain1>"
+            + "<tranremain2>True</tranremain2><tranremain3>True</tranremain3><tranuser>True</tranuser><tranpage>True</tranpage>"
+            + "<trantax>True</trantax><tranpreview>True</tranpreview><trantool>True</trantool><trannumber>True</trannumber>"
+            + "<tranresult>0</tranresult><tranaccepter>True</tranaccepter><tranmemocheck>False</tranmemocheck><tranmemo> </tranmemo>"
+            + "<tranfont>Tahoma</tranfont><p_code>0.5</p_code><p_name>2.5</p_name><p_stan>6.0</p_stan><p_dstan>50.0</p_dstan>"
+            + "<p_unit>7.5</p_unit><p_count>9.5</p_count><p_price>12.0</p_price><p_gong>14.5</p_gong><p_tax>16.5</p_tax>"
+            + "<p_memo>17.5</p_memo><taxpreview>True</taxpreview><taxtool2>True</taxtool2><taxtool>True</taxtool>"
+            + "<taxnumber>True</taxnumber><taxitem>0</taxitem><taxfont>Tahoma</taxfont><alllistfont>Tahoma</alllistfont>"
+            + "<alllistfontsize>9</alllistfontsize></tran>";
+
+        static void Preview()
+        {
+            string probe = Path.Combine(Application.StartupPath, "probe.xml");
+            File.WriteAllText(probe, File.ReadAllText(probe).Replace("</probe>", PrintSettings + "</probe>"));
+        }
+
+        // A line through ADDPRODUCT2 as its Add button saves it.
+        static void AddLine(INPUTTAX form, string name, string unit, string price)
+        {
+            OnOpen<ADDPRODUCT2>(line =>
+            {
+                Text(line, "Textbox_pname", name);
+                Text(line, "Textbox_unit", unit);
+                Text(line, "Textbox_price", price);
+                Call(line, "Button_addproduct_Click", null, EventArgs.Empty);
+            });
+            Call(form, "Link_add_Click", null, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void Statement_written_in_INPUTTAX_is_listed_changed_printed_and_deleted()
+        {
+            using (var dialogs = new Dialogs())
+            using (var app = new Selvalin(Partner))
+            {
+                var register = app.Open<REGISTER>("write_03");
+                bool previewed = false;
+
+                OnOpen<INPUTTAX>(entry =>
+                {
+                    entry.load_office_data(1);
+                    AddLine(entry, "볼펜", "10", "1000");
+                    AddLine(entry, "공책", "5", "2000");
+                    Call(entry, "Button_save_Click", null, EventArgs.Empty);
+                });
+                Call(register, "Menuitem_insert_Click", null, EventArgs.Empty);
+
+                DataTable tran = app.Query("SELECT num, o_num, supply_price, tax_price, total_price FROM Tran");
+                Assert.Equal(1, tran.Rows.Count);
+                Assert.Equal(20000.0, Convert.ToDouble(tran.Rows[0]["supply_price"]));
+                Assert.Equal(2000.0, Convert.ToDouble(tran.Rows[0]["tax_price"]));
+                Assert.Equal("한빛상사", app.Query("SELECT onames FROM Tran_office").Rows[0][0]);
+                Assert.Equal(2, app.Query("SELECT * FROM Tran_products").Rows.Count);
+                DataTable list = (DataTable)Get<DevExpress.XtraGrid.GridControl>(register, "gridMain").DataSource;
+                Assert.Equal(1, list.Rows.Count);
+
+                // Changed: the second line's quantity, then printed from the entry to the preview.
+                OnOpen<INPUTTAX>(entry =>
+                {
+                    OnOpen<ADDPRODUCT2>(line =>
+                    {
+                        Text(line, "Textbox_unit", "10");
+                        Call(line, "Button_addproduct_Click", null, EventArgs.Empty);
+                    });
+                    Get<DevExpress.XtraGrid.Views.Grid.GridView>(entry, "gviewMain").FocusedRowHandle = 1;
+                    Call(entry, "Link_fix_Click", null, EventArgs.Empty);
+                    Call(entry, "Button_save_Click", null, EventArgs.Empty);
+                });
+                Call(register, "Menuitem_fix_Click", null, EventArgs.Empty);
+                Assert.Equal(30000.0, Convert.ToDouble(app.Query("SELECT supply_price FROM Tran").Rows[0][0]));
+                Assert.Equal(10.0, Convert.ToDouble(app.Query("SELECT p_unit FROM Tran_products WHERE p_name='공책'").Rows[0][0]));
+
+                // Opened for printing, the entry asks to save first (its lines count as an edit): yes.
+                dialogs.Answer = "Yes";
+                OnOpen<INPUTTAX>(entry =>
+                {
+                    OnOpen<Print_tran>(print => { previewed = true; print.Close(); });
+                    Preview();
+                    Call(entry, "Link_print_Click", null, EventArgs.Empty);
+                    entry.Close();
+                });
+                Call(register, "Menuitem_fix_Click", null, EventArgs.Empty);
+                Assert.True(previewed);
+
+                Call(register, "Menuitem_del_Click", null, EventArgs.Empty);
+                Assert.Equal(0, app.Query("SELECT * FROM Tran").Rows.Count);
+                Assert.Equal(0, app.Query("SELECT * FROM Tran_products").Rows.Count);
+            }
+        }
+        // FORMTAX's partner box as a user picks from it: typing lists the partners, a click takes one.
+        static void PickPartner(FORMTAX form, string text)
+        {
+            Text(form, "Textbox_office", text);
+            Call(form, "Textbox_office_KeyUp", null, new KeyEventArgs(Keys.H));
+            Get<ListBox>(form, "Listbox_office").SelectedIndex = 0;
+            Call(form, "Listbox_office_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        // A line of FORMTAX's direct-entry grid (month, day, item, quantity, unit price); moving on
+        // in the grid works the amounts out.
+        static void GridLine(FORMTAX form, int row, string item, string unit, string price)
+        {
+            DataRow dr = Get<DataSet>(form, "ds").Tables[0].Rows[row];
+            dr[0] = DateTime.Today.ToString("MM");
+            dr[1] = DateTime.Today.ToString("dd");
+            dr[2] = item;
+            dr[3] = unit;
+            dr[4] = price;
+            Call(form, "Datagrid_CurrentCellChanged", null, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void Tax_invoice_written_in_FORMTAX_is_listed_changed_printed_and_deleted()
+        {
+            using (var dialogs = new Dialogs())
+            using (var app = new Selvalin(Partner))
+            {
+                var register = app.Open<REGISTER>("write_04");
+                OnOpen<FORMTAX>(form =>
+                {
+                    PickPartner(form, "한빛");
+                    Get<RadioButton>(form, "Radio_write_type_1").Checked = true;
+                    GridLine(form, 0, "볼펜", "10", "1000");
+                    GridLine(form, 1, "공책", "5", "2000");
+                    Call(form, "Button_save_Click", null, EventArgs.Empty);
+                });
+                Call(register, "Menuitem_insert_Click", null, EventArgs.Empty);
+
+                DataTable tax = app.Query("SELECT atype, tax_number, onames, oserial, supply_price, tax_price, total_price, product_0, product_1 FROM New_tax");
+                Assert.Equal(1, tax.Rows.Count);
+                Assert.Equal(2, Convert.ToInt32(tax.Rows[0]["atype"]));
+                Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001", tax.Rows[0]["tax_number"]);
+                Assert.Equal("(주)한빛상사", tax.Rows[0]["onames"]);
+                Assert.Equal(22000.0, Convert.ToDouble(tax.Rows[0]["total_price"]));
+                Assert.Equal("공책", tax.Rows[0]["product_1"]);
+                var grid = Get<DevExpress.XtraGrid.GridControl>(register, "gridMain");
+                Assert.Equal(1, ((DataTable)grid.DataSource).Rows.Count);
+
+                // Changed: a stored invoice opens with its amounts as stored; ticking the automatic
+                // amounts works them out again from the changed quantity.
+                OnOpen<FORMTAX>(form =>
+                {
+                    GridLine(form, 1, "공책", "10", "2000");
+                    Get<CheckBox>(form, "Check_automoney").Checked = true;
+                    Call(form, "Button_save_Click", null, EventArgs.Empty);
+                });
+                Call(register, "Menuitem_fix_Click", null, EventArgs.Empty);
+                Assert.Equal(33000.0, Convert.ToDouble(app.Query("SELECT total_price FROM New_tax").Rows[0][0]));
+
+                bool previewed = false;
+                OnOpen<Print_tax>(print => { previewed = true; print.Close(); });
+                Preview();
+                Call(register, "BarButtonEtaxPreview_ItemClick", null, null);
+                Assert.True(previewed);
+
+                dialogs.Answer = "Yes";
+                Call(register, "Menuitem_del_Click", null, EventArgs.Empty);
+                Assert.Equal(0, app.Query("SELECT * FROM New_tax").Rows.Count);
+            }
+        }
+    }
+}
