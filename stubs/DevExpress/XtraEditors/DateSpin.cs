@@ -79,9 +79,10 @@ namespace DevExpress.XtraEditors
         }
 
         // A typed date becomes the value; a text that is no date gives way to the value's text again.
+        // Leaving the box with its text untouched keeps the value (and its time of day).
         void TakeText()
         {
-            if (Properties.ReadOnly) return;
+            if (Properties.ReadOnly || Host.Text == FormatValue(EditValue)) return;
             object date = Host.Text.Trim() == "" ? null : ParseText(Host.Text);
             if (date != null || Host.Text.Trim() == "") UpdateEditValue(date);
             ShowEditValue();
