@@ -88,17 +88,33 @@ namespace Tests
             using (var dialogs = new Dialogs())
             using (var app = new Selvalin(Partner))
             {
+                Preview();
                 var register = app.Open<REGISTER>("write_03");
                 bool previewed = false;
+                int linesAfterMistake = -1;
 
                 OnOpen<INPUTTAX>(entry =>
                 {
                     entry.load_office_data(1);
+                    // A harmless mistake: a quantity that is no number. The line dialog says so and
+                    // adds nothing.
+                    OnOpen<ADDPRODUCT2>(line =>
+                    {
+                        Text(line, "Textbox_pname", "볼펜");
+                        Text(line, "Textbox_unit", "열");
+                        Call(line, "Button_addproduct_Click", null, EventArgs.Empty);
+                        line.Close();
+                    });
+                    Call(entry, "Link_add_Click", null, EventArgs.Empty);
+                    linesAfterMistake = Get<DataTable>(entry, "Dt_product").Rows.Count;
+
                     AddLine(entry, "볼펜", "10", "1000");
                     AddLine(entry, "공책", "5", "2000");
                     Call(entry, "Button_save_Click", null, EventArgs.Empty);
                 });
                 Call(register, "Menuitem_insert_Click", null, EventArgs.Empty);
+                Assert.Single(dialogs.Shown);
+                Assert.Equal(0, linesAfterMistake);
 
                 DataTable tran = app.Query("SELECT num, o_num, supply_price, tax_price, total_price FROM Tran");
                 Assert.Equal(1, tran.Rows.Count);
@@ -130,11 +146,17 @@ namespace Tests
                 OnOpen<INPUTTAX>(entry =>
                 {
                     OnOpen<Print_tran>(print => { previewed = true; print.Close(); });
-                    Preview();
                     Call(entry, "Link_print_Click", null, EventArgs.Empty);
                     entry.Close();
                 });
                 Call(register, "Menuitem_fix_Click", null, EventArgs.Empty);
+                Assert.True(previewed);
+                Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001", app.Query("SELECT tran_number FROM Tran").Rows[0][0]);
+
+                // The list itself in the preview.
+                previewed = false;
+                OnOpen<Print_diagram>(print => { previewed = true; print.Close(); });
+                Call(register, "item_preview_Click", null, null);
                 Assert.True(previewed);
 
                 Call(register, "Menuitem_del_Click", null, EventArgs.Empty);
@@ -170,6 +192,7 @@ namespace Tests
             using (var dialogs = new Dialogs())
             using (var app = new Selvalin(Partner))
             {
+                Preview();
                 var register = app.Open<REGISTER>("write_04");
                 OnOpen<FORMTAX>(form =>
                 {
@@ -204,13 +227,107 @@ namespace Tests
 
                 bool previewed = false;
                 OnOpen<Print_tax>(print => { previewed = true; print.Close(); });
-                Preview();
                 Call(register, "BarButtonEtaxPreview_ItemClick", null, null);
                 Assert.True(previewed);
 
                 dialogs.Answer = "Yes";
                 Call(register, "Menuitem_del_Click", null, EventArgs.Empty);
                 Assert.Equal(0, app.Query("SELECT * FROM New_tax").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Purchase_tax_invoice_is_written_listed_and_printed()
+        {
+            using (new Dialogs())
+            using (var app = new Selvalin(Partner))
+            {
+                Preview();
+                var register = app.Open<REGISTER>("write_05");
+                OnOpen<FORMTAX>(form =>
+                {
+                    PickPartner(form, "한빛");
+                    Get<RadioButton>(form, "Radio_write_type_1").Checked = true;
+                    GridLine(form, 0, "복사용지", "4", "25000");
+                    Call(form, "Button_save_Click", null, EventArgs.Empty);
+                });
+                Call(register, "Menuitem_insert_Click", null, EventArgs.Empty);
+
+                DataTable tax = app.Query("SELECT atype, monames, moserial, onames, total_price FROM New_tax");
+                Assert.Equal(1, Convert.ToInt32(tax.Rows[0]["atype"]));
+                Assert.Equal("(주)한빛상사", tax.Rows[0]["monames"]);
+                Assert.Equal(110000.0, Convert.ToDouble(tax.Rows[0]["total_price"]));
+                DataTable list = (DataTable)Get<DevExpress.XtraGrid.GridControl>(register, "gridMain").DataSource;
+                Assert.Equal("한빛상사", list.Rows[0]["onames"]);
+                Assert.Equal(0, ((DataTable)Get<DevExpress.XtraGrid.GridControl>(app.Open<REGISTER>("write_04"), "gridMain").DataSource).Rows.Count);
+
+                bool previewed = false;
+                OnOpen<Print_tax>(print => { previewed = true; print.Close(); });
+                Call(register, "BarButtonEtaxPreview_ItemClick", null, null);
+                Assert.True(previewed);
+            }
+        }
+
+        const string Product = "INSERT INTO Products (pcode, pname, punit) VALUES ('P001', '볼펜', '개')";
+
+        [Fact]
+        public void Statement_and_tax_invoice_printed_from_a_saved_slip_are_listed()
+        {
+            using (var dialogs = new Dialogs { Answer = "Yes" })
+            using (var app = new Selvalin(Partner, Product))
+            {
+                Preview();
+                var slip = app.Open<INPUTTRADE>("slip_02");
+                Text(slip, "Textbox_office", "한빛");
+                Call(slip, "Textbox_office_KeyUp", null, new KeyEventArgs(Keys.H));
+                Get<ListBox>(slip, "Listbox_office").SelectedIndex = 0;
+                Call(slip, "Listbox_office_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                slip.List_add("1", "볼펜", "", "", "매출", "10", "1000", "개", "P001", "4", "");
+
+                // The slip's tax invoice: it asks to save the slip first (yes), then shows the invoice.
+                bool tax = false, tran = false;
+                OnOpen<Print_tax>(print => { tax = true; print.Close(); });
+                Call(slip, "Link_tax_Click", null, EventArgs.Empty);
+                OnOpen<Print_tran>(print => { tran = true; print.Close(); });
+                Call(slip, "Link_tran1_Click", null, EventArgs.Empty);
+                Assert.True(tax);
+                Assert.True(tran);
+
+                DataTable saved = app.Query("SELECT keyindex, tax_out FROM BuySell");
+                Assert.Equal(1, saved.Rows.Count);
+                DataTable invoice = app.Query("SELECT num, atype, tax_number, supply_price, product_0 FROM New_tax");
+                Assert.Equal(1, invoice.Rows.Count);
+                Assert.Equal(invoice.Rows[0]["num"].ToString(), saved.Rows[0]["tax_out"].ToString());
+                Assert.Equal(10000.0, Convert.ToDouble(invoice.Rows[0]["supply_price"]));
+                DataTable statement = app.Query("SELECT b_num, supply_price FROM Tran");
+                Assert.Equal(1, statement.Rows.Count);
+                Assert.Equal(saved.Rows[0]["keyindex"].ToString(), statement.Rows[0]["b_num"].ToString());
+
+                var invoices = app.Open<REGISTER>("write_04");
+                Assert.Equal(1, ((DataTable)Get<DevExpress.XtraGrid.GridControl>(invoices, "gridMain").DataSource).Rows.Count);
+                var statements = app.Open<REGISTER>("write_03");
+                Assert.Equal(1, ((DataTable)Get<DevExpress.XtraGrid.GridControl>(statements, "gridMain").DataSource).Rows.Count);
+
+                // The invoice deleted releases the slip; FORMTAX then writes one from it, picked
+                // among the partner's slips of the day.
+                Call(invoices, "Menuitem_del_Click", null, EventArgs.Empty);
+                Assert.Equal("0", app.Query("SELECT tax_out FROM BuySell").Rows[0][0].ToString());
+                OnOpen<FORMTAX>(form =>
+                {
+                    PickPartner(form, "한빛");
+                    var pages = Get<DevExpress.XtraTab.XtraTabControl>(form, "Tab_main");
+                    pages.SelectedTabPageIndex = 2;
+                    Get<CheckedListBox>(form, "Checklist").SetItemChecked(0, true);
+                    pages.SelectedTabPageIndex = 3;
+                    Call(form, "Button_save_Click", null, EventArgs.Empty);
+                });
+                Call(invoices, "Menuitem_insert_Click", null, EventArgs.Empty);
+                invoice = app.Query("SELECT num, write_type, supply_price, tax_price, product_0 FROM New_tax");
+                Assert.Equal(1, invoice.Rows.Count);
+                Assert.Equal("2", invoice.Rows[0]["write_type"].ToString());
+                Assert.Equal(11000.0, Convert.ToDouble(invoice.Rows[0]["supply_price"]) + Convert.ToDouble(invoice.Rows[0]["tax_price"]));
+                Assert.StartsWith("볼펜", invoice.Rows[0]["product_0"].ToString());
+                Assert.Equal(invoice.Rows[0]["num"].ToString(), app.Query("SELECT tax_out FROM BuySell").Rows[0][0].ToString());
             }
         }
     }
