@@ -153,10 +153,14 @@ namespace Tests
                 Assert.True(previewed);
                 Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001", app.Query("SELECT tran_number FROM Tran").Rows[0][0]);
 
-                // The list itself in the preview.
+                // The list itself in the preview: the grid (미리보기) and the list print (Ctrl+P).
                 previewed = false;
                 OnOpen<Print_diagram>(print => { previewed = true; print.Close(); });
                 Call(register, "item_preview_Click", null, null);
+                Assert.True(previewed);
+                previewed = false;
+                OnOpen<Print_allist>(print => { previewed = true; print.Close(); });
+                Call(register, "REGISTER_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.P));
                 Assert.True(previewed);
 
                 Call(register, "Menuitem_del_Click", null, EventArgs.Empty);
