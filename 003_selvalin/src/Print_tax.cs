@@ -661,12 +661,13 @@ namespace selvalin
         {
             g = e.Graphics;
             // All drawing coordinates, including the pen widths and the two tax margins, are in
-            // millimetres from here on, so a pen width of 0.2f is a 0.2 mm line: by a scale, not the
-            // page unit, which Mono's DrawString leaves out of where it sets the text. The scale
-            // enlarges the text as well, so the page is drawn with the fonts shrunk by as much.
-            g.PageUnit = GraphicsUnit.Pixel;
-            g.ScaleTransform(g.DpiX / 25.4f, g.DpiY / 25.4f);
-            var fonts = page_fonts(25.4f / g.DpiY);
+            // millimetres from here on, so a pen width of 0.2f is a 0.2 mm line: by scaling the
+            // page's hundredths of an inch, not by the page unit, which Mono's DrawString leaves out
+            // of where it sets the text. The scale enlarges the text as well, so the page is drawn
+            // with the fonts shrunk by as much.
+            g.PageUnit = GraphicsUnit.Display;
+            g.ScaleTransform(100f / 25.4f, 100f / 25.4f);
+            var fonts = page_fonts(25.4f / 100f);
 
             // The tax margins are copied on every page so that a settings reload between previews
             // takes effect without rebuilding the document.

@@ -807,12 +807,12 @@ namespace selvalin
             try
             {
                 // Switches to millimetres so every hard-coded coordinate and pen width is read in
-                // mm: by a scale, not the page unit, which Mono's DrawString leaves out of where it
-                // sets the text. The scale enlarges the text as well, so the page is drawn with the
-                // fonts shrunk by as much.
-                this.g.PageUnit = GraphicsUnit.Pixel;
-                this.g.ScaleTransform(this.g.DpiX / 25.4f, this.g.DpiY / 25.4f);
-                fonts = this.page_fonts(25.4f / this.g.DpiY);
+                // mm: by scaling the page's hundredths of an inch, not by the page unit, which
+                // Mono's DrawString leaves out of where it sets the text. The scale enlarges the
+                // text as well, so the page is drawn with the fonts shrunk by as much.
+                this.g.PageUnit = GraphicsUnit.Display;
+                this.g.ScaleTransform(100f / 25.4f, 100f / 25.4f);
+                fonts = this.page_fonts(25.4f / 100f);
                 this.mar_t = this.tax_margin_top;
                 this.mar_l = this.tax_margin_left;
                 // With colours off, the red and blue pens and brushes become black. The teal and
