@@ -125,7 +125,7 @@ namespace Tests
                 DataTable list = (DataTable)Get<DevExpress.XtraGrid.GridControl>(register, "gridMain").DataSource;
                 Assert.Equal(1, list.Rows.Count);
 
-                // Changed: the second line's quantity, then printed from the entry to the preview.
+                // Changed: the second line's quantity, through the line dialog.
                 OnOpen<INPUTTAX>(entry =>
                 {
                     OnOpen<ADDPRODUCT2>(line =>
@@ -168,6 +168,7 @@ namespace Tests
                 Assert.Equal(0, app.Query("SELECT * FROM Tran_products").Rows.Count);
             }
         }
+
         // FORMTAX's partner box as a user picks from it: typing lists the partners, a click takes one.
         static void PickPartner(FORMTAX form, string text)
         {
