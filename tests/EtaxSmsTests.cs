@@ -163,8 +163,9 @@ namespace Tests
                 d.Answer = "Yes";
                 Call(sms, "btn_sms_send_Click", null, EventArgs.Empty);
 
-                var sent = Service("sms_lgu", "select TR_PHONE, TR_CALLBACK from SC_TRAN where TR_MSG=@p0 order by TR_PHONE", text);
+                var sent = Service("sms_lgu", "select TR_PHONE, TR_CALLBACK, TR_ID from SC_TRAN where TR_MSG=@p0 order by TR_PHONE", text);
                 Assert.Equal(new[] { "01012345678", "01198765432" }, sent.Rows.Cast<DataRow>().Select(r => r["TR_PHONE"].ToString()));
+                Assert.Equal(webId, sent.Rows[1]["TR_ID"]);
                 Assert.Equal("0212345678", sent.Rows[0]["TR_CALLBACK"]);
                 Assert.Contains("전송하였습니다.\n\n전송성공: 2 건.", d.Shown);
                 // 20 points a message: 1000 - 2 x 20, on the service and on the screen.

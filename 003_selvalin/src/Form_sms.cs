@@ -237,6 +237,7 @@ namespace selvalin
                 Registry_savephone(1);
 
                 DB_SMS dbsms = new DB_SMS();
+                dbsms.strWebId = web_id;
                 // List_sms_name is passed next to List_sms, so every add and remove in this form
                 // keeps the two lists the same length and index-aligned. Entry i in the names list
                 // belongs to number i.
