@@ -14,6 +14,8 @@ namespace Tests
     {
         public readonly List<string> Shown = new List<string>();
         public string FileToOpen;
+        /// <summary>The button a message box is answered with (No, or OK when it has no No).</summary>
+        public string Answer = "No";
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 
         public Dialogs()
@@ -27,7 +29,7 @@ namespace Tests
                     if (text != null)
                     {
                         Shown.Add((string)text.GetValue(f));
-                        if (!Click(f, "No")) Click(f, "OK");
+                        if (!Click(f, Answer)) Click(f, "OK");
                     }
                     else if (f.Text == "Open")
                     {

@@ -530,11 +530,11 @@ namespace selvalin
             try
             {
                 bool bl = true;
-                // The list is non-empty whenever a code was typed, because slot 0 always holds a
-                // header. The check then blocks the save for a new item (num == -1) and for an
-                // edit whose code was changed away from the loaded _num. Saving with untouched
-                // list state is only possible when the list was never filled.
-                if(Listbox__num.Items.Count != 0  && Listbox__num.Items[0].ToString().Substring(0,3) != "(입력")
+                // Slot 0 holds the status Textbox__num_TextChanged writes: "(Available code)", or
+                // "(Already it exists)" when the typed code is taken. A taken code blocks the save
+                // for a new item (num == -1) and for an edit whose code was changed away from the
+                // loaded _num.
+                if(Listbox__num.Items.Count != 0  && Listbox__num.Items[0].ToString().Substring(0,3) != "(Av")
                 {
                     if (num != -1)
                     {
@@ -747,7 +747,7 @@ namespace selvalin
             try
             {
                 bool bl = true;
-                if(Listbox__num.Items.Count !=0 && Listbox__num.Items[0].ToString().Substring(0,3) != "(입력")
+                if(Listbox__num.Items.Count !=0 && Listbox__num.Items[0].ToString().Substring(0,3) != "(Av")
                 {
                     if(num != -1)
                     {

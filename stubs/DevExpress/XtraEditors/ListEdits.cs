@@ -13,8 +13,14 @@ namespace DevExpress.XtraEditors
         public ComboBoxEdit() : base(new ComboBox(), new RepositoryItemComboBox())
         {
             Properties.Items.Target = Combo.Items;
-            Properties.Items.Mirror += op => { syncing++; try { op(); } finally { syncing--; } ShowEditValue(); };
-            Combo.SelectedIndexChanged += (s, e) => { UpdateEditValue(ParseText(Combo.Text)); SelectedIndexChanged?.Invoke(this, e); };
+            // Refilling the list keeps EditValue, so it raises no SelectedIndexChanged.
+            Properties.Items.Mirror += op =>
+            {
+                refilling++;
+                try { syncing++; try { op(); } finally { syncing--; } ShowEditValue(); }
+                finally { refilling--; }
+            };
+            Combo.SelectedIndexChanged += (s, e) => { UpdateEditValue(ParseText(Combo.Text)); if (refilling == 0) SelectedIndexChanged?.Invoke(this, e); };
             Combo.SelectedValueChanged += (s, e) => SelectedValueChanged?.Invoke(this, e);
             Combo.DropDown += (s, e) =>
             {
@@ -24,6 +30,7 @@ namespace DevExpress.XtraEditors
             };
         }
 
+        int refilling;
         ComboBox Combo { get { return (ComboBox)Host; } }
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
 

@@ -1,9 +1,11 @@
 // Stand-in for the DevExpress.XtraEditors controls that are not editors: LabelControl, SimpleButton
 // (BaseStyleControl), PanelControl (XtraScrollableControl), GroupControl, XtraForm and XtraMessageBox.
-// Each applies the fonts and colours of its Appearance to itself.
+// Each applies the fonts and colours of its Appearance to itself; XtraForm closes a dialog on its
+// DialogResult as .NET's Form does.
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -172,6 +174,22 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        static readonly FieldInfo dialogResult = typeof(Form).GetField("dialog_result", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        // A modal form closes, as in .NET, once the handler that set its DialogResult has returned,
+        // so its FormClosing sees what that handler did after the assignment (an entry dialog marks
+        // itself saved on the next line). Mono's Form raises the closing events inside the setter.
+        public new DialogResult DialogResult
+        {
+            get { return base.DialogResult; }
+            set
+            {
+                if (!Modal || value == DialogResult.None) { base.DialogResult = value; return; }
+                dialogResult.SetValue(this, value);
+                BeginInvoke(new MethodInvoker(delegate { if (Visible && base.DialogResult != DialogResult.None) Close(); }));
+            }
+        }
     }
 
     public static class XtraMessageBox
