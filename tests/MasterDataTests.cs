@@ -1,47 +1,47 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using selvalin;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Tests
 {
-    // Issue 9: the master-data lists of INPUTBASIC and their entry dialogs, the carry-over screens,
+    // Issue 9: the master-data lists of INPUTBASIC with their entry dialogs, the carry-over screens,
     // the lookup dialog MULTISEARCH and the list's print preview, opened from MAIN's menu and driven
-    // through their own handlers.
+    // through their own buttons and handlers on what a user types in.
     [Collection("Application.StartupPath")]
     public class MasterDataTests
     {
-        readonly ITestOutputHelper output;
-        public MasterDataTests(ITestOutputHelper output) { this.output = output; }
-
-        // Runs each action once, on the next window of its type that shows while a handler waits in
-        // its ShowDialog (the action runs inside that dialog's own message loop).
+        // Runs each action once, on the next dialog of its type that shows while a handler waits in
+        // its ShowDialog; the action runs in that dialog's own message loop, outside the timer's tick,
+        // so a dialog it opens in turn is served too. A dialog still open after 30 s is closed and
+        // noted in Stuck.
         sealed class OnShow : IDisposable
         {
             readonly Timer timer = new Timer { Interval = 100 };
             readonly List<Func<Form, bool>> actions = new List<Func<Form, bool>>();
             readonly HashSet<Form> done = new HashSet<Form>();
+            readonly DateTime end = DateTime.Now.AddSeconds(30);
             public readonly List<string> Stuck = new List<string>();
-            readonly DateTime end = DateTime.Now.AddSeconds(25);
 
             public OnShow()
             {
                 timer.Tick += delegate
                 {
-                    if (DateTime.Now > end)
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                        {
-                            Stuck.Add(f.GetType().Name + " '" + f.Text + "'");
-                            f.Dispose();
-                        }
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !done.Contains(f)).ToArray())
-                        foreach (var act in actions.ToArray())
-                            if (act(f)) { actions.Remove(act); break; }
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        if (DateTime.Now > end) { Stuck.Add(f.GetType().Name); f.Dispose(); continue; }
+                        if (!f.Visible || done.Contains(f)) continue;
+                        var act = actions.FirstOrDefault(a => a(f));
+                        if (act != null) actions.Remove(act);
+                    }
                 };
                 timer.Start();
             }
@@ -52,7 +52,6 @@ namespace Tests
                 {
                     if (!(f is T)) return false;
                     done.Add(f);
-                    // Outside the tick, so that the timer ticks on in a dialog the action opens.
                     f.BeginInvoke(new Action(() =>
                     {
                         try { act((T)f); }
@@ -66,331 +65,503 @@ namespace Tests
             public void Dispose() { timer.Dispose(); }
         }
 
-        static object Get(object o, string name)
+        static T Get<T>(object form, string field)
         {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
         }
 
-        static T Get<T>(object o, string name) { return (T)Get(o, name); }
+        static Control Box(object form, string field) { return Get<Control>(form, field); }
 
-        // Calls a form's own handler (a button's Click, a menu's handler) as its control calls it.
-        static void Call(object o, string handler, EventArgs e = null)
+        // Calls a form's own handler as its button or menu calls it.
+        static void Call(object form, string handler)
         {
-            MethodInfo m = o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-            var p = m.GetParameters();
-            if (e == null && p[1].ParameterType == typeof(EventArgs)) e = EventArgs.Empty;
-            m.Invoke(o, new object[] { o, e });
+            MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            m.Invoke(form, new object[] { form, m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null });
         }
 
-        string ErrLog()
+        static void Click(Form form, string barItem) { Get<BarItem>(form, barItem).PerformClick(); }
+
+        // What the list shows, a row a line (its record number first).
+        static string[] Shown(Form list)
         {
-            string log = Path.Combine(Application.StartupPath, "err.log");
-            return File.Exists(log) ? File.ReadAllText(log) : "";
+            var view = Get<GridView>(list, "gviewMain");
+            return Enumerable.Range(0, view.RowCount).Select(i => string.Join(",", view.GetDataRow(i).ItemArray)).ToArray();
         }
 
-        void ClearLog()
-        {
-            File.Delete(Path.Combine(Application.StartupPath, "err.log"));
-        }
-
-        // The rows the list shows.
-        static List<System.Data.DataRow> Rows(Form list, string view = "gviewMain")
-        {
-            var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, view);
-            return Enumerable.Range(0, grid.RowCount).Select(i => grid.GetDataRow(i)).ToList();
-        }
-
-        // Focuses the list's row whose column holds the value, as a click on it does.
+        // Clicks the list's row whose column holds the value.
         static void Pick(Form list, string column, string value)
         {
-            var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gviewMain");
-            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => grid.GetDataRow(i)[column].ToString() == value);
+            var view = Get<GridView>(list, "gviewMain");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetDataRow(i)[column].ToString() == value);
         }
 
-        static string Dump(System.Data.DataTable t)
+        static string[] Rows(Selvalin app, string sql)
         {
-            return string.Join("\n", t.Rows.Cast<System.Data.DataRow>().Select(r => string.Join(",", r.ItemArray)));
+            return app.Query(sql).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)).ToArray();
         }
 
-        void Report(Dialogs dialogs, OnShow show)
+        static string ErrLog { get { return Path.Combine(Application.StartupPath, "err.log"); } }
+
+        // The program's exception log holds nothing but the licence check's entries of the start.
+        static void NothingLogged(OnShow show)
         {
-            output.WriteLine("shown: " + string.Join("|", dialogs.Shown));
-            output.WriteLine("stuck: " + string.Join("|", show.Stuck));
-            output.WriteLine(string.Join("\n", ErrLog().Split('\n').Where(l => l.Contains("Exception") || l.Contains("at selvalin")).Where(l => !l.Contains("SYSCHECK"))));
+            Assert.Empty(show.Stuck);
+            string log = File.Exists(ErrLog) ? File.ReadAllText(ErrLog) : "";
+            Assert.DoesNotContain(log.Split('\n'), l => l.Contains("at selvalin.") && !l.Contains("SYSCHECK"));
+        }
+
+        // A list of INPUTBASIC: a row added through the add button's dialog shows in the list, is
+        // edited through the edit button, found by the search box and deleted (the delete asks first).
+        void ListJob(string code, string before, Action<Form> add, Action<Form> edit, string keyColumn, string key,
+            string search, string query, string added, string edited)
+        {
+            File.Delete(ErrLog);
+            using (var dialogs = new Dialogs())
+            using (var app = before == null ? new Selvalin() : new Selvalin(before))
+            using (var show = new OnShow())
+            {
+                var list = app.Open<INPUTBASIC>(code);
+                Assert.Empty(Shown(list));
+
+                show.Do(add);
+                Click(list, code == "basic_03" ? "btnNew" : "BarButtonAdd");
+                Assert.Equal(new[] { added }, Rows(app, query));
+                Assert.Single(Shown(list));
+
+                show.Do(edit);
+                Pick(list, keyColumn, key);
+                Click(list, "BarButtonModify");
+                Assert.Equal(new[] { edited }, Rows(app, query));
+                Assert.Single(Shown(list));
+
+                Box(list, "Textbox_search").Text = search;
+                Call(list, "Button_search_Click");
+                Assert.Single(Shown(list));
+                Box(list, "Textbox_search").Text = "없는이름";
+                Call(list, "Button_search_Click");
+                Assert.Empty(Shown(list));
+                Call(list, "Button_search_all_Click");
+
+                dialogs.Answer = "Yes";
+                Pick(list, keyColumn, key);
+                Click(list, "BarButtonDelete");
+                Assert.Empty(Rows(app, query));
+                Assert.Empty(Shown(list));
+                NothingLogged(show);
+            }
         }
 
         [Fact]
-        public void Employees()
+        public void EmployeeWithDepartmentAndRights()
         {
-            ClearLog();
+            File.Delete(ErrLog);
             using (var dialogs = new Dialogs())
             using (var app = new Selvalin())
             using (var show = new OnShow())
             {
                 var list = app.Open<INPUTBASIC>("basic_02");
-                show.Do<INPUTUPART>(part =>
-                {
-                    Get<Control>(part, "Textbox_part_num").Text = "P01";
-                    Get<Control>(part, "Textbox_partname").Text = "영업부";
-                    Call(part, "Button_input_Click");
-                }).Do<INPUTUSER>(user =>
+                // The department is added from the employee dialog's own button, then chosen; two
+                // menus are taken out of the employee's rights.
+                show.Do<INPUTUSER>(user =>
                 {
                     Call(user, "Button_addpart_Click");
-                    Get<Control>(user, "Textbox_u_num").Text = "E01";
-                    Get<Control>(user, "Textbox_uname").Text = "김철수";
-                    Get<DevExpress.XtraEditors.LookUpEdit>(user, "Combobox_part_num").ItemIndex = 0;
-                    var rights = Get<DevExpress.XtraTreeList.TreeList>(user, "Treeview_main2");
-                    foreach (TreeNode n in All(rights.Nodes.Cast<TreeNode>())) if ((string)n.Tag == "basic_03" || (string)n.Tag == "total_02") n.Checked = false;
+                    Box(user, "Textbox_u_num").Text = "E01";
+                    Box(user, "Textbox_uname").Text = "김철수";
+                    Get<LookUpEdit>(user, "Combobox_part_num").ItemIndex = 0;
+                    foreach (TreeNode node in Nodes(Get<DevExpress.XtraTreeList.TreeList>(user, "Treeview_main2").Nodes.Cast<TreeNode>()))
+                        if ((string)node.Tag == "basic_03" || (string)node.Tag == "total_02") node.Checked = false;
                     Call(user, "Button_input_Click");
+                }).Do<INPUTUPART>(part =>
+                {
+                    Box(part, "Textbox_part_num").Text = "P01";
+                    Box(part, "Textbox_partname").Text = "영업부";
+                    Call(part, "Button_input_Click");
                 });
-                Get<DevExpress.XtraBars.BarItem>(list, "BarButtonAdd").PerformClick();
-                output.WriteLine(Dump(app.Query("select ucode, uname, part_num, ulevel from Users")));
-                output.WriteLine(Dump(app.Query("select * from Part")));
-                output.WriteLine("list: " + string.Join("|", Rows(list).Select(r => string.Join(",", r.ItemArray))));
-                // edit
+                Click(list, "BarButtonAdd");
+                Assert.Equal(new[] { "1,P01,영업부" }, Rows(app, "select num, part_code, part_name from Part"));
+                Assert.Equal(new[] { "E01,김철수,1,basic_03,total_02," }, Rows(app, "select ucode, uname, part_num, ulevel from Users"));
+                Assert.StartsWith("1,E01,김철수,", Shown(list).Single());
+                Assert.Contains("영업부", Shown(list).Single().Split(','));
+
+                // The edit dialog shows the department and the rights taken out.
                 string seen = null;
                 show.Do<INPUTUSER>(user =>
                 {
-                    var rights = Get<DevExpress.XtraTreeList.TreeList>(user, "Treeview_main2");
-                    seen = string.Join(",", All(rights.Nodes.Cast<TreeNode>()).Where(n => !n.Checked).Select(n => n.Tag)) + " name=" + Get<Control>(user, "Textbox_uname").Text + " part=" + Get<DevExpress.XtraEditors.LookUpEdit>(user, "Combobox_part_num").Text;
-                    Get<Control>(user, "Textbox_uphone").Text = "02-123-4567";
+                    seen = Get<LookUpEdit>(user, "Combobox_part_num").Text + ":" + string.Join(",",
+                        Nodes(Get<DevExpress.XtraTreeList.TreeList>(user, "Treeview_main2").Nodes.Cast<TreeNode>()).Where(n => !n.Checked).Select(n => n.Tag));
+                    Box(user, "Textbox_uphone").Text = "02-123-4567";
                     Call(user, "Button_input_Click");
                 });
                 Pick(list, "ucode", "E01");
-                Get<DevExpress.XtraBars.BarItem>(list, "BarButtonModify").PerformClick();
-                output.WriteLine("edit saw: " + seen);
-                output.WriteLine(Dump(app.Query("select ucode, uname, uphone, ulevel from Users")));
-                // search
-                Get<Control>(list, "Textbox_search").Text = "김철";
+                Click(list, "BarButtonModify");
+                Assert.Equal("영업부:basic_03,total_02", seen);
+                Assert.Equal(new[] { "E01,02-123-4567,basic_03,total_02," }, Rows(app, "select ucode, uphone, ulevel from Users"));
+
+                Box(list, "Textbox_search").Text = "김철";
                 Call(list, "Button_search_Click");
-                output.WriteLine("search: " + Rows(list).Count);
-                Get<Control>(list, "Textbox_search").Text = "없는";
-                Call(list, "Button_search_Click");
-                output.WriteLine("search none: " + Rows(list).Count);
-                Call(list, "Button_search_all_Click");
-                // mistake: empty name
+                Assert.Single(Shown(list));
+
+                // A mistake the dialog checks: a code but no name is refused, and the dialog stays.
+                bool stays = false;
                 show.Do<INPUTUSER>(user =>
                 {
-                    Get<Control>(user, "Textbox_u_num").Text = "E02";
+                    Box(user, "Textbox_u_num").Text = "E02";
                     Call(user, "Button_input_Click");
-                    output.WriteLine("after mistake visible: " + user.Visible);
-                    user.Close();
+                    stays = user.Visible;
+                    Call(user, "Button_clear_Click");
                 });
-                Get<DevExpress.XtraBars.BarItem>(list, "BarButtonAdd").PerformClick();
-                // delete
+                Click(list, "BarButtonAdd");
+                Assert.True(stays);
+                Assert.Single(dialogs.Shown);
+                Assert.Single(Rows(app, "select * from Users"));
+
                 dialogs.Answer = "Yes";
                 Pick(list, "ucode", "E01");
-                Get<DevExpress.XtraBars.BarItem>(list, "BarButtonDelete").PerformClick();
-                output.WriteLine("after delete: " + Dump(app.Query("select ucode from Users")) + " list " + Rows(list).Count);
-                Report(dialogs, show);
+                Click(list, "BarButtonDelete");
+                Assert.Empty(Rows(app, "select * from Users"));
+                Assert.Empty(Shown(list));
+                NothingLogged(show);
             }
         }
 
-        // Adds one row through the list's add button and the dialog, edits it, searches, deletes.
-        void ListJob(string code, string before, Action<Form> fill, string keyColumn, string key, Action<Form> edit, string check, string search)
+        static IEnumerable<TreeNode> Nodes(IEnumerable<TreeNode> nodes)
         {
-            ClearLog();
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode child in Nodes(node.Nodes.Cast<TreeNode>())) yield return child;
+            }
+        }
+
+        [Fact]
+        public void ProductWithCategory()
+        {
+            ListJob("basic_03", null, product =>
+            {
+                // A mistake the dialog checks first: a code but no name.
+                Box(product, "Textbox_p_num").Text = "A001";
+                Call(product, "Button_input_Click");
+                // The category is added from the product dialog's own button, and then chosen.
+                using (new OnShow().Do<INPUTPPART>(c =>
+                {
+                    Box(c, "Textbox_c_num").Text = "G01";
+                    Box(c, "Textbox_cname").Text = "문구";
+                    Call(c, "Button_input_Click");
+                }))
+                    Call(product, "Button_add_num_Click");
+                Box(product, "Textbox_pname").Text = "볼펜";
+                Box(product, "Textbox_pstandard").Text = "0.5mm";
+                Box(product, "Textbox_psale_price").Text = "1000";
+                Call(product, "Button_input_Click");
+            }, product =>
+            {
+                Box(product, "Textbox_pretail_price").Text = "1200";
+                Call(product, "Button_input_Click");
+            }, "pcode", "A001", "볼펜", "select pcode, pname, cname, pstandard, psale_price, pretail_price from Products join Category on Category.num = c_num",
+            "A001,볼펜,문구,0.5mm,1000,0", "A001,볼펜,문구,0.5mm,1000,1200");
+        }
+
+        [Fact]
+        public void ProductBillOfMaterials()
+        {
+            File.Delete(ErrLog);
             using (var dialogs = new Dialogs())
-            using (var app = new Selvalin(before == null ? new string[0] : new[] { before }))
+            using (var app = new Selvalin("insert into Products (pcode, pname, pstandard, punit) values ('A001', '볼펜', '0.5mm', 'EA'), ('B001', '잉크', '흑색', 'ml')"))
             using (var show = new OnShow())
             {
-                try {
-                var list = app.Open<INPUTBASIC>(code);
-                show.Do<Form>(d => { output.WriteLine("add dialog " + d.GetType().Name); fill(d); });
-                if (code == "basic_03") Get<DevExpress.XtraBars.BarItem>(list, "btnNew").PerformClick();
-                else Get<DevExpress.XtraBars.BarItem>(list, "BarButtonAdd").PerformClick();
-                output.WriteLine(Dump(app.Query(check)));
-                output.WriteLine("bar " + Get<StatusBarPanel>(list, "Bar_now").Text + " open " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-"))));
-                output.WriteLine("list: " + string.Join("|", Rows(list).Select(r => string.Join(",", r.ItemArray))));
-                Call(list, "Button_search_Click");
-                var dtt = Get<System.Data.DataTable>(list, "dt");
-                output.WriteLine("dt: " + dtt.Rows.Count + " " + string.Join(",", dtt.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName)) + " grid " + Rows(list).Count);
-                if (edit != null)
+                var list = app.Open<INPUTBASIC>("basic_03");
+                string[] found = null;
+                show.Do<INPUTPRODUCT_BOM>(bom =>
                 {
-                    show.Do<Form>(d => { output.WriteLine("edit dialog " + d.GetType().Name); edit(d); });
-                    Pick(list, keyColumn, key);
-                    Get<DevExpress.XtraBars.BarItem>(list, "BarButtonModify").PerformClick();
-                    output.WriteLine("edited: " + Dump(app.Query(check)));
-                    output.WriteLine("list: " + string.Join("|", Rows(list).Select(r => string.Join(",", r.ItemArray))));
-                }
-                Get<Control>(list, "Textbox_search").Text = search;
-                Call(list, "Button_search_Click");
-                output.WriteLine("search: " + Rows(list).Count);
-                Get<Control>(list, "Textbox_search").Text = "zzz";
-                Call(list, "Button_search_Click");
-                output.WriteLine("search none: " + Rows(list).Count);
-                Call(list, "Button_search_all_Click");
-                dialogs.Answer = "Yes";
-                Pick(list, keyColumn, key);
-                Get<DevExpress.XtraBars.BarItem>(list, "BarButtonDelete").PerformClick();
-                output.WriteLine("after delete: " + Dump(app.Query(check)) + " list " + Rows(list).Count);
-                } finally {
-                Report(dialogs, show);
-                }
+                    Call(bom, "Link_add_Click");
+                    Call(bom, "Button_save_Click");
+                }).Do<ADDPRODUCT_BOM>(part =>
+                {
+                    Call(part, "Button_search_Click");
+                    Box(part, "Textbox_unit").Text = "2";
+                    Call(part, "Button_addproduct_Click");
+                }).Do<MULTISEARCH>(search =>
+                {
+                    Box(search, "Textbox_search").Text = "잉크";
+                    Call(search, "Button_submit_Click");
+                    var result = Get<ListView>(search, "Listview_result");
+                    found = result.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray();
+                    result.Items[0].Selected = true;
+                    Call(search, "Listview_result_DoubleClick");
+                });
+                Pick(list, "pcode", "A001");
+                Click(list, "BarButtonBox");
+                Assert.Equal(new[] { "잉크" }, found);
+                Assert.Equal(new[] { "1,2,2" }, Rows(app, "select p_num, sp_num, sp_unit from Bom"));
+                Assert.Equal(new[] { "1,1", "2," }, Rows(app, "select num, box from Products"));
+
+                // Opened again, the dialog lists the part. It loads them when it is activated, which
+                // no window manager does under Xvfb, so the test raises the activation.
+                string[] listed = null;
+                show.Do<INPUTPRODUCT_BOM>(bom =>
+                {
+                    Call(bom, "INPUTPRODUCT_BOM_Activated");
+                    listed = Get<ListView>(bom, "Listview").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[4].Text).ToArray();
+                    Call(bom, "Button_cancel_Click");
+                });
+                Click(list, "BarButtonBox");
+                Assert.Equal(new[] { "잉크 2" }, listed);
+                NothingLogged(show);
             }
         }
 
         [Fact]
-        public void Partners()
+        public void Partner()
         {
-            ListJob("basic_04", null, d =>
+            string kind = null;
+            ListJob("basic_04", null, partner =>
             {
-                Get<Control>(d, "Textbox_o_num").Text = "C01";
-                Get<Control>(d, "Textbox_onames").Text = "한빛상사";
-                Get<DevExpress.XtraEditors.ComboBoxEdit>(d, "Combobox_otype").SelectedIndex = 1;
-                Get<Control>(d, "Textbox_phone").Text = "02-555-0101";
-                Call(d, "Button_input_Click");
-            }, "ocode", "C01", d =>
+                Box(partner, "Textbox_onames").Text = "한빛상사";
+                // A mistake the dialog checks: no partner code.
+                Call(partner, "Button_input_Click");
+                Box(partner, "Textbox_o_num").Text = "C01";
+                Get<ComboBoxEdit>(partner, "Combobox_otype").SelectedIndex = 1;
+                Box(partner, "Textbox_phone").Text = "02-555-0101";
+                Call(partner, "Button_input_Click");
+            }, partner =>
             {
-                output.WriteLine("loaded " + Get<Control>(d, "Textbox_onames").Text + " " + Get<DevExpress.XtraEditors.ComboBoxEdit>(d, "Combobox_otype").Text);
-                Get<Control>(d, "Textbox_ofax").Text = "02-555-0102";
-                Call(d, "Button_input_Click");
-            }, "select ocode, onames, otype, ophone, ofax, use_type from Office", "한빛");
+                kind = Get<ComboBoxEdit>(partner, "Combobox_otype").Text;
+                Box(partner, "Textbox_ofax").Text = "02-555-0102";
+                Call(partner, "Button_input_Click");
+            }, "ocode", "C01", "한빛", "select ocode, onames, otype, ophone, ofax, use_type from Office",
+            "C01,한빛상사,2,02-555-0101,,0", "C01,한빛상사,2,02-555-0101,02-555-0102,0");
+            Assert.Equal("매출처", kind);
         }
 
         [Fact]
-        public void Cards()
+        public void CreditCard()
         {
-            ListJob("basic_05", null, d =>
+            ListJob("basic_05", null, card =>
             {
-                Get<Control>(d, "Textbox_ba_num").Text = "K01";
-                Get<Control>(d, "Textbox_baname").Text = "국민카드";
-                Get<Control>(d, "Textbox_baamount").Text = "2.5";
-                Call(d, "Button_input_Click");
-            }, "bacode", "K01", d =>
+                Box(card, "Textbox_ba_num").Text = "K01";
+                Box(card, "Textbox_baname").Text = "국민카드";
+                Box(card, "Textbox_baamount").Text = "2.5";
+                Call(card, "Button_input_Click");
+            }, card =>
             {
-                output.WriteLine("loaded " + Get<Control>(d, "Textbox_baname").Text);
-                Get<Control>(d, "Textbox_baamount").Text = "3";
-                Call(d, "Button_input_Click");
-            }, "select * from Card", "국민");
+                Box(card, "Textbox_baamount").Text = "3";
+                Call(card, "Button_input_Click");
+            }, "bacode", "K01", "국민", "select bacode, baname, baamount from Card", "K01,국민카드,2.5", "K01,국민카드,3");
         }
 
         [Fact]
-        public void Items()
+        public void CashInOutItem()
         {
-            ListJob("basic_06", null, d =>
+            // Items entered on the screen are numbered from 11 (1-10 are the program's own).
+            ListJob("basic_06", null, item =>
             {
-                Get<Control>(d, "Textbox__num").Text = "I01";
-                Get<DevExpress.XtraEditors.ComboBoxEdit>(d, "Combobox_igname1").Text = "운영비";
-                Get<Control>(d, "Textbox_iuname").Text = "사무용품";
-                Call(d, "button1_Click");
-            }, "icode", "I01", d =>
+                Box(item, "Textbox__num").Text = "I01";
+                Box(item, "Combobox_igname1").Text = "운영비";
+                Box(item, "Textbox_iuname").Text = "사무용품";
+                Call(item, "button1_Click");
+            }, item =>
             {
-                output.WriteLine("loaded " + Get<Control>(d, "Textbox_iuname").Text);
-                Get<Control>(d, "Textbox_iuname").Text = "소모품";
-                Call(d, "button1_Click");
-            }, "select num, icode, igname, iuname, itype, iuact, irelative from Item", "소모");
+                Box(item, "Textbox_iuname").Text = "소모품";
+                Call(item, "button1_Click");
+            }, "icode", "I01", "소모", "select num, icode, igname, iuname, itype, iuact, irelative from Item",
+            "11,I01,운영비,사무용품,1,1,1", "11,I01,운영비,소모품,1,1,1");
         }
 
         [Fact]
-        public void Banks()
+        public void BankAccount()
         {
-            ListJob("basic_07", null, d =>
+            ListJob("basic_07", null, bank =>
             {
-                Get<Control>(d, "Textbox_ba_num").Text = "B01";
-                Get<Control>(d, "Textbox_baname").Text = "국민은행";
-                Get<Control>(d, "Textbox_banumber").Text = "123-45-678";
-                Call(d, "Button_input_Click");
-            }, "bacode", "B01", d =>
+                Box(bank, "Textbox_ba_num").Text = "B01";
+                Box(bank, "Textbox_baname").Text = "국민은행";
+                Box(bank, "Textbox_banumber").Text = "123-45-678";
+                Call(bank, "Button_input_Click");
+            }, bank =>
             {
-                output.WriteLine("loaded " + Get<Control>(d, "Textbox_banumber").Text);
-                Get<Control>(d, "Textbox_person").Text = "홍길동";
-                Call(d, "Button_input_Click");
-            }, "select * from Bank", "국민");
-        }
-
-        [Fact]
-        public void Products()
-        {
-            ListJob("basic_03", null, d =>
-            {
-                var category = new OnShow();
-                category.Do<INPUTPPART>(c =>
-                {
-                    Get<Control>(c, "Textbox_c_num").Text = "G01";
-                    Get<Control>(c, "Textbox_cname").Text = "문구";
-                    Call(c, "Button_input_Click");
-                });
-                Call(d, "Button_add_num_Click");
-                category.Dispose();
-                Get<Control>(d, "Textbox_p_num").Text = "A001";
-                Get<Control>(d, "Textbox_pname").Text = "볼펜";
-                Get<Control>(d, "Textbox_pstandard").Text = "0.5mm";
-                Get<Control>(d, "Textbox_psale_price").Text = "1000";
-                Call(d, "Button_input_Click");
-                output.WriteLine("dr " + d.DialogResult + " vis " + d.Visible);
-            }, "pcode", "A001", d =>
-            {
-                output.WriteLine("loaded " + Get<Control>(d, "Textbox_pname").Text);
-                Get<Control>(d, "Textbox_pretail_price").Text = "1200";
-                Call(d, "Button_input_Click");
-            }, "select pcode, pname, c_num, pstandard, psale_price, pretail_price, pstatus from Products", "볼펜");
+                Box(bank, "Textbox_person").Text = "홍길동";
+                Call(bank, "Button_input_Click");
+            }, "bacode", "B01", "국민", "select bacode, baname, banumber, person from Bank", "B01,국민은행,123-45-678,", "B01,국민은행,123-45-678,홍길동");
         }
 
         [Fact]
         public void BillCarryOver()
         {
-            ListJob("basic_11", "insert into Office (ocode, onames, otype, use_type) values ('C01', '한빛상사', 2, '0')", d =>
+            // The partner is registered from the lookup dialog's menu, found there and picked.
+            string[] found = null;
+            string partnerShown = null;
+            ListJob("basic_11", null, bill =>
             {
-                var search = new OnShow();
-                search.Do<MULTISEARCH>(m =>
+                using (new OnShow().Do<MULTISEARCH>(lookup =>
                 {
-                    var lv = Get<ListView>(m, "Listview_result");
-                    output.WriteLine("found " + lv.Items.Count);
-                    if (lv.Items.Count > 0) lv.Items[0].Selected = true;
-                    Call(m, "Listview_result_DoubleClick");
-                });
-                Call(d, "button3_Click");
-                search.Dispose();
-                Get<Control>(d, "Textbox_number").Text = "가나12345678";
-                Get<Control>(d, "Textbox_price").Text = "500000";
-                Call(d, "Button_ok_Click");
-            }, "number", "가나12345678", d =>
+                    Call(lookup, "menuItem1_Click");
+                    var result = Get<ListView>(lookup, "Listview_result");
+                    found = result.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                    result.Items[0].Selected = true;
+                    Call(lookup, "Listview_result_DoubleClick");
+                }).Do<INPUTOFFICE>(partner =>
+                {
+                    Box(partner, "Textbox_o_num").Text = "C01";
+                    Box(partner, "Textbox_onames").Text = "한빛상사";
+                    Call(partner, "Button_input_Click");
+                }))
+                    Call(bill, "button3_Click");
+                Box(bill, "Textbox_number").Text = "가나12345678";
+                Box(bill, "Textbox_price").Text = "500000";
+                Call(bill, "Button_ok_Click");
+            }, bill =>
             {
-                output.WriteLine("loaded " + Get<Control>(d, "Textbox_oname").Text + " " + Get<Control>(d, "Textbox_price").Text);
-                Get<Control>(d, "Textbox_price").Text = "600000";
-                Call(d, "Button_ok_Click");
-            }, "select * from Call", "가나12345678");
+                partnerShown = Box(bill, "Textbox_oname").Text;
+                Box(bill, "Textbox_price").Text = "600000";
+                Call(bill, "Button_ok_Click");
+            }, "number", "가나12345678", "가나12345678", "select call_type, out_num, call_price, onames from Call join Office on Office.num = o_num where atype = 99",
+            "21,가나12345678,500000,한빛상사", "21,가나12345678,600000,한빛상사");
+            Assert.Equal(new[] { "한빛상사" }, found);
+            Assert.Equal("한빛상사", partnerShown);
         }
 
         [Fact]
         public void DebtCarryOver()
         {
-            ListJob("basic_12", "insert into Office (ocode, onames, otype, use_type) values ('C01', '한빛상사', 2, '0'); insert into Item (icode, igname, iuname, itype, iuact, irelative) values ('D01', '외상매출', '외상매출금', 2, 2, 2)", d =>
+            string group = null;
+            // A receivable group (an item of kind 2 related to partners) and a partner exist; the
+            // group and then the partner are picked in the lookup dialog.
+            ListJob("basic_12", "insert into Office (ocode, onames, otype, use_type) values ('C01', '한빛상사', 2, '0');" +
+                "insert into Item (icode, igname, iuname, itype, iuact, irelative) values ('D01', '외상매출', '외상매출금', 2, 2, 2)", debt =>
             {
-                var search = new OnShow();
-                search.Do<MULTISEARCH>(m =>
+                using (new OnShow().Do<MULTISEARCH>(groups =>
                 {
-                    var lv = Get<ListView>(m, "Listview_result");
-                    output.WriteLine("groups " + lv.Items.Count + ": " + string.Join("|", lv.Items.Cast<ListViewItem>().Select(i => string.Join(",", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text)))));
-                    if (lv.Items.Count > 0) lv.Items[0].Selected = true;
-                    Call(m, "Listview_result_DoubleClick");
-                }).Do<MULTISEARCH>(m =>
+                    Get<ListView>(groups, "Listview_result").Items[0].Selected = true;
+                    Call(groups, "Listview_result_DoubleClick");
+                }).Do<MULTISEARCH>(partners =>
                 {
-                    var lv = Get<ListView>(m, "Listview_result");
-                    output.WriteLine("related " + lv.Items.Count);
-                    if (lv.Items.Count > 0) lv.Items[0].Selected = true;
-                    Call(m, "Listview_result_DoubleClick");
-                });
-                Call(d, "button3_Click");
-                Call(d, "button4_Click");
-                search.Dispose();
-                Get<Control>(d, "Textbox_price").Text = "300000";
-                Call(d, "Button_ok_Click");
-            }, "num", "1", d =>
+                    Get<ListView>(partners, "Listview_result").Items[0].Selected = true;
+                    Call(partners, "Listview_result_DoubleClick");
+                }))
+                {
+                    Call(debt, "button3_Click");
+                    Call(debt, "button4_Click");
+                }
+                Box(debt, "Textbox_price").Text = "300000";
+                Call(debt, "Button_ok_Click");
+            }, debt =>
             {
-                output.WriteLine("loaded " + Get<Control>(d, "Textbox_gname").Text + " " + Get<Control>(d, "Textbox_iname").Text + " " + Get<Control>(d, "Textbox_price").Text);
-                Get<Control>(d, "Textbox_price").Text = "350000";
-                Call(d, "Button_ok_Click");
-            }, "select * from Inout", "외상");
+                group = Box(debt, "Textbox_gname").Text;
+                Box(debt, "Textbox_price").Text = "350000";
+                Call(debt, "Button_ok_Click");
+            }, "igname", "외상매출금", "외상", "select itype, iuact, i_num, igname, ref_num, relation, total_price from Inout where keyindex = -1",
+            "2,2,11,외상매출금,1,2,300000", "2,2,11,외상매출금,1,2,350000");
+            Assert.Equal("외상매출금", group);
         }
 
-        static IEnumerable<TreeNode> All(IEnumerable<TreeNode> nodes)
+        // A carry-over grid: the value typed into the first row's cell is saved when the cursor
+        // leaves the row, and shows again when the screen is opened anew.
+        static void Carry(Selvalin app, string code, string column, string value)
         {
-            foreach (TreeNode n in nodes)
+            var screen = app.Open<INPUTMOVEGRID>(code);
+            var grid = Get<DataGrid>(screen, "Datagrid");
+            var rows = Get<DataTable>(screen, "dt");
+            Assert.Equal(2, rows.Rows.Count);
+            grid.CurrentCell = new DataGridCell(0, rows.Columns.IndexOf(column));
+            rows.Rows[0][column] = value;
+            grid.CurrentCell = new DataGridCell(1, rows.Columns.IndexOf(column));
+            screen.Close();
+            Assert.Equal(value, Get<DataTable>(app.Open<INPUTMOVEGRID>(code), "dt").Rows[0][column]);
+        }
+
+        [Fact]
+        public void StockReceivableAndBankCarryOvers()
+        {
+            File.Delete(ErrLog);
+            using (var dialogs = new Dialogs())
+            using (var app = new Selvalin(
+                "insert into Products (pcode, pname) values ('A001', '볼펜'), ('A002', '연필')",
+                "insert into BuySell_products (p_num, atype, bsdate, stock_price, remain_unit, unit, unit_price) values (1, 99, '2026-01-01', 0, 0, 0, 0), (2, 99, '2026-01-01', 0, 0, 0, 0)",
+                "insert into Office (ocode, onames, otype, use_type) values ('C01', '한빛상사', 2, '0'), ('C02', '대한상사', 1, '0')",
+                "insert into Bank (bacode, baname, banumber, baremain) values ('B01', '국민은행', '123-45', 0), ('B02', '신한은행', '987-65', 0)"))
+            using (var show = new OnShow())
             {
-                yield return n;
-                foreach (TreeNode c in All(n.Nodes.Cast<TreeNode>())) yield return c;
+                Carry(app, "basic_08", "pass_unit", "25");
+                Assert.Equal(new[] { "1,25,25", "2,0,0" }, Rows(app, "select p_num, unit, remain_unit from BuySell_products where atype = 99"));
+                Carry(app, "basic_09", "nright", "150000");
+                Assert.Equal(new[] { "1,150000,92" }, Rows(app, "select o_num, total_price, atype from BuySell where keyindex = -1"));
+                Carry(app, "basic_10", "pass_amt", "2000000");
+                Assert.Equal(new[] { "1,2000000,13" }, Rows(app, "select in_num, call_price, call_type from Call where atype = 99"));
+                Assert.Equal(new[] { "2000000", "0" }, Rows(app, "select baremain from Bank"));
+                NothingLogged(show);
+            }
+        }
+
+        [Fact]
+        public void CashCarryOver()
+        {
+            File.Delete(ErrLog);
+            using (var dialogs = new Dialogs())
+            using (var app = new Selvalin())
+            using (var show = new OnShow())
+            {
+                var cash = app.Open<MOVECASH>("basic_13");
+                Box(cash, "Textbox_price").Text = "750000";
+                Call(cash, "Button_ok_Click");
+                Assert.Equal(new[] { "99,1,750000" }, Rows(app, "select atype, call_type, call_price from Call"));
+                Assert.Equal(new[] { "750000" }, Rows(app, "select caremain from Cash"));
+                Assert.Equal("750000", Box(app.Open<MOVECASH>("basic_13"), "Textbox_price").Text);
+                NothingLogged(show);
+            }
+        }
+
+        [Fact]
+        public void ListPrintsToItsPreview()
+        {
+            File.Delete(ErrLog);
+            using (var dialogs = new Dialogs())
+            using (var app = new Selvalin(true, "insert into Office (ocode, onames, otype, use_type) values ('C01', '한빛상사', 2, '0')"))
+            using (var show = new OnShow())
+            {
+                var list = app.Open<INPUTBASIC>("basic_04");
+                int pages = 0;
+                show.Do<Print_diagram>(preview =>
+                {
+                    var document = Get<PrintPreviewControl>(preview, "Viewer").Document;
+                    var pager = new System.Drawing.Printing.PreviewPrintController();
+                    document.PrintController = pager;
+                    document.Print();
+                    pages = pager.GetPreviewPageInfo().Length;
+                    Call(preview, "Button_end_Click");
+                });
+                Click(list, "BarButtonPreview");
+                Assert.Equal(1, pages);
+                NothingLogged(show);
+            }
+        }
+
+        [Fact]
+        public void PrintSettingsFromAReportPreview()
+        {
+            File.Delete(ErrLog);
+            using (var dialogs = new Dialogs())
+            using (var app = new Selvalin(true))
+            using (var show = new OnShow())
+            {
+                var report = app.Open<ALLSTATUS>("total_04");
+                decimal top = 0;
+                show.Do<Print_allstatus>(preview =>
+                {
+                    Call(preview, "Button_setting_Click");
+                    Call(preview, "Button_end_Click");
+                }).Do<PRINTSETTING>(setting =>
+                {
+                    top = Get<NumericUpDown>(setting, "Textbox_print_top").Value;
+                    // The stored list font (Tahoma) is not installed here: the user picks one.
+                    Get<ComboBoxEdit>(setting, "Combo_font").SelectedIndex = 0;
+                    Get<NumericUpDown>(setting, "Textbox_print_top").Value = 25;
+                    Call(setting, "btn_save_Click");
+                });
+                Call(report, "item_preview_Click");
+                Assert.Equal(15, top);
+                var probe = new DataSet();
+                probe.ReadXml(Path.Combine(Application.StartupPath, "probe.xml"));
+                Assert.Equal("25", probe.Tables["print"].Rows[0]["top"]);
+                NothingLogged(show);
             }
         }
     }

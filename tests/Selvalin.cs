@@ -9,8 +9,8 @@ using selvalin;
 
 namespace Tests
 {
-    // 003 in this process, started as the program starts: probe.xml beside the test host names a fresh
-    // copy of the shipped office.mdb, the shipped settings files (config*.xml) lie beside it, the language is the one already chosen (Korean when none is), the
+    // 003 in this process, started as the program starts: probe.xml beside the test host (a minimal one,
+    // or the program's own default) names a fresh copy of the shipped office.mdb, the shipped settings files (config*.xml) lie beside it, the language is the one already chosen (Korean when none is), the
     // trial notice is answered "continue with the trial", then MAIN's own constructor runs. Screens open
     // through MAIN.Menu_click as its menu opens them; Opened<T> finds the window. Query and Execute reach
     // the test's office.mdb.
@@ -21,15 +21,21 @@ namespace Tests
         readonly string dir = Path.Combine(Path.GetTempPath(), "selvalin_" + Path.GetRandomFileName());
 
         /// <param name="before">SQL run on the fresh office.mdb before the start, e.g. rows the test needs.</param>
-        public Selvalin(params string[] before)
+        public Selvalin(params string[] before) : this(false, before) { }
+
+        /// <param name="defaultProbe">true: no probe.xml before the start, so the program writes its own
+        /// default one (print, preview and tran settings), which names Data/office.mdb beside it.</param>
+        public Selvalin(bool defaultProbe, params string[] before)
         {
             Directory.CreateDirectory(dir);
-            Mdb = Path.Combine(dir, "office.mdb");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "office.mdb"), Mdb);
+            Mdb = defaultProbe ? Path.Combine(Application.StartupPath, "Data", "office.mdb") : Path.Combine(dir, "office.mdb");
+            Directory.CreateDirectory(Path.GetDirectoryName(Mdb));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "office.mdb"), Mdb, true);
             foreach (string sql in before) Execute(sql);
             foreach (string config in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "config*.xml"))
                 File.Copy(config, Path.Combine(Application.StartupPath, Path.GetFileName(config)), true);
-            File.WriteAllText(Path.Combine(Application.StartupPath, "probe.xml"),
+            if (defaultProbe) File.Delete(Path.Combine(Application.StartupPath, "probe.xml"));
+            else File.WriteAllText(Path.Combine(Application.StartupPath, "probe.xml"),
                 "<probe><basic><select>1</select></basic><office num=\"1\" name=\"Company\">" + Mdb + "</office></probe>");
             RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\SolleRex2015WORLD");
             if (key.GetValue("lang") == null) key.SetValue("lang", "kor");
@@ -92,6 +98,7 @@ namespace Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Main).ToArray()) form.Dispose();
             Main.Dispose();
             Directory.Delete(dir, true);
+            if (!Mdb.StartsWith(dir)) File.Delete(Mdb);
         }
     }
 }
