@@ -79,6 +79,17 @@ namespace Tests
             m.Invoke(form, new object[] { form, m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null });
         }
 
+        static readonly MethodInfo onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        // Types into a box as the keyboard does: the text, and a KeyPress for each character (the
+        // dialogs mark themselves edited on it, and ask before closing unsaved).
+        static void Type(object form, string field, string text)
+        {
+            Control box = Box(form, field);
+            box.Text = text;
+            foreach (char c in text) onKeyPress.Invoke(box, new object[] { new KeyPressEventArgs(c) });
+        }
+
         static void Click(Form form, string barItem) { Get<BarItem>(form, barItem).PerformClick(); }
 
         // What the list shows, a row a line (its record number first).
@@ -110,13 +121,15 @@ namespace Tests
             Assert.DoesNotContain(log.Split('\n'), l => l.Contains("at selvalin.") && !l.Contains("SYSCHECK"));
         }
 
+        Dialogs dialogs;
+
         // A list of INPUTBASIC: a row added through the add button's dialog shows in the list, is
         // edited through the edit button, found by the search box and deleted (the delete asks first).
         void ListJob(string code, string before, Action<Form> add, Action<Form> edit, string keyColumn, string key,
             string search, string query, string added, string edited)
         {
             File.Delete(ErrLog);
-            using (var dialogs = new Dialogs())
+            using (dialogs = new Dialogs())
             using (var app = before == null ? new Selvalin() : new Selvalin(before))
             using (var show = new OnShow())
             {
@@ -128,16 +141,19 @@ namespace Tests
                 Assert.Equal(new[] { added }, Rows(app, query));
                 Assert.Single(Shown(list));
 
+                // Typed in, the edit saves and closes without asking to discard it.
+                int asked = dialogs.Shown.Count;
                 show.Do(edit);
                 Pick(list, keyColumn, key);
                 Click(list, "BarButtonModify");
+                Assert.Equal(asked, dialogs.Shown.Count);
                 Assert.Equal(new[] { edited }, Rows(app, query));
                 Assert.Single(Shown(list));
 
                 Box(list, "Textbox_search").Text = search;
                 Call(list, "Button_search_Click");
                 Assert.Single(Shown(list));
-                Box(list, "Textbox_search").Text = "없는이름";
+                Type(list, "Textbox_search", "없는이름");
                 Call(list, "Button_search_Click");
                 Assert.Empty(Shown(list));
                 Call(list, "Button_search_all_Click");
@@ -165,16 +181,16 @@ namespace Tests
                 show.Do<INPUTUSER>(user =>
                 {
                     Call(user, "Button_addpart_Click");
-                    Box(user, "Textbox_u_num").Text = "E01";
-                    Box(user, "Textbox_uname").Text = "김철수";
+                    Type(user, "Textbox_u_num", "E01");
+                    Type(user, "Textbox_uname", "김철수");
                     Get<LookUpEdit>(user, "Combobox_part_num").ItemIndex = 0;
                     foreach (TreeNode node in Nodes(Get<DevExpress.XtraTreeList.TreeList>(user, "Treeview_main2").Nodes.Cast<TreeNode>()))
                         if ((string)node.Tag == "basic_03" || (string)node.Tag == "total_02") node.Checked = false;
                     Call(user, "Button_input_Click");
                 }).Do<INPUTUPART>(part =>
                 {
-                    Box(part, "Textbox_part_num").Text = "P01";
-                    Box(part, "Textbox_partname").Text = "영업부";
+                    Type(part, "Textbox_part_num", "P01");
+                    Type(part, "Textbox_partname", "영업부");
                     Call(part, "Button_input_Click");
                 });
                 Click(list, "BarButtonAdd");
@@ -189,7 +205,7 @@ namespace Tests
                 {
                     seen = Get<LookUpEdit>(user, "Combobox_part_num").Text + ":" + string.Join(",",
                         Nodes(Get<DevExpress.XtraTreeList.TreeList>(user, "Treeview_main2").Nodes.Cast<TreeNode>()).Where(n => !n.Checked).Select(n => n.Tag));
-                    Box(user, "Textbox_uphone").Text = "02-123-4567";
+                    Type(user, "Textbox_uphone", "02-123-4567");
                     Call(user, "Button_input_Click");
                 });
                 Pick(list, "ucode", "E01");
@@ -197,25 +213,26 @@ namespace Tests
                 Assert.Equal("영업부:basic_03,total_02", seen);
                 Assert.Equal(new[] { "E01,02-123-4567,basic_03,total_02," }, Rows(app, "select ucode, uphone, ulevel from Users"));
 
-                Box(list, "Textbox_search").Text = "김철";
+                Type(list, "Textbox_search", "김철");
                 Call(list, "Button_search_Click");
                 Assert.Single(Shown(list));
 
-                // A mistake the dialog checks: a code but no name is refused, and the dialog stays.
+                // A mistake the dialog checks: a code but no name is refused, and the dialog stays;
+                // closing it then asks whether to drop what was typed (Yes).
                 bool stays = false;
+                dialogs.Answer = "Yes";
                 show.Do<INPUTUSER>(user =>
                 {
-                    Box(user, "Textbox_u_num").Text = "E02";
+                    Type(user, "Textbox_u_num", "E02");
                     Call(user, "Button_input_Click");
                     stays = user.Visible;
                     Call(user, "Button_clear_Click");
                 });
                 Click(list, "BarButtonAdd");
                 Assert.True(stays);
-                Assert.Single(dialogs.Shown);
+                Assert.Equal(2, dialogs.Shown.Count);
                 Assert.Single(Rows(app, "select * from Users"));
 
-                dialogs.Answer = "Yes";
                 Pick(list, "ucode", "E01");
                 Click(list, "BarButtonDelete");
                 Assert.Empty(Rows(app, "select * from Users"));
@@ -239,23 +256,26 @@ namespace Tests
             ListJob("basic_03", null, product =>
             {
                 // A mistake the dialog checks first: a code but no name.
-                Box(product, "Textbox_p_num").Text = "A001";
+                Type(product, "Textbox_p_num", "A001");
                 Call(product, "Button_input_Click");
                 // The category is added from the product dialog's own button, and then chosen.
+                // Once typed in, the category dialog asks on every close, its save's too: Yes.
+                dialogs.Answer = "Yes";
                 using (new OnShow().Do<INPUTPPART>(c =>
                 {
-                    Box(c, "Textbox_c_num").Text = "G01";
-                    Box(c, "Textbox_cname").Text = "문구";
+                    Type(c, "Textbox_c_num", "G01");
+                    Type(c, "Textbox_cname", "문구");
                     Call(c, "Button_input_Click");
                 }))
                     Call(product, "Button_add_num_Click");
-                Box(product, "Textbox_pname").Text = "볼펜";
-                Box(product, "Textbox_pstandard").Text = "0.5mm";
-                Box(product, "Textbox_psale_price").Text = "1000";
+                dialogs.Answer = "No";
+                Type(product, "Textbox_pname", "볼펜");
+                Type(product, "Textbox_pstandard", "0.5mm");
+                Type(product, "Textbox_psale_price", "1000");
                 Call(product, "Button_input_Click");
             }, product =>
             {
-                Box(product, "Textbox_pretail_price").Text = "1200";
+                Type(product, "Textbox_pretail_price", "1200");
                 Call(product, "Button_input_Click");
             }, "pcode", "A001", "볼펜", "select pcode, pname, cname, pstandard, psale_price, pretail_price from Products join Category on Category.num = c_num",
             "A001,볼펜,문구,0.5mm,1000,0", "A001,볼펜,문구,0.5mm,1000,1200");
@@ -278,11 +298,11 @@ namespace Tests
                 }).Do<ADDPRODUCT_BOM>(part =>
                 {
                     Call(part, "Button_search_Click");
-                    Box(part, "Textbox_unit").Text = "2";
+                    Type(part, "Textbox_unit", "2");
                     Call(part, "Button_addproduct_Click");
                 }).Do<MULTISEARCH>(search =>
                 {
-                    Box(search, "Textbox_search").Text = "잉크";
+                    Type(search, "Textbox_search", "잉크");
                     Call(search, "Button_submit_Click");
                     var result = Get<ListView>(search, "Listview_result");
                     found = result.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray();
@@ -316,17 +336,17 @@ namespace Tests
             string kind = null;
             ListJob("basic_04", null, partner =>
             {
-                Box(partner, "Textbox_onames").Text = "한빛상사";
+                Type(partner, "Textbox_onames", "한빛상사");
                 // A mistake the dialog checks: no partner code.
                 Call(partner, "Button_input_Click");
-                Box(partner, "Textbox_o_num").Text = "C01";
+                Type(partner, "Textbox_o_num", "C01");
                 Get<ComboBoxEdit>(partner, "Combobox_otype").SelectedIndex = 1;
-                Box(partner, "Textbox_phone").Text = "02-555-0101";
+                Type(partner, "Textbox_phone", "02-555-0101");
                 Call(partner, "Button_input_Click");
             }, partner =>
             {
                 kind = Get<ComboBoxEdit>(partner, "Combobox_otype").Text;
-                Box(partner, "Textbox_ofax").Text = "02-555-0102";
+                Type(partner, "Textbox_ofax", "02-555-0102");
                 Call(partner, "Button_input_Click");
             }, "ocode", "C01", "한빛", "select ocode, onames, otype, ophone, ofax, use_type from Office",
             "C01,한빛상사,2,02-555-0101,,0", "C01,한빛상사,2,02-555-0101,02-555-0102,0");
@@ -338,13 +358,13 @@ namespace Tests
         {
             ListJob("basic_05", null, card =>
             {
-                Box(card, "Textbox_ba_num").Text = "K01";
-                Box(card, "Textbox_baname").Text = "국민카드";
-                Box(card, "Textbox_baamount").Text = "2.5";
+                Type(card, "Textbox_ba_num", "K01");
+                Type(card, "Textbox_baname", "국민카드");
+                Type(card, "Textbox_baamount", "2.5");
                 Call(card, "Button_input_Click");
             }, card =>
             {
-                Box(card, "Textbox_baamount").Text = "3";
+                Type(card, "Textbox_baamount", "3");
                 Call(card, "Button_input_Click");
             }, "bacode", "K01", "국민", "select bacode, baname, baamount from Card", "K01,국민카드,2.5", "K01,국민카드,3");
         }
@@ -355,13 +375,13 @@ namespace Tests
             // Items entered on the screen are numbered from 11 (1-10 are the program's own).
             ListJob("basic_06", null, item =>
             {
-                Box(item, "Textbox__num").Text = "I01";
+                Type(item, "Textbox__num", "I01");
                 Box(item, "Combobox_igname1").Text = "운영비";
-                Box(item, "Textbox_iuname").Text = "사무용품";
+                Type(item, "Textbox_iuname", "사무용품");
                 Call(item, "button1_Click");
             }, item =>
             {
-                Box(item, "Textbox_iuname").Text = "소모품";
+                Type(item, "Textbox_iuname", "소모품");
                 Call(item, "button1_Click");
             }, "icode", "I01", "소모", "select num, icode, igname, iuname, itype, iuact, irelative from Item",
             "11,I01,운영비,사무용품,1,1,1", "11,I01,운영비,소모품,1,1,1");
@@ -372,13 +392,13 @@ namespace Tests
         {
             ListJob("basic_07", null, bank =>
             {
-                Box(bank, "Textbox_ba_num").Text = "B01";
-                Box(bank, "Textbox_baname").Text = "국민은행";
-                Box(bank, "Textbox_banumber").Text = "123-45-678";
+                Type(bank, "Textbox_ba_num", "B01");
+                Type(bank, "Textbox_baname", "국민은행");
+                Type(bank, "Textbox_banumber", "123-45-678");
                 Call(bank, "Button_input_Click");
             }, bank =>
             {
-                Box(bank, "Textbox_person").Text = "홍길동";
+                Type(bank, "Textbox_person", "홍길동");
                 Call(bank, "Button_input_Click");
             }, "bacode", "B01", "국민", "select bacode, baname, banumber, person from Bank", "B01,국민은행,123-45-678,", "B01,국민은행,123-45-678,홍길동");
         }
@@ -400,18 +420,18 @@ namespace Tests
                     Call(lookup, "Listview_result_DoubleClick");
                 }).Do<INPUTOFFICE>(partner =>
                 {
-                    Box(partner, "Textbox_o_num").Text = "C01";
-                    Box(partner, "Textbox_onames").Text = "한빛상사";
+                    Type(partner, "Textbox_o_num", "C01");
+                    Type(partner, "Textbox_onames", "한빛상사");
                     Call(partner, "Button_input_Click");
                 }))
                     Call(bill, "button3_Click");
-                Box(bill, "Textbox_number").Text = "가나12345678";
-                Box(bill, "Textbox_price").Text = "500000";
+                Type(bill, "Textbox_number", "가나12345678");
+                Type(bill, "Textbox_price", "500000");
                 Call(bill, "Button_ok_Click");
             }, bill =>
             {
                 partnerShown = Box(bill, "Textbox_oname").Text;
-                Box(bill, "Textbox_price").Text = "600000";
+                Type(bill, "Textbox_price", "600000");
                 Call(bill, "Button_ok_Click");
             }, "number", "가나12345678", "가나12345678", "select call_type, out_num, call_price, onames from Call join Office on Office.num = o_num where atype = 99",
             "21,가나12345678,500000,한빛상사", "21,가나12345678,600000,한빛상사");
@@ -441,12 +461,12 @@ namespace Tests
                     Call(debt, "button3_Click");
                     Call(debt, "button4_Click");
                 }
-                Box(debt, "Textbox_price").Text = "300000";
+                Type(debt, "Textbox_price", "300000");
                 Call(debt, "Button_ok_Click");
             }, debt =>
             {
                 group = Box(debt, "Textbox_gname").Text;
-                Box(debt, "Textbox_price").Text = "350000";
+                Type(debt, "Textbox_price", "350000");
                 Call(debt, "Button_ok_Click");
             }, "igname", "외상매출금", "외상", "select itype, iuact, i_num, igname, ref_num, relation, total_price from Inout where keyindex = -1",
             "2,2,11,외상매출금,1,2,300000", "2,2,11,외상매출금,1,2,350000");
@@ -500,7 +520,7 @@ namespace Tests
             using (var show = new OnShow())
             {
                 var cash = app.Open<MOVECASH>("basic_13");
-                Box(cash, "Textbox_price").Text = "750000";
+                Type(cash, "Textbox_price", "750000");
                 Call(cash, "Button_ok_Click");
                 Assert.Equal(new[] { "99,1,750000" }, Rows(app, "select atype, call_type, call_price from Call"));
                 Assert.Equal(new[] { "750000" }, Rows(app, "select caremain from Cash"));
