@@ -8,7 +8,8 @@ using System.Windows.Forms;
 namespace Tests
 {
     // Answers the modal dialogs a form opens while a test drives it on the test thread, so no test waits
-    // on one: the file dialog is given FileToOpen, a message box is noted in Shown and answered No (or OK).
+    // on one: the file dialog is given FileToOpen, a message box is noted in Shown and answered Answer (No,
+    // or OK when it has none).
     // Its timer ticks inside the dialogs' own message loops.
     sealed class Dialogs : IDisposable
     {
