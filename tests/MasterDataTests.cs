@@ -37,7 +37,7 @@ namespace Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                     {
-                        if (DateTime.Now > end) { Stuck.Add(f.GetType().Name); f.Dispose(); continue; }
+                        if (DateTime.Now > end) { Stuck.Add(f.GetType().Name); f.DialogResult = DialogResult.Cancel; continue; }
                         if (!f.Visible || done.Contains(f)) continue;
                         var act = actions.FirstOrDefault(a => a(f));
                         if (act != null) actions.Remove(act);

@@ -1486,6 +1486,7 @@ namespace selvalin
                         }
                     }
                 }
+                reader.Close();
             }
             catch (Exception eq)
             {
