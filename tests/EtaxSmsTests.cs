@@ -114,7 +114,7 @@ namespace Tests
                 // ITIS_ISSU_MSTR and keep its numbers in New_tax is only in DBBILL_webcash (CrossCert
                 // COM, out of the build; REGISTER's 전자세금계산서 발행 handler is empty), so the test
                 // lays down what that send leaves, and the service's answer: issued (00), opened (Y).
-                string seq = webId + "|00000001", issuId = "20990101-0001";
+                string seq = webId + "|00000001", issuId = "20990101410000260100001";
                 s.Execute("update New_tax set issu_seqno=@p0, issu_id=@p1 where num=@p2", seq, issuId, row["num"]);
                 Service("easypanme", "insert into ITIS_ISSU_MSTR (ISSU_ID, ISSU_SEQNO, BILL_TYPE, REGS_DATE, SELR_MGR_ID3, STAT_CODE, ERR_CD, ERR_MSG) values (@p0, @p1, '1', @p2, '1', '00', '000000', '')",
                     issuId, seq, DateTime.Today.ToString("yyyyMMdd"));
@@ -128,6 +128,36 @@ namespace Tests
                 // The opened mark is written to New_tax only; the list shows it from the next search.
                 Call(register, "Button_ok_Click", null, EventArgs.Empty);
                 Assert.Equal("개봉완료", view.GetRowCellDisplayText(handle, "company_state"));
+            }
+        }
+
+        [Fact]
+        public void Statement_sent_from_register_as_an_e_statement()
+        {
+            string webId = NewWebId("tran");
+            Service("easypanme", "insert into g5_member (mb_id, mb_point) values (@p0, 1000)", webId);
+            using (var d = new Dialogs())
+            using (var s = new Selvalin(Admin(webId)))
+            {
+                s.Execute("INSERT INTO Tran (t_date, o_num, tran_number, supply_price, tax_price, total_price, tran_bremain, right_price, tran_remain) VALUES (@p0, 1, 'S-1', 20000, 2000, 22000, 5000, 0, 27000)", DateTime.Today.ToString("yyyy-MM-dd"));
+                s.Execute("INSERT INTO Tran_office (t_num, oserial, onames, oname, oemail) VALUES (1, '123-45-67890', 'Hanbit Trading', 'Kim', 'buyer@hanbit.example')");
+                s.Execute("INSERT INTO Tran_products (t_num, p_name, p_standard, p_unit, p_stock, p_price, p_tax) VALUES (1, 'Widget', 'A4', 2, 10000, 20000, 2000)");
+                var register = s.Open<REGISTER>("write_03");
+                Call(register, "Button_ok_Click", null, EventArgs.Empty);
+                Call(register, "Menuitem_CheckAll_Click", null, EventArgs.Empty);
+                Call(register, "BarButtonTranSubmit_ItemClick", null, null);
+
+                string seq = webId + "|00000001";
+                var sent = Service("easypanme", "select SELR_CORP_NO, BUYR_CORP_NO, BUYR_CORP_NM, TOTL_AMT, BEFR_UNRECP_AMT, SUM_AMT, STAT_CODE from ITIS_STS_MSTR where ERP_SEQ=@p0", seq);
+                Assert.Equal(new[] { "1112233333", "1234567890", "Hanbit Trading", "22000", "5000", "27000", "1" }, sent.Rows[0].ItemArray.Select(v => v.ToString()));
+                Assert.Equal("Widget A4", Service("easypanme", "select ITEM_NM_INFM from ITIS_STS_DETAIL where ERP_SEQ=@p0", seq).Rows[0][0]);
+                // The list reloads after the send and keeps the service's number of the statement.
+                var stored = s.Query("select issu_seqno, issu_id from Tran").Rows[0];
+                Assert.Equal(seq, stored["issu_seqno"]);
+                Assert.Equal(Service("easypanme", "select TRANS_STAT_SEQ from ITIS_STS_MSTR where ERP_SEQ=@p0", seq).Rows[0][0].ToString(), stored["issu_id"]);
+                // 50 points a statement, on the service and on the screen.
+                Assert.Equal(950, Convert.ToInt32(Service("easypanme", "select mb_point from g5_member where mb_id=@p0", webId).Rows[0][0]));
+                Assert.Equal("950", Get<Control>(register, "lblEtaxCount").Text);
             }
         }
 

@@ -106,16 +106,16 @@ namespace selvalin
             try
             {
                 Oledbcomm.Parameters.Clear();
-                Oledbcomm.CommandText = "select total_price,supply_price,tax_price,nright_price,right_price,total_nright_price from Tran where num=" + num;
+                Oledbcomm.CommandText = "select total_price,supply_price,tax_price,tran_bremain,right_price,tran_remain from Tran where num=" + num;
                 Oledbreader = Oledbcomm.ExecuteReader();
                 if (Oledbreader.Read())
                 {
                     tran[4] = Oledbreader["total_price"].ToString();
                     tran[15] = Oledbreader["supply_price"].ToString();
                     tran[16] = Oledbreader["tax_price"].ToString();
-                    tran[17] = Oledbreader["nright_price"].ToString();
+                    tran[17] = Oledbreader["tran_bremain"].ToString();
                     tran[18] = Oledbreader["right_price"].ToString();
-                    tran[19] = Oledbreader["total_nright_price"].ToString();
+                    tran[19] = Oledbreader["tran_remain"].ToString();
                 }
                 Oledbreader.Close();
             }
