@@ -1,11 +1,12 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using selvalin;
 using Xunit;
+
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -226,27 +227,5 @@ namespace Tests
             Assert.True(done, typeof(T).Name + " was not shown");
         }
 
-        // Chooses the row of MULTISEARCH's result list that shows text, as a double click does.
-        static void Pick(MULTISEARCH m, string text)
-        {
-            var lv = Get<ListView>(m, "Listview_result");
-            lv.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(x => x.Text == text)).Selected = true;
-            Call(m, "Listview_result_DoubleClick", lv, EventArgs.Empty);
-        }
-
-        static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
-        }
-
-        static T Get<T>(object target, string field)
-        {
-            for (Type t = target.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(target);
-            }
-            throw new MissingFieldException(field);
-        }
     }
 }

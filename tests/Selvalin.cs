@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Mono.Data.Sqlite;
@@ -99,6 +100,33 @@ namespace Tests
             Main.Dispose();
             Directory.Delete(dir, true);
             if (!Mdb.StartsWith(dir)) File.Delete(Mdb);
+        }
+    }
+
+    // A screen's own handlers and fields, reached as the tests drive them.
+    static class Screens
+    {
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        public static T Get<T>(object target, string field)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(target);
+            }
+            throw new MissingFieldException(field);
+        }
+
+        // Chooses the row of MULTISEARCH's result list that shows text, as a double click does.
+        public static void Pick(MULTISEARCH m, string text)
+        {
+            var lv = Get<ListView>(m, "Listview_result");
+            lv.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(x => x.Text == text)).Selected = true;
+            Call(m, "Listview_result_DoubleClick", lv, EventArgs.Empty);
         }
     }
 }

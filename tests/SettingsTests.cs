@@ -1,12 +1,13 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Microsoft.Win32;
 using selvalin;
 using Xunit;
+
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -16,15 +17,6 @@ namespace Tests
     [Collection("Application.StartupPath")]
     public class SettingsTests
     {
-        static readonly BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        static T Get<T>(object form, string name) { return (T)form.GetType().GetField(name, Any).GetValue(form); }
-
-        static object Call(object form, string name, params object[] args)
-        {
-            return form.GetType().GetMethod(name, Any).Invoke(form, args);
-        }
-
         static void Click(object form, string handler) { Call(form, handler, form, EventArgs.Empty); }
 
         static System.Data.DataTable Query(string mdb, string sql)

@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using selvalin;
 using Xunit;
 
+using static Tests.Screens;
+
 namespace Tests
 {
     // Issue 10: the purchase (slip_01) and sales (slip_02) slips, INPUTTRADE, from MAIN's menu and
@@ -46,11 +48,6 @@ namespace Tests
         }
 
         // ----- driving the screens -----
-
-        static object Call(object form, string method, params object[] args)
-        {
-            return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
-        }
 
         static object Field(object form, string name)
         {

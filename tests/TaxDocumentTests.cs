@@ -2,10 +2,11 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using selvalin;
 using Xunit;
+
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -19,16 +20,6 @@ namespace Tests
         // A partner of both kinds (otype 3), in use (use_type 0).
         const string Partner = "INSERT INTO Office (ocode, onames, onamed, oname, oserial, oaddress1, ooption1, ooption2, ophone, otype, use_type) "
             + "VALUES ('A001', '한빛상사', '(주)한빛상사', '김대표', '123-45-67890', '서울 중구', '도소매', '문구', '02-123-4567', 3, '0')";
-
-        static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
-        static T Get<T>(object target, string field)
-        {
-            return (T)target.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
 
         static void Text(Form form, string control, string text)
         {
