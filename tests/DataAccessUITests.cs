@@ -58,8 +58,8 @@ namespace Tests
         [Fact]
         public void Each_panel_shows_the_parameters_handed_to_it()
         {
-            var mySql = new MySqlControl { Parameters = new MySqlConnectionParameters("db.local", "shop", "sa", "pw", "3306") };
-            Assert.Equal(new[] { "db.local", "shop", "sa", "pw" }, new[] { "serverName", "databaseList", "userName", "password" }.Select(e => Shown(mySql, e)));
+            var mySql = new MySqlControl { Parameters = new MySqlConnectionParameters("db.local", "shop", "sa", "pw", "3307") };
+            Assert.Equal(new[] { "db.local", "shop", "sa", "pw", "3307" }, new[] { "serverName", "databaseList", "userName", "password", "port" }.Select(e => Shown(mySql, e)));
 
             var msSql = new MsSqlServerControl { Parameters = new MsSqlConnectionParameters("sql.local", "shop", "sa", "pw", MsSqlAuthorizationType.SqlServer) };
             Assert.Equal(new[] { "sql.local", "shop", "sa", "pw" }, new[] { "serverName", "databaseList", "userName", "password" }.Select(e => Shown(msSql, e)));
@@ -71,6 +71,9 @@ namespace Tests
             var firebird = new FirebirdControl { Parameters = new FireBirdConnectionParameters("/data/shop.fdb", "sysdba", "pw") };
             Assert.False(firebird.IsServerbased);
             Assert.Equal(new[] { "/data/shop.fdb", "sysdba", "pw" }, new[] { "fileName", "userName", "password" }.Select(e => Shown(firebird, e)));
+            firebird.Parameters = new FireBirdConnectionParameters("fb.local", "shop", "sysdba", "pw");
+            var fb = (FireBirdConnectionParameters)firebird.Parameters;
+            Assert.Equal(new object[] { FireBirdConnectionType.Server, "fb.local", "shop" }, new object[] { fb.ConnectionType, fb.ServerName, fb.DatabaseName });
         }
 
         [Fact]

@@ -128,12 +128,12 @@ namespace DevExpress.DataAccess.UI.Native.Sql.DataConnectionControls {
 		protected override void ApplyParameters(DataConnectionParametersBase parameters) {
 			FireBirdConnectionParameters p = parameters as FireBirdConnectionParameters;
 			if(p != null) {
-				// Only embedded mode switches the combo; otherwise the current mode is kept, so a
-				// server-based load depends on the default set in the constructor.
+				// The combo is switched to the parameters' mode, embedded or server.
 				if(p.ConnectionType == FireBirdConnectionType.Embedded) {
 					IsServerbased = false;
 					FileName = p.FileName;
 				} else {
+					IsServerbased = true;
 					ServerName = p.ServerName;
 					DatabaseName = p.DatabaseName;
 				}

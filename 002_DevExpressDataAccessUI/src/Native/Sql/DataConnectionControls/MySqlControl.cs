@@ -35,8 +35,7 @@ namespace DevExpress.DataAccess.UI.Native.Sql.DataConnectionControls {
         }
 
         /// <summary>
-        /// The port is not restored from the parameters here, so the editor keeps its current or
-        /// default value after loading.
+        /// The port is restored before the database, since a port change clears the database list.
         /// </summary>
         protected override void ApplyParameters(DataConnectionParametersBase parameters) {
             MySqlConnectionParameters mySqlParameters = parameters as MySqlConnectionParameters;
@@ -44,6 +43,7 @@ namespace DevExpress.DataAccess.UI.Native.Sql.DataConnectionControls {
                 return;
             }
             ServerName = mySqlParameters.ServerName;
+            Port = mySqlParameters.Port;
             DatabaseName = mySqlParameters.DatabaseName;
             Password = mySqlParameters.Password;
             UserName = mySqlParameters.UserName;
