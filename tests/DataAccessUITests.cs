@@ -112,6 +112,25 @@ namespace Tests
             Assert.Contains("Unable to connect", message);
         }
 
+        [Fact]
+        public void Stored_procedure_page_keeps_a_value_typed_into_its_parameter_grid()
+        {
+            var parameter = new EFParameter("customer", typeof(int), 7);
+            using (var form = new XtraForm())
+            {
+                var page = new ConfigureEFStoredProceduresPageView(null, null, null, DefaultRepositoryItemsProvider.Instance);
+                form.Controls.Add(page);
+                form.Show();
+                page.Initialize(new EFDataConnection(), new[] { new StoredProcedureViewInfo(new EFStoredProcedureInfo("GetOrders", new[] { parameter })) });
+                var grid = (DataGridView)page.Controls.Find("parameterGrid", true).Single();
+                grid.CurrentCell = grid.Rows[0].Cells["Value"];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "42";
+                grid.EndEdit();
+                Assert.Equal(42, page.GetParameters().Single().Value);
+            }
+        }
+
         // Opens the MySQL panel's database list on a window, as a user does, and gives back its items
         // and the text of the error box that came up (closed at once), if any.
         static object[] OpenDatabaseList(string port, out string message)

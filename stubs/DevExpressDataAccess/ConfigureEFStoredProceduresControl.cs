@@ -23,11 +23,11 @@ namespace DevExpress.DataAccess.UI.Wizard.Views
         {
             Controls.Add(parameterGrid);
             Controls.Add(procedureList);
-            procedureList.SelectedIndexChanged += (s, e) => parameterGrid.DataSource = GetParameters().ToList();
-            // A typed value is kept as the parameter's own type.
-            parameterGrid.CellParsing += (s, e) => {
-                e.Value = Convert.ChangeType(e.Value, ((IParameter)parameterGrid.Rows[e.RowIndex].DataBoundItem).Type);
-                e.ParsingApplied = true;
+            procedureList.SelectedIndexChanged += (s, e) => parameterGrid.DataSource = new System.ComponentModel.BindingList<IParameter>(GetParameters().ToList());
+            // A typed value is kept as the parameter's own type (Mono's grid raises no CellParsing).
+            parameterGrid.CellValueChanged += (s, e) => {
+                var parameter = (IParameter)parameterGrid.Rows[e.RowIndex].DataBoundItem;
+                parameter.Value = Convert.ChangeType(parameter.Value, parameter.Type);
             };
         }
 
