@@ -58,8 +58,8 @@ namespace Tests
         [Fact]
         public void Each_panel_shows_the_parameters_handed_to_it()
         {
-            var mySql = new MySqlControl { Parameters = new MySqlConnectionParameters("db.local", "shop", "sa", "pw", "3306") };
-            Assert.Equal(new[] { "db.local", "shop", "sa", "pw" }, new[] { "serverName", "databaseList", "userName", "password" }.Select(e => Shown(mySql, e)));
+            var mySql = new MySqlControl { Parameters = new MySqlConnectionParameters("db.local", "shop", "sa", "pw", "3307") };
+            Assert.Equal(new[] { "db.local", "shop", "sa", "pw", "3307" }, new[] { "serverName", "databaseList", "userName", "password", "port" }.Select(e => Shown(mySql, e)));
 
             var msSql = new MsSqlServerControl { Parameters = new MsSqlConnectionParameters("sql.local", "shop", "sa", "pw", MsSqlAuthorizationType.SqlServer) };
             Assert.Equal(new[] { "sql.local", "shop", "sa", "pw" }, new[] { "serverName", "databaseList", "userName", "password" }.Select(e => Shown(msSql, e)));
@@ -71,6 +71,9 @@ namespace Tests
             var firebird = new FirebirdControl { Parameters = new FireBirdConnectionParameters("/data/shop.fdb", "sysdba", "pw") };
             Assert.False(firebird.IsServerbased);
             Assert.Equal(new[] { "/data/shop.fdb", "sysdba", "pw" }, new[] { "fileName", "userName", "password" }.Select(e => Shown(firebird, e)));
+            firebird.Parameters = new FireBirdConnectionParameters("fb.local", "shop", "sysdba", "pw");
+            var fb = (FireBirdConnectionParameters)firebird.Parameters;
+            Assert.Equal(new object[] { FireBirdConnectionType.Server, "fb.local", "shop" }, new object[] { fb.ConnectionType, fb.ServerName, fb.DatabaseName });
         }
 
         [Fact]
@@ -107,6 +110,25 @@ namespace Tests
             var list = OpenDatabaseList("1", out string message);
             Assert.Empty(list);
             Assert.Contains("Unable to connect", message);
+        }
+
+        [Fact]
+        public void Stored_procedure_page_keeps_a_value_typed_into_its_parameter_grid()
+        {
+            var parameter = new EFParameter("customer", typeof(int), 7);
+            using (var form = new XtraForm())
+            {
+                var page = new ConfigureEFStoredProceduresPageView(null, null, null, DefaultRepositoryItemsProvider.Instance);
+                form.Controls.Add(page);
+                form.Show();
+                page.Initialize(new EFDataConnection(), new[] { new StoredProcedureViewInfo(new EFStoredProcedureInfo("GetOrders", new[] { parameter })) });
+                var grid = (DataGridView)page.Controls.Find("parameterGrid", true).Single();
+                grid.CurrentCell = grid.Rows[0].Cells["Value"];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "42";
+                grid.EndEdit();
+                Assert.Equal(42, page.GetParameters().Single().Value);
+            }
         }
 
         // Opens the MySQL panel's database list on a window, as a user does, and gives back its items
