@@ -258,13 +258,17 @@ namespace Tests
                 // A mistake the dialog checks first: a code but no name.
                 Type(product, "Textbox_p_num", "A001");
                 Call(product, "Button_input_Click");
-                // The category is added from the product dialog's own button, and then chosen.
-                // Once typed in, the category dialog asks on every close, its save's too: Yes.
+                // Two categories are added from the product dialog's own button (저장후추가, then
+                // 저장), and the first is chosen. Once typed in, the category dialog asks on every
+                // close, its save's too: Yes.
                 dialogs.Answer = "Yes";
                 using (new OnShow().Do<INPUTPPART>(c =>
                 {
                     Type(c, "Textbox_c_num", "G01");
                     Type(c, "Textbox_cname", "문구");
+                    Call(c, "Button_addinput_Click");
+                    Type(c, "Textbox_c_num", "G02");
+                    Type(c, "Textbox_cname", "사무");
                     Call(c, "Button_input_Click");
                 }))
                     Call(product, "Button_add_num_Click");
@@ -273,6 +277,7 @@ namespace Tests
                 Type(product, "Textbox_pstandard", "0.5mm");
                 Type(product, "Textbox_psale_price", "1000");
                 Call(product, "Button_input_Click");
+                Assert.Equal(2, ((DataTable)Get<LookUpEdit>(product, "comboBox_category").Properties.DataSource).Rows.Count);
             }, product =>
             {
                 Type(product, "Textbox_pretail_price", "1200");

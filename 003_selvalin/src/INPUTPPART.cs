@@ -537,9 +537,7 @@ namespace selvalin
 		{
 			try
 			{
-				// After clear() number is -1, unlike the 0 set in the constructor, so the next
-				// save passes -1 to Db_ppart_input.
-				number=-1;
+				number=0;
 
 				Textbox_cname.Text="";
 				Textbox_c_num.Text="";
