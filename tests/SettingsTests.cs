@@ -281,10 +281,12 @@ namespace Tests
             string book = Path.Combine(Path.GetTempPath(), "adjust_" + Path.GetRandomFileName() + ".xlsx");
             using (var dialogs = new Dialogs { FileToOpen = book })
             using (var s = new Selvalin(
-                "insert into Products (pcode, pname, pstock_price, box) values ('P1', 'Bolt', 120, 0)",
-                "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, unit, unit_price, stock_price, remain_unit, bsdate) values (1, 1, 1, 1, 1, 10, 100, 100, 10, '2026-01-02')"))
+                "insert into Products (pcode, pname, pstock_price, box) values ('P1', 'Bolt', 120, 0)"))
             {
                 DefaultProbe(s.Mdb);
+                // Bought 10 at 100 and 10 at 200 (10% tax on top): 165 on average, tax included.
+                Slips.Trade(Slips.Db(s), "1", Slips.Before, "1", 10, 100, new string[0][]);
+                Slips.Trade(Slips.Db(s), "1", Slips.Today, "1", 10, 200, new string[0][]);
                 MOVECHANGELIST list = s.Open<MOVECHANGELIST>("state_02");
 
                 // 추가: MOVECHANGE2 lists the products with their stock; -3 Bolts, as counted.
@@ -298,10 +300,10 @@ namespace Tests
                 }, form => Get<Control>(form, "Button_save").Enabled && Get<System.Data.DataTable>(form, "dt_product").Rows.Count > 0))
                     Call(list, "Move_add");
 
-                Assert.Equal(new object[] { "1", "P1", "Bolt", "", "", "10", "0", "120", "10" }, shown.Rows[0].ItemArray);
+                Assert.Equal(new object[] { "1", "P1", "Bolt", "", "", "20", "0", "165", "20" }, shown.Rows[0].ItemArray);
                 Assert.Equal("3", s.Query("select -unit from BuySell_products where atype=93").Rows[0][0].ToString());
                 ListViewItem item = Get<ListView>(list, "Listview_main").Items.Cast<ListViewItem>().Single();
-                Assert.Equal(new[] { DateTime.Today.ToString("yyyy-MM-dd"), "stocktaking", "1", "-360" }, item.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(x => x.Text));
+                Assert.Equal(new[] { DateTime.Today.ToString("yyyy-MM-dd"), "stocktaking", "1", "-495" }, item.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(x => x.Text));
 
                 Call(list, "excel_out");
                 using (var stream = File.OpenRead(book))
@@ -355,10 +357,19 @@ namespace Tests
                 // product's stock, the partner's payable); the next month's sale stays.
                 Assert.Equal(new[] { "2|2|600", "-1|91|1000" }, Rows(s.Query("select keyindex, atype, total_price from BuySell order by atype")));
                 Assert.Equal(new[] { "99|10|100|" + end, "2|4|100|" + after }, Rows(s.Query("select atype, unit, stock_price, substr(bsdate, 1, 10) from BuySell_products order by bsdate")));
-                // The closed month's copy, listed as a business site.
+                // The closed month's copy, listed as a business site. A new site made in the same run
+                // takes a number of its own, and both stay listed after the company page's save, which
+                // writes probe.xml's sites from the program's own list.
                 string copy = Path.Combine(Path.GetDirectoryName(s.Mdb), "Close_" + month.Year + "-" + month.Month, "office.mdb");
                 Assert.True(File.Exists(copy));
-                Assert.Contains("Close_" + month.Year + "-" + month.Month, File.ReadAllText(Path.Combine(Application.StartupPath, "probe.xml")));
+                MOVEOFFICE site = s.Open<MOVEOFFICE>("office_02");
+                Get<TextEdit>(site, "Textbox_mdbpoint").Text = Path.GetDirectoryName(s.Mdb);
+                Get<TextEdit>(site, "Textbox_onames").Text = "Branch";
+                Click(site, "Button_insert_Click");
+                Click(s.Open<INPUTCONFIG>("basic_01"), "Button_ok_Click");
+                string probe = File.ReadAllText(Path.Combine(Application.StartupPath, "probe.xml"));
+                Assert.Contains("num=\"2\" name=\"Close_" + month.Year + "-" + month.Month + "\"", probe);
+                Assert.Contains("num=\"3\" name=\"Branch\"", probe);
             }
         }
     }

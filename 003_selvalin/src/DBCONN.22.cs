@@ -70,7 +70,8 @@ namespace selvalin
         /// <summary>
         /// The products (all, or only p_num when it is not 0) with their stock at the end of
         /// date, not counting adjustment pc_num, that adjustment's quantity and price (else the
-        /// product's stock price), and the stock after it. Unformatted, for editing.
+        /// product's average purchase price, Products.last_price, which average_move_price keeps),
+        /// and the stock after it. Unformatted, for editing.
         /// </summary>
         public DataTable Move_update_product(int p_num, string date, long pc_num)
         {
@@ -85,7 +86,7 @@ namespace selvalin
                 Oledbcomm.Parameters.Add("@end", make_end(Convert.ToDateTime(date), "day"));
                 Oledbcomm.Parameters.Add("@pc_num", pc_num);
                 Oledbcomm.Parameters.Add("@pc_num2", pc_num);
-                string str = "SELECT P.num,pcode,pname,pstandard,pdstandard,pstock_price, IIf(IsNull(PS.remain),0,PS.remain) AS remain, IIf(IsNull(S.unit),0,S.unit) AS change_unit, S.unit_price AS change_price ";
+                string str = "SELECT P.num,pcode,pname,pstandard,pdstandard,last_price, IIf(IsNull(PS.remain),0,PS.remain) AS remain, IIf(IsNull(S.unit),0,S.unit) AS change_unit, S.unit_price AS change_price ";
                 str += " FROM (Products AS P LEFT OUTER JOIN (SELECT p_num, SUM(IIF((atype in (1,7,93,99)),IIF((sub_type=2),(unit*-1),unit),0))-SUM(IIF((atype in (2,6)),IIF((sub_type=8),(unit*-1),unit),0)) AS remain ";
                 str += " FROM BuySell_products WHERE bsdate<=@end AND (atype<>93 OR keyindex IS NULL OR keyindex<>@pc_num) GROUP BY p_num) AS PS ON (P.num = PS.p_num)) ";
                 str += " LEFT OUTER JOIN (SELECT p_num, unit, unit_price FROM BuySell_products WHERE atype=93 AND keyindex=@pc_num2) AS S ON (P.num = S.p_num) ";
@@ -104,7 +105,7 @@ namespace selvalin
                         double remain = Convert.ToDouble(Oledbreader["remain"].ToString());
                         double change = Convert.ToDouble(Oledbreader["change_unit"].ToString());
                         string price = Oledbreader["change_price"].ToString();
-                        if (price == "") price = Oledbreader["pstock_price"].ToString();
+                        if (price == "") price = Oledbreader["last_price"].ToString();
                         DataRow dr = table.NewRow();
                         dr[0] = Oledbreader["num"].ToString();
                         dr[1] = Oledbreader["pcode"].ToString();

@@ -562,6 +562,10 @@ namespace selvalin
                 set.Tables["office"].Rows.Add(row);
                 // Rewrites the whole probe.xml with the new row added.
                 set.WriteXml(Application.StartupPath.ToString() + @"\probe.xml");
+                // The program's own list of sites (xml_setting's) takes it too.
+                this.Dbconn.nums.Add(str3);
+                this.Dbconn.names.Add(str4);
+                this.Dbconn.offices.Add(row["office_Text"].ToString());
                 return true;
             }
             catch (System.Exception exception2)

@@ -626,6 +626,10 @@ namespace selvalin
                 // probe.xml is saved here, before Dbconn_new is created and before any clearing.
                 // The new office row therefore stays registered even if a later step throws.
                 this.ds.WriteXml(Application.StartupPath.ToString() + @"\probe.xml");
+                // The program's own list of sites (xml_setting's) takes it too.
+                Dbconn.nums.Add(main_num);
+                Dbconn.names.Add(this.Textbox_onames.Text);
+                Dbconn.offices.Add(mdbpoint);
 
                 Dbconn_new = new DBCONN(false);
                 // Each checked option takes its tables out of list. Only the tables still in list
