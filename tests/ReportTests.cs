@@ -386,6 +386,8 @@ namespace Tests
                 Assert.Equal(new[] { "다라상사", "10", "11,000" }, Cells(Rows(f).Rows[0], "onames", "unit", "price"));
                 f = Report(s, "출고명세서");
                 Assert.Equal("5", Row(f, "pstandard", "(누계)")["unit"]);
+                // The sale's amount, under its heading.
+                Assert.Equal(new[] { "13,750", "매출" }, new[] { Row(f, "pstandard", "(누계)")["sale_price"].ToString(), ((GridView)Field(f, "gviewMain")).Columns["sale_price"].Caption });
 
                 // 재고현황 leads to the product's 입출고명세서 (diagram_show_link) of the last month:
                 // the sale of 40 days ago is carried in (-1), then 9 and 5 in stock.
@@ -412,6 +414,8 @@ namespace Tests
                 Assert.Equal(new[] { "김영업", "13,750", "9,000", "4,750" }, Cells(Rows(f).Rows[0], "uname", "adds", "price", "nright"));
                 f = Report(s, "사원별거래처영업현황");
                 Assert.Equal(new[] { "13,750", "4,750" }, Cells(Row(f, "onames", "가나상사"), "adds", "nright"));
+                // Its last column, receivable less payable, under its heading.
+                Assert.Equal("잔액", ((GridView)Field(f, "gviewMain")).Columns["total"].Caption);
 
                 // 종합전표현황: every slip; the grand total is the sum of the month totals.
                 f = Report(s, "total_01");
@@ -451,10 +455,11 @@ namespace Tests
                 DAILY2EXCEL f = s.Open<DAILY2EXCEL>("total_02");
                 Invoke(f, "Bottun_ok_Click", null, EventArgs.Empty);
                 var sheet = ((DevExpress.XtraSpreadsheet.SpreadsheetControl)Field(f, "spreadsheetControl1")).Document.Worksheets[0];
-                // Cash, bank, receivable, payable at the day's end; the day's sales, collections
-                // (at the sale and later), purchases and payments; the account's balance.
-                var cells = new[] { "C5", "C6", "J5", "J6", "C15", "J14", "J18", "C22", "J25", "Q23", "A30", "Q30" };
-                Assert.Equal(new object[] { -500.0, 2000.0, 4750.0, 4000.0, 11000.0, 4000.0, 9000.0, 11000.0, 7000.0, 500.0, "한빛은행  100-200", 2000.0 },
+                // Cash, bank, receivable, payable at the day's end; the day's sales (what is still
+                // owed of them, 미수금, and what was paid at the sale, 수금액), collections (at the
+                // sale and later), purchases and payments; the account's balance.
+                var cells = new[] { "C5", "C6", "J5", "J6", "C15", "C16", "C17", "J14", "J18", "C22", "J25", "Q23", "A30", "Q30" };
+                Assert.Equal(new object[] { -500.0, 2000.0, 4750.0, 4000.0, 11000.0, 6000.0, 5000.0, 4000.0, 9000.0, 11000.0, 7000.0, 500.0, "한빛은행  100-200", 2000.0 },
                     cells.Select(c => sheet.Cells[c].Value));
                 Invoke(f, "print_out");
                 Assert.Equal(new[] { "Print_diagram:1" }, previews.Shown);

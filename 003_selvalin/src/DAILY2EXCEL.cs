@@ -811,8 +811,8 @@ namespace selvalin
 
                 CellDataBind(worksheet, "C14", str3[0], 1);
                 CellDataBind(worksheet, "C15", str3[1], 1);
-                CellDataBind(worksheet, "C16", str3[2], 1);
-                CellDataBind(worksheet, "C17", str3[3], 1);
+                CellDataBind(worksheet, "C16", str3[3], 1);
+                CellDataBind(worksheet, "C17", str3[2], 1);
                 CellDataBind(worksheet, "C18", str3[4], 1);
                 CellDataBind(worksheet, "J14", str4[0], 1);
                 CellDataBind(worksheet, "J15", str4[1], 1);
