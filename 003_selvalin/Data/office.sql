@@ -9,8 +9,6 @@
 -- bsdate is the 14th column of BuySell_products (SELECT * ... GetDateTime(13), DBCONN2.2/DBCONN2), and cdate
 -- the 14th of Call (SELECT * FROM Call AS ca LEFT JOIN ... GetDateTime(13), DBCONN2.5).
 -- Tables that the code only names (the lists MOVEOFFICE and ENDING empty) have just their key.
--- Tran is read by position too (select * by DBBILL_mysql's tran_load: 4 total_price, 15-19 supply,
--- tax, balances), so its columns keep this order.
 
 CREATE TABLE Admin (login TEXT, accept_check TEXT, company_name TEXT, president TEXT, serial TEXT, subcode TEXT, cate1 TEXT, cate2 TEXT, phone TEXT, fax TEXT, email TEXT, zipcode TEXT, address1 TEXT, address2 TEXT, regdate DATETIME, aid TEXT, apass TEXT, web_id TEXT, memos TEXT, stamp_image IMAGE);
 CREATE TABLE Appear (keyindex INTEGER PRIMARY KEY AUTOINCREMENT, adate DATETIME, atype INT);

@@ -347,7 +347,7 @@ namespace selvalin
         //주문서 삭제
         public void ord_del(long num)
         {
-            // The headers go first, then the items. Passing 0 clears all sheets and all items.
+            // The headers go first, then the items. Passing 0 clears all Ord sheets and items, and no Orders rows.
             this.ord_list_del(num);
             this.ord_product_del(num);
             // INPUTORDER keeps a quotation's or order's header and lines in Orders and Orders_products.

@@ -106,7 +106,8 @@ namespace selvalin
             try
             {
                 Oledbcomm.Parameters.Clear();
-                Oledbcomm.CommandText = "select total_price,supply_price,tax_price,tran_bremain,right_price,tran_remain from Tran where num=" + num;
+                Oledbcomm.Parameters.Add("@num", num);
+                Oledbcomm.CommandText = "select total_price,supply_price,tax_price,tran_bremain,right_price,tran_remain from Tran where num=@num";
                 Oledbreader = Oledbcomm.ExecuteReader();
                 if (Oledbreader.Read())
                 {

@@ -746,7 +746,7 @@ where num > 10 {1} order by icode,{2},{3}
                     else buy1++;
                 }
                 // When there is no incoming row, outgoing rows of atype 2 and 6 simply take the
-                // product's stored stock_price. When there are no rows at all, a message is shown
+                // product's stored pstock_price. When there are no rows at all, a message is shown
                 // and 0 is returned.
                 if (buy2 == 0)
                 {

@@ -94,7 +94,9 @@ namespace selvalin
             txtItem3.Text = taxDr["product_2"].ToString();
             txtItem4.Text = taxDr["product_3"].ToString();
             // Db_insert stores an unused line's amounts as "": they read back as 0.
-            foreach (string f in new[] { "unit_", "price_", "supply_", "tax_" }) for (int i = 0; i < 4; i++) if (taxDr[f + i].ToString() == "") taxDr[f + i] = "0";
+            foreach (string f in new[] { "unit_", "price_", "supply_", "tax_" })
+                for (int i = 0; i < 4; i++)
+                    if (taxDr[f + i].ToString() == "") taxDr[f + i] = "0";
             spQty1.Value = Convert.ToDecimal(taxDr["unit_0"]);
             spQty2.Value = Convert.ToDecimal(taxDr["unit_1"]);
             spQty3.Value = Convert.ToDecimal(taxDr["unit_2"]);

@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 
 namespace selvalin
 {
@@ -243,23 +241,6 @@ namespace selvalin
             string digits = amount.Split('.')[0];
             for (int c = 0; c < digits.Length && c < cells; c++)
                 tax_cell(g, digits.Substring(digits.Length - 1 - c, 1), ft_9_n, br, cx + (cells - 1 - c) * w / cells, cy, w / cells, 7f);
-        }
-
-        /// <summary>
-        /// Swaps each font of the form for one of its size times shrink and returns the fonts it
-        /// replaced, for putting them back (doc_PrintPage draws the page scaled to millimetres).
-        /// </summary>
-        private List<KeyValuePair<FieldInfo, Font>> page_fonts(float shrink)
-        {
-            List<KeyValuePair<FieldInfo, Font>> fonts = new List<KeyValuePair<FieldInfo, Font>>();
-            foreach (FieldInfo field in GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-            {
-                Font font = field.FieldType == typeof(Font) ? (Font)field.GetValue(this) : null;
-                if (font == null) continue;
-                fonts.Add(new KeyValuePair<FieldInfo, Font>(field, font));
-                field.SetValue(this, new Font(font.FontFamily, font.Size * shrink, font.Style, font.Unit));
-            }
-            return fonts;
         }
     }
 }

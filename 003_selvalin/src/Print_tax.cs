@@ -667,7 +667,7 @@ namespace selvalin
             // with the fonts shrunk by as much.
             g.PageUnit = GraphicsUnit.Display;
             g.ScaleTransform(100f / 25.4f, 100f / 25.4f);
-            var fonts = page_fonts(25.4f / 100f);
+            var fonts = Print_tran.page_fonts(this, 25.4f / 100f);
 
             // The tax margins are copied on every page so that a settings reload between previews
             // takes effect without rebuilding the document.

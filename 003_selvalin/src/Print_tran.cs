@@ -812,7 +812,7 @@ namespace selvalin
                 // text as well, so the page is drawn with the fonts shrunk by as much.
                 this.g.PageUnit = GraphicsUnit.Display;
                 this.g.ScaleTransform(100f / 25.4f, 100f / 25.4f);
-                fonts = this.page_fonts(25.4f / 100f);
+                fonts = page_fonts(this, 25.4f / 100f);
                 this.mar_t = this.tax_margin_top;
                 this.mar_l = this.tax_margin_left;
                 // With colours off, the red and blue pens and brushes become black. The teal and
@@ -874,18 +874,18 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Swaps each font of the form for one of its size times shrink and returns the fonts it
-        /// replaced, for putting them back.
+        /// Swaps each font of the form (this one or Print_tax) for one of its size times shrink and
+        /// returns the fonts it replaced, for putting them back.
         /// </summary>
-        private List<KeyValuePair<FieldInfo, Font>> page_fonts(float shrink)
+        internal static List<KeyValuePair<FieldInfo, Font>> page_fonts(Form form, float shrink)
         {
             List<KeyValuePair<FieldInfo, Font>> fonts = new List<KeyValuePair<FieldInfo, Font>>();
-            foreach (FieldInfo field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             {
-                Font font = field.FieldType == typeof(Font) ? (Font)field.GetValue(this) : null;
+                Font font = field.FieldType == typeof(Font) ? (Font)field.GetValue(form) : null;
                 if (font == null) continue;
                 fonts.Add(new KeyValuePair<FieldInfo, Font>(field, font));
-                field.SetValue(this, new Font(font.FontFamily, font.Size * shrink, font.Style, font.Unit));
+                field.SetValue(form, new Font(font.FontFamily, font.Size * shrink, font.Style, font.Unit));
             }
             return fonts;
         }

@@ -21,7 +21,6 @@ namespace DevExpress.Utils
         public bool UseBackColor { get { return useBackColor; } set { useBackColor = Set(value); } }
         public bool UseTextOptions { get { return useTextOptions; } set { useTextOptions = Set(value); } }
         public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -105,8 +104,6 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public string SkinName { get; set; } = "";
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
-        public void SetSkinStyle(string skinName) { SkinName = skinName; }
     }
 }

@@ -284,7 +284,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
 
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
 
         void ShowButtons()
         {
@@ -298,7 +297,6 @@ namespace DevExpress.XtraEditors
                 button.Click += (s, e) =>
                 {
                     ButtonPressedEventArgs args = new ButtonPressedEventArgs(editorButton);
-                    ButtonPressed?.Invoke(this, args);
                     ButtonClick?.Invoke(this, args);
                 };
                 Controls.Add(button);

@@ -86,11 +86,6 @@ namespace DevExpress.XtraReports.UI
             get { return printingSystem ?? (printingSystem = new PrintingSystem { Source = this }); }
         }
 
-        // The pages are laid out when printing or previewing starts, from the data set then.
-        public void CreateDocument() { }
-
-        public void ShowPreviewDialog() { PrintingSystem.ShowPreviewDialog(); }
-
         void IPageLayout.SetupPage(PageSettings page)
         {
             foreach (string name in PrinterSettings.InstalledPrinters)
@@ -157,7 +152,6 @@ namespace DevExpress.XtraReports.UI
 
         public void Print() { report.PrintingSystem.Print(); }
         public void PrintDialog() { report.PrintingSystem.PrintDlg(); }
-        public void ShowPreviewDialog() { report.PrintingSystem.ShowPreviewDialog(); }
     }
 }
 
