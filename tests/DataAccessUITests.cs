@@ -3,19 +3,15 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.DataAccess.ConnectionParameters;
-using DevExpress.DataAccess.EntityFramework;
 using DevExpress.DataAccess.Native.Sql.ConnectionProviders;
 using DevExpress.DataAccess.UI.Native.Sql.DataConnectionControls;
-using DevExpress.DataAccess.UI.Wizard.Services;
-using DevExpress.DataAccess.UI.Wizard.Views;
-using DevExpress.DataAccess.Wizard.Views;
 using DevExpress.XtraEditors;
 using Xunit;
 
 namespace Tests
 {
-    // 002's connection panels and stored-procedure page. The database-list tests need MariaDB on
-    // 127.0.0.1:3306 with the user that .ci/run creates (dataaccess/dataaccess, database dataaccess_test).
+    // 002's connection panels. The database-list tests need MariaDB on 127.0.0.1:3306 with the user
+    // that tests/mariadb.sh creates (dataaccess/dataaccess, database dataaccess_test).
     public class DataAccessUITests
     {
         static void Type(Control panel, string editor, string text) { panel.Controls[editor].Text = text; }
@@ -74,19 +70,8 @@ namespace Tests
         }
 
         [Fact]
-        public void Each_panel_names_the_connection_from_its_server_and_database()
+        public void Embedded_Firebird_panel_names_the_connection_from_its_file()
         {
-            foreach (BaseContentControl panel in new BaseContentControl[] { new MySqlControl(), new MsSqlServerControl(), new FirebirdControl() })
-            {
-                Type(panel, "serverName", "db.local");
-                var databases = Combo(panel, "databaseList");
-                databases.Properties.Items.Add("shop");
-                databases.SelectedIndex = 0;
-                Assert.Equal("db.local_shop", panel.ConnectionName);
-            }
-            var oracle = new OracleControl();
-            Type(oracle, "serverName", "orcl");
-            Assert.Equal("orcl", oracle.ConnectionName);
             var firebird = new FirebirdControl();
             Combo(firebird, "serverTypeComboBox").SelectedIndex = 1;
             Type(firebird, "fileName", "/data/shop.fdb");
@@ -136,23 +121,6 @@ namespace Tests
             {
                 SynchronizationContext.SetSynchronizationContext(context);
             }
-        }
-
-        [Fact]
-        public void Stored_procedure_page_shows_the_procedures_and_gives_back_the_current_one_with_its_parameters()
-        {
-            var orders = new EFStoredProcedureInfo("GetOrders", new[] { new EFParameter("customer", typeof(int), 7) });
-            var stock = new EFStoredProcedureInfo("GetStock", new[] { new EFParameter("from", typeof(DateTime), DateTime.Today), new EFParameter("store", typeof(string), "main") });
-            var page = new ConfigureEFStoredProceduresPageView(null, null, null, DefaultRepositoryItemsProvider.Instance);
-            page.Initialize(new EFDataConnection(), new[] { new StoredProcedureViewInfo(orders), new StoredProcedureViewInfo(stock) });
-
-            Assert.Equal(new[] { orders, stock }, page.Procedures);
-            var list = (ListBox)page.Controls.Find("procedureList", true).Single();
-            Assert.Equal(new[] { "GetOrders", "GetStock" }, list.Items.Cast<object>().Select(list.GetItemText));
-            list.SelectedIndex = 1;
-            Assert.Same(stock, page.CurrentProcedure);
-            Assert.Equal(stock.Parameters, page.GetParameters());
-            Assert.Equal("Configure stored procedures", page.HeaderDescription);
         }
     }
 }

@@ -1,9 +1,13 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Tests
 {
@@ -16,7 +20,7 @@ namespace Tests
         public readonly List<string> Shown = new List<string>();
         public string FileToOpen;
         public string Answer = "No";
-        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+        readonly Timer timer = new Timer { Interval = 100 };
 
         public Dialogs()
         {
@@ -49,7 +53,7 @@ namespace Tests
             return false;
         }
 
-        static IEnumerable<Control> All(Control parent)
+        public static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
             {
@@ -63,6 +67,104 @@ namespace Tests
         {
             var end = DateTime.Now.AddSeconds(30);
             while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
+        }
+
+        /// <summary>Runs open, a handler that shows a window of type T modally, and act on that window
+        /// (once ready holds, where given) inside its own message loop. A fault in act, or a window
+        /// that never showed, fails here.</summary>
+        public static void Modal<T>(Action open, Action<T> act, Func<T, bool> ready = null) where T : Form
+        {
+            using (var show = new OnShow().Do(act, ready))
+            {
+                open();
+                show.Served();
+            }
+        }
+
+        public void Dispose() { timer.Dispose(); }
+    }
+
+    // Runs each action once, on the next modal window of its type that shows (and is ready) while a
+    // handler waits in its ShowDialog; the action runs in that window's own message loop, outside the
+    // timer's tick, so a window it opens in turn is served too. A fault in an action closes its window,
+    // and a window still open after 30 s is cancelled: both are noted in Stuck.
+    sealed class OnShow : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 100 };
+        readonly List<KeyValuePair<Type, Func<Form, bool>>> actions = new List<KeyValuePair<Type, Func<Form, bool>>>();
+        readonly HashSet<Form> done = new HashSet<Form>();
+        readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
+        public readonly List<string> Stuck = new List<string>();
+
+        public OnShow()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+                {
+                    if (!seen.ContainsKey(f)) seen[f] = DateTime.Now;
+                    if (DateTime.Now > seen[f].AddSeconds(30)) { Stuck.Add(f.GetType().Name); f.DialogResult = DialogResult.Cancel; continue; }
+                    if (done.Contains(f)) continue;
+                    var act = actions.FirstOrDefault(a => a.Value(f));
+                    if (act.Value != null) actions.Remove(act);
+                }
+            };
+            timer.Start();
+        }
+
+        public OnShow Do<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
+        {
+            actions.Add(new KeyValuePair<Type, Func<Form, bool>>(typeof(T), f =>
+            {
+                if (!(f is T) || (ready != null && !ready((T)f))) return false;
+                done.Add(f);
+                f.BeginInvoke(new Action(() =>
+                {
+                    try { act((T)f); }
+                    catch (Exception e) { Stuck.Add(e.ToString()); if (f.Visible) f.Close(); }
+                }));
+                return true;
+            }));
+            return this;
+        }
+
+        /// <summary>Nothing stuck or failed, and every action found its window.</summary>
+        public void Served()
+        {
+            Assert.Empty(Stuck);
+            Assert.True(actions.Count == 0, "not shown: " + string.Join(", ", actions.Select(a => a.Key.Name)));
+        }
+
+        public void Dispose() { timer.Dispose(); }
+    }
+
+    // A print preview a screen opens modally (Print_diagram, Print_tran, ...): its kind and the number
+    // of pages its document lays out are noted in Shown, then it is closed.
+    sealed class Previews : IDisposable
+    {
+        public readonly List<string> Shown = new List<string>();
+        readonly Timer timer = new Timer { Interval = 100 };
+
+        public Previews()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name.StartsWith("Print_")).ToArray())
+                {
+                    Shown.Add(f.GetType().Name + ":" + Pages(Dialogs.All(f).OfType<PrintPreviewControl>().First().Document));
+                    f.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>The pages a document lays out, as its print button would print them.</summary>
+        public static int Pages(PrintDocument document)
+        {
+            var pages = new PreviewPrintController();
+            document.PrintController = pages;
+            document.Print();
+            return pages.GetPreviewPageInfo().Length;
         }
 
         public void Dispose() { timer.Dispose(); }

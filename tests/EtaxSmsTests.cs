@@ -6,11 +6,12 @@ using MySql.Data.MySqlClient;
 using selvalin;
 using Xunit;
 
+using static Tests.Dialogs;
 using static Tests.Screens;
 
 namespace Tests
 {
-    // Issue 14: the e-tax invoice of REGISTER (write_04: NewTax, NewTaxModify) and the SMS screen
+    // The e-tax invoice of REGISTER (write_04: NewTax, NewTaxModify) and the SMS screen
     // (write_09: Form_sms), with the e-tax / SMS service's databases on the local MariaDB that
     // tests/mariadb.sh sets up (stubs/MariaDB). Each test has a web id of its own (Admin.web_id, as the
     // settings screen stores it); the service's member row for it (g5_member, made by the service's
@@ -205,27 +206,5 @@ namespace Tests
                 Assert.Equal("960", Get<Control>(sms, "tb_sms").Text);
             }
         }
-
-        // Runs open (a handler that shows a dialog of type T modally) and acts on the dialog inside
-        // its own message loop.
-        static void Modal<T>(Action open, Action<T> act) where T : Form
-        {
-            bool done = false;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
-                    if (f == null || done) return;
-                    done = true;
-                    timer.Stop();
-                    act(f);
-                };
-                timer.Start();
-                open();
-            }
-            Assert.True(done, typeof(T).Name + " was not shown");
-        }
-
     }
 }

@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using insert_excel;
 using Mono.Data.Sqlite;
 using NPOI.HSSF.UserModel;
 using Xunit;
+
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -117,16 +118,6 @@ namespace Tests
             Get<ComboBox>(form, "Combo_o_cell").SelectedItem = column;
             Get<ComboBox>(form, "Combo_o_item").SelectedItem = field;
             Call(form, "Btn_o_add_Click");
-        }
-
-        static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Call(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
         }
 
         static void WriteSheet(string path, params object[][] rows)

@@ -11,73 +11,17 @@ using DevExpress.XtraGrid.Views.Grid;
 using selvalin;
 using Xunit;
 
+using static Tests.Screens;
+
 namespace Tests
 {
-    // Issue 9: the master-data lists of INPUTBASIC with their entry dialogs, the carry-over screens,
+    // The master-data lists of INPUTBASIC with their entry dialogs, the carry-over screens,
     // the lookup dialog MULTISEARCH and the list's print preview, opened from MAIN's menu and driven
     // through their own buttons and handlers on what a user types in.
     [Collection("Application.StartupPath")]
     public class MasterDataTests
     {
-        // Runs each action once, on the next dialog of its type that shows while a handler waits in
-        // its ShowDialog; the action runs in that dialog's own message loop, outside the timer's tick,
-        // so a dialog it opens in turn is served too. A dialog still open after 30 s is closed and
-        // noted in Stuck.
-        sealed class OnShow : IDisposable
-        {
-            readonly Timer timer = new Timer { Interval = 100 };
-            readonly List<Func<Form, bool>> actions = new List<Func<Form, bool>>();
-            readonly HashSet<Form> done = new HashSet<Form>();
-            readonly DateTime end = DateTime.Now.AddSeconds(30);
-            public readonly List<string> Stuck = new List<string>();
-
-            public OnShow()
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    {
-                        if (DateTime.Now > end) { Stuck.Add(f.GetType().Name); f.DialogResult = DialogResult.Cancel; continue; }
-                        if (!f.Visible || done.Contains(f)) continue;
-                        var act = actions.FirstOrDefault(a => a(f));
-                        if (act != null) actions.Remove(act);
-                    }
-                };
-                timer.Start();
-            }
-
-            public OnShow Do<T>(Action<T> act) where T : Form
-            {
-                actions.Add(f =>
-                {
-                    if (!(f is T)) return false;
-                    done.Add(f);
-                    f.BeginInvoke(new Action(() =>
-                    {
-                        try { act((T)f); }
-                        catch (Exception e) { Stuck.Add(e.ToString()); }
-                    }));
-                    return true;
-                });
-                return this;
-            }
-
-            public void Dispose() { timer.Dispose(); }
-        }
-
-        static T Get<T>(object form, string field)
-        {
-            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
         static Control Box(object form, string field) { return Get<Control>(form, field); }
-
-        // Calls a form's own handler as its button or menu calls it.
-        static void Call(object form, string handler)
-        {
-            MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            m.Invoke(form, new object[] { form, m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null });
-        }
 
         static readonly MethodInfo onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
 
@@ -541,11 +485,7 @@ namespace Tests
                 int pages = 0;
                 show.Do<Print_diagram>(preview =>
                 {
-                    var document = Get<PrintPreviewControl>(preview, "Viewer").Document;
-                    var pager = new System.Drawing.Printing.PreviewPrintController();
-                    document.PrintController = pager;
-                    document.Print();
-                    pages = pager.GetPreviewPageInfo().Length;
+                    pages = Previews.Pages(Get<PrintPreviewControl>(preview, "Viewer").Document);
                     Call(preview, "Button_end_Click");
                 });
                 Click(list, "BarButtonPreview");

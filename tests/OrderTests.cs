@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing.Printing;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -12,49 +9,24 @@ using DevExpress.XtraGrid.Views.Grid;
 using selvalin;
 using Xunit;
 
+using static Tests.Dialogs;
+using static Tests.Screens;
+
 namespace Tests
 {
-    // Quotations and purchase orders (issue 13): REGISTER from MAIN's menu (발주서관리 write_01,
+    // Quotations and purchase orders: REGISTER from MAIN's menu (발주서관리 write_01,
     // 견적서관리 write_02), INPUTORDER with its lines from ADDPRODUCT, the report preview, REGISTER's
     // list printed through Print_allist, and an order taken on to a slip (MAIN.update_trade).
     [Collection("Application.StartupPath")]
-    public class OrderTests : IDisposable
+    public class OrderTests
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-        readonly List<Timer> timers = new List<Timer>();
-        Exception stepError;
-
-        public void Dispose()
-        {
-            foreach (Timer t in timers) t.Dispose();
-        }
-
-        // A partner and two products, as the basic-data screens write them; probe.xml's preview on,
-        // as the program's default probe.xml has it.
+        // A partner and two products, as the basic-data screens write them; the program's own
+        // probe.xml (its preview on).
         static Selvalin Start()
         {
-            var s = new Selvalin(
+            return new Selvalin(true,
                 "insert into Office (onames, otype, use_type) values ('Acme', 3, '0')",
                 "insert into Products (pcode, pname, pstandard, punit, pstock_price, psale_price, pretail_price, last_price) values ('P1', 'Bolt', 'M6', 'ea', 100, 150, 200, 120), ('P2', 'Nut', 'M6', 'ea', 50, 70, 90, 60)");
-            string probe = Path.Combine(Application.StartupPath, "probe.xml");
-            File.WriteAllText(probe, File.ReadAllText(probe).Replace("</basic>", "</basic><print><preview>True</preview></print>"));
-            return s;
-        }
-
-        static object Call(object target, string method, params object[] args)
-        {
-            try { return target.GetType().GetMethod(method, Any).Invoke(target, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
-
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, Any).GetValue(target);
-        }
-
-        static T Get<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
         }
 
         // The rows of a query as "a,b|c,d".
@@ -68,29 +40,6 @@ namespace Tests
             return (DataTable)Get<GridControl>(form, "gridMain").DataSource;
         }
 
-        // Runs act on the window of type T once it shows (a dialog the test thread is waiting on).
-        void When<T>(Action<T> act) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timers.Add(timer);
-            timer.Tick += delegate
-            {
-                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Stop();
-                try { act(form); }
-                catch (Exception e) { stepError = stepError ?? e; form.Close(); }
-            };
-            timer.Start();
-        }
-
-        // A handler that opens dialogs, then what the steps given to When met.
-        void Run(object target, string method, params object[] args)
-        {
-            Call(target, method, args);
-            if (stepError != null) throw new Exception("step failed", stepError);
-        }
-
         // The screen of a menu entry, chosen by its name as the menu shows it.
         static REGISTER Menu(Selvalin s, string name)
         {
@@ -102,7 +51,7 @@ namespace Tests
 
         // The partner typed and taken from the quick list, a title, then each line through ADDPRODUCT:
         // the product's name typed and taken, the quantity and the price.
-        void Fill(INPUTORDER f, string title, params string[][] lines)
+        static void Fill(INPUTORDER f, string title, params string[][] lines)
         {
             var office = Get<TextEdit>(f, "Textbox_office");
             office.Text = "Ac";
@@ -113,7 +62,7 @@ namespace Tests
             Get<TextEdit>(f, "Textbox_title").Text = title;
             foreach (string[] line in lines)
             {
-                When<ADDPRODUCT>(a =>
+                Modal<ADDPRODUCT>(() => Call(f, "Item_product_add_Click", f, EventArgs.Empty), a =>
                 {
                     var name = Get<TextEdit>(a, "Textbox_pname");
                     name.Text = line[0];
@@ -123,28 +72,17 @@ namespace Tests
                     Get<TextEdit>(a, "Textbox_price").Text = line[2];
                     Call(a, "Button_addproduct_Click", a, EventArgs.Empty);
                 });
-                Run(f, "Item_product_add_Click", f, EventArgs.Empty);
             }
         }
 
         // REGISTER's Add: a new document with two lines, saved.
-        void Write(REGISTER reg, string title)
+        static void Write(REGISTER reg, string title)
         {
-            When<INPUTORDER>(f =>
+            Modal<INPUTORDER>(() => Call(reg, "item_insert_Click", reg, null), f =>
             {
                 Fill(f, title, new[] { "Bolt", "3", "150" }, new[] { "Nut", "10", "70" });
                 Call(f, "Button_save_Click", f, EventArgs.Empty);
             });
-            Run(reg, "item_insert_Click", reg, null);
-        }
-
-        // The pages a preview holds, laid out as its print button would print them.
-        static int Pages(PrintDocument doc)
-        {
-            var preview = new PreviewPrintController();
-            doc.PrintController = preview;
-            doc.Print();
-            return preview.GetPreviewPageInfo().Length;
         }
 
         [Theory]
@@ -166,27 +104,24 @@ namespace Tests
                 // Changed: the list's row opens with its lines; the preview, then the title and the
                 // first line's quantity changed and saved.
                 XtraReportCheck printed = null;
-                When<INPUTORDER>(f =>
+                Modal<INPUTORDER>(() => Call(reg, "item_fix_Click", reg, null), f =>
                 {
                     Assert.Equal("Spring", Get<TextEdit>(f, "Textbox_title").Text);
                     Assert.Equal(2, Rows(f).Rows.Count);
-                    When<Print_diagram>(p =>
+                    Modal<Print_diagram>(() => Call(f, "Linklabel_print_Click", f, EventArgs.Empty), p =>
                     {
                         printed = new XtraReportCheck(p);
                         p.Close();
                     });
-                    Call(f, "Linklabel_print_Click", f, EventArgs.Empty);
                     Get<TextEdit>(f, "Textbox_title").Text = "Summer";
                     ((GridView)Get<GridControl>(f, "gridMain").MainView).FocusedRowHandle = 0;
-                    When<ADDPRODUCT>(a =>
+                    Modal<ADDPRODUCT>(() => Call(f, "Item_product_fix_Click", f, EventArgs.Empty), a =>
                     {
                         Get<TextEdit>(a, "Textbox_unit").Text = "5";
                         Call(a, "Button_addproduct_Click", a, EventArgs.Empty);
                     });
-                    Call(f, "Item_product_fix_Click", f, EventArgs.Empty);
                     Call(f, "Button_save_Click", f, EventArgs.Empty);
                 });
-                Run(reg, "item_fix_Click", reg, null);
 
                 Assert.Equal(report, printed.Report);
                 Assert.Equal(1, printed.Pages);
@@ -198,7 +133,7 @@ namespace Tests
 
                 // Deleted: asked, then gone from the list and from the tables.
                 d.Answer = "Yes";
-                Run(reg, "item_del_Click", reg, null);
+                Call(reg, "item_del_Click", reg, null);
                 Assert.Empty(Rows(reg).Rows);
                 Assert.Equal("0", Values(s, "select (select count(*) from Appear_ord) + (select count(*) from Orders) + (select count(*) from Orders_products)"));
             }
@@ -213,13 +148,13 @@ namespace Tests
 
             public XtraReportCheck(Print_diagram p)
             {
-                var printing = Field<DevExpress.XtraPrinting.PrintingSystem>(p, "printingSystem");
-                var report = Field<DevExpress.XtraReports.UI.XtraReport>(printing, "Source");
+                var printing = Get<DevExpress.XtraPrinting.PrintingSystem>(p, "printingSystem");
+                var report = Get<DevExpress.XtraReports.UI.XtraReport>(printing, "Source");
                 var data = (DataSet)report.DataSource;
                 Report = report.GetType().Name;
                 Lines = data.Tables["product"].Rows.Cast<DataRow>().Select(r => r["pname"].ToString()).Where(n => n != "").ToArray();
                 Total = data.Tables["others"].Rows[0]["total_price"].ToString();
-                Pages = OrderTests.Pages((PrintDocument)Get<DevExpress.XtraPrinting.Control.PrintControl>(p, "Viewer").Document);
+                Pages = Previews.Pages((PrintDocument)Get<DevExpress.XtraPrinting.Control.PrintControl>(p, "Viewer").Document);
             }
         }
 
@@ -234,13 +169,12 @@ namespace Tests
 
                 DataSet printed = null;
                 int pages = 0;
-                When<Print_allist>(p =>
+                Modal<Print_allist>(() => Call(reg, "REGISTER_KeyDown", reg, new KeyEventArgs(Keys.Control | Keys.P)), p =>
                 {
-                    printed = Field<DataSet>(p, "printData");
-                    pages = Pages(Field<PrintDocument>(p, "doc"));
+                    printed = Get<DataSet>(p, "printData");
+                    pages = Previews.Pages(Get<PrintDocument>(p, "doc"));
                     p.Close();
                 });
-                Run(reg, "REGISTER_KeyDown", reg, new KeyEventArgs(Keys.Control | Keys.P));
 
                 Assert.Equal(1, pages);
                 Assert.Equal("write_02", printed.Tables["final2"].Rows[0]["first"]);
@@ -258,16 +192,15 @@ namespace Tests
                 REGISTER reg = Menu(s, "발주서관리");
                 Write(reg, "Spring");
 
-                When<INPUTORDER>(f => Call(f, "Linklabel_move_Click", f, EventArgs.Empty));
-                Run(reg, "item_fix_Click", reg, null);
+                Modal<INPUTORDER>(() => Call(reg, "item_fix_Click", reg, null), f => Call(f, "Linklabel_move_Click", f, EventArgs.Empty));
                 INPUTTRADE slip = Selvalin.Opened<INPUTTRADE>();
                 Assert.Equal("Acme", Get<TextEdit>(slip, "Textbox_office").Text);
                 Assert.Equal(new[] { "Bolt", "Nut" }, Rows(slip).Rows.Cast<DataRow>().Select(r => r["pname"].ToString()).ToArray());
 
-                Run(slip, "Button_save_Click", slip, EventArgs.Empty);
+                Call(slip, "Button_save_Click", slip, EventArgs.Empty);
                 Assert.Equal("1,1,1265", Values(s, "select atype, o_num, total_price from BuySell"));
                 Assert.Equal("1,3|2,10", Values(s, "select p_num, unit from BuySell_products order by list_num"));
-                Run(reg, "Button_ok_Click", reg, EventArgs.Empty);
+                Call(reg, "Button_ok_Click", reg, EventArgs.Empty);
                 Assert.Equal("O", Rows(reg).Rows[0]["state"]);
             }
         }
@@ -281,19 +214,16 @@ namespace Tests
             using (var s = Start())
             {
                 REGISTER reg = Menu(s, "견적서관리");
-                bool previewed = false;
-                When<Print_diagram>(p => { previewed = true; p.Close(); });
-                When<INPUTORDER>(f =>
+                Modal<INPUTORDER>(() => Call(reg, "item_insert_Click", reg, null), f =>
                 {
                     Fill(f, "Spring", new[] { "Bolt", "3", "150" });
                     Call(f, "Linklabel_print_Click", f, EventArgs.Empty);
+                    Assert.Null(Selvalin.Opened<Print_diagram>());
                     d.Answer = "Yes";
                     f.Close();
                 });
-                Run(reg, "item_insert_Click", reg, null);
 
                 Assert.Equal(2, d.Shown.Count);
-                Assert.False(previewed);
                 Assert.Equal("0", Values(s, "select count(*) from Orders"));
             }
         }

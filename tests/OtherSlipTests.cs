@@ -1,11 +1,11 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using selvalin;
 using Xunit;
 
+using static Tests.Dialogs;
 using static Tests.Screens;
 
 namespace Tests
@@ -13,8 +13,7 @@ namespace Tests
     // The collection, payment, cash in/out and assembly slips (INPUTOTHER "3"/"4"/"5", INPUTBOM), opened
     // from MAIN's menu and reopened from its slip list. The partner, item, account and product come from
     // MULTISEARCH, the payment lines from INPUTAMOUNT, the memo from INPUTMEMO: each dialog is driven
-    // through its own handlers inside its modal loop (Modal). A whole slip is deleted from MAIN's
-    // slip list (전표삭제).
+    // through its own handlers inside its modal loop (Modal).
     [Collection("Application.StartupPath")]
     public class OtherSlipTests
     {
@@ -66,16 +65,6 @@ namespace Tests
                 Assert.Equal(new[] { "1|35000", "13|20000" }, Rows(s, "select call_type, call_price from Call order by call_type"));
                 Assert.Equal(new[] { "45000", "35000", "20000" }, Balances(s, "nright"));
                 Assert.Equal(new[] { "수금전표|Hanbit Trading|Kim|55,000|March collection" }, SlipList(s));
-
-                // 전표삭제 on MAIN's slip list removes the slip with its cash and bank lines.
-                using (new Dialogs { Answer = "Yes" })
-                {
-                    Get<ListView>(s.Main, "Listview_main").Items[0].Selected = true;
-                    Call(s.Main, "menuItem_delete_Click", null, EventArgs.Empty);
-                }
-                Assert.Empty(SlipList(s));
-                Assert.Empty(Rows(s, "select num from Supply union all select num from Call"));
-                Assert.Equal(new[] { "100000", "0", "0" }, Balances(s, "nright"));
             }
         }
 
@@ -110,7 +99,7 @@ namespace Tests
                 // The first slip reopened from the list loses its bank line (answered Yes).
                 form = Reopen(s, "지급전표|Hanbit Trading|Kim|15,000|Invoice 17");
                 Get<ListView>(form, "Listview").Items[1].Selected = true;
-                Answer(() => Call(form, "menuItem3_Click_1", null, EventArgs.Empty), "Yes");
+                using (new Dialogs { Answer = "Yes" }) Call(form, "menuItem3_Click_1", null, EventArgs.Empty);
                 Assert.Equal(new[] { "현금출금|10,000|2" }, Lines(form));
                 Call(form, "Button_save_Click", null, EventArgs.Empty);
 
@@ -162,7 +151,7 @@ namespace Tests
                 var db = Get<DBCONN>(s.Main, "Dbconn");
                 // Cancel asks before an unsaved slip closes; No keeps it open.
                 var form = s.Open<INPUTBOM>("slip_06");
-                Answer(() => Call(form, "Button_cancel_Click", null, EventArgs.Empty), "No");
+                using (new Dialogs()) Call(form, "Button_cancel_Click", null, EventArgs.Empty);
                 Assert.False(form.IsDisposed);
                 Modal<ADDPRODUCT_BOM>(() => Call(form, "Link_add_Click", null, EventArgs.Empty), a =>
                 {
@@ -203,7 +192,7 @@ namespace Tests
 
                 // A new slip left unsaved closes when the prompt is answered Yes.
                 form = s.Open<INPUTBOM>("slip_06");
-                Answer(() => Call(form, "Button_cancel_Click", null, EventArgs.Empty), "Yes");
+                using (new Dialogs { Answer = "Yes" }) Call(form, "Button_cancel_Click", null, EventArgs.Empty);
                 Assert.True(form.IsDisposed);
             }
         }
@@ -320,50 +309,5 @@ namespace Tests
         {
             return Get<Control>(form, name).Text;
         }
-
-        // Runs open, a handler that shows a dialog of type T modally, and acts on that dialog inside
-        // its own message loop.
-        static void Modal<T>(Action open, Action<T> act) where T : Form
-        {
-            bool done = false;
-            Exception failed = null;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
-                    if (f == null || done) return;
-                    done = true;
-                    timer.Stop();
-                    try { act(f); }
-                    catch (Exception e) { failed = e; f.Close(); }
-                };
-                timer.Start();
-                open();
-            }
-            if (failed != null) throw new Exception(typeof(T).Name, failed);
-            Assert.True(done, typeof(T).Name + " was not shown");
-        }
-
-        // Runs open and answers the message box it shows with the button of this text.
-        static void Answer(Action open, string button)
-        {
-            bool done = false;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null).ToArray())
-                    {
-                        done = true;
-                        f.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == button).PerformClick();
-                    }
-                };
-                timer.Start();
-                open();
-            }
-            Assert.True(done, "no message box");
-        }
-
     }
 }

@@ -1,15 +1,13 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Drawing.Printing;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using selvalin;
 using Xunit;
+
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -38,7 +36,7 @@ namespace Tests
 
         public static DBCONN Db(Selvalin s)
         {
-            return (DBCONN)typeof(MAIN).GetField("Dbconn", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s.Main);
+            return Get<DBCONN>(s.Main, "Dbconn");
         }
 
         static string[] Cash(string atype, string date, string o, string u, string type, string price)
@@ -99,66 +97,18 @@ namespace Tests
         }
     }
 
-    // A print preview a screen opens modally (Print_diagram, Print_allstatus): its kind and the
-    // number of pages its document lays out are noted, then it is closed.
-    sealed class Previews : IDisposable
-    {
-        public readonly List<string> Shown = new List<string>();
-        readonly Timer timer = new Timer { Interval = 100 };
-
-        public Previews()
-        {
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name.StartsWith("Print_")).ToArray())
-                {
-                    var preview = All(f).OfType<PrintPreviewControl>().First();
-                    var pages = new PreviewPrintController();
-                    preview.Document.PrintController = pages;
-                    preview.Document.Print();
-                    Shown.Add(f.GetType().Name + ":" + pages.GetPreviewPageInfo().Length);
-                    f.Close();
-                }
-            };
-            timer.Start();
-        }
-
-        static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c)) yield return d;
-            }
-        }
-
-        public void Dispose() { timer.Dispose(); }
-    }
-
-    // The reports of MAIN's menu (issue 12) on the slips of Slips.Enter: each family through
+    // The reports of MAIN's menu on the slips of Slips.Enter: each family through
     // DIAGRAM's own handlers (the filter boxes and their quick lists, the search button, the
     // double-click on a row, the preview), the daily sheet (total_02), its detail (total_03) and
     // the period statistics (total_04).
     [Collection("Application.StartupPath")]
     public class ReportTests
     {
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
-        }
-
-        static void Invoke(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
-
         static Selvalin Start()
         {
-            var s = new Selvalin(Slips.Master);
+            // Previews on, as the program's own probe.xml has them.
+            var s = new Selvalin(true, Slips.Master);
             Slips.Enter(s);
-            // Previews on, as a new probe.xml has them.
-            string probe = Path.Combine(Application.StartupPath, "probe.xml");
-            File.WriteAllText(probe, File.ReadAllText(probe).Replace("</probe>", "<print><preview>True</preview></print></probe>"));
             return s;
         }
 
@@ -168,22 +118,22 @@ namespace Tests
         {
             DIAGRAM f = s.Open<DIAGRAM>(code);
             for (int i = 0; i < picks.Length; i += 2) Pick(f, picks[i], picks[i + 1]);
-            ((DateEdit)Field(f, "Datetime_start")).DateTime = DateTime.Today.AddDays(-days);
-            Invoke(f, "Button_1_search_Click", null, EventArgs.Empty);
+            Get<DateEdit>(f, "Datetime_start").DateTime = DateTime.Today.AddDays(-days);
+            Call(f, "Button_1_search_Click", null, EventArgs.Empty);
             return f;
         }
 
         static void Pick(DIAGRAM f, string box, string text)
         {
-            var input = (TextEdit)Field(f, "Textbox_" + box);
+            var input = Get<TextEdit>(f, "Textbox_" + box);
             input.Text = text;
-            Invoke(f, "Textbox_" + box + "_KeyUp", input, new KeyEventArgs(Keys.A));
-            var list = (ListBox)Field(f, "Listbox_" + box);
+            Call(f, "Textbox_" + box + "_KeyUp", input, new KeyEventArgs(Keys.A));
+            var list = Get<ListBox>(f, "Listbox_" + box);
             list.SelectedIndex = 0;
-            Invoke(f, "Listbox_" + box + "_MouseUp", list, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Call(f, "Listbox_" + box + "_MouseUp", list, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
-        static DataTable Rows(Form f) { return (DataTable)Field(f, "dt"); }
+        static DataTable Rows(Form f) { return Get<DataTable>(f, "dt"); }
 
         // The row whose column holds the text (a total row is found by its label).
         static DataRow Row(Form f, string column, string text)
@@ -200,10 +150,10 @@ namespace Tests
         // to their slips; returns the screen that opened.
         static Form Open_row(Form f, string column, string text)
         {
-            var view = (GridView)Field(f, "gviewMain");
+            var view = Get<GridView>(f, "gviewMain");
             view.FocusedRowHandle = Rows(f).Rows.IndexOf(Row(f, column, text));
             int count = Application.OpenForms.Count;
-            Invoke(f, "Listview_DoubleClick", null, EventArgs.Empty);
+            Call(f, "Listview_DoubleClick", null, EventArgs.Empty);
             Application.DoEvents();
             return Application.OpenForms.Count > count ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
         }
@@ -225,10 +175,10 @@ namespace Tests
                 // A line leads to its sales slip.
                 Form slip = Open_row(f, "keyindex", "3");
                 Assert.IsType<INPUTTRADE>(slip);
-                Assert.Equal(3L, Field(slip, "keyindex"));
+                Assert.Equal(3L, Get<long>(slip, "keyindex"));
                 slip.Dispose();
                 // The preview lays the grid out.
-                Invoke(f, "print_go");
+                Call(f, "print_go");
                 Assert.Equal(new[] { "Print_diagram:1" }, previews.Shown);
 
                 // 거래처별매출현황 (old tree): by partner, with what is still owed.
@@ -237,7 +187,7 @@ namespace Tests
 
                 // 거래처원장 needs a partner: search stays off until one is picked.
                 f = s.Open<DIAGRAM>("sell_10");
-                Assert.False(((Control)Field(f, "Button_1_search")).Enabled);
+                Assert.False(Get<Control>(f, "Button_1_search").Enabled);
                 f = Report(s, "sell_10", 60, "11", "가나");
                 // The balance carried in, then each slip with the balance after it.
                 Assert.Equal(new[] { "", "0" }, Cells(Rows(f).Rows[0], "date", "remain"));
@@ -246,7 +196,7 @@ namespace Tests
                 // The collection leads to its collection slip.
                 slip = Open_row(f, "collect", "4,000");
                 Assert.IsType<INPUTOTHER>(slip);
-                Assert.Equal(4L, Field(slip, "keyindex"));
+                Assert.Equal(4L, Get<long>(slip, "keyindex"));
             }
         }
         [Fact]
@@ -264,7 +214,7 @@ namespace Tests
                 Assert.Equal(new[] { "10", "10,000", "1,000", "11,000" }, Cells(Row(f, "pstandard", "(누계)"), "unit", "supply_price", "amount", "total_price"));
                 Form slip = Open_row(f, "keyindex", "1");
                 Assert.IsType<INPUTTRADE>(slip);
-                Assert.Equal(1L, Field(slip, "keyindex"));
+                Assert.Equal(1L, Get<long>(slip, "keyindex"));
                 slip.Dispose();
 
                 // 매입처원장: the purchase, what was paid at once and later, and what is still owed.
@@ -293,7 +243,7 @@ namespace Tests
                 Assert.Equal("9,000", Row(f, "oname", "(누계)")["price"]);
                 Form slip = Open_row(f, "keyindex", "4");
                 Assert.IsType<INPUTOTHER>(slip);
-                Assert.Equal(4L, Field(slip, "keyindex"));
+                Assert.Equal(4L, Get<long>(slip, "keyindex"));
                 slip.Dispose();
 
                 // 수금현황 and 지급현황: owed, settled, remaining by partner.
@@ -322,12 +272,12 @@ namespace Tests
                 // 은행계좌잔고현황 leads to the account's 은행계좌명세서 (diagram_show_link).
                 f = Report(s, "payment_03");
                 Assert.Equal(new[] { "한빛은행", "2,000", "2,000" }, Cells(Rows(f).Rows[0], "bname", "in_price", "final_price"));
-                var view = (GridView)Field(f, "gviewMain");
+                var view = Get<GridView>(f, "gviewMain");
                 view.FocusedRowHandle = 0;
-                Invoke(f, "Listview_DoubleClick", null, EventArgs.Empty);
+                Call(f, "Listview_DoubleClick", null, EventArgs.Empty);
                 DIAGRAM book = Selvalin.Opened<DIAGRAM>();
                 Assert.NotSame(f, book);
-                Assert.Equal("한빛은행,100-200", ((TextEdit)Field(book, "Textbox_11")).Text);
+                Assert.Equal("한빛은행,100-200", Get<TextEdit>(book, "Textbox_11").Text);
                 Assert.Equal(new[] { "2,000", "2,000" }, Cells(Row(book, "keyindex", "3"), "bank_in", "bank_remain"));
 
                 // 은행계좌명세서 of the account picked from the quick list.
@@ -348,7 +298,7 @@ namespace Tests
                 Assert.Equal("500", Row(f, "iname", "(누계)")["minus"]);
                 Form slip = Open_row(f, "keyindex", Slips.Keys[5].ToString());
                 Assert.IsType<INPUTOTHER>(slip);
-                Assert.Equal(Slips.Keys[5], Field(slip, "keyindex"));
+                Assert.Equal(Slips.Keys[5], Get<long>(slip, "keyindex"));
                 slip.Dispose();
                 f = Report(s, "cost_04");
                 Assert.Equal(new[] { "사무용품", "500" }, Cells(Rows(f).Rows[0], "iname", "result_price"));
@@ -391,9 +341,9 @@ namespace Tests
                 // the sale of 40 days ago is carried in (-1), then 9 and 5 in stock.
                 f = Report(s, "stock_08");
                 Assert.Equal(new[] { "10", "5", "5" }, Cells(Rows(f).Rows[0], "input", "output", "remain"));
-                var view = (GridView)Field(f, "gviewMain");
+                var view = Get<GridView>(f, "gviewMain");
                 view.FocusedRowHandle = 0;
-                Invoke(f, "Listview_DoubleClick", null, EventArgs.Empty);
+                Call(f, "Listview_DoubleClick", null, EventArgs.Empty);
                 DIAGRAM book = Selvalin.Opened<DIAGRAM>();
                 Assert.NotSame(f, book);
                 Assert.Equal(new[] { "", "-1" }, Cells(Rows(book).Rows[0], "adate", "remain"));
@@ -433,8 +383,8 @@ namespace Tests
                 s.Execute("INSERT INTO New_tax (atype, pdate, tax_number, o_num, onames, tax_option, supply_price, tax_price, total_price) VALUES (2, @p0, 'T-1', 1, '가나상사', 1, 10000, 1000, 11000)", DateTime.Today);
                 // 세금계산서합계표 by issued invoices of sales (거래구분 2).
                 DIAGRAM f = s.Open<DIAGRAM>("write_06");
-                ((ComboBoxEdit)Field(f, "Combobox_1")).SelectedIndex = 2;
-                Invoke(f, "Button_1_search_Click", null, EventArgs.Empty);
+                Get<ComboBoxEdit>(f, "Combobox_1").SelectedIndex = 2;
+                Call(f, "Button_1_search_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "1", "10,000", "1,000" }, Cells(Row(f, "o_name", "가나상사"), "counts", "supply", "tax"));
                 f = Report(s, "write_07");
                 Assert.Equal(new[] { "T-1", "가나상사", "10,000", "1,000", "11,000" }, Cells(Rows(f).Rows[0], "number", "onames", "p1", "p2", "p3"));
@@ -449,17 +399,17 @@ namespace Tests
             using (Selvalin s = Start())
             {
                 DAILY2EXCEL f = s.Open<DAILY2EXCEL>("total_02");
-                Invoke(f, "Bottun_ok_Click", null, EventArgs.Empty);
-                var sheet = ((DevExpress.XtraSpreadsheet.SpreadsheetControl)Field(f, "spreadsheetControl1")).Document.Worksheets[0];
+                Call(f, "Bottun_ok_Click", null, EventArgs.Empty);
+                var sheet = Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(f, "spreadsheetControl1").Document.Worksheets[0];
                 // Cash, bank, receivable, payable at the day's end; the day's sales, collections
                 // (at the sale and later), purchases and payments; the account's balance.
                 var cells = new[] { "C5", "C6", "J5", "J6", "C15", "J14", "J18", "C22", "J25", "Q23", "A30", "Q30" };
                 Assert.Equal(new object[] { -500.0, 2000.0, 4750.0, 4000.0, 11000.0, 4000.0, 9000.0, 11000.0, 7000.0, 500.0, "한빛은행  100-200", 2000.0 },
                     cells.Select(c => sheet.Cells[c].Value));
-                Invoke(f, "print_out");
+                Call(f, "print_out");
                 Assert.Equal(new[] { "Print_diagram:1" }, previews.Shown);
                 // Its 매출 button opens the day's sales report.
-                Invoke(f, "Button_sale_Click", null, EventArgs.Empty);
+                Call(f, "Button_sale_Click", null, EventArgs.Empty);
                 DIAGRAM sales = Selvalin.Opened<DIAGRAM>();
                 Assert.Equal("11,000", Rows(sales).Rows[0]["total_price"]);
             }
@@ -473,15 +423,15 @@ namespace Tests
             using (Selvalin s = Start())
             {
                 DAILYDETAIL f = s.Open<DAILYDETAIL>("total_03");
-                Invoke(f, "Bottun_ok_Click", null, EventArgs.Empty);
-                var sheet = ((DevExpress.XtraSpreadsheet.SpreadsheetControl)Field(f, "spreadsheetControl1")).Document.Worksheets[0];
+                Call(f, "Bottun_ok_Click", null, EventArgs.Empty);
+                var sheet = Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(f, "spreadsheetControl1").Document.Worksheets[0];
                 // The sale, the collection, the purchase, the payment and the cash out, each
                 // section summed below its rows.
                 Assert.Equal(new object[] { "가나상사", 11000.0, 5000.0, 6000.0 }, new[] { "A17", "C17", "E17", "H17" }.Select(c => sheet.Cells[c].Value));
                 Assert.Equal("=SUM(C17:C17)", sheet.Cells["C18"].Formula);
                 Assert.Equal(new object[] { "가나상사", 4000.0 }, new[] { "A22", "C22" }.Select(c => sheet.Cells[c].Value));
                 Assert.Equal(new object[] { "다라상사", 11000.0, 2000.0, "사무용품", 500.0 }, new[] { "A27", "C27", "C32", "A42", "C42" }.Select(c => sheet.Cells[c].Value));
-                Invoke(f, "print_out");
+                Call(f, "print_out");
                 Assert.Equal(new[] { "Print_diagram:2" }, previews.Shown);
             }
         }
@@ -494,14 +444,14 @@ namespace Tests
             using (Selvalin s = Start())
             {
                 ALLSTATUS f = s.Open<ALLSTATUS>("total_04");
-                Invoke(f, "Button_ok_Click", null, EventArgs.Empty);
+                Call(f, "Button_ok_Click", null, EventArgs.Empty);
                 // Today's column: cash, bank, receivable, payable, bond, debt, sales, paid at the
                 // sale, collected, purchases, paid at the purchase, paid, cash in, cash out.
                 Assert.Equal(new[] { "-500", "2,000", "4,750", "4,000", "0", "0", "11,000", "5,000", "4,000", "11,000", "5,000", "2,000", "0", "500" },
-                    ((ListView)Field(f, "Listview_day")).Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
+                    Get<ListView>(f, "Listview_day").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
                 // A week ago only the old sale was owed.
-                Assert.Equal("2,750", ((ListView)Field(f, "Listview_day")).Items[2].SubItems[1].Text);
-                Invoke(f, "print_run");
+                Assert.Equal("2,750", Get<ListView>(f, "Listview_day").Items[2].SubItems[1].Text);
+                Call(f, "print_run");
                 Assert.Equal(new[] { "Print_allstatus:2" }, previews.Shown);
             }
         }

@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Mono.Data.Sqlite;
@@ -25,7 +26,8 @@ namespace Tests
         public Selvalin(params string[] before) : this(false, before) { }
 
         /// <param name="defaultProbe">true: no probe.xml before the start, so the program writes its own
-        /// default one (print, preview and tran settings), which names Data/office.mdb beside it.</param>
+        /// default one (print, preview and tran settings), which names Data/office.mdb beside it (that
+        /// folder goes at Dispose, with what the program left in it).</param>
         public Selvalin(bool defaultProbe, params string[] before)
         {
             Directory.CreateDirectory(dir);
@@ -41,7 +43,13 @@ namespace Tests
             RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\SolleRex2015WORLD");
             if (key.GetValue("lang") == null) key.SetValue("lang", "kor");
             key.Close();
+            Main = Start();
+        }
 
+        /// <summary>MAIN's constructor as the program runs it, the trial notice answered "continue with
+        /// the trial"; the main window shown.</summary>
+        public static MAIN Start()
+        {
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += delegate
@@ -50,9 +58,10 @@ namespace Tests
                         ((Button)notice.Controls.Find("Btn_left", true)[0]).PerformClick();
                 };
                 timer.Start();
-                Main = new MAIN(true);
+                MAIN main = new MAIN(true);
+                main.Show();
+                return main;
             }
-            Main.Show();
         }
 
         /// <summary>The newest open window of type T (a screen that MAIN or another screen opened).</summary>
@@ -99,16 +108,26 @@ namespace Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Main).ToArray()) form.Dispose();
             Main.Dispose();
             Directory.Delete(dir, true);
-            if (!Mdb.StartsWith(dir)) File.Delete(Mdb);
+            if (!Mdb.StartsWith(dir)) Directory.Delete(Path.GetDirectoryName(Mdb), true);
         }
     }
 
     // A screen's own handlers and fields, reached as the tests drive them.
     static class Screens
     {
+        // A fault inside the method is thrown as it is.
         public static object Call(object target, string method, params object[] args)
         {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
+            try { return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args); }
+            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+        }
+
+        // A handler called as its button or menu calls it: the form as sender, EventArgs.Empty (null
+        // for other event arguments); a method of no parameters with none.
+        public static object Call(object target, string method)
+        {
+            ParameterInfo[] p = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetParameters();
+            return p.Length == 0 ? Call(target, method, new object[0]) : Call(target, method, target, p[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null);
         }
 
         public static T Get<T>(object target, string field)

@@ -7,18 +7,17 @@ using Microsoft.Win32;
 using selvalin;
 using Xunit;
 
+using static Tests.Dialogs;
 using static Tests.Screens;
 
 namespace Tests
 {
-    // Issue 15: settings (INPUTCONFIG), cost recalculation (RECALCU), stock adjustment (MOVECHANGELIST,
+    // Settings (INPUTCONFIG), cost recalculation (RECALCU), stock adjustment (MOVECHANGELIST,
     // MOVECHANGE2), period close (ENDING) and a new business site (MOVEOFFICE), each opened from
     // MAIN's menu and driven through its own handlers.
     [Collection("Application.StartupPath")]
     public class SettingsTests
     {
-        static void Click(object form, string handler) { Call(form, handler, form, EventArgs.Empty); }
-
         static System.Data.DataTable Query(string mdb, string sql)
         {
             using (var conn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + mdb))
@@ -37,85 +36,24 @@ namespace Tests
             return table.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
         }
 
-        // probe.xml with the parts of the one the program writes on its first start (DBCONN.xml_setting) that
-        // these screens read (Selvalin's has only basic/select and the office), for the test's office.mdb.
-        static void DefaultProbe(string mdb)
-        {
-            string basic = "<dot>0</dot><stock>1</stock><backup>True</backup><stamp></stamp><message>1</message><select>1</select><taxdefault>0</taxdefault>"
-                + "<tax_add>True</tax_add><auto_card_amount>True</auto_card_amount><dot_unit>0</dot_unit><dot_price>0</dot_price><dot_process_unit>0</dot_process_unit>"
-                + "<dot_process_price>0</dot_process_price><show_stock>True</show_stock><search_lang>1</search_lang><server>127.0.0.1</server>";
-            string print = "<top>15</top><buttom>15</buttom><left>15</left><right>15</right><margin_top>5</margin_top><margin_left>5</margin_left>"
-                + "<first> </first><second> </second><third> </third><force> </force><fifth> </fifth><preview>True</preview><vertical>False</vertical>"
-                + "<autocash>False</autocash><colors>True</colors><billalert>False</billalert><remainunit>False</remainunit><limitprice>False</limitprice>"
-                + "<stackprice>True</stackprice><exitcheck>True</exitcheck><business_sum_visible>True</business_sum_visible>";
-            string tran = "<tranfont>Tahoma</tranfont><taxfont>Tahoma</taxfont><alllistfont>Tahoma</alllistfont><alllistfontsize>9</alllistfontsize>";
-            File.WriteAllText(Path.Combine(Application.StartupPath, "probe.xml"), "<?xml version=\"1.0\"?><probe><basic>" + basic + "</basic><print>" + print
-                + "</print><office num=\"1\" name=\"Company\">" + mdb + "</office><tran>" + tran + "</tran></probe>");
-        }
-
-        // A second start of the program on the same probe.xml and office.mdb, as Selvalin starts it.
-        static MAIN Restart()
-        {
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += delegate
-                {
-                    foreach (SAIMESSAGE notice in Application.OpenForms.OfType<SAIMESSAGE>().Where(f => f.Visible).ToArray())
-                        ((Button)notice.Controls.Find("Btn_left", true)[0]).PerformClick();
-                };
-                timer.Start();
-                MAIN main = new MAIN(true);
-                main.Show();
-                return main;
-            }
-        }
-
-        // Runs act on the test thread once a (modal) window of type T is shown and ready: its timer ticks
-        // inside that window's message loop. A failure closes the window and is thrown again on Dispose.
-        sealed class While<T> : IDisposable where T : Form
-        {
-            readonly Timer timer = new Timer { Interval = 200 };
-            Exception failure;
-
-            public While(Action<T> act, Func<T, bool> ready = null)
-            {
-                timer.Tick += delegate
-                {
-                    T form = Selvalin.Opened<T>();
-                    if (form == null || !form.Visible || (ready != null && !ready(form))) return;
-                    timer.Stop();
-                    try { act(form); }
-                    catch (Exception e) { failure = e; form.Close(); }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-                if (failure != null) throw new Exception("in " + typeof(T).Name, failure);
-            }
-        }
-
         [Fact]
         public void CompanyInfoAndAnOptionStillHoldAfterARestart()
         {
             using (new Dialogs())
-            using (var s = new Selvalin())
+            using (var s = new Selvalin(true))
             {
-                DefaultProbe(s.Mdb);
                 INPUTCONFIG company = s.Open<INPUTCONFIG>("basic_01");
                 Get<TextEdit>(company, "Textbox_office_names").Text = "Hanbit Trading";
                 Get<TextEdit>(company, "Textbox_office_name").Text = "Kim Hana";
                 Get<TextEdit>(company, "Textbox_office_number").Text = "123-45-67890";
-                Click(company, "Button_ok_Click");
+                Call(company, "Button_ok_Click");
                 INPUTCONFIG options = s.Open<INPUTCONFIG>("state_06");
                 Assert.True(Get<CheckBox>(options, "Checkbox_exitcheck").Checked);
                 Get<CheckBox>(options, "Checkbox_exitcheck").Checked = false;
-                Click(options, "Button_ok_Click");
+                Call(options, "Button_ok_Click");
 
                 Assert.Equal(new[] { "Hanbit Trading|Kim Hana|123-45-67890" }, Rows(s.Query("select company_name, president, serial from Admin")));
-                MAIN again = Restart();
+                MAIN again = Selvalin.Start();
                 try
                 {
                     // The site's name in the title, no question at exit, and the company page as saved.
@@ -137,12 +75,11 @@ namespace Tests
             string folder = Path.Combine(Path.GetTempPath(), "backup_" + Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             using (var dialogs = new Dialogs { Answer = "Yes" })
-            using (var s = new Selvalin("update Admin set company_name = 'Hanbit Trading'"))
+            using (var s = new Selvalin(true, "update Admin set company_name = 'Hanbit Trading'"))
             {
-                DefaultProbe(s.Mdb);
                 INPUTCONFIG options = s.Open<INPUTCONFIG>("state_06");
                 Get<TextEdit>(options, "Textbox_basic_backup").Text = folder;
-                Click(options, "Button_backup_Click");
+                Call(options, "Button_backup_Click");
                 string copy = Directory.GetFiles(folder, "*.bak").Single();
                 Assert.Matches(@"^\d{12}\.bak$", Path.GetFileName(copy));
                 Assert.Equal(File.ReadAllBytes(s.Mdb), File.ReadAllBytes(copy));
@@ -166,9 +103,8 @@ namespace Tests
             try
             {
                 using (new Dialogs { Answer = "Yes" })
-                using (var s = new Selvalin())
+                using (var s = new Selvalin(true))
                 {
-                    DefaultProbe(s.Mdb);
                     INPUTCONFIG options = s.Open<INPUTCONFIG>("state_06");
                     // English; asked, then the program ends for the change to take effect.
                     Get<ComboBoxEdit>(options, "Cmb_change_lang").SelectedIndex = 1;
@@ -184,7 +120,7 @@ namespace Tests
                         sink.ShowDialog();
                     }
 
-                    MAIN again = Restart();
+                    MAIN again = Selvalin.Start();
                     Assert.Equal(clsCommon.language_enum.English, clsCommon.LANGUAGE_TYPE);
                     again.Dispose();
                 }
@@ -202,18 +138,17 @@ namespace Tests
             string folder = Path.Combine(Path.GetTempPath(), "sites_" + Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             using (new Dialogs { Answer = "Yes" })
-            using (var s = new Selvalin(
+            using (var s = new Selvalin(true,
                 "insert into Products (pcode, pname, pstock_price, box) values ('P1', 'Bolt', 100, 0)",
                 "insert into Office (onames) values ('Hanbit Trading')",
                 "insert into BuySell (keyindex, adate, atype, o_num, total_price) values (1, '2026-01-05', 2, 1, 600)"))
             {
-                DefaultProbe(s.Mdb);
                 MOVEOFFICE screen = s.Open<MOVEOFFICE>("office_02");
                 Get<TextEdit>(screen, "Textbox_mdbpoint").Text = folder;
                 Get<TextEdit>(screen, "Textbox_onames").Text = "Branch";
                 // The products go along to the new site, the partners and slips do not.
                 Get<CheckedListBox>(screen, "Checklist_move").SetItemChecked(1, true);
-                Click(screen, "Button_insert_Click");
+                Call(screen, "Button_insert_Click");
 
                 string mdb = Path.Combine(folder, "Branch", "office.mdb");
                 Assert.True(screen.IsDisposed);
@@ -222,7 +157,7 @@ namespace Tests
                 Assert.Empty(Rows(Query(mdb, "select * from BuySell")));
                 Assert.Equal(new[] { "Branch" }, Rows(Query(mdb, "select company_name from Admin")));
                 // Listed in probe.xml and chosen: the next start opens it.
-                MAIN again = Restart();
+                MAIN again = Selvalin.Start();
                 try
                 {
                     Assert.Equal(mdb, MdbHelper.mdbConn.mdbpoint.Replace('\\', '/'));
@@ -239,14 +174,13 @@ namespace Tests
             string folder = Path.Combine(Path.GetTempPath(), "sites_" + Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             using (var dialogs = new Dialogs())
-            using (var s = new Selvalin())
+            using (var s = new Selvalin(true))
             {
-                DefaultProbe(s.Mdb);
                 string probe = File.ReadAllText(Path.Combine(Application.StartupPath, "probe.xml"));
                 MOVEOFFICE screen = s.Open<MOVEOFFICE>("office_02");
                 Get<TextEdit>(screen, "Textbox_mdbpoint").Text = folder;
                 Get<TextEdit>(screen, "Textbox_onames").Text = "Company";
-                Click(screen, "Button_insert_Click");
+                Call(screen, "Button_insert_Click");
 
                 Assert.Equal(2, dialogs.Shown.Count);
                 Assert.False(screen.IsDisposed);
@@ -268,7 +202,7 @@ namespace Tests
                 "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, unit, unit_price, stock_price, remain_unit, bsdate) values (4, 1, 2, 1, 1, 10, 300, 0, 0, '2026-01-05')"))
             {
                 RECALCU screen = s.Open<RECALCU>("state_01");
-                Click(screen, "Button_go_Click");
+                Call(screen, "Button_go_Click");
 
                 Assert.Equal(new[] { 100.0, 150.0 }, s.Query("select stock_price from BuySell_products where atype=2 order by bsdate").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r[0])));
                 Assert.Equal((object)"End", Get<SimpleButton>(screen, "Button_go").Tag);
@@ -280,23 +214,21 @@ namespace Tests
         {
             string book = Path.Combine(Path.GetTempPath(), "adjust_" + Path.GetRandomFileName() + ".xlsx");
             using (var dialogs = new Dialogs { FileToOpen = book })
-            using (var s = new Selvalin(
+            using (var s = new Selvalin(true,
                 "insert into Products (pcode, pname, pstock_price, box) values ('P1', 'Bolt', 120, 0)",
                 "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, unit, unit_price, stock_price, remain_unit, bsdate) values (1, 1, 1, 1, 1, 10, 100, 100, 10, '2026-01-02')"))
             {
-                DefaultProbe(s.Mdb);
                 MOVECHANGELIST list = s.Open<MOVECHANGELIST>("state_02");
 
                 // 추가: MOVECHANGE2 lists the products with their stock; -3 Bolts, as counted.
                 System.Data.DataTable shown = null;
-                using (new While<MOVECHANGE2>(form =>
+                Modal<MOVECHANGE2>(() => Call(list, "Move_add"), form =>
                 {
                     shown = Get<System.Data.DataTable>(form, "dt_product").Copy();
                     Get<TextEdit>(form, "Textbox_memo").Text = "stocktaking";
                     Get<System.Data.DataTable>(form, "dt_product").Rows[0][6] = "-3";
-                    Click(form, "Button_save_Click");
-                }, form => Get<Control>(form, "Button_save").Enabled && Get<System.Data.DataTable>(form, "dt_product").Rows.Count > 0))
-                    Call(list, "Move_add");
+                    Call(form, "Button_save_Click");
+                }, form => Get<Control>(form, "Button_save").Enabled && Get<System.Data.DataTable>(form, "dt_product").Rows.Count > 0);
 
                 Assert.Equal(new object[] { "1", "P1", "Bolt", "", "", "10", "0", "120", "10" }, shown.Rows[0].ItemArray);
                 Assert.Equal("3", s.Query("select -unit from BuySell_products where atype=93").Rows[0][0].ToString());
@@ -311,13 +243,12 @@ namespace Tests
                 }
 
                 int printed = -1;
-                using (new While<Print_allist>(preview =>
+                Modal<Print_allist>(() => Call(list, "print_go"), preview =>
                 {
                     Dialogs.WaitFor(() => Get<int>(preview, "unit_now") == 1);
                     printed = Get<int>(preview, "unit_now");
                     preview.Close();
-                }))
-                    Call(list, "print_go");
+                });
                 Assert.Equal(1, printed);
                 File.Delete(book);
             }
@@ -330,7 +261,7 @@ namespace Tests
             string inside = month.ToString("yyyy-MM-05"), after = DateTime.Today.ToString("yyyy-MM-01");
             string end = new DateTime(month.Year, month.Month, 1).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd");
             using (var dialogs = new Dialogs())
-            using (var s = new Selvalin(
+            using (var s = new Selvalin(true,
                 "insert into Products (pcode, pname, pstock_price, box) values ('P1', 'Bolt', 100, 0)",
                 "insert into BuySell_products (p_num, atype, bsdate, stock_price, remain_unit, unit, unit_price) values (1, 99, '2026-01-01', 100, 0, 0, 0)",
                 "insert into Office (onames) values ('Hanbit Trading')",
@@ -341,12 +272,11 @@ namespace Tests
                 "insert into BuySell (keyindex, adate, atype, o_num, total_price, nright_price) values (2, '" + after + "', 2, 1, 600, 600)",
                 "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, o_num, unit, unit_price, stock_price, remain_unit, bsdate) values (2, 1, 2, 1, 1, 1, 4, 150, 100, 0, '" + after + "')"))
             {
-                DefaultProbe(s.Mdb);
                 ENDING screen = s.Open<ENDING>("state_04");
                 Get<ComboBoxEdit>(screen, "Combobox_year").Text = month.Year.ToString();
                 Get<ComboBoxEdit>(screen, "Combobox_month").Text = month.Month.ToString();
                 // The close runs on a thread of its own, which also shows the closing message and closes the screen.
-                Click(screen, "button1_Click");
+                Call(screen, "button1_Click");
                 Dialogs.WaitFor(() => screen.IsDisposed);
 
                 Assert.True(screen.IsDisposed);

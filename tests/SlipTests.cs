@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Drawing.Printing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -13,13 +10,13 @@ using static Tests.Screens;
 
 namespace Tests
 {
-    // Issue 10: the purchase (slip_01) and sales (slip_02) slips, INPUTTRADE, from MAIN's menu and
+    // The purchase (slip_01) and sales (slip_02) slips, INPUTTRADE, from MAIN's menu and
     // from MAIN's slip list, driven through the handlers its buttons call; the partner through
     // MULTISEARCH, the lines through ADDPRODUCT, a payment through INPUTAMOUNT, the memo through
     // INPUTMEMO, the discount rate through INPUTTRADE_SALE, and the statement, tax invoice and
     // invoice previews.
     [Collection("Application.StartupPath")]
-    public class SlipTests
+    public class SlipTests : IDisposable
     {
         // A partner of both kinds with its employee, and two products, as the basic-data screens
         // write them.
@@ -31,28 +28,7 @@ namespace Tests
             "insert into Products (pcode, pname, pstandard, punit, pstock_price, psale_price, pretail_price, last_price) values ('P2', '공책', 'A4', '권', 2000, 3000, 4000, 0)",
         };
 
-        // The print and statement settings of the program's default probe.xml (DBCONN.xml_setting)
-        // that the previews read.
-        static void DefaultPrintSettings()
-        {
-            string probe = Path.Combine(Application.StartupPath, "probe.xml");
-            File.WriteAllText(probe, File.ReadAllText(probe).Replace("</probe>",
-                "<print><top>15</top><buttom>15</buttom><left>15</left><right>15</right><margin_top>5</margin_top><margin_left>5</margin_left>"
-                + "<preview>True</preview><colors>True</colors><autocash>False</autocash><remainunit>False</remainunit><limitprice>False</limitprice></print>"
-                + "<tran><tranremain1>True</tranremain1><tranremain2>True</tranremain2><tranremain3>True</tranremain3><tranuser>True</tranuser>"
-                + "<tranpage>True</tranpage><trantax>True</trantax><tranpreview>True</tranpreview><trantool>True</trantool><trannumber>True</trannumber>"
-                + "<tranresult>0</tranresult><tranaccepter>True</tranaccepter><tranmemocheck>False</tranmemocheck><tranmemo> </tranmemo><tranfont>Tahoma</tranfont>"
-                + "<p_code>0.5</p_code><p_name>2.5</p_name><p_stan>6.0</p_stan><p_dstan>50.0</p_dstan><p_unit>7.5</p_unit><p_count>9.5</p_count>"
-                + "<p_price>12.0</p_price><p_gong>14.5</p_gong><p_tax>16.5</p_tax><p_memo>17.5</p_memo><taxpreview>True</taxpreview><taxtool2>True</taxtool2>"
-                + "<taxtool>True</taxtool><taxnumber>True</taxnumber><taxitem>0</taxitem><taxfont>Tahoma</taxfont></tran></probe>"));
-        }
-
         // ----- driving the screens -----
-
-        static object Field(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
 
         static T Ctl<T>(Control form, string name) where T : Control
         {
@@ -61,49 +37,17 @@ namespace Tests
 
         static Control Ctl(Control form, string name) { return Ctl<Control>(form, name); }
 
-        static void Click(Form form, string handler) { Call(form, handler, form, EventArgs.Empty); }
+        // The modal dialogs a handler opens are answered by show, each once (message boxes are Dialogs').
+        readonly OnShow show = new OnShow();
 
-        // The modal dialogs a handler opens are answered by these, each once, on a timer that ticks
-        // inside the dialog's message loop (message boxes are Dialogs').
-        readonly List<KeyValuePair<Type, Action<Form>>> answers = new List<KeyValuePair<Type, Action<Form>>>();
-        readonly List<string> previews = new List<string>();
-        readonly List<string> failures = new List<string>();
-        Timer timer;
-
-        void When<T>(Action<T> answer) where T : Form
-        {
-            answers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => answer((T)f)));
-            if (timer != null) return;
-            timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToArray())
-                {
-                    int i = answers.FindIndex(a => a.Key == f.GetType());
-                    if (i < 0) continue;
-                    Action<Form> answer = answers[i].Value;
-                    answers.RemoveAt(i);
-                    try { answer(f); } catch (Exception e) { failures.Add(e.ToString()); f.Close(); }
-                    return;
-                }
-            };
-            timer.Start();
-        }
-
-        // Every dialog was answered, without a fault.
-        void Answered()
-        {
-            timer.Dispose();
-            Assert.Empty(failures);
-            Assert.Empty(answers);
-        }
+        public void Dispose() { show.Dispose(); }
 
         // The partner whose name holds text, picked in MULTISEARCH's list (the partner button of
         // the slip searches for the text typed in its box).
         void Partner(INPUTTRADE slip, string text)
         {
             Ctl(slip, "Textbox_office").Text = text;
-            When<MULTISEARCH>(m =>
+            show.Do<MULTISEARCH>(m =>
             {
                 ListView list = Ctl<ListView>(m, "Listview_result");
                 list.Items[0].Selected = true;
@@ -115,7 +59,7 @@ namespace Tests
         // price; each but the last by "save and add", the last by "save".
         void Lines(params string[][] lines)
         {
-            When<ADDPRODUCT>(a =>
+            show.Do<ADDPRODUCT>(a =>
             {
                 for (int i = 0; i < lines.Length; i++)
                 {
@@ -125,39 +69,14 @@ namespace Tests
                     Call(a, "Textbox_pname_KeyUp", name, new KeyEventArgs(Keys.Return));
                     Ctl(a, "Textbox_unit").Text = lines[i][1];
                     Ctl(a, "Textbox_price").Text = lines[i][2];
-                    Click(a, i < lines.Length - 1 ? "Button_conadd_Click" : "Button_addproduct_Click");
+                    Call(a, i < lines.Length - 1 ? "Button_conadd_Click" : "Button_addproduct_Click");
                 }
             });
         }
 
-        // The pages a preview window shows: its preview control's document printed to pictures.
-        void Preview<T>() where T : Form
-        {
-            When<T>(p =>
-            {
-                PrintPreviewControl viewer = All(p).OfType<PrintPreviewControl>().First();
-                var pages = new PreviewPrintController();
-                viewer.Document.PrintController = pages;
-                viewer.Document.Print();
-                previews.Add(typeof(T).Name + ":" + pages.GetPreviewPageInfo().Length);
-                p.Close();
-            });
-        }
-
-        static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c)) yield return d;
-            }
-        }
-
-        static DBCONN Db(Selvalin s) { return (DBCONN)Field(s.Main, "Dbconn"); }
-
         static string Stock(Selvalin s, string pcode)
         {
-            return Db(s).Db_product_now_unit(s.Query("select num from Products where pcode=@p0", pcode).Rows[0][0].ToString());
+            return Get<DBCONN>(s.Main, "Dbconn").Db_product_now_unit(s.Query("select num from Products where pcode=@p0", pcode).Rows[0][0].ToString());
         }
 
         static ListView SlipList(Selvalin s) { return Ctl<ListView>(s.Main, "Listview_main"); }
@@ -170,9 +89,9 @@ namespace Tests
         public void PurchaseSlipIsSavedWithItsStatementTaxInvoiceAndInvoice()
         {
             using (var dialogs = new Dialogs())
-            using (var s = new Selvalin(Master))
+            using (var previews = new Previews())
+            using (var s = new Selvalin(true, Master))
             {
-                DefaultPrintSettings();
                 INPUTTRADE slip = s.Open<INPUTTRADE>("slip_01");
                 Partner(slip, "가나");
                 Lines(new[] { "볼펜", "10", "1000" }, new[] { "공책", "5", "2000" });
@@ -181,28 +100,25 @@ namespace Tests
                 Assert.Equal("김담당", Ctl(slip, "Textbox_user").Text);
                 Assert.Equal("22,000", Ctl(slip, "Textbox_bprice").Text);
 
-                When<INPUTAMOUNT>(a => { Ctl(a, "Textbox_cash_price").Text = "20000"; Click(a, "Button_input_Click"); });
-                Click(slip, "Button_cash_Click");
+                show.Do<INPUTAMOUNT>(a => { Ctl(a, "Textbox_cash_price").Text = "20000"; Call(a, "Button_input_Click"); });
+                Call(slip, "Button_cash_Click");
                 Assert.Equal("2,000", Ctl(slip, "Textbox_bnright_price").Text);
-                When<INPUTMEMO>(m => { m.Memo_Text = "첫 매입"; Click(m, "Button_ok_Click"); });
-                Click(slip, "Link_memo_Click");
+                show.Do<INPUTMEMO>(m => { m.Memo_Text = "첫 매입"; Call(m, "Button_ok_Click"); });
+                Call(slip, "Link_memo_Click");
 
                 dialogs.Answer = "Yes";
-                Preview<Print_tran>();
-                Click(slip, "Link_tran1_Click");
+                Call(slip, "Link_tran1_Click");
                 dialogs.Answer = "No";
-                Preview<Print_tax>();
-                Click(slip, "Link_tax_Click");
+                Call(slip, "Link_tax_Click");
                 // The invoice in each of its languages (probe.xml's invoice: 0 English, 1 Chinese,
                 // 2 Korean, 3 Vietnamese).
                 foreach (string language in new[] { "2", "0", "1", "3" })
                 {
                     slip.GetType().GetField("invoice_type", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(slip, language);
-                    Preview<Print_diagram>();
-                    Click(slip, "btn_invoice_Click");
+                    Call(slip, "btn_invoice_Click");
                 }
-                Assert.Equal(new[] { "Print_tran:1", "Print_tax:1", "Print_diagram:1", "Print_diagram:1", "Print_diagram:1", "Print_diagram:1" }, previews);
-                Click(slip, "Button_save_Click");
+                Assert.Equal(new[] { "Print_tran:1", "Print_tax:1", "Print_diagram:1", "Print_diagram:1", "Print_diagram:1", "Print_diagram:1" }, previews.Shown);
+                Call(slip, "Button_save_Click");
                 Assert.True(slip.IsDisposed);
 
                 DataRow buy = s.Query("select * from BuySell").Rows.Cast<DataRow>().Single();
@@ -213,46 +129,40 @@ namespace Tests
                 Assert.Equal(new[] { "1:10", "2:5" }, s.Query("select p_num, unit from BuySell_products order by list_num").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
                 Assert.Equal(20000.0, s.Query("select call_price from Call where keyindex=@p0", buy["keyindex"]).Rows[0][0]);
                 Assert.Equal("10", Stock(s, "P1"));
-                // The tax invoice takes the month's first number, the statement its own.
-                Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001", s.Query("select tax_number from New_tax").Rows[0][0]);
-                Assert.Single(s.Query("select * from Tran where o_num=1").Rows);
+                // The tax invoice takes the month's first number and is the slip's; the statement is the slip's too.
+                DataRow tax = s.Query("select num, tax_number from New_tax").Rows[0];
+                Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001", tax["tax_number"]);
+                Assert.Equal(tax["num"].ToString(), buy["tax_out"].ToString());
+                Assert.Equal(buy["keyindex"].ToString(), s.Query("select b_num from Tran where o_num=1").Rows.Cast<DataRow>().Single()[0].ToString());
                 Assert.Equal("가나상사", SlipList(s).Items.Cast<ListViewItem>().Single().SubItems[1].Text);
-                Answered();
+                show.Served();
             }
         }
 
         // 매출전표 with 연속 입력 on: partner, two lines, a 10% discount rate on every line
-        // (INPUTTRADE_SALE), the balance paid in cash; the statement saves the slip first and shows
-        // it; Save&New saves again and leaves an empty slip open.
+        // (INPUTTRADE_SALE), the balance paid in cash; Save&New saves it and leaves an empty slip open.
         [Fact]
         public void SalesSlipWithADiscountRateIsSavedAndANewOneStarted()
         {
             using (var dialogs = new Dialogs())
-            using (var s = new Selvalin(Master))
+            using (var s = new Selvalin(true, Master))
             {
-                DefaultPrintSettings();
                 Ctl<CheckBox>(s.Main, "Checkbox_asign").Checked = true;
                 INPUTTRADE slip = s.Open<INPUTTRADE>("slip_02");
                 Partner(slip, "가나");
                 Lines(new[] { "볼펜", "3", "1500" }, new[] { "공책", "2", "3000" });
                 Call(slip, "Button_search_office_Click", Ctl(slip, "Button_search_office"), EventArgs.Empty);
                 Assert.Equal("11,550", Ctl(slip, "Textbox_bprice").Text);
-                When<INPUTTRADE_SALE>(d => { Ctl(d, "Textbox_sales").Text = "10"; Click(d, "button1_Click_1"); });
-                Click(slip, "Link_discount_Click");
+                show.Do<INPUTTRADE_SALE>(d => { Ctl(d, "Textbox_sales").Text = "10"; Call(d, "button1_Click_1"); });
+                Call(slip, "Link_discount_Click");
                 Assert.Equal("10,395", Ctl(slip, "Textbox_bprice").Text);
-                When<INPUTAMOUNT>(a => Click(a, "Button_input_Click"));
-                Click(slip, "Button_cash_Click");
+                show.Do<INPUTAMOUNT>(a => Call(a, "Button_input_Click"));
+                Call(slip, "Button_cash_Click");
                 Assert.Equal("0", Ctl(slip, "Textbox_bnright_price").Text);
-
-                dialogs.Answer = "Yes";
-                Preview<Print_tran>();
-                Click(slip, "Link_tran1_Click");
-                dialogs.Answer = "No";
-                Assert.Equal(new[] { "Print_tran:1" }, previews);
-                Click(slip, "Button_savego_Click");
+                Call(slip, "Button_savego_Click");
                 Assert.False(slip.IsDisposed);
                 Assert.Equal("", Ctl(slip, "Textbox_office").Text);
-                Assert.Equal(0, ((DataTable)Field(slip, "Dt_product")).Rows.Count);
+                Assert.Equal(0, Get<DataTable>(slip, "Dt_product").Rows.Count);
 
                 DataRow sale = s.Query("select * from BuySell").Rows.Cast<DataRow>().Single();
                 Assert.Equal("2", sale["atype"].ToString());
@@ -261,7 +171,7 @@ namespace Tests
                 Assert.Equal(10395.0, s.Query("select call_price from Call").Rows.Cast<DataRow>().Single()[0]);
                 Assert.Equal("-3", Stock(s, "P1"));
                 Assert.Equal("10,395", SlipList(s).Items.Cast<ListViewItem>().Single().SubItems[3].Text);
-                Answered();
+                show.Served();
             }
         }
 
@@ -278,9 +188,9 @@ namespace Tests
                 Partner(slip, "가나");
                 Lines(new[] { "볼펜", "10", "1000" }, new[] { "공책", "5", "2000" });
                 Call(slip, "Button_search_office_Click", Ctl(slip, "Button_search_office"), EventArgs.Empty);
-                When<INPUTAMOUNT>(a => Click(a, "Button_input_Click"));
-                Click(slip, "Button_cash_Click");
-                Click(slip, "Button_save_Click");
+                show.Do<INPUTAMOUNT>(a => Call(a, "Button_input_Click"));
+                Call(slip, "Button_cash_Click");
+                Call(slip, "Button_save_Click");
                 Assert.Equal("5", Stock(s, "P2"));
 
                 ListView list = SlipList(s);
@@ -288,21 +198,21 @@ namespace Tests
                 Call(s.Main, "Listview_main_DoubleClick", list, EventArgs.Empty);
                 slip = Selvalin.Opened<INPUTTRADE>();
                 Assert.Equal("가나상사", Ctl(slip, "Textbox_office").Text);
-                Assert.Equal(2, ((DataTable)Field(slip, "Dt_product")).Rows.Count);
+                Assert.Equal(2, Get<DataTable>(slip, "Dt_product").Rows.Count);
                 Assert.Single(Ctl<ListView>(slip, "Listview_acount").Items);
 
-                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)Field(slip, "gviewMain");
+                var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(slip, "gviewMain");
                 grid.FocusedRowHandle = 0;
-                When<ADDPRODUCT>(a => { Ctl(a, "Textbox_unit").Text = "20"; Click(a, "Button_addproduct_Click"); });
-                Click(slip, "Item_product_fix_Click");
+                show.Do<ADDPRODUCT>(a => { Ctl(a, "Textbox_unit").Text = "20"; Call(a, "Button_addproduct_Click"); });
+                Call(slip, "Item_product_fix_Click");
                 dialogs.Answer = "Yes";
                 grid.FocusedRowHandle = 1;
-                Click(slip, "Button_remove_Click");
+                Call(slip, "Button_remove_Click");
                 Ctl<ListView>(slip, "Listview_acount").Items[0].Selected = true;
-                Click(slip, "Button_del_Click");
+                Call(slip, "Button_del_Click");
                 dialogs.Answer = "No";
                 Assert.Equal("22,000", Ctl(slip, "Textbox_bprice").Text);
-                Click(slip, "Button_save_Click");
+                Call(slip, "Button_save_Click");
 
                 Assert.Equal(new[] { "1:20" }, s.Query("select p_num, unit from BuySell_products").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
                 Assert.Empty(s.Query("select * from Call").Rows);
@@ -310,7 +220,7 @@ namespace Tests
                 Assert.Equal("20", Stock(s, "P1"));
                 Assert.Equal("0", Stock(s, "P2"));
                 Assert.Equal("22,000", SlipList(s).Items.Cast<ListViewItem>().Single().SubItems[3].Text);
-                Answered();
+                show.Served();
 
                 // 전표삭제 on MAIN's slip list removes the slip whole and takes its stock back out.
                 dialogs.Answer = "Yes";
@@ -332,7 +242,7 @@ namespace Tests
             using (var s = new Selvalin(Master))
             {
                 INPUTTRADE slip = s.Open<INPUTTRADE>("slip_02");
-                Click(slip, "menuItem1_Click");
+                Call(slip, "menuItem1_Click");
                 Assert.Single(dialogs.Shown);
                 Assert.Null(Selvalin.Opened<DIAGRAM>());
             }

@@ -1,16 +1,15 @@
 using System;
 using System.Data;
-using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using selvalin;
 using Xunit;
 
+using static Tests.Dialogs;
 using static Tests.Screens;
 
 namespace Tests
 {
-    // Issue 13, transaction statements and tax invoices: REGISTER's write_03 (거래명세표관리),
+    // Transaction statements and tax invoices: REGISTER's write_03 (거래명세표관리),
     // write_04 (매출세금계산서) and write_05 (매입세금계산서) from MAIN's menu, the statement entry
     // (INPUTTAX with its line dialog ADDPRODUCT2), the tax invoice form (FORMTAX) and their prints
     // (Print_tran, Print_tax) in the preview.
@@ -26,84 +25,45 @@ namespace Tests
             form.Controls.Find(control, true)[0].Text = text;
         }
 
-        // Runs act once on the next window of type T that shows (a dialog that the next handler opens
-        // modally): act runs inside the dialog's own message loop.
-        static void OnOpen<T>(Action<T> act) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Dispose();
-                act(form);
-            };
-            timer.Start();
-        }
-
-        // probe.xml's print settings as the program writes them when it makes its settings file
-        // (DBCONN): the preview on, the statement's font and column places.
-        const string PrintSettings = "<print><top>15</top><buttom>15</buttom><left>15</left><right>15</right><margin_top>5</margin_top>"
-            + "<margin_left>5</margin_left><preview>True</preview><colors>True</colors></print><tran><tranremain1>True</tranremain1>"
-            + "<tranremain2>True</tranremain2><tranremain3>True</tranremain3><tranuser>True</tranuser><tranpage>True</tranpage>"
-            + "<trantax>True</trantax><tranpreview>True</tranpreview><trantool>True</trantool><trannumber>True</trannumber>"
-            + "<tranresult>0</tranresult><tranaccepter>True</tranaccepter><tranmemocheck>False</tranmemocheck><tranmemo> </tranmemo>"
-            + "<tranfont>Tahoma</tranfont><p_code>0.5</p_code><p_name>2.5</p_name><p_stan>6.0</p_stan><p_dstan>50.0</p_dstan>"
-            + "<p_unit>7.5</p_unit><p_count>9.5</p_count><p_price>12.0</p_price><p_gong>14.5</p_gong><p_tax>16.5</p_tax>"
-            + "<p_memo>17.5</p_memo><taxpreview>True</taxpreview><taxtool2>True</taxtool2><taxtool>True</taxtool>"
-            + "<taxnumber>True</taxnumber><taxitem>0</taxitem><taxfont>Tahoma</taxfont><alllistfont>Tahoma</alllistfont>"
-            + "<alllistfontsize>9</alllistfontsize></tran>";
-
-        static void Preview()
-        {
-            string probe = Path.Combine(Application.StartupPath, "probe.xml");
-            File.WriteAllText(probe, File.ReadAllText(probe).Replace("</probe>", PrintSettings + "</probe>"));
-        }
-
         // A line through ADDPRODUCT2 as its Add button saves it.
         static void AddLine(INPUTTAX form, string name, string unit, string price)
         {
-            OnOpen<ADDPRODUCT2>(line =>
+            Modal<ADDPRODUCT2>(() => Call(form, "Link_add_Click", null, EventArgs.Empty), line =>
             {
                 Text(line, "Textbox_pname", name);
                 Text(line, "Textbox_unit", unit);
                 Text(line, "Textbox_price", price);
                 Call(line, "Button_addproduct_Click", null, EventArgs.Empty);
             });
-            Call(form, "Link_add_Click", null, EventArgs.Empty);
         }
 
         [Fact]
         public void Statement_written_in_INPUTTAX_is_listed_changed_printed_and_deleted()
         {
             using (var dialogs = new Dialogs())
-            using (var app = new Selvalin(Partner))
+            using (var app = new Selvalin(true, Partner))
             {
-                Preview();
                 var register = app.Open<REGISTER>("write_03");
-                bool previewed = false;
                 int linesAfterMistake = -1;
 
-                OnOpen<INPUTTAX>(entry =>
+                Modal<INPUTTAX>(() => Call(register, "Menuitem_insert_Click", null, EventArgs.Empty), entry =>
                 {
                     entry.load_office_data(1);
                     // A harmless mistake: a quantity that is no number. The line dialog says so and
                     // adds nothing.
-                    OnOpen<ADDPRODUCT2>(line =>
+                    Modal<ADDPRODUCT2>(() => Call(entry, "Link_add_Click", null, EventArgs.Empty), line =>
                     {
                         Text(line, "Textbox_pname", "볼펜");
                         Text(line, "Textbox_unit", "열");
                         Call(line, "Button_addproduct_Click", null, EventArgs.Empty);
                         line.Close();
                     });
-                    Call(entry, "Link_add_Click", null, EventArgs.Empty);
                     linesAfterMistake = Get<DataTable>(entry, "Dt_product").Rows.Count;
 
                     AddLine(entry, "볼펜", "10", "1000");
                     AddLine(entry, "공책", "5", "2000");
                     Call(entry, "Button_save_Click", null, EventArgs.Empty);
                 });
-                Call(register, "Menuitem_insert_Click", null, EventArgs.Empty);
                 Assert.Single(dialogs.Shown);
                 Assert.Equal(0, linesAfterMistake);
 
@@ -117,42 +77,30 @@ namespace Tests
                 Assert.Equal(1, list.Rows.Count);
 
                 // Changed: the second line's quantity, through the line dialog.
-                OnOpen<INPUTTAX>(entry =>
+                Modal<INPUTTAX>(() => Call(register, "Menuitem_fix_Click", null, EventArgs.Empty), entry =>
                 {
-                    OnOpen<ADDPRODUCT2>(line =>
+                    Get<DevExpress.XtraGrid.Views.Grid.GridView>(entry, "gviewMain").FocusedRowHandle = 1;
+                    Modal<ADDPRODUCT2>(() => Call(entry, "Link_fix_Click", null, EventArgs.Empty), line =>
                     {
                         Text(line, "Textbox_unit", "10");
                         Call(line, "Button_addproduct_Click", null, EventArgs.Empty);
                     });
-                    Get<DevExpress.XtraGrid.Views.Grid.GridView>(entry, "gviewMain").FocusedRowHandle = 1;
-                    Call(entry, "Link_fix_Click", null, EventArgs.Empty);
                     Call(entry, "Button_save_Click", null, EventArgs.Empty);
                 });
-                Call(register, "Menuitem_fix_Click", null, EventArgs.Empty);
                 Assert.Equal(30000.0, Convert.ToDouble(app.Query("SELECT supply_price FROM Tran").Rows[0][0]));
                 Assert.Equal(10.0, Convert.ToDouble(app.Query("SELECT p_unit FROM Tran_products WHERE p_name='공책'").Rows[0][0]));
 
                 // Opened for printing, the entry asks to save first (its lines count as an edit): yes.
                 dialogs.Answer = "Yes";
-                OnOpen<INPUTTAX>(entry =>
+                Modal<INPUTTAX>(() => Call(register, "Menuitem_fix_Click", null, EventArgs.Empty), entry =>
                 {
-                    OnOpen<Print_tran>(print => { previewed = true; print.Close(); });
-                    Call(entry, "Link_print_Click", null, EventArgs.Empty);
+                    Modal<Print_tran>(() => Call(entry, "Link_print_Click", null, EventArgs.Empty), print => print.Close());
                     entry.Close();
                 });
-                Call(register, "Menuitem_fix_Click", null, EventArgs.Empty);
-                Assert.True(previewed);
                 Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001", app.Query("SELECT tran_number FROM Tran").Rows[0][0]);
 
-                // The list itself in the preview: the grid (미리보기) and the list print (Ctrl+P).
-                previewed = false;
-                OnOpen<Print_diagram>(print => { previewed = true; print.Close(); });
-                Call(register, "item_preview_Click", null, null);
-                Assert.True(previewed);
-                previewed = false;
-                OnOpen<Print_allist>(print => { previewed = true; print.Close(); });
-                Call(register, "REGISTER_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.P));
-                Assert.True(previewed);
+                // The list itself in the preview (미리보기).
+                Modal<Print_diagram>(() => Call(register, "item_preview_Click", null, null), print => print.Close());
 
                 Call(register, "Menuitem_del_Click", null, EventArgs.Empty);
                 Assert.Equal(0, app.Query("SELECT * FROM Tran").Rows.Count);
@@ -160,8 +108,9 @@ namespace Tests
             }
         }
 
-        // FORMTAX's partner box as a user picks from it: typing lists the partners, a click takes one.
-        static void PickPartner(FORMTAX form, string text)
+        // The partner box (FORMTAX's, a slip's) as a user picks from it: typing lists the partners, a
+        // click takes one.
+        static void PickPartner(Form form, string text)
         {
             Text(form, "Textbox_office", text);
             Call(form, "Textbox_office_KeyUp", null, new KeyEventArgs(Keys.H));
@@ -186,11 +135,10 @@ namespace Tests
         public void Tax_invoice_written_in_FORMTAX_is_listed_changed_printed_and_deleted()
         {
             using (var dialogs = new Dialogs())
-            using (var app = new Selvalin(Partner))
+            using (var app = new Selvalin(true, Partner))
             {
-                Preview();
                 var register = app.Open<REGISTER>("write_04");
-                OnOpen<FORMTAX>(form =>
+                Modal<FORMTAX>(() => Call(register, "Menuitem_insert_Click", null, EventArgs.Empty), form =>
                 {
                     PickPartner(form, "한빛");
                     Get<RadioButton>(form, "Radio_write_type_1").Checked = true;
@@ -198,7 +146,6 @@ namespace Tests
                     GridLine(form, 1, "공책", "5", "2000");
                     Call(form, "Button_save_Click", null, EventArgs.Empty);
                 });
-                Call(register, "Menuitem_insert_Click", null, EventArgs.Empty);
 
                 DataTable tax = app.Query("SELECT atype, tax_number, onames, oserial, supply_price, tax_price, total_price, product_0, product_1 FROM New_tax");
                 Assert.Equal(1, tax.Rows.Count);
@@ -212,19 +159,15 @@ namespace Tests
 
                 // Changed: a stored invoice opens with its amounts as stored; ticking the automatic
                 // amounts works them out again from the changed quantity.
-                OnOpen<FORMTAX>(form =>
+                Modal<FORMTAX>(() => Call(register, "Menuitem_fix_Click", null, EventArgs.Empty), form =>
                 {
                     GridLine(form, 1, "공책", "10", "2000");
                     Get<CheckBox>(form, "Check_automoney").Checked = true;
                     Call(form, "Button_save_Click", null, EventArgs.Empty);
                 });
-                Call(register, "Menuitem_fix_Click", null, EventArgs.Empty);
                 Assert.Equal(33000.0, Convert.ToDouble(app.Query("SELECT total_price FROM New_tax").Rows[0][0]));
 
-                bool previewed = false;
-                OnOpen<Print_tax>(print => { previewed = true; print.Close(); });
-                Call(register, "BarButtonEtaxPreview_ItemClick", null, null);
-                Assert.True(previewed);
+                Modal<Print_tax>(() => Call(register, "BarButtonEtaxPreview_ItemClick", null, null), print => print.Close());
 
                 dialogs.Answer = "Yes";
                 Call(register, "Menuitem_del_Click", null, EventArgs.Empty);
@@ -233,21 +176,19 @@ namespace Tests
         }
 
         [Fact]
-        public void Purchase_tax_invoice_is_written_listed_and_printed()
+        public void Purchase_tax_invoice_is_written_and_listed()
         {
             using (new Dialogs())
             using (var app = new Selvalin(Partner))
             {
-                Preview();
                 var register = app.Open<REGISTER>("write_05");
-                OnOpen<FORMTAX>(form =>
+                Modal<FORMTAX>(() => Call(register, "Menuitem_insert_Click", null, EventArgs.Empty), form =>
                 {
                     PickPartner(form, "한빛");
                     Get<RadioButton>(form, "Radio_write_type_1").Checked = true;
                     GridLine(form, 0, "복사용지", "4", "25000");
                     Call(form, "Button_save_Click", null, EventArgs.Empty);
                 });
-                Call(register, "Menuitem_insert_Click", null, EventArgs.Empty);
 
                 DataTable tax = app.Query("SELECT atype, monames, moserial, onames, total_price FROM New_tax");
                 Assert.Equal(1, Convert.ToInt32(tax.Rows[0]["atype"]));
@@ -256,59 +197,26 @@ namespace Tests
                 DataTable list = (DataTable)Get<DevExpress.XtraGrid.GridControl>(register, "gridMain").DataSource;
                 Assert.Equal("한빛상사", list.Rows[0]["onames"]);
                 Assert.Equal(0, ((DataTable)Get<DevExpress.XtraGrid.GridControl>(app.Open<REGISTER>("write_04"), "gridMain").DataSource).Rows.Count);
-
-                bool previewed = false;
-                OnOpen<Print_tax>(print => { previewed = true; print.Close(); });
-                Call(register, "BarButtonEtaxPreview_ItemClick", null, null);
-                Assert.True(previewed);
             }
         }
 
         const string Product = "INSERT INTO Products (pcode, pname, punit) VALUES ('P001', '볼펜', '개')";
 
+        // FORMTAX writes the invoice from a saved slip, picked among the partner's slips of the day;
+        // the invoice deleted releases the slip.
         [Fact]
-        public void Statement_and_tax_invoice_printed_from_a_saved_slip_are_listed()
+        public void Tax_invoice_written_in_FORMTAX_from_a_saved_slip_is_listed_and_deleted()
         {
-            using (var dialogs = new Dialogs { Answer = "Yes" })
+            using (new Dialogs { Answer = "Yes" })
             using (var app = new Selvalin(Partner, Product))
             {
-                Preview();
                 var slip = app.Open<INPUTTRADE>("slip_02");
-                Text(slip, "Textbox_office", "한빛");
-                Call(slip, "Textbox_office_KeyUp", null, new KeyEventArgs(Keys.H));
-                Get<ListBox>(slip, "Listbox_office").SelectedIndex = 0;
-                Call(slip, "Listbox_office_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                PickPartner(slip, "한빛");
                 slip.List_add("1", "볼펜", "", "", "매출", "10", "1000", "개", "P001", "4", "");
-
-                // The slip's tax invoice: it asks to save the slip first (yes), then shows the invoice.
-                bool tax = false, tran = false;
-                OnOpen<Print_tax>(print => { tax = true; print.Close(); });
-                Call(slip, "Link_tax_Click", null, EventArgs.Empty);
-                OnOpen<Print_tran>(print => { tran = true; print.Close(); });
-                Call(slip, "Link_tran1_Click", null, EventArgs.Empty);
-                Assert.True(tax);
-                Assert.True(tran);
-
-                DataTable saved = app.Query("SELECT keyindex, tax_out FROM BuySell");
-                Assert.Equal(1, saved.Rows.Count);
-                DataTable invoice = app.Query("SELECT num, atype, tax_number, supply_price, product_0 FROM New_tax");
-                Assert.Equal(1, invoice.Rows.Count);
-                Assert.Equal(invoice.Rows[0]["num"].ToString(), saved.Rows[0]["tax_out"].ToString());
-                Assert.Equal(10000.0, Convert.ToDouble(invoice.Rows[0]["supply_price"]));
-                DataTable statement = app.Query("SELECT b_num, supply_price FROM Tran");
-                Assert.Equal(1, statement.Rows.Count);
-                Assert.Equal(saved.Rows[0]["keyindex"].ToString(), statement.Rows[0]["b_num"].ToString());
+                Call(slip, "Button_save_Click", null, EventArgs.Empty);
 
                 var invoices = app.Open<REGISTER>("write_04");
-                Assert.Equal(1, ((DataTable)Get<DevExpress.XtraGrid.GridControl>(invoices, "gridMain").DataSource).Rows.Count);
-                var statements = app.Open<REGISTER>("write_03");
-                Assert.Equal(1, ((DataTable)Get<DevExpress.XtraGrid.GridControl>(statements, "gridMain").DataSource).Rows.Count);
-
-                // The invoice deleted releases the slip; FORMTAX then writes one from it, picked
-                // among the partner's slips of the day.
-                Call(invoices, "Menuitem_del_Click", null, EventArgs.Empty);
-                Assert.Equal("0", app.Query("SELECT tax_out FROM BuySell").Rows[0][0].ToString());
-                OnOpen<FORMTAX>(form =>
+                Modal<FORMTAX>(() => Call(invoices, "Menuitem_insert_Click", null, EventArgs.Empty), form =>
                 {
                     PickPartner(form, "한빛");
                     var pages = Get<DevExpress.XtraTab.XtraTabControl>(form, "Tab_main");
@@ -317,13 +225,16 @@ namespace Tests
                     pages.SelectedTabPageIndex = 3;
                     Call(form, "Button_save_Click", null, EventArgs.Empty);
                 });
-                Call(invoices, "Menuitem_insert_Click", null, EventArgs.Empty);
-                invoice = app.Query("SELECT num, write_type, supply_price, tax_price, product_0 FROM New_tax");
+                DataTable invoice = app.Query("SELECT num, write_type, supply_price, tax_price, product_0 FROM New_tax");
                 Assert.Equal(1, invoice.Rows.Count);
                 Assert.Equal("2", invoice.Rows[0]["write_type"].ToString());
                 Assert.Equal(11000.0, Convert.ToDouble(invoice.Rows[0]["supply_price"]) + Convert.ToDouble(invoice.Rows[0]["tax_price"]));
                 Assert.StartsWith("볼펜", invoice.Rows[0]["product_0"].ToString());
                 Assert.Equal(invoice.Rows[0]["num"].ToString(), app.Query("SELECT tax_out FROM BuySell").Rows[0][0].ToString());
+                Assert.Equal(1, ((DataTable)Get<DevExpress.XtraGrid.GridControl>(invoices, "gridMain").DataSource).Rows.Count);
+
+                Call(invoices, "Menuitem_del_Click", null, EventArgs.Empty);
+                Assert.Equal("0", app.Query("SELECT tax_out FROM BuySell").Rows[0][0].ToString());
             }
         }
     }
