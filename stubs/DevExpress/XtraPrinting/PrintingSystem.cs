@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraPrinting.PrintingSystem: prints or previews what its links (or a report)
-// lay out, through System.Drawing.Printing (PrintDocument, PrintDialog, PrintPreviewDialog).
+// lay out, through System.Drawing.Printing (PrintDocument, PrintDialog); PrintControl below previews them.
 // Pages are laid out anew each time a print job starts, in hundredths of an inch.
 using System;
 using System.Collections.Generic;
@@ -113,13 +113,6 @@ namespace DevExpress.XtraPrinting
             using (PrintDocument doc = CreatePrintDocument())
             using (PrintDialog dlg = new PrintDialog { Document = doc, UseEXDialog = true })
                 if (dlg.ShowDialog() == DialogResult.OK) doc.Print();
-        }
-
-        public void ShowPreviewDialog()
-        {
-            using (PrintDocument doc = CreatePrintDocument())
-            using (PrintPreviewDialog dlg = new PrintPreviewDialog { Document = doc })
-                dlg.ShowDialog();
         }
 
         // Paper of the given kind from the printer's list, else a paper of the given size.
