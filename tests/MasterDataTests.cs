@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using selvalin;
 using Xunit;
 
+using static Tests.Dialogs;
 using static Tests.Screens;
 
 namespace Tests
@@ -205,13 +206,12 @@ namespace Tests
                 // The category is added from the product dialog's own button, and then chosen.
                 // Once typed in, the category dialog asks on every close, its save's too: Yes.
                 dialogs.Answer = "Yes";
-                using (new OnShow().Do<INPUTPPART>(c =>
+                Modal<INPUTPPART>(() => Call(product, "Button_add_num_Click"), c =>
                 {
                     Type(c, "Textbox_c_num", "G01");
                     Type(c, "Textbox_cname", "문구");
                     Call(c, "Button_input_Click");
-                }))
-                    Call(product, "Button_add_num_Click");
+                });
                 dialogs.Answer = "No";
                 Type(product, "Textbox_pname", "볼펜");
                 Type(product, "Textbox_pstandard", "0.5mm");
