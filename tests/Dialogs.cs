@@ -42,14 +42,14 @@ namespace Tests
             timer.Start();
         }
 
-        static bool Click(Control parent, string text)
+        public static bool Click(Control parent, string text)
         {
             foreach (Control c in All(parent))
                 if (c is Button && c.Text.Replace("&", "") == text) { ((Button)c).PerformClick(); return true; }
             return false;
         }
 
-        static IEnumerable<Control> All(Control parent)
+        public static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
             {

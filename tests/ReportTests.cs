@@ -489,20 +489,68 @@ namespace Tests
         [Fact]
         public void Period_statistics_show_the_days_figures_and_preview()
         {
-            using (new Dialogs())
-            using (var previews = new Previews())
+            using (var dialogs = new Dialogs())
+            using (var timer = new Timer { Interval = 100 })
             using (Selvalin s = Start())
             {
                 ALLSTATUS f = s.Open<ALLSTATUS>("total_04");
-                Invoke(f, "Button_ok_Click", null, EventArgs.Empty);
+                ((SimpleButton)Field(f, "Button_ok")).PerformClick();
                 // Today's column: cash, bank, receivable, payable, bond, debt, sales, paid at the
                 // sale, collected, purchases, paid at the purchase, paid, cash in, cash out.
                 Assert.Equal(new[] { "-500", "2,000", "4,750", "4,000", "0", "0", "11,000", "5,000", "4,000", "11,000", "5,000", "2,000", "0", "500" },
                     ((ListView)Field(f, "Listview_day")).Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
                 // A week ago only the old sale was owed.
                 Assert.Equal("2,750", ((ListView)Field(f, "Listview_day")).Items[2].SubItems[1].Text);
-                Invoke(f, "print_run");
-                Assert.Equal(new[] { "Print_allstatus:2" }, previews.Shown);
+
+                // The preview from the menu: the day box's 14 rows stand 4 mm apart down its title
+                // column (rows with ink 15-55 mm across, 40-103 mm down); 인쇄 there, the print
+                // dialog answered to print to a file, prints the 2 pages; no trouble of the preview
+                // brings up MAIN's exit question.
+                string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                int span = -1, pages = 0;
+                timer.Tick += delegate
+                {
+                    Form shown = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible);
+                    if (shown is Print_allstatus && span == -1)
+                    {
+                        span = 0;
+                        shown.BeginInvoke(new Action(() =>
+                        {
+                            try
+                            {
+                                var viewer = (Control)Field(shown, "Viewer");
+                                viewer.Refresh();
+                                var doc = (PrintDocument)Field(shown, "doc");
+                                PrintController own = doc.PrintController;
+                                var preview = new PreviewPrintController();
+                                doc.PrintController = preview;
+                                doc.Print();
+                                doc.PrintController = own;
+                                pages = preview.GetPreviewPageInfo().Length;
+                                var page = (System.Drawing.Bitmap)preview.GetPreviewPageInfo()[0].Image;
+                                var inked = Enumerable.Range(157, 248).Where(y => Enumerable.Range(59, 157).Any(x => page.GetPixel(x, y).R < 128)).ToList();
+                                span = inked.Count == 0 ? 0 : (int)((inked.Last() - inked.First()) * 0.254);
+                                doc.PrinterSettings.PrintFileName = file;
+                                ((SimpleButton)Field(shown, "Button_print")).PerformClick();
+                                viewer.Refresh();
+                            }
+                            finally { shown.Close(); }
+                        }));
+                    }
+                    else if (shown != null && shown.Text == "Print" && dialogs.FileToOpen == null)
+                    {
+                        dialogs.FileToOpen = file;
+                        ((CheckBox)Dialogs.All(shown).First(c => c.Text.Replace("&", "") == "Print to file")).Checked = true;
+                        Dialogs.Click(shown, "OK");
+                    }
+                };
+                timer.Start();
+                ((MenuItem)Field(f, "item_preview")).PerformClick();
+                Assert.Equal(2, pages);
+                Assert.InRange(span, 50, 60);
+                Assert.True(File.Exists(file) && new FileInfo(file).Length > 0);
+                Assert.DoesNotContain("프로그램을 종료하시겠습니까?", dialogs.Shown);
+                File.Delete(file);
             }
         }
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -134,6 +135,11 @@ namespace selvalin
             }
 
             InitializeComponent();
+            // An exception that a window's event leaves (a preview whose page fails to paint) is
+            // logged and the program goes on, as .NET's own default lets it; Mono's default without
+            // a handler is Application.Exit, which brought up the exit question below the window.
+            Application.ThreadException += Thread_exception;
+            Disposed += delegate { Application.ThreadException -= Thread_exception; };
             close = Dbconn.exit_check;
             if (Dbconn.office_title != "") Text += " - " + Dbconn.office_title;
             label1.Text = lang(label1.Text);
@@ -396,6 +402,11 @@ namespace selvalin
                 BillAlert alert = new BillAlert(this, id, Dbconn);
                 if (alert.count > 0) alert.Show();
             }
+        }
+
+        private void Thread_exception(object sender, ThreadExceptionEventArgs e)
+        {
+            exception(e.Exception.ToString());
         }
 
         private void MAIN_FormClosing(object sender, FormClosingEventArgs e)

@@ -121,9 +121,11 @@ namespace selvalin
                 pn2 = new System.Drawing.Pen(System.Drawing.Color.Black, Convert.ToSingle(0.5));
                 br = System.Drawing.Brushes.Black;
 
-                ft_title_25 = new System.Drawing.Font("명조", 25, FontStyle.Bold);
-                ft_large_14 = new System.Drawing.Font("명조", 14);
-                ft_9_n = new System.Drawing.Font("명조", 9);
+                // Sizes in points given in millimetres (World units of the page's millimetre scale,
+                // see doc_PrintPage), so the scale draws them at their size.
+                ft_title_25 = new System.Drawing.Font("명조", 25 * 25.4f / 72, FontStyle.Bold, GraphicsUnit.World);
+                ft_large_14 = new System.Drawing.Font("명조", 14 * 25.4f / 72, FontStyle.Regular, GraphicsUnit.World);
+                ft_9_n = new System.Drawing.Font("명조", 9 * 25.4f / 72, FontStyle.Regular, GraphicsUnit.World);
 
                 printData = new System.Data.DataSet("a");
 
@@ -161,7 +163,12 @@ namespace selvalin
             g = e.Graphics;
             // All coordinates below are millimetres from the page's top-left corner. mar_t and
             // mar_l shift the whole layout, and the document's Margins are not used for placement.
-            g.PageUnit = GraphicsUnit.Millimeter;
+            // Millimetres by a scale of the page's own units, not by the page unit, which Mono's
+            // DrawString leaves out of where it sets the text (each box's rows fell on top of each
+            // other): a preview's page is in hundredths of an inch, Mono's printer page in points.
+            float unit = doc.PrintController.IsPreview ? 100f : 72f;
+            g.PageUnit = unit == 100f ? GraphicsUnit.Display : GraphicsUnit.Point;
+            g.ScaleTransform(unit / 25.4f, unit / 25.4f);
             int bottom = Convert.ToInt32(e.PageBounds.Bottom / 3.95) - 10;
             int stepitem = 4;
 
@@ -498,6 +505,9 @@ namespace selvalin
                 if (dig.ShowDialog() == DialogResult.OK)
                 {
                     doc.PrinterSettings = dig.PrinterSettings;
+                    // Mono's preview leaves its own print controller on the document it shows: without
+                    // this the pages went to the preview, not the printer, and spoilt the pages shown.
+                    doc.PrintController = new StandardPrintController();
                     doc.Print();
                 }
             }
