@@ -144,9 +144,9 @@ namespace Tests
                 s.Execute("INSERT INTO Tran_office (t_num, oserial, onames, oname, oemail) VALUES (1, '123-45-67890', 'Hanbit Trading', 'Kim', 'buyer@hanbit.example')");
                 s.Execute("INSERT INTO Tran_products (t_num, p_name, p_standard, p_unit, p_stock, p_price, p_tax) VALUES (1, 'Widget', 'A4', 2, 10000, 20000, 2000)");
                 var register = s.Open<REGISTER>("write_03");
-                Call(register, "Button_ok_Click", null, EventArgs.Empty);
+                Get<DevExpress.XtraEditors.SimpleButton>(register, "Button_ok").PerformClick();
                 Call(register, "Menuitem_CheckAll_Click", null, EventArgs.Empty);
-                Call(register, "BarButtonTranSubmit_ItemClick", null, null);
+                Get<DevExpress.XtraBars.BarButtonItem>(register, "BarButtonTranSubmit").PerformClick();
 
                 string seq = webId + "|00000001";
                 var sent = Service("easypanme", "select SELR_CORP_NO, BUYR_CORP_NO, BUYR_CORP_NM, TOTL_AMT, BEFR_UNRECP_AMT, SUM_AMT, STAT_CODE from ITIS_STS_MSTR where ERP_SEQ=@p0", seq);
@@ -159,6 +159,10 @@ namespace Tests
                 // 50 points a statement, on the service and on the screen.
                 Assert.Equal(950, Convert.ToInt32(Service("easypanme", "select mb_point from g5_member where mb_id=@p0", webId).Rows[0][0]));
                 Assert.Equal("950", Get<Control>(register, "lblEtaxCount").Text);
+                // 새로고침 reads the statement's state back from the service (its answer read in
+                // a character set MySql.Data 6.9 knows): in process.
+                Get<DevExpress.XtraBars.BarButtonItem>(register, "BarButtonReflash").PerformClick();
+                Assert.Equal("전송처리중", Get<DevExpress.XtraGrid.Views.Grid.GridView>(register, "gviewMain").GetRowCellDisplayText(0, "stat_code"));
             }
         }
 
