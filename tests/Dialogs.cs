@@ -46,7 +46,7 @@ namespace Tests
             timer.Start();
         }
 
-        static bool Click(Control parent, string text)
+        public static bool Click(Control parent, string text)
         {
             foreach (Control c in All(parent))
                 if (c is Button && c.Text.Replace("&", "") == text) { ((Button)c).PerformClick(); return true; }
