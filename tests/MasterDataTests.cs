@@ -571,8 +571,7 @@ namespace Tests
                 }).Do<PRINTSETTING>(setting =>
                 {
                     top = Get<NumericUpDown>(setting, "Textbox_print_top").Value;
-                    // The stored list font (Tahoma) is not installed here: the user picks one.
-                    Get<ComboBoxEdit>(setting, "Combo_font").SelectedIndex = 0;
+                    // Saved as it opens, with the stored list font (Tahoma, from fonts-wine) selected.
                     Get<NumericUpDown>(setting, "Textbox_print_top").Value = 25;
                     Call(setting, "btn_save_Click");
                 });
@@ -581,6 +580,7 @@ namespace Tests
                 var probe = new DataSet();
                 probe.ReadXml(Path.Combine(Application.StartupPath, "probe.xml"));
                 Assert.Equal("25", probe.Tables["print"].Rows[0]["top"]);
+                Assert.Equal("Tahoma", probe.Tables["tran"].Rows[0]["alllistfont"]);
                 NothingLogged(show);
             }
         }
