@@ -26,6 +26,7 @@ namespace DevExpress.XtraEditors
     {
         static readonly ToolTip tips = new ToolTip();
         LabelAutoSizeMode autoSizeMode;
+        int width; // the width last given to it, which a Vertical label keeps
         BorderStyles borderStyle = BorderStyles.NoBorder;
         string toolTip;
 
@@ -43,11 +44,23 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public Color LineColor { get; set; }
 
-        // Default and Horizontal: the label takes the width of its text.
+        // Default and Horizontal: the label takes the width of its text. Vertical: it keeps its width
+        // and takes the height of its text, wrapped at that width.
         public LabelAutoSizeMode AutoSizeMode
         {
             get { return autoSizeMode; }
-            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+            set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
+        }
+
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            return autoSizeMode == LabelAutoSizeMode.Vertical ? new Size(width, base.GetPreferredSize(new Size(width, 0)).Height) : base.GetPreferredSize(proposedSize);
+        }
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if ((specified & BoundsSpecified.Width) != 0) this.width = width;
+            base.SetBoundsCore(x, y, width, height, specified);
         }
 
         public new BorderStyles BorderStyle
