@@ -184,8 +184,10 @@ namespace Tests
                 When<INPUTAMOUNT>(a => { Ctl(a, "Textbox_cash_price").Text = "20000"; Click(a, "Button_input_Click"); });
                 Click(slip, "Button_cash_Click");
                 Assert.Equal("2,000", Ctl(slip, "Textbox_bnright_price").Text);
-                When<INPUTMEMO>(m => { m.Memo_Text = "첫 매입"; Click(m, "Button_ok_Click"); });
+                // 저장 closes the memo without asking to discard it.
+                When<INPUTMEMO>(m => { m.Memo_Text = "첫 매입"; Ctl<Button>(m, "Button_ok").PerformClick(); });
                 Click(slip, "Link_memo_Click");
+                Assert.Empty(dialogs.Shown);
 
                 dialogs.Answer = "Yes";
                 Preview<Print_tran>();

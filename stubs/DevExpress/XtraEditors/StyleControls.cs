@@ -88,6 +88,17 @@ namespace DevExpress.XtraEditors
 
         public new event PaintEventHandler Paint;
 
+        // The button's DialogResult goes to the form through XtraForm's, so a modal form closes after
+        // the Click handlers, as in .NET (Mono's Button closes it before them, with that result).
+        protected override void OnClick(EventArgs e)
+        {
+            DialogResult result = DialogResult;
+            XtraForm form = FindForm() as XtraForm;
+            if (form != null && result != DialogResult.None) { form.DialogResult = result; DialogResult = DialogResult.None; }
+            try { base.OnClick(e); }
+            finally { DialogResult = result; }
+        }
+
         protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); pressed = e.Button == MouseButtons.Left; Invalidate(); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); pressed = false; Invalidate(); }
         protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); pressed = false; Invalidate(); }
