@@ -275,8 +275,9 @@ namespace Tests
                 Call(product, "Button_input_Click");
             }, product =>
             {
+                Assert.Equal("문구", Box(product, "comboBox_category").Text);
                 Type(product, "Textbox_pretail_price", "1200");
-                Call(product, "Button_input_Click");
+                Get<SimpleButton>(product, "Button_input").PerformClick();
             }, "pcode", "A001", "볼펜", "select pcode, pname, cname, pstandard, psale_price, pretail_price from Products join Category on Category.num = c_num",
             "A001,볼펜,문구,0.5mm,1000,0", "A001,볼펜,문구,0.5mm,1000,1200");
         }

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraEditors.ComboBoxEdit and LookUpEdit, both hosting a WinForms ComboBox.
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -112,7 +113,9 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue(object value)
         {
             if (value == null || Properties.ValueMember == "") Combo.SelectedIndex = -1;
-            else Combo.SelectedValue = value;
+            // The row whose key reads as the value: .NET's lookup converts the key to the key column's type ("1" finds num 1).
+            else Combo.SelectedIndex = Combo.Items.Cast<object>().ToList().FindIndex(row =>
+                Convert.ToString(TypeDescriptor.GetProperties(row).Find(Properties.ValueMember, true)?.GetValue(row)) == Convert.ToString(value));
             if (value == null && Combo.SelectedIndex != -1) Combo.SelectedIndex = -1;
         }
 
