@@ -50,8 +50,24 @@ namespace Tests
                 + "<stackprice>True</stackprice><exitcheck>True</exitcheck><business_sum_visible>True</business_sum_visible>";
             string tran = "<tranfont>Tahoma</tranfont><taxfont>Tahoma</taxfont><alllistfont>Tahoma</alllistfont><alllistfontsize>9</alllistfontsize>";
             File.WriteAllText(Path.Combine(Application.StartupPath, "probe.xml"), "<?xml version=\"1.0\"?><probe><basic>" + basic + "</basic><print>" + print
-                + "</print><office num=\"1\" name=\"Company\">" + mdb + "</office><tran>" + tran + "</tran></probe>");
+                + "</print><office num=\"1\" name=\"Company\">" + mdb + "</office><tran>" + tran + "</tran>" + Languages + "</probe>");
         }
+
+        // The print languages of quotation, purchase order and invoice (0 English, 1 Chinese, 2 Korean, 3 Vietnamese).
+        const string Languages = "<language_report><quotation>2</quotation><purchase_order>1</purchase_order><invoice>0</invoice></language_report>";
+
+        // Opens 환경설정 (a dialog over MAIN) from the menu, acts on it, and expects it closed by then.
+        static void Config(MAIN main, string code, Action<INPUTCONFIG> act)
+        {
+            using (new While<INPUTCONFIG>(act))
+            {
+                main.Menu_click(code);
+                Dialogs.WaitFor(() => Selvalin.Opened<INPUTCONFIG>() == null);
+            }
+            Assert.Null(Selvalin.Opened<INPUTCONFIG>());
+        }
+
+        static void Press(Form form, string button) { Get<SimpleButton>(form, button).PerformClick(); }
 
         // A second start of the program on the same probe.xml and office.mdb, as Selvalin starts it.
         static MAIN Restart()
@@ -104,28 +120,39 @@ namespace Tests
             using (var s = new Selvalin())
             {
                 DefaultProbe(s.Mdb);
-                INPUTCONFIG company = s.Open<INPUTCONFIG>("basic_01");
-                Get<TextEdit>(company, "Textbox_office_names").Text = "Hanbit Trading";
-                Get<TextEdit>(company, "Textbox_office_name").Text = "Kim Hana";
-                Get<TextEdit>(company, "Textbox_office_number").Text = "123-45-67890";
-                Click(company, "Button_ok_Click");
-                INPUTCONFIG options = s.Open<INPUTCONFIG>("state_06");
-                Assert.True(Get<CheckBox>(options, "Checkbox_exitcheck").Checked);
-                Get<CheckBox>(options, "Checkbox_exitcheck").Checked = false;
-                Click(options, "Button_ok_Click");
+                Config(s.Main, "basic_01", company =>
+                {
+                    Get<TextEdit>(company, "Textbox_office_names").Text = "Hanbit Trading";
+                    Get<TextEdit>(company, "Textbox_office_name").Text = "Kim Hana";
+                    Get<TextEdit>(company, "Textbox_office_number").Text = "123-45-67890";
+                    Press(company, "Button_ok");
+                });
+                Config(s.Main, "state_06", options =>
+                {
+                    Assert.True(Get<CheckBox>(options, "Checkbox_exitcheck").Checked);
+                    Get<CheckBox>(options, "Checkbox_exitcheck").Checked = false;
+                    Press(options, "Button_ok");
+                });
 
                 Assert.Equal(new[] { "Hanbit Trading|Kim Hana|123-45-67890" }, Rows(s.Query("select company_name, president, serial from Admin")));
+                // The print languages stay as they were chosen.
+                Assert.Equal(new[] { "2", "1", "0" }, System.Xml.Linq.XElement.Load(Path.Combine(Application.StartupPath, "probe.xml")).Element("language_report").Elements().Select(e => e.Value));
                 MAIN again = Restart();
                 try
                 {
-                    // The site's name in the title, no question at exit, and the company page as saved.
+                    // The site's name in the title, no question at exit, and the company page as saved; 취소 closes.
                     Assert.EndsWith(" - Hanbit Trading", again.Text);
                     Assert.False(MdbHelper.mdbConn.exit_check);
-                    again.Menu_click("basic_01");
-                    company = Selvalin.Opened<INPUTCONFIG>();
-                    Assert.Equal("Kim Hana", Get<TextEdit>(company, "Textbox_office_name").Text);
-                    again.Menu_click("state_06");
-                    Assert.False(Get<CheckBox>(Selvalin.Opened<INPUTCONFIG>(), "Checkbox_exitcheck").Checked);
+                    Config(again, "basic_01", company =>
+                    {
+                        Assert.Equal("Kim Hana", Get<TextEdit>(company, "Textbox_office_name").Text);
+                        Press(company, "Button_cancel");
+                    });
+                    Config(again, "state_06", options =>
+                    {
+                        Assert.False(Get<CheckBox>(options, "Checkbox_exitcheck").Checked);
+                        Press(options, "Button_cancel");
+                    });
                 }
                 finally { again.Dispose(); }
             }
@@ -140,9 +167,12 @@ namespace Tests
             using (var s = new Selvalin("update Admin set company_name = 'Hanbit Trading'"))
             {
                 DefaultProbe(s.Mdb);
-                INPUTCONFIG options = s.Open<INPUTCONFIG>("state_06");
-                Get<TextEdit>(options, "Textbox_basic_backup").Text = folder;
-                Click(options, "Button_backup_Click");
+                Config(s.Main, "state_06", options =>
+                {
+                    Get<TextEdit>(options, "Textbox_basic_backup").Text = folder;
+                    Click(options, "Button_backup_Click");
+                    Press(options, "Button_cancel");
+                });
                 string copy = Directory.GetFiles(folder, "*.bak").Single();
                 Assert.Matches(@"^\d{12}\.bak$", Path.GetFileName(copy));
                 Assert.Equal(File.ReadAllBytes(s.Mdb), File.ReadAllBytes(copy));
@@ -169,9 +199,8 @@ namespace Tests
                 using (var s = new Selvalin())
                 {
                     DefaultProbe(s.Mdb);
-                    INPUTCONFIG options = s.Open<INPUTCONFIG>("state_06");
                     // English; asked, then the program ends for the change to take effect.
-                    Get<ComboBoxEdit>(options, "Cmb_change_lang").SelectedIndex = 1;
+                    Config(s.Main, "state_06", options => Get<ComboBoxEdit>(options, "Cmb_change_lang").SelectedIndex = 1);
                     Assert.Equal("eng", lang());
                     Assert.True(s.Main.IsDisposed);
                     // Application.Exit leaves its quit message to the next message loop (in the program,

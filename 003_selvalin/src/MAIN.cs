@@ -246,6 +246,8 @@ namespace selvalin
 
         private void Show_screen(Form form)
         {
+            // INPUTCONFIG is a dialog: its 취소 closes it through DialogResult alone, as a modal form closes.
+            if (form is INPUTCONFIG) { using (form) form.ShowDialog(this); return; }
             windows[form.Handle] = form;
             form.Show();
         }

@@ -92,7 +92,8 @@ namespace DevExpress.XtraEditors
         public int SelectedIndex
         {
             get { return buttons.FindIndex(b => b.Checked); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
+            // Ticks that item, whose value becomes EditValue: items may share a value (INPUTCONFIG's are all null).
+            set { if (value >= 0 && value < buttons.Count) buttons[value].Checked = true; else EditValue = null; }
         }
 
         protected override Control FocusTarget
