@@ -36,34 +36,54 @@ namespace Tests
             return table.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
         }
 
+        // Opens 환경설정 (a dialog over MAIN) from the menu and acts on it, which must close it.
+        static void Config(MAIN main, string code, Action<INPUTCONFIG> act)
+        {
+            Modal(() => main.Menu_click(code), act);
+            Assert.Null(Selvalin.Opened<INPUTCONFIG>());
+        }
+
+        static void Press(Form form, string button) { Get<SimpleButton>(form, button).PerformClick(); }
+
         [Fact]
         public void CompanyInfoAndAnOptionStillHoldAfterARestart()
         {
             using (new Dialogs())
             using (var s = new Selvalin(true))
             {
-                INPUTCONFIG company = s.Open<INPUTCONFIG>("basic_01");
-                Get<TextEdit>(company, "Textbox_office_names").Text = "Hanbit Trading";
-                Get<TextEdit>(company, "Textbox_office_name").Text = "Kim Hana";
-                Get<TextEdit>(company, "Textbox_office_number").Text = "123-45-67890";
-                Call(company, "Button_ok_Click");
-                INPUTCONFIG options = s.Open<INPUTCONFIG>("state_06");
-                Assert.True(Get<CheckBox>(options, "Checkbox_exitcheck").Checked);
-                Get<CheckBox>(options, "Checkbox_exitcheck").Checked = false;
-                Call(options, "Button_ok_Click");
+                Config(s.Main, "basic_01", company =>
+                {
+                    Get<TextEdit>(company, "Textbox_office_names").Text = "Hanbit Trading";
+                    Get<TextEdit>(company, "Textbox_office_name").Text = "Kim Hana";
+                    Get<TextEdit>(company, "Textbox_office_number").Text = "123-45-67890";
+                    Press(company, "Button_ok");
+                });
+                Config(s.Main, "state_06", options =>
+                {
+                    Assert.True(Get<CheckBox>(options, "Checkbox_exitcheck").Checked);
+                    Get<CheckBox>(options, "Checkbox_exitcheck").Checked = false;
+                    Press(options, "Button_ok");
+                });
 
                 Assert.Equal(new[] { "Hanbit Trading|Kim Hana|123-45-67890" }, Rows(s.Query("select company_name, president, serial from Admin")));
+                // The print languages of quotation, purchase order and invoice stay Korean (2), as the first start wrote them.
+                Assert.Equal(new[] { "2", "2", "2" }, System.Xml.Linq.XElement.Load(Path.Combine(Application.StartupPath, "probe.xml")).Element("language_report").Elements().Select(e => e.Value));
                 MAIN again = Selvalin.Start();
                 try
                 {
-                    // The site's name in the title, no question at exit, and the company page as saved.
+                    // The site's name in the title, no question at exit, and the company page as saved; 취소 closes.
                     Assert.EndsWith(" - Hanbit Trading", again.Text);
                     Assert.False(MdbHelper.mdbConn.exit_check);
-                    again.Menu_click("basic_01");
-                    company = Selvalin.Opened<INPUTCONFIG>();
-                    Assert.Equal("Kim Hana", Get<TextEdit>(company, "Textbox_office_name").Text);
-                    again.Menu_click("state_06");
-                    Assert.False(Get<CheckBox>(Selvalin.Opened<INPUTCONFIG>(), "Checkbox_exitcheck").Checked);
+                    Config(again, "basic_01", company =>
+                    {
+                        Assert.Equal("Kim Hana", Get<TextEdit>(company, "Textbox_office_name").Text);
+                        Press(company, "Button_cancel");
+                    });
+                    Config(again, "state_06", options =>
+                    {
+                        Assert.False(Get<CheckBox>(options, "Checkbox_exitcheck").Checked);
+                        Press(options, "Button_cancel");
+                    });
                 }
                 finally { again.Dispose(); }
             }
@@ -77,9 +97,12 @@ namespace Tests
             using (var dialogs = new Dialogs { Answer = "Yes" })
             using (var s = new Selvalin(true, "update Admin set company_name = 'Hanbit Trading'"))
             {
-                INPUTCONFIG options = s.Open<INPUTCONFIG>("state_06");
-                Get<TextEdit>(options, "Textbox_basic_backup").Text = folder;
-                Call(options, "Button_backup_Click");
+                Config(s.Main, "state_06", options =>
+                {
+                    Get<TextEdit>(options, "Textbox_basic_backup").Text = folder;
+                    Call(options, "Button_backup_Click");
+                    Press(options, "Button_cancel");
+                });
                 string copy = Directory.GetFiles(folder, "*.bak").Single();
                 Assert.Matches(@"^\d{12}\.bak$", Path.GetFileName(copy));
                 Assert.Equal(File.ReadAllBytes(s.Mdb), File.ReadAllBytes(copy));
@@ -105,9 +128,8 @@ namespace Tests
                 using (new Dialogs { Answer = "Yes" })
                 using (var s = new Selvalin(true))
                 {
-                    INPUTCONFIG options = s.Open<INPUTCONFIG>("state_06");
                     // English; asked, then the program ends for the change to take effect.
-                    Get<ComboBoxEdit>(options, "Cmb_change_lang").SelectedIndex = 1;
+                    Config(s.Main, "state_06", options => Get<ComboBoxEdit>(options, "Cmb_change_lang").SelectedIndex = 1);
                     Assert.Equal("eng", lang());
                     Assert.True(s.Main.IsDisposed);
                     // Application.Exit leaves its quit message to the next message loop (in the program,

@@ -103,8 +103,10 @@ namespace Tests
                 show.Do<INPUTAMOUNT>(a => { Ctl(a, "Textbox_cash_price").Text = "20000"; Call(a, "Button_input_Click"); });
                 Call(slip, "Button_cash_Click");
                 Assert.Equal("2,000", Ctl(slip, "Textbox_bnright_price").Text);
-                show.Do<INPUTMEMO>(m => { m.Memo_Text = "첫 매입"; Call(m, "Button_ok_Click"); });
+                // 저장 closes the memo without asking to discard it.
+                show.Do<INPUTMEMO>(m => { m.Memo_Text = "첫 매입"; Ctl<Button>(m, "Button_ok").PerformClick(); });
                 Call(slip, "Link_memo_Click");
+                Assert.Empty(dialogs.Shown);
 
                 dialogs.Answer = "Yes";
                 Call(slip, "Link_tran1_Click");
