@@ -318,7 +318,7 @@ namespace Tests
                 Get<TextEdit>(site, "Textbox_mdbpoint").Text = Path.GetDirectoryName(s.Mdb);
                 Get<TextEdit>(site, "Textbox_onames").Text = "Branch";
                 Call(site, "Button_insert_Click");
-                Call(s.Open<INPUTCONFIG>("basic_01"), "Button_ok_Click");
+                Config(s.Main, "basic_01", company => Press(company, "Button_ok"));
                 string probe = File.ReadAllText(Path.Combine(Application.StartupPath, "probe.xml"));
                 Assert.Contains("num=\"2\" name=\"Close_" + month.Year + "-" + month.Month + "\"", probe);
                 Assert.Contains("num=\"3\" name=\"Branch\"", probe);
