@@ -166,8 +166,9 @@ namespace selvalin
             // Millimetres by a scale of the page's own units, not by the page unit, which Mono's
             // DrawString leaves out of where it sets the text (each box's rows fell on top of each
             // other): a preview's page is in hundredths of an inch, Mono's printer page in points.
-            float unit = doc.PrintController.IsPreview ? 100f : 72f;
-            g.PageUnit = unit == 100f ? GraphicsUnit.Display : GraphicsUnit.Point;
+            bool preview = doc.PrintController.IsPreview;
+            g.PageUnit = preview ? GraphicsUnit.Display : GraphicsUnit.Point;
+            float unit = preview ? 100f : 72f;
             g.ScaleTransform(unit / 25.4f, unit / 25.4f);
             int bottom = Convert.ToInt32(e.PageBounds.Bottom / 3.95) - 10;
             int stepitem = 4;
