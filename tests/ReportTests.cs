@@ -414,7 +414,7 @@ namespace Tests
                 Assert.Equal(new object[] { -500.0, 2000.0, 4750.0, 4000.0, 11000.0, 6000.0, 5000.0, 4000.0, 9000.0, 11000.0, 7000.0, 500.0, "한빛은행  100-200", 2000.0 },
                     cells.Select(c => sheet.Cells[c].Value));
                 Call(f, "print_out");
-                Assert.Equal(new[] { "Print_diagram:1" }, previews.Shown);
+                Assert.Equal(new[] { "Print_diagram:2" }, previews.Shown);
                 // Its 매출 button opens the day's sales report.
                 Call(f, "Button_sale_Click", null, EventArgs.Empty);
                 DIAGRAM sales = Selvalin.Opened<DIAGRAM>();
