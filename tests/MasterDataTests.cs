@@ -198,11 +198,14 @@ namespace Tests
         [Fact]
         public void ProductWithCategory()
         {
+            string refusal = null, title = null;
             ListJob("basic_03", null, product =>
             {
                 // A mistake the dialog checks first: a code but no name.
                 Type(product, "Textbox_p_num", "A001");
                 Call(product, "Button_input_Click");
+                refusal = dialogs.Shown.Last();
+                title = product.Text;
                 // Two categories are added from the product dialog's own button (저장후추가, then
                 // 저장), and the first is chosen. Once typed in, the category dialog asks on every
                 // close, its save's too: Yes.
@@ -229,6 +232,9 @@ namespace Tests
                 Get<SimpleButton>(product, "Button_input").PerformClick();
             }, "pcode", "A001", "볼펜", "select pcode, pname, cname, pstandard, psale_price, pretail_price from Products join Category on Category.num = c_num",
             "A001,볼펜,문구,0.5mm,1000,0", "A001,볼펜,문구,0.5mm,1000,1200");
+            // The refusal and the dialog's title read as the texts table gives them.
+            Assert.Equal("저장하지 못했습니다. 상품코드와 품목명을 확인하십시오.", refusal);
+            Assert.Equal("상품입력", title);
         }
 
         [Fact]
