@@ -458,6 +458,10 @@ namespace Tests
                     Get<ListView>(f, "Listview_day").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
                 // A week ago only the old sale was owed.
                 Assert.Equal("2,750", Get<ListView>(f, "Listview_day").Items[2].SubItems[1].Text);
+                // Its rows and columns are named (현금 first), none "None".
+                var day = Get<ListView>(f, "Listview_day");
+                Assert.Equal("현금", day.Items[0].Text);
+                Assert.DoesNotContain("None", day.Items.Cast<ListViewItem>().Select(i => i.Text).Concat(day.Columns.Cast<ColumnHeader>().Select(c => c.Text)));
 
                 // The preview from the menu: the day box's 14 rows stand 4 mm apart down its title
                 // column (rows with ink 15-55 mm across, 40-103 mm down); 인쇄 there, the print
