@@ -68,48 +68,48 @@ INSERT INTO Cash (caremain) VALUES (0);
 -- (typeToShowName amount_option, the codes INPUTAMOUNT writes: cash 1-2, bank 11-15, bill 21-23,
 -- card 31-32) and the four kind boxes of INPUTAMOUNT (SettingCombobox, by index in type order).
 -- Korean texts from the code (MAIN's menu, INPUTOTHER.type_print, INPUTAMOUNT's designer lists).
-INSERT INTO db_language (gubun, type, kor) VALUES ('slip_type', 3, '수금전표'), ('slip_type', 4, '지급전표'), ('slip_type', 7, '조립전표');
-INSERT INTO db_language (gubun, type, kor) VALUES ('amount_option', 1, '현금입금'), ('amount_option', 2, '현금출금'), ('amount_option', 11, '자사현금을 예입'), ('amount_option', 12, '현금을 인출'), ('amount_option', 13, '은행으로 수금'), ('amount_option', 14, '은행으로 지급'), ('amount_option', 15, '자사통장간 이체'), ('amount_option', 21, '어음수취'), ('amount_option', 22, '어음발행'), ('amount_option', 23, '어음양도'), ('amount_option', 31, '카드입금'), ('amount_option', 32, '카드출금');
-INSERT INTO db_language (gubun, type, kor) VALUES ('cash_option', 1, '현금입금'), ('cash_option', 2, '현금출금');
-INSERT INTO db_language (gubun, type, kor) VALUES ('bank_option', 11, '자사 현금을 예입'), ('bank_option', 12, '현금을 인출'), ('bank_option', 13, '은행으로 수금'), ('bank_option', 14, '은행으로 지급'), ('bank_option', 15, '자사통장간 이체');
-INSERT INTO db_language (gubun, type, kor) VALUES ('bill_option', 21, '어음수취'), ('bill_option', 22, '어음발행'), ('bill_option', 23, '어음양도');
-INSERT INTO db_language (gubun, type, kor) VALUES ('card_option', 31, '카드입금'), ('card_option', 32, '카드출금');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('slip_type', 3, '수금전표', 'Collection slip'), ('slip_type', 4, '지급전표', 'Payment slip'), ('slip_type', 7, '조립전표', 'Assembly slip');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('amount_option', 1, '현금입금', 'Cash in'), ('amount_option', 2, '현금출금', 'Cash out'), ('amount_option', 11, '자사현금을 예입', 'Cash deposit'), ('amount_option', 12, '현금을 인출', 'Cash withdrawal'), ('amount_option', 13, '은행으로 수금', 'Bank collection'), ('amount_option', 14, '은행으로 지급', 'Bank payment'), ('amount_option', 15, '자사통장간 이체', 'Account transfer'), ('amount_option', 21, '어음수취', 'Bill received'), ('amount_option', 22, '어음발행', 'Bill issued'), ('amount_option', 23, '어음양도', 'Bill transferred'), ('amount_option', 31, '카드입금', 'Card in'), ('amount_option', 32, '카드출금', 'Card out');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('cash_option', 1, '현금입금', 'Cash in'), ('cash_option', 2, '현금출금', 'Cash out');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('bank_option', 11, '자사 현금을 예입', 'Cash deposit'), ('bank_option', 12, '현금을 인출', 'Cash withdrawal'), ('bank_option', 13, '은행으로 수금', 'Bank collection'), ('bank_option', 14, '은행으로 지급', 'Bank payment'), ('bank_option', 15, '자사통장간 이체', 'Account transfer');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('bill_option', 21, '어음수취', 'Bill received'), ('bill_option', 22, '어음발행', 'Bill issued'), ('bill_option', 23, '어음양도', 'Bill transferred');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('card_option', 31, '카드입금', 'Card in'), ('card_option', 32, '카드출금', 'Card out');
 -- db_language lists that the purchase/sales slip (INPUTTRADE) and its line dialog (ADDPRODUCT) fill:
 -- slip_type (MAIN's slip list: 1 purchase, 2 sales, as Appear.atype), tax_option (the slip's tax
 -- kind, stored 1-based in BuySell.amount_option: 1 VAT on top, 2 VAT included, 3 exempt, as
 -- tax_calculate treats them), sub_type (kind of a product line, BuySell_products.sub_type, named as
 -- DBCONN2.Convert_type2 names the codes: 1-6 and 8 sales side, 2 and 7, 9-12 purchase side).
-INSERT INTO db_language (gubun, type, kor) VALUES ('slip_type', 1, '매입'), ('slip_type', 2, '매출');
-INSERT INTO db_language (gubun, type, kor) VALUES ('sub_type', 1, '매출'), ('sub_type', 2, '반품출'), ('sub_type', 3, '기증'), ('sub_type', 4, '대여'), ('sub_type', 5, '샘플'), ('sub_type', 6, '지원'), ('sub_type', 7, '매입'), ('sub_type', 8, '반품입'), ('sub_type', 9, '기증'), ('sub_type', 10, '대여'), ('sub_type', 11, '샘플'), ('sub_type', 12, '지원');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('slip_type', 1, '매입', 'Purchase'), ('slip_type', 2, '매출', 'Sales');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('sub_type', 1, '매출', 'Sales'), ('sub_type', 2, '반품출', 'Return out'), ('sub_type', 3, '기증', 'Donation'), ('sub_type', 4, '대여', 'Rental'), ('sub_type', 5, '샘플', 'Sample'), ('sub_type', 6, '지원', 'Support'), ('sub_type', 7, '매입', 'Purchase'), ('sub_type', 8, '반품입', 'Return in'), ('sub_type', 9, '기증', 'Donation'), ('sub_type', 10, '대여', 'Rental'), ('sub_type', 11, '샘플', 'Sample'), ('sub_type', 12, '지원', 'Support');
 -- The lists the tax invoice and statement screens fill (SettingCombobox): the tax option, stored
 -- 1-based (BuySell.amount_option, New_tax.tax_option), and how picked slips are written on an invoice.
-INSERT INTO db_language (gubun, type, kor) VALUES ('tax_option', 1, '부가세 별도'), ('tax_option', 2, '부가세 포함'), ('tax_option', 3, '면세율 포함'), ('tax_option', 4, '영세율 포함'), ('tax_option', 5, '부가세 없음');
-INSERT INTO db_language (gubun, type, kor) VALUES ('detail_wirte_option', 0, '대표품목 외'), ('detail_wirte_option', 1, '상세 내역');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('tax_option', 1, '부가세 별도', 'VAT extra'), ('tax_option', 2, '부가세 포함', 'VAT included'), ('tax_option', 3, '면세율 포함', 'Tax exempt'), ('tax_option', 4, '영세율 포함', 'Zero rated'), ('tax_option', 5, '부가세 없음', 'No VAT');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('detail_wirte_option', 0, '대표품목 외', 'Main item and others'), ('detail_wirte_option', 1, '상세 내역', 'Details');
 -- db_language: the lists the settings screen (INPUTCONFIG) fills, type as its code compares or
 -- saves it (SelectedIndex, or SelectedIndex+1 for cost_cal_option), Korean from the code.
-INSERT INTO db_language (gubun, type, kor) VALUES ('digit_option', 0, '절상');
-INSERT INTO db_language (gubun, type, kor) VALUES ('digit_option', 1, '반올림');
-INSERT INTO db_language (gubun, type, kor) VALUES ('digit_option', 2, '절삭');
-INSERT INTO db_language (gubun, type, kor) VALUES ('message_type', 0, '표시');
-INSERT INTO db_language (gubun, type, kor) VALUES ('message_type', 1, '표시안함');
-INSERT INTO db_language (gubun, type, kor) VALUES ('cost_cal_option', 1, '선입선출');
-INSERT INTO db_language (gubun, type, kor) VALUES ('cost_cal_option', 2, '이동평균');
-INSERT INTO db_language (gubun, type, kor) VALUES ('slip_barcode_type', 0, '수량 합산');
-INSERT INTO db_language (gubun, type, kor) VALUES ('slip_barcode_type', 1, '새 품목 추가');
-INSERT INTO db_language (gubun, type, kor) VALUES ('slip_barcode_type', 2, '상품추가창 열기');
-INSERT INTO db_language (gubun, type, kor) VALUES ('language_type', 0, '한글');
-INSERT INTO db_language (gubun, type, kor) VALUES ('language_type', 1, '영문');
-INSERT INTO db_language (gubun, type, kor) VALUES ('unit_type', 1, '입고가');
-INSERT INTO db_language (gubun, type, kor) VALUES ('unit_type', 2, '도매가');
-INSERT INTO db_language (gubun, type, kor) VALUES ('unit_type', 3, '소매가(소비자가)');
-INSERT INTO db_language (gubun, type, kor) VALUES ('unit_type', 4, '최종단가');
-INSERT INTO db_language (gubun, type, kor) VALUES ('barcode_type', 0, '거래처 바코드');
-INSERT INTO db_language (gubun, type, kor) VALUES ('barcode_type', 1, '상품 바코드');
-INSERT INTO db_language (gubun, type, kor) VALUES ('totalAmt_option', 0, '이월');
-INSERT INTO db_language (gubun, type, kor) VALUES ('totalAmt_option', 1, '이전페이지');
-INSERT INTO db_language (gubun, type, kor) VALUES ('totalAmt_option', 2, '공백');
-INSERT INTO db_language (gubun, type, kor) VALUES ('item_create_option', 0, '품목 외 합산');
-INSERT INTO db_language (gubun, type, kor) VALUES ('item_create_option', 1, '품목별 작성');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('digit_option', 0, '절상', 'Round up');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('digit_option', 1, '반올림', 'Round');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('digit_option', 2, '절삭', 'Round down');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('message_type', 0, '표시', 'Show');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('message_type', 1, '표시안함', 'Hide');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('cost_cal_option', 1, '선입선출', 'FIFO');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('cost_cal_option', 2, '이동평균', 'Moving average');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('slip_barcode_type', 0, '수량 합산', 'Add to quantity');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('slip_barcode_type', 1, '새 품목 추가', 'Add new line');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('slip_barcode_type', 2, '상품추가창 열기', 'Open product dialog');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('language_type', 0, '한글', 'Korean');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('language_type', 1, '영문', 'English');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('unit_type', 1, '입고가', 'Cost price');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('unit_type', 2, '도매가', 'Wholesale price');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('unit_type', 3, '소매가(소비자가)', 'Retail price');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('unit_type', 4, '최종단가', 'Last price');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('barcode_type', 0, '거래처 바코드', 'Partner barcode');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('barcode_type', 1, '상품 바코드', 'Product barcode');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('totalAmt_option', 0, '이월', 'Carry over');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('totalAmt_option', 1, '이전페이지', 'Previous page');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('totalAmt_option', 2, '공백', 'Blank');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('item_create_option', 0, '품목 외 합산', 'One line for all');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('item_create_option', 1, '품목별 작성', 'One line per item');
 -- Hangul texts that the stock adjustment and new-site screens use as keys (grid and export column
 -- names, the kept-data check list): without them every one reads "None" and the keys collide.
 INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '상품코드', 'Product code');
@@ -154,14 +154,14 @@ INSERT INTO sqlite_sequence (name, seq) VALUES ('Item', 10);
 -- cash in/out items (INPUTINOUT, the item list, the debt carry-overs); bill_type: bill carry-overs
 -- (MOVEBILL); move_inout: debt carry-overs (MOVEINOUT); cate_prate: a product's margin rule
 -- (INPUTPRODUCT, DBCONN.Db_margin).
-INSERT INTO db_language (gubun, type, kor) VALUES ('otype', 1, '매입처'), ('otype', 2, '매출처'), ('otype', 3, '매입매출처'), ('otype', 4, '고객');
-INSERT INTO db_language (gubun, type, kor) VALUES ('use_type', 0, '사용'), ('use_type', 1, '미사용');
-INSERT INTO db_language (gubun, type, kor) VALUES ('itype', 1, '출금'), ('itype', 2, '입금');
-INSERT INTO db_language (gubun, type, kor) VALUES ('iuact', 1, '비용'), ('iuact', 2, '어음수취'), ('iuact', 3, '어음발행'), ('iuact', 4, '채무발생'), ('iuact', 5, '채무변재');
-INSERT INTO db_language (gubun, type, kor) VALUES ('relation_type', 1, '없음'), ('relation_type', 2, '거래처'), ('relation_type', 3, '사원'), ('relation_type', 4, '신용카드'), ('relation_type', 5, '어음');
-INSERT INTO db_language (gubun, type, kor) VALUES ('bill_type', 0, '받을어음'), ('bill_type', 1, '지급어음');
-INSERT INTO db_language (gubun, type, kor) VALUES ('move_inout', 0, '채권이월'), ('move_inout', 1, '채무이월');
-INSERT INTO db_language (gubun, type, kor) VALUES ('cate_prate', 1, '분류별마진율적용'), ('cate_prate', 2, '테마별마진율적용'), ('cate_prate', 3, '상품마진율적용');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('otype', 1, '매입처', 'Supplier'), ('otype', 2, '매출처', 'Buyer'), ('otype', 3, '매입매출처', 'Supplier and buyer'), ('otype', 4, '고객', 'Customer');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('use_type', 0, '사용', 'In use'), ('use_type', 1, '미사용', 'Not in use');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('itype', 1, '출금', 'Withdrawal'), ('itype', 2, '입금', 'Deposit');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('iuact', 1, '비용', 'Cost'), ('iuact', 2, '어음수취', 'Bill received'), ('iuact', 3, '어음발행', 'Bill issued'), ('iuact', 4, '채무발생', 'Debt incurred'), ('iuact', 5, '채무변재', 'Debt repaid');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('relation_type', 1, '없음', 'No link'), ('relation_type', 2, '거래처', 'Partners'), ('relation_type', 3, '사원', 'Employee'), ('relation_type', 4, '신용카드', 'Credit card'), ('relation_type', 5, '어음', 'Bill');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('bill_type', 0, '받을어음', 'Bill receivable'), ('bill_type', 1, '지급어음', 'Bill payable');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('move_inout', 0, '채권이월', 'Credit carry-over'), ('move_inout', 1, '채무이월', 'Debt carry-over');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('cate_prate', 1, '분류별마진율적용', 'Category margin'), ('cate_prate', 2, '테마별마진율적용', 'Theme margin'), ('cate_prate', 3, '상품마진율적용', 'Product margin');
 -- db_language lists that the report screen (DIAGRAM) fills, type as its code compares it (the
 -- combo's index in type order): slip_type 0 and 5 beside the slips' kinds (total_01's 거래구분: 0 all,
 -- 1-5 the slip kinds, then 7 as index 6, DBCONN3.Db_business_status), sub_type_diagram (the stock
@@ -169,15 +169,15 @@ INSERT INTO db_language (gubun, type, kor) VALUES ('cate_prate', 1, '분류별�
 -- partners supply_05/06 list: DBCONN2.Db_collect_payment_present's s_num), stock_state (stock_08:
 -- DBCONN3.Db_product_status's choice), group_type (cost_04/05: 0 costs, 1 revenue), tax_slip_type and
 -- tax_process (write_06, as DIAGRAM.5 names them).
-INSERT INTO db_language (gubun, type, kor) VALUES ('slip_type', 0, '모든거래'), ('slip_type', 5, '입출금전표');
-INSERT INTO db_language (gubun, type, kor) VALUES ('sub_type_diagram', 0, '모든입출고'), ('sub_type_diagram', 1, '매출'), ('sub_type_diagram', 2, '반품출'), ('sub_type_diagram', 3, '출고시기증'), ('sub_type_diagram', 4, '출고시대여'), ('sub_type_diagram', 5, '출고시샘플'), ('sub_type_diagram', 6, '출고시지원'), ('sub_type_diagram', 7, '출고시조립'), ('sub_type_diagram', 8, '매입'), ('sub_type_diagram', 9, '반품입'), ('sub_type_diagram', 10, '입고시기증'), ('sub_type_diagram', 11, '입고시대여'), ('sub_type_diagram', 12, '입고시샘플'), ('sub_type_diagram', 13, '입고시지원'), ('sub_type_diagram', 14, '입고시조립');
-INSERT INTO db_language (gubun, type, kor) VALUES ('customer_payment_state', 0, '모든거래처'), ('customer_payment_state', 1, '잔액없는거래처'), ('customer_payment_state', 2, '잔액있는거래처'), ('customer_payment_state', 3, '매출거래처'), ('customer_payment_state', 4, '매입거래처');
-INSERT INTO db_language (gubun, type, kor) VALUES ('stock_state', 0, '모든상품'), ('stock_state', 1, '재고없는상품'), ('stock_state', 2, '재고있는상품'), ('stock_state', 3, '입출고있는상품'), ('stock_state', 4, '적정재고이하상품');
-INSERT INTO db_language (gubun, type, kor) VALUES ('group_type', 0, '비용'), ('group_type', 1, '수익');
-INSERT INTO db_language (gubun, type, kor) VALUES ('tax_slip_type', 0, '매입'), ('tax_slip_type', 1, '매출(거래기준)'), ('tax_slip_type', 2, '매출(세금계산서 발행기준)');
-INSERT INTO db_language (gubun, type, kor) VALUES ('tax_process', 0, '과세'), ('tax_process', 1, '비과세');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('slip_type', 0, '모든거래', 'All transactions'), ('slip_type', 5, '입출금전표', 'In/out slip');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('sub_type_diagram', 0, '모든입출고', 'All in/out'), ('sub_type_diagram', 1, '매출', 'Sales'), ('sub_type_diagram', 2, '반품출', 'Return out'), ('sub_type_diagram', 3, '출고시기증', 'Donation out'), ('sub_type_diagram', 4, '출고시대여', 'Rental out'), ('sub_type_diagram', 5, '출고시샘플', 'Sample out'), ('sub_type_diagram', 6, '출고시지원', 'Support out'), ('sub_type_diagram', 7, '출고시조립', 'Assembly out'), ('sub_type_diagram', 8, '매입', 'Purchase'), ('sub_type_diagram', 9, '반품입', 'Return in'), ('sub_type_diagram', 10, '입고시기증', 'Donation in'), ('sub_type_diagram', 11, '입고시대여', 'Rental in'), ('sub_type_diagram', 12, '입고시샘플', 'Sample in'), ('sub_type_diagram', 13, '입고시지원', 'Support in'), ('sub_type_diagram', 14, '입고시조립', 'Assembly in');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('customer_payment_state', 0, '모든거래처', 'All partners'), ('customer_payment_state', 1, '잔액없는거래처', 'Partners without balance'), ('customer_payment_state', 2, '잔액있는거래처', 'Partners with balance'), ('customer_payment_state', 3, '매출거래처', 'Sales partners'), ('customer_payment_state', 4, '매입거래처', 'Purchase partners');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('stock_state', 0, '모든상품', 'All products'), ('stock_state', 1, '재고없는상품', 'Out of stock'), ('stock_state', 2, '재고있는상품', 'In stock'), ('stock_state', 3, '입출고있는상품', 'With stock moves'), ('stock_state', 4, '적정재고이하상품', 'Below proper stock');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('group_type', 0, '비용', 'Cost'), ('group_type', 1, '수익', 'Revenue');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('tax_slip_type', 0, '매입', 'Purchase'), ('tax_slip_type', 1, '매출(거래기준)', 'Sales (by transaction)'), ('tax_slip_type', 2, '매출(세금계산서 발행기준)', 'Sales (by tax invoice)');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('tax_process', 0, '과세', 'Taxable'), ('tax_process', 1, '비과세', 'Tax-free');
 -- db_language: the labels the report statements (DBCONN2, DBCONN3, DBCONN5) tell their rows apart by,
 -- looked up by their Korean text (gubun 2, type 1, SOURCE/HANGUL): a line of kind 반품입/반품출 counts
 -- negative, and a total row is a day's (일계), month's (월계) or the grand total (누계) by its label.
 -- Without them every label reads "None" alike, so sale units summed negative and grand totals doubled.
-INSERT INTO db_language (gubun, type, frmCaption, frmName, kor) VALUES ('2', 1, 'SOURCE', 'HANGUL', '일계'), ('2', 1, 'SOURCE', 'HANGUL', '월계'), ('2', 1, 'SOURCE', 'HANGUL', '누계'), ('2', 1, 'SOURCE', 'HANGUL', '반품입'), ('2', 1, 'SOURCE', 'HANGUL', '반품출');
+INSERT INTO db_language (gubun, type, frmCaption, frmName, kor, eng) VALUES ('2', 1, 'SOURCE', 'HANGUL', '일계', 'Daily total'), ('2', 1, 'SOURCE', 'HANGUL', '월계', 'Monthly total'), ('2', 1, 'SOURCE', 'HANGUL', '누계', 'Grand total'), ('2', 1, 'SOURCE', 'HANGUL', '반품입', 'Return in'), ('2', 1, 'SOURCE', 'HANGUL', '반품출', 'Return out');
