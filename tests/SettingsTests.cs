@@ -66,8 +66,11 @@ namespace Tests
                 });
 
                 Assert.Equal(new[] { "Hanbit Trading|Kim Hana|123-45-67890" }, Rows(s.Query("select company_name, president, serial from Admin")));
-                // The print languages of quotation, purchase order and invoice stay Korean (2), as the first start wrote them.
-                Assert.Equal(new[] { "2", "2", "2" }, System.Xml.Linq.XElement.Load(Path.Combine(Application.StartupPath, "probe.xml")).Element("language_report").Elements().Select(e => e.Value));
+                // The print languages of quotation, purchase order and invoice stay Korean (2), as the first start wrote them,
+                // and so does the e-tax/SMS server's address.
+                var probe = System.Xml.Linq.XElement.Load(Path.Combine(Application.StartupPath, "probe.xml"));
+                Assert.Equal(new[] { "2", "2", "2" }, probe.Element("language_report").Elements().Select(e => e.Value));
+                Assert.Equal(DBCONN.server, (string)probe.Element("basic").Element("server"));
                 MAIN again = Selvalin.Start();
                 try
                 {

@@ -214,6 +214,7 @@ namespace selvalin
 				tw.WriteElementString("search_pbacode",search_pbacode);
 				tw.WriteElementString("search_standard",search_standard);
 				tw.WriteElementString("search_dstandard",search_dstandard);
+				tw.WriteElementString("server",DBCONN.server);
 				
 				tw.WriteElementString("select",num);
 				
