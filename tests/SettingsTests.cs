@@ -168,15 +168,19 @@ namespace Tests
                 "insert into Office (onames) values ('Hanbit Trading')",
                 "insert into BuySell (keyindex, adate, atype, o_num, total_price) values (1, '2026-01-05', 2, 1, 600)"))
             {
-                MOVEOFFICE screen = s.Open<MOVEOFFICE>("office_02");
-                Get<TextEdit>(screen, "Textbox_mdbpoint").Text = folder;
-                Get<TextEdit>(screen, "Textbox_onames").Text = "Branch";
-                // The products go along to the new site, the partners and slips do not.
-                Get<CheckedListBox>(screen, "Checklist_move").SetItemChecked(1, true);
-                Call(screen, "Button_insert_Click");
+                // Yes to the new site: the program is to start again (which the test host refuses, as it
+                // has no entry assembly), past the exit's question and backup.
+                Assert.Throws<NotSupportedException>(() => Modal<MOVEOFFICE>(() => s.Main.Menu_click("office_02"), screen =>
+                {
+                    Get<TextEdit>(screen, "Textbox_mdbpoint").Text = folder;
+                    Get<TextEdit>(screen, "Textbox_onames").Text = "Branch";
+                    // The products go along to the new site, the partners and slips do not.
+                    Get<CheckedListBox>(screen, "Checklist_move").SetItemChecked(1, true);
+                    Press(screen, "Button_insert");
+                }));
+                Assert.False(s.Main.language_close);
 
                 string mdb = Path.Combine(folder, "Branch", "office.mdb");
-                Assert.True(screen.IsDisposed);
                 Assert.Equal(new[] { "P1" }, Rows(Query(mdb, "select pcode from Products")));
                 Assert.Empty(Rows(Query(mdb, "select * from Office")));
                 Assert.Empty(Rows(Query(mdb, "select * from BuySell")));
@@ -202,13 +206,18 @@ namespace Tests
             using (var s = new Selvalin(true))
             {
                 string probe = File.ReadAllText(Path.Combine(Application.StartupPath, "probe.xml"));
-                MOVEOFFICE screen = s.Open<MOVEOFFICE>("office_02");
-                Get<TextEdit>(screen, "Textbox_mdbpoint").Text = folder;
-                Get<TextEdit>(screen, "Textbox_onames").Text = "Company";
-                Call(screen, "Button_insert_Click");
+                bool stays = false;
+                Modal<MOVEOFFICE>(() => s.Main.Menu_click("office_02"), screen =>
+                {
+                    Get<TextEdit>(screen, "Textbox_mdbpoint").Text = folder;
+                    Get<TextEdit>(screen, "Textbox_onames").Text = "Company";
+                    Press(screen, "Button_insert");
+                    stays = !screen.IsDisposed;
+                    Press(screen, "button1");
+                });
 
                 Assert.Equal(2, dialogs.Shown.Count);
-                Assert.False(screen.IsDisposed);
+                Assert.True(stays);
                 Assert.Empty(Directory.GetFileSystemEntries(folder));
                 Assert.Equal(probe, File.ReadAllText(Path.Combine(Application.StartupPath, "probe.xml")));
             }
@@ -317,10 +326,12 @@ namespace Tests
                 // writes probe.xml's sites from the program's own list.
                 string copy = Path.Combine(Path.GetDirectoryName(s.Mdb), "Close_" + month.Year + "-" + month.Month, "office.mdb");
                 Assert.True(File.Exists(copy));
-                MOVEOFFICE site = s.Open<MOVEOFFICE>("office_02");
-                Get<TextEdit>(site, "Textbox_mdbpoint").Text = Path.GetDirectoryName(s.Mdb);
-                Get<TextEdit>(site, "Textbox_onames").Text = "Branch";
-                Call(site, "Button_insert_Click");
+                Modal<MOVEOFFICE>(() => s.Main.Menu_click("office_02"), site =>
+                {
+                    Get<TextEdit>(site, "Textbox_mdbpoint").Text = Path.GetDirectoryName(s.Mdb);
+                    Get<TextEdit>(site, "Textbox_onames").Text = "Branch";
+                    Press(site, "Button_insert");
+                });
                 Config(s.Main, "basic_01", company => Press(company, "Button_ok"));
                 string probe = File.ReadAllText(Path.Combine(Application.StartupPath, "probe.xml"));
                 Assert.Contains("num=\"2\" name=\"Close_" + month.Year + "-" + month.Month + "\"", probe);

@@ -23,8 +23,8 @@ namespace selvalin
         public bool running = false;
         /// <summary>Passed on to INPUTMEMO: ask before a memo closes unsaved.</summary>
         public bool close = true;
-        /// <summary>INPUTCONFIG clears it before Application.Exit after a language change, so the
-        /// exit skips the prompt and the backup.</summary>
+        /// <summary>INPUTCONFIG clears it before Application.Exit after a language change, and
+        /// Show_screen before the restart onto a new site, so the exit skips the prompt and the backup.</summary>
         public bool language_close = true;
 
         // Open screens by window handle; each screen drops itself through form_close.
@@ -252,8 +252,9 @@ namespace selvalin
 
         private void Show_screen(Form form)
         {
-            // INPUTCONFIG is a dialog: its 취소 closes it through DialogResult alone, as a modal form closes.
-            if (form is INPUTCONFIG) { using (form) form.ShowDialog(this); return; }
+            // INPUTCONFIG and MOVEOFFICE are dialogs: 취소 closes INPUTCONFIG through DialogResult alone, as a modal form
+            // closes; MOVEOFFICE's Yes (probe.xml selects the new site) restarts the program, as a language change ends it.
+            if (form is INPUTCONFIG || form is MOVEOFFICE) { using (form) if (form.ShowDialog(this) == DialogResult.Yes) { language_close = false; Application.Restart(); } return; }
             windows[form.Handle] = form;
             form.Show();
         }
