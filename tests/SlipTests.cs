@@ -209,7 +209,9 @@ namespace Tests
                 Call(slip, "Item_product_fix_Click");
                 dialogs.Answer = "Yes";
                 grid.FocusedRowHandle = 1;
-                Call(slip, "Button_remove_Click");
+                // Delete on the line: the key's message comes to the grid's own DataGridView.
+                Control lines = Ctl(slip, "gridMain").Controls[0];
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { Message.Create(lines.Handle, 0x101, (IntPtr)Keys.Delete, IntPtr.Zero) });
                 Ctl<ListView>(slip, "Listview_acount").Items[0].Selected = true;
                 Call(slip, "Button_del_Click");
                 dialogs.Answer = "No";

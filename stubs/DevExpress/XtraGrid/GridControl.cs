@@ -17,7 +17,7 @@ namespace DevExpress.XtraGrid
 
     public class GridControl : UserControl, ISupportInitialize, IPrintableTable
     {
-        internal readonly DataGridView Grid = new DataGridView();
+        internal readonly DataGridView Grid = new RowGrid();
         object dataSource;
         BaseView mainView;
 
@@ -34,6 +34,7 @@ namespace DevExpress.XtraGrid
             Grid.EnableHeadersVisualStyles = false;
             Grid.BackgroundColor = System.Drawing.SystemColors.Window;
             Grid.DoubleClick += (s, e) => OnDoubleClick(e);
+            Grid.KeyUp += (s, e) => OnKeyUp(e);
             Controls.Add(Grid);
             EmbeddedNavigator = new GridNavigator(this);
         }
@@ -64,6 +65,16 @@ namespace DevExpress.XtraGrid
         {
             base.OnContextMenuStripChanged(e);
             Grid.ContextMenuStrip = ContextMenuStrip;
+        }
+
+        // Enter outside a cell edit stays on the focused row (DataGridView's moves to the next), as the
+        // KeyUp handlers act on the row Enter was pressed on.
+        class RowGrid : DataGridView
+        {
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+            {
+                return e.KeyCode == Keys.Enter && !IsCurrentCellInEditMode || base.ProcessDataGridViewKey(e);
+            }
         }
 
         public IList<string[]> GetPrintTable()
