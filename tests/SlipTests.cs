@@ -203,15 +203,16 @@ namespace Tests
                 Assert.Equal(2, Get<DataTable>(slip, "Dt_product").Rows.Count);
                 Assert.Single(Ctl<ListView>(slip, "Listview_acount").Items);
 
+                // Enter changes the focused line, Delete removes it: a key's messages come to the grid's own DataGridView.
                 var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(slip, "gviewMain");
+                Control lines = Ctl(slip, "gridMain").Controls[0];
+                Action<Keys> press = key => { Application.DoEvents(); foreach (int m in new[] { 0x100, 0x101 }) typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { Message.Create(lines.Handle, m, (IntPtr)key, IntPtr.Zero) }); };
                 grid.FocusedRowHandle = 0;
                 show.Do<ADDPRODUCT>(a => { Ctl(a, "Textbox_unit").Text = "20"; Call(a, "Button_addproduct_Click"); });
-                Call(slip, "Item_product_fix_Click");
+                press(Keys.Enter);
                 dialogs.Answer = "Yes";
                 grid.FocusedRowHandle = 1;
-                // Delete on the line: the key's message comes to the grid's own DataGridView.
-                Control lines = Ctl(slip, "gridMain").Controls[0];
-                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { Message.Create(lines.Handle, 0x101, (IntPtr)Keys.Delete, IntPtr.Zero) });
+                press(Keys.Delete);
                 Ctl<ListView>(slip, "Listview_acount").Items[0].Selected = true;
                 Call(slip, "Button_del_Click");
                 dialogs.Answer = "No";
