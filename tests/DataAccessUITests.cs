@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.DataAccess.ConnectionParameters;
@@ -120,7 +121,7 @@ namespace Tests
             }
         }
 
-        // Opens the MySQL panel's database list on a window, as a user does, and gives back its items
+        // Opens the MySQL panel's database list on a window, as a user does, and gives back the items it shows
         // and the text of the error box that came up (closed at once), if any.
         static object[] OpenDatabaseList(string port, out string message)
         {
@@ -137,10 +138,13 @@ namespace Tests
                     Type(panel, "serverName", "127.0.0.1"); Type(panel, "port", port);
                     Type(panel, "userName", "dataaccess"); Type(panel, "password", "dataaccess");
                     var databases = Combo(panel, "databaseList");
-                    databases.ShowPopup();
+                    // The first click on the list's arrow: the button-down message comes to the inner ComboBox.
+                    var box = (ComboBox)databases.Controls[0];
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { Message.Create(box.Handle, 0x201, (IntPtr)1, (IntPtr)(box.Height / 2 << 16 | box.Width - 4)) });
+                    var shown = box.DroppedDown ? databases.Properties.Items.Cast<object>().ToArray() : new object[0];
                     databases.ClosePopup();
                     message = dialogs.Shown.FirstOrDefault();
-                    return databases.Properties.Items.Cast<object>().ToArray();
+                    return shown;
                 }
             }
             finally

@@ -25,13 +25,18 @@ namespace DevExpress.XtraEditors
             Combo.SelectedValueChanged += (s, e) => SelectedValueChanged?.Invoke(this, e);
             Combo.DropDown += (s, e) =>
             {
+                if (reopening) return;
+                int count = Combo.Items.Count;
                 CancelEventArgs args = new CancelEventArgs();
                 QueryPopUp?.Invoke(this, args);
                 if (args.Cancel) Combo.DroppedDown = false;
+                // Mono opened the list (or, with no items, none) before QueryPopUp filled it: it opens again with the items.
+                else if (Combo.Items.Count != count) { reopening = true; Combo.DroppedDown = false; Combo.DroppedDown = true; reopening = false; }
             };
         }
 
         int refilling;
+        bool reopening;
         ComboBox Combo { get { return (ComboBox)Host; } }
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
 
