@@ -1,9 +1,12 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -13,12 +16,13 @@ namespace Tests
 {
     // Answers the modal dialogs a form opens while a test drives it on the test thread, so no test waits
     // on one: the file dialog is given FileToOpen, a message box is noted in Shown and answered Answer
-    // (No unless a test sets Yes; OK where the box has neither).
+    // (No unless a test sets Yes; OK where the box has neither), the print dialog, once PrintFile is
+    // set, prints to that file (PostScript, as a printer is sent it: see Printed).
     // Its timer ticks inside the dialogs' own message loops.
     sealed class Dialogs : IDisposable
     {
         public readonly List<string> Shown = new List<string>();
-        public string FileToOpen;
+        public string FileToOpen, PrintFile;
         public string Answer = "No";
         readonly Timer timer = new Timer { Interval = 100 };
 
@@ -40,6 +44,12 @@ namespace Tests
                         foreach (Control c in All(f))
                             if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = FileToOpen;
                         Click(f, f.Text == "Open" ? "Open" : "Save");
+                    }
+                    else if (f.Text == "Print" && PrintFile != null)
+                    {
+                        ((PrintDialog)Screens.Get<CommonDialog>(f, "owner")).PrinterSettings.PrintFileName = PrintFile;
+                        ((CheckBox)All(f).First(c => c.Text.Replace("&", "") == "Print to file")).Checked = true;
+                        Click(f, "OK");
                     }
                 }
             };
@@ -79,6 +89,34 @@ namespace Tests
                 open();
                 show.Served();
             }
+        }
+
+        /// <summary>인쇄 in a preview (the print dialog answered by PrintFile); the preview shows
+        /// its pages again, then closes.</summary>
+        public static void Print(Form preview)
+        {
+            Click(preview, "인쇄(P)");
+            Screens.Get<Control>(preview, "Viewer").Refresh();
+            preview.Close();
+        }
+
+        /// <summary>Where a word begins in Printed, give or take 2 mm.</summary>
+        public static Predicate<Tuple<string, int, int>> At(string word, int x, int y)
+        {
+            return w => w.Item1 == word && Math.Abs(w.Item2 - x) <= 2 && Math.Abs(w.Item3 - y) <= 2;
+        }
+
+        /// <summary>The words of a file printed to file and where each begins, in mm from the page's
+        /// top left corner, as the PDF printer makes it of them (ghostscript), read by poppler's pdftotext.</summary>
+        public static List<Tuple<string, int, int>> Printed(string file)
+        {
+            Process.Start("ps2pdf", file + " " + file + ".pdf").WaitForExit();
+            var text = Process.Start(new ProcessStartInfo("pdftotext", "-bbox " + file + ".pdf -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string words = text.StandardOutput.ReadToEnd();
+            File.Delete(file);
+            File.Delete(file + ".pdf");
+            return Regex.Matches(words, "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\".*>(.*)</word>").Cast<Match>()
+                .Select(m => Tuple.Create(m.Groups[3].Value, (int)(double.Parse(m.Groups[1].Value) * 25.4 / 72), (int)(double.Parse(m.Groups[2].Value) * 25.4 / 72))).ToList();
         }
 
         public void Dispose() { timer.Dispose(); }

@@ -161,7 +161,7 @@ namespace Tests
         [Fact]
         public void Register_list_printed_through_Print_allist()
         {
-            using (new Dialogs())
+            using (var dialogs = new Dialogs { PrintFile = System.IO.Path.GetTempFileName() })
             using (var s = Start())
             {
                 REGISTER reg = Menu(s, "견적서관리");
@@ -173,8 +173,9 @@ namespace Tests
                 {
                     printed = Get<DataSet>(p, "printData");
                     pages = Previews.Pages(Get<PrintDocument>(p, "doc"));
-                    p.Close();
+                    Print(p);
                 });
+                Assert.Contains(Printed(dialogs.PrintFile), At("1,265", 134, 45));
 
                 Assert.Equal(1, pages);
                 Assert.Equal("write_02", printed.Tables["final2"].Rows[0]["first"]);

@@ -163,8 +163,7 @@ namespace Tests
         [Fact]
         public void Sales_reports_sum_by_day_month_and_partner_and_lead_to_their_slips()
         {
-            using (new Dialogs())
-            using (var previews = new Previews())
+            using (var dialogs = new Dialogs())
             using (Selvalin s = Start())
             {
                 // 매출명세서: each sale line, then the day's, the month's and the grand total.
@@ -179,9 +178,10 @@ namespace Tests
                 Assert.IsType<INPUTTRADE>(slip);
                 Assert.Equal(3L, Get<long>(slip, "keyindex"));
                 slip.Dispose();
-                // The preview lays the grid out.
-                Call(f, "print_go");
-                Assert.Equal(new[] { "Print_diagram:1" }, previews.Shown);
+                // The preview lays the grid out and prints it: the first line's size (규격).
+                dialogs.PrintFile = Path.GetTempFileName();
+                Dialogs.Modal<Print_diagram>(() => Call(f, "print_go"), Dialogs.Print);
+                Assert.Contains(Dialogs.Printed(dialogs.PrintFile), Dialogs.At("0.5mm", 70, 97));
 
                 // 거래처별매출현황 (old tree): by partner, with what is still owed.
                 f = Report(s, "거래처별매출현황");
@@ -463,7 +463,7 @@ namespace Tests
                 // column (rows with ink 15-55 mm across, 40-103 mm down); 인쇄 there, the print
                 // dialog answered to print to a file, prints the 2 pages; no trouble of the preview
                 // brings up MAIN's exit question.
-                string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                string file = dialogs.PrintFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
                 int span = -1, pages = 0;
                 timer.Tick += delegate
                 {
@@ -487,18 +487,11 @@ namespace Tests
                                 var page = (System.Drawing.Bitmap)preview.GetPreviewPageInfo()[0].Image;
                                 var inked = Enumerable.Range(157, 248).Where(y => Enumerable.Range(59, 157).Any(x => page.GetPixel(x, y).R < 128)).ToList();
                                 span = inked.Count == 0 ? 0 : (int)((inked.Last() - inked.First()) * 0.254);
-                                doc.PrinterSettings.PrintFileName = file;
                                 Get<SimpleButton>(shown, "Button_print").PerformClick();
                                 viewer.Refresh();
                             }
                             finally { shown.Close(); }
                         }));
-                    }
-                    else if (shown != null && shown.Text == "Print" && dialogs.FileToOpen == null)
-                    {
-                        dialogs.FileToOpen = file;
-                        ((CheckBox)Dialogs.All(shown).First(c => c.Text.Replace("&", "") == "Print to file")).Checked = true;
-                        Dialogs.Click(shown, "OK");
                     }
                 };
                 timer.Start();

@@ -235,7 +235,7 @@ namespace Tests
         public void AStockAdjustmentIsEnteredListedExportedAndPrinted()
         {
             string book = Path.Combine(Path.GetTempPath(), "adjust_" + Path.GetRandomFileName() + ".xlsx");
-            using (var dialogs = new Dialogs { FileToOpen = book })
+            using (var dialogs = new Dialogs { FileToOpen = book, PrintFile = Path.GetTempFileName() })
             using (var s = new Selvalin(true,
                 "insert into Products (pcode, pname, pstock_price, box) values ('P1', 'Bolt', 120, 0)"))
             {
@@ -271,8 +271,9 @@ namespace Tests
                 {
                     Dialogs.WaitFor(() => Get<int>(preview, "unit_now") == 1);
                     printed = Get<int>(preview, "unit_now");
-                    preview.Close();
+                    Dialogs.Print(preview);
                 });
+                Assert.Contains(Printed(dialogs.PrintFile), At("-495", 188, 41));
                 Assert.Equal(1, printed);
                 File.Delete(book);
             }

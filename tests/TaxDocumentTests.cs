@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using selvalin;
 using Xunit;
@@ -92,11 +93,14 @@ namespace Tests
 
                 // Opened for printing, the entry asks to save first (its lines count as an edit): yes.
                 dialogs.Answer = "Yes";
+                dialogs.PrintFile = Path.GetTempFileName();
                 Modal<INPUTTAX>(() => Call(register, "Menuitem_fix_Click", null, EventArgs.Empty), entry =>
                 {
-                    Modal<Print_tran>(() => Call(entry, "Link_print_Click", null, EventArgs.Empty), print => print.Close());
+                    Modal<Print_tran>(() => Call(entry, "Link_print_Click", null, EventArgs.Empty), Print);
                     entry.Close();
                 });
+                // 인쇄 there prints both copies as the preview shows them: the receiver's total.
+                Assert.Contains(Printed(dialogs.PrintFile), At("33,000", 108, 271));
                 Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001", app.Query("SELECT tran_number FROM Tran").Rows[0][0]);
 
                 // The list itself in the preview (미리보기).
@@ -167,7 +171,10 @@ namespace Tests
                 });
                 Assert.Equal(33000.0, Convert.ToDouble(app.Query("SELECT total_price FROM New_tax").Rows[0][0]));
 
-                Modal<Print_tax>(() => Call(register, "BarButtonEtaxPreview_ItemClick", null, null), print => print.Close());
+                dialogs.PrintFile = Path.GetTempFileName();
+                Modal<Print_tax>(() => Call(register, "BarButtonEtaxPreview_ItemClick", null, null), Print);
+                // Printed, the receiver's copy ends on the A4 page at the default margins.
+                Assert.Contains(Printed(dialogs.PrintFile), At("함", 198, 235));
 
                 dialogs.Answer = "Yes";
                 Call(register, "Menuitem_del_Click", null, EventArgs.Empty);

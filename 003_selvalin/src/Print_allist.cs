@@ -138,6 +138,8 @@ namespace selvalin
                         if (dig.ShowDialog() != DialogResult.OK) return false;
                     }
                 }
+                // Mono's preview leaves its own print controller on the document it shows.
+                doc.PrintController = new StandardPrintController();
                 doc.Print();
                 return true;
             }
@@ -225,12 +227,19 @@ namespace selvalin
         /// <summary>
         /// One page: title, print date and approval box on top, then a header row and as many list
         /// rows as fit between the margins. The columns share the printable width equally. The page
-        /// is drawn in the printer's own unit (hundredths of an inch); the margins and boxes are given
-        /// in millimetres and turned into it by mm().
+        /// is drawn in hundredths of an inch; the margins and boxes are given in millimetres and
+        /// turned into it by mm().
         /// </summary>
         private void doc_PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
+            // Mono's printer page sets text in points whatever the page unit (and keeps one Graphics
+            // for all pages): there the page is drawn in points, scaled to hundredths of an inch.
+            if (!doc.PrintController.IsPreview)
+            {
+                g.PageUnit = GraphicsUnit.Point;
+                g.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+            }
             try
             {
                 float left = e.PageBounds.Left + mm(mar_l), right = e.PageBounds.Right - mm(mar_r);

@@ -57,6 +57,11 @@ namespace selvalin
             float a_supply = money ? 41.5f : 31.5f;
             float a_tax = with_tax ? 91.5f : 136.5f;
             float i_tax = with_tax ? 157.5f : 177.5f;
+            // The form is 190 mm wide: drawn at 93 % from its corner, it fits A4 beside the default
+            // 25 mm left margin.
+            System.Drawing.Drawing2D.GraphicsState state = g.Save();
+            g.TranslateTransform(x * 0.07f, y * 0.07f);
+            g.ScaleTransform(0.93f, 0.93f);
             try
             {
                 if (dt_config.Rows[0]["taxtool"].ToString() != "True" || !is_printing)
@@ -203,6 +208,7 @@ namespace selvalin
             {
                 exception(ex.ToString());
             }
+            g.Restore(state);
         }
 
         /// <summary>Text centred in the cell at (cx, cy) of size w x h.</summary>

@@ -646,6 +646,8 @@ namespace selvalin
                 if (printDialog1.ShowDialog() == DialogResult.OK)
                 {
                     doc.PrinterSettings = printDialog1.PrinterSettings;
+                    // Mono's preview leaves its own print controller on the document it shows.
+                    doc.PrintController = new StandardPrintController();
                     doc.Print();
                     return true;
                 }
@@ -661,13 +663,8 @@ namespace selvalin
         {
             g = e.Graphics;
             // All drawing coordinates, including the pen widths and the two tax margins, are in
-            // millimetres from here on, so a pen width of 0.2f is a 0.2 mm line: by scaling the
-            // page's hundredths of an inch, not by the page unit, which Mono's DrawString leaves out
-            // of where it sets the text. The scale enlarges the text as well, so the page is drawn
-            // with the fonts shrunk by as much.
-            g.PageUnit = GraphicsUnit.Display;
-            g.ScaleTransform(100f / 25.4f, 100f / 25.4f);
-            var fonts = Print_tran.page_fonts(this, 25.4f / 100f);
+            // millimetres from here on, so a pen width of 0.2f is a 0.2 mm line (see page_fonts).
+            var fonts = Print_tran.page_fonts(this, g, doc.PrintController.IsPreview, 25.4f);
 
             // The tax margins are copied on every page so that a settings reload between previews
             // takes effect without rebuilding the document.

@@ -786,6 +786,8 @@ namespace selvalin
                     // From/To range the dialog returns drives the skip and stop logic in
                     // doc_PrintPage.
                     this.doc.PrinterSettings = this.ps.PrinterSettings;
+                    // Mono's preview leaves its own print controller on the document it shows.
+                    this.doc.PrintController = new StandardPrintController();
                     this.doc.Print();
                 }
             }
@@ -807,12 +809,8 @@ namespace selvalin
             try
             {
                 // Switches to millimetres so every hard-coded coordinate and pen width is read in
-                // mm: by scaling the page's hundredths of an inch, not by the page unit, which
-                // Mono's DrawString leaves out of where it sets the text. The scale enlarges the
-                // text as well, so the page is drawn with the fonts shrunk by as much.
-                this.g.PageUnit = GraphicsUnit.Display;
-                this.g.ScaleTransform(100f / 25.4f, 100f / 25.4f);
-                fonts = page_fonts(this, 25.4f / 100f);
+                // mm (see page_fonts).
+                fonts = page_fonts(this, this.g, this.doc.PrintController.IsPreview, 25.4f);
                 this.mar_t = this.tax_margin_top;
                 this.mar_l = this.tax_margin_left;
                 // With colours off, the red and blue pens and brushes become black. The teal and
@@ -874,11 +872,18 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Swaps each font of the form (this one or Print_tax) for one of its size times shrink and
-        /// returns the fonts it replaced, for putting them back.
+        /// Sets the page to draw in units of which per_inch make an inch (25.4: millimetres): by
+        /// scaling the page's own units, not by the page unit, which Mono's DrawString leaves out of
+        /// where it sets the text: a preview's page is in hundredths of an inch, Mono's printer page
+        /// in points (and one Graphics for all pages). The scale enlarges the text as well, so each
+        /// font of the form (this one or Print_tax) is swapped for one shrunk by as much; returns the
+        /// fonts it replaced, for putting them back.
         /// </summary>
-        internal static List<KeyValuePair<FieldInfo, Font>> page_fonts(Form form, float shrink)
+        internal static List<KeyValuePair<FieldInfo, Font>> page_fonts(Form form, Graphics g, bool preview, float per_inch)
         {
+            g.PageUnit = preview ? GraphicsUnit.Display : GraphicsUnit.Point;
+            float shrink = per_inch / (preview ? 100f : 72f);
+            g.Transform = new System.Drawing.Drawing2D.Matrix(1 / shrink, 0, 0, 1 / shrink, 0, 0);
             List<KeyValuePair<FieldInfo, Font>> fonts = new List<KeyValuePair<FieldInfo, Font>>();
             foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             {

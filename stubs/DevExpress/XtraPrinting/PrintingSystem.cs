@@ -97,6 +97,13 @@ namespace DevExpress.XtraPrinting
                     pages = new List<List<Brick>>();
                     foreach (IPageLayout source in Sources()) pages.AddRange(source.Layout(e.Graphics, e.MarginBounds));
                 }
+                // Mono's printer page sets text in points whatever the page unit (and keeps one Graphics
+                // for all pages): there the page is drawn in points, scaled to hundredths of an inch.
+                if (!doc.PrintController.IsPreview)
+                {
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+                }
                 if (index < pages.Count) foreach (Brick b in pages[index]) b.Draw(e.Graphics);
                 e.HasMorePages = ++index < pages.Count;
             };
@@ -112,7 +119,12 @@ namespace DevExpress.XtraPrinting
         {
             using (PrintDocument doc = CreatePrintDocument())
             using (PrintDialog dlg = new PrintDialog { Document = doc, UseEXDialog = true })
-                if (dlg.ShowDialog() == DialogResult.OK) doc.Print();
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    // Mono's print dialog leaves a controller that shows a "Printing" window, which stayed.
+                    doc.PrintController = new StandardPrintController();
+                    doc.Print();
+                }
         }
 
         // Paper of the given kind from the printer's list, else a paper of the given size.
