@@ -173,8 +173,9 @@ namespace Tests
 
                 dialogs.PrintFile = Path.GetTempFileName();
                 Modal<Print_tax>(() => Call(register, "BarButtonEtaxPreview_ItemClick", null, null), Print);
-                // Printed, the receiver's copy ends on the A4 page at the default margins.
-                Assert.Contains(Printed(dialogs.PrintFile), At("함", 198, 235));
+                // Printed, the receiver's copy ends on the A4 page at the default margins: its 청구 mark,
+                // the rightmost text, whether the form is printed too or the paper has it (taxtool).
+                Assert.Contains(Printed(dialogs.PrintFile), At("청구", 190, 234));
 
                 dialogs.Answer = "Yes";
                 Call(register, "Menuitem_del_Click", null, EventArgs.Empty);
