@@ -95,6 +95,10 @@ namespace Tests
 
                 // 수정선택창 with reason 01 (계약의 해제): NewTaxModify saves the amending invoice and
                 // opens it in NewTax's edit mode, where it is saved again.
+                // The first NewTax's web browsers are finalized first: Mono's browser stand-in, when one
+                // is finalized while the next is made, leaves that one without navigation, and NewTax fails to open.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
                 view.FocusedRowHandle = 0;
                 Get<DevExpress.XtraEditors.LookUpEdit>(register, "lookUpEdit1").EditValue = "01";
                 Modal<NewTaxModify>(() => Call(register, "simpleButton1_Click", Get<object>(register, "simpleButton2"), EventArgs.Empty), modify =>

@@ -109,6 +109,10 @@ namespace Tests
             Main.Dispose();
             Directory.Delete(dir, true);
             if (!Mdb.StartsWith(dir)) Directory.Delete(Path.GetDirectoryName(Mdb), true);
+            // What the run left is finalized here, not on Mono's finalizer thread while the next test
+            // draws or makes a web browser (see EtaxSmsTests).
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 
