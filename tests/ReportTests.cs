@@ -504,7 +504,8 @@ namespace Tests
                 Assert.InRange(span, 50, 60);
                 Assert.True(File.Exists(file) && new FileInfo(file).Length > 0);
                 Assert.DoesNotContain("프로그램을 종료하시겠습니까?", dialogs.Shown);
-                File.Delete(file);
+                // Both printed pages start at the same place (the scale is set on each page, not added).
+                Assert.Equal(2, Dialogs.Printed(file).Count(w => Dialogs.At("검색기간", 13, 24)(w)));
             }
         }
     }

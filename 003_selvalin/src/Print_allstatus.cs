@@ -169,7 +169,7 @@ namespace selvalin
             bool preview = doc.PrintController.IsPreview;
             g.PageUnit = preview ? GraphicsUnit.Display : GraphicsUnit.Point;
             float unit = preview ? 100f : 72f;
-            g.ScaleTransform(unit / 25.4f, unit / 25.4f);
+            g.Transform = new System.Drawing.Drawing2D.Matrix(unit / 25.4f, 0, 0, unit / 25.4f, 0, 0);
             int bottom = Convert.ToInt32(e.PageBounds.Bottom / 3.95) - 10;
             int stepitem = 4;
 
