@@ -100,23 +100,25 @@ namespace Tests
             preview.Close();
         }
 
-        /// <summary>Where a word begins in Printed, give or take 2 mm.</summary>
-        public static Predicate<Tuple<string, int, int>> At(string word, int x, int y)
+        /// <summary>Where a word begins in Printed, give or take 2 mm (and, where pt is given, its height in points).</summary>
+        public static Predicate<Tuple<string, int, int, int>> At(string word, int x, int y, int pt = 0)
         {
-            return w => w.Item1 == word && Math.Abs(w.Item2 - x) <= 2 && Math.Abs(w.Item3 - y) <= 2;
+            return w => w.Item1 == word && Math.Abs(w.Item2 - x) <= 2 && Math.Abs(w.Item3 - y) <= 2 && (pt == 0 || w.Item4 == pt);
         }
 
         /// <summary>The words of a file printed to file and where each begins, in mm from the page's
-        /// top left corner, as the PDF printer makes it of them (ghostscript), read by poppler's pdftotext.</summary>
-        public static List<Tuple<string, int, int>> Printed(string file)
+        /// top left corner, and its height in points (its font's em, near enough), as the PDF printer
+        /// makes it of them (ghostscript), read by poppler's pdftotext.</summary>
+        public static List<Tuple<string, int, int, int>> Printed(string file)
         {
             Process.Start("ps2pdf", file + " " + file + ".pdf").WaitForExit();
             var text = Process.Start(new ProcessStartInfo("pdftotext", "-bbox " + file + ".pdf -") { UseShellExecute = false, RedirectStandardOutput = true });
             string words = text.StandardOutput.ReadToEnd();
             File.Delete(file);
             File.Delete(file + ".pdf");
-            return Regex.Matches(words, "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\".*>(.*)</word>").Cast<Match>()
-                .Select(m => Tuple.Create(m.Groups[3].Value, (int)(double.Parse(m.Groups[1].Value) * 25.4 / 72), (int)(double.Parse(m.Groups[2].Value) * 25.4 / 72))).ToList();
+            return Regex.Matches(words, "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\".*yMax=\"([0-9.]+)\">(.*)</word>").Cast<Match>()
+                .Select(m => Tuple.Create(m.Groups[4].Value, (int)(double.Parse(m.Groups[1].Value) * 25.4 / 72), (int)(double.Parse(m.Groups[2].Value) * 25.4 / 72),
+                    (int)Math.Round(double.Parse(m.Groups[3].Value) - double.Parse(m.Groups[2].Value)))).ToList();
         }
 
         public void Dispose() { timer.Dispose(); }

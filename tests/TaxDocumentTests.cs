@@ -99,8 +99,11 @@ namespace Tests
                     Modal<Print_tran>(() => Call(entry, "Link_print_Click", null, EventArgs.Empty), Print);
                     entry.Close();
                 });
-                // 인쇄 there prints both copies as the preview shows them: the receiver's total.
-                Assert.Contains(Printed(dialogs.PrintFile), At("33,000", 108, 271));
+                // 인쇄 there prints both copies as the preview shows them: the receiver's total, and the
+                // 9 pt label 거래일자 at its size (a 9 pt em).
+                var printed = Printed(dialogs.PrintFile);
+                Assert.Contains(printed, At("33,000", 108, 271));
+                Assert.Contains(printed, At("거래일자", 8, 10, 9));
                 Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001", app.Query("SELECT tran_number FROM Tran").Rows[0][0]);
 
                 // The list itself in the preview (미리보기).
@@ -174,8 +177,9 @@ namespace Tests
                 dialogs.PrintFile = Path.GetTempFileName();
                 Modal<Print_tax>(() => Call(register, "BarButtonEtaxPreview_ItemClick", null, null), Print);
                 // Printed, the receiver's copy ends on the A4 page at the default margins: its 청구 mark,
-                // the rightmost text, whether the form is printed too or the paper has it (taxtool).
-                Assert.Contains(Printed(dialogs.PrintFile), At("청구", 190, 234));
+                // the rightmost text, whether the form is printed too or the paper has it (taxtool); its
+                // 9 pt font, drawn with the form at 93 %, gives an 8 pt em.
+                Assert.Contains(Printed(dialogs.PrintFile), At("청구", 190, 234, 8));
 
                 dialogs.Answer = "Yes";
                 Call(register, "Menuitem_del_Click", null, EventArgs.Empty);

@@ -876,8 +876,9 @@ namespace selvalin
         /// scaling the page's own units, not by the page unit, which Mono's DrawString leaves out of
         /// where it sets the text: a preview's page is in hundredths of an inch, Mono's printer page
         /// in points (and one Graphics for all pages). The scale enlarges the text as well, so each
-        /// font of the form (this one or Print_tax) is swapped for one shrunk by as much; returns the
-        /// fonts it replaced, for putting them back.
+        /// font of the form (this one or Print_tax) is swapped for one shrunk to match: by as much in
+        /// the preview, by per_inch/96 on the printer, where Mono sets a font's points at 96 to the
+        /// inch whatever the page unit; returns the fonts it replaced, for putting them back.
         /// </summary>
         internal static List<KeyValuePair<FieldInfo, Font>> page_fonts(Form form, Graphics g, bool preview, float per_inch)
         {
@@ -890,7 +891,7 @@ namespace selvalin
                 Font font = field.FieldType == typeof(Font) ? (Font)field.GetValue(form) : null;
                 if (font == null) continue;
                 fonts.Add(new KeyValuePair<FieldInfo, Font>(field, font));
-                field.SetValue(form, new Font(font.FontFamily, font.Size * shrink, font.Style, font.Unit));
+                field.SetValue(form, new Font(font.FontFamily, font.Size * per_inch / (preview ? 100f : 96f), font.Style, font.Unit));
             }
             return fonts;
         }
