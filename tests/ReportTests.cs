@@ -181,7 +181,10 @@ namespace Tests
                 // The preview lays the grid out and prints it: the first line's size (규격).
                 dialogs.PrintFile = Path.GetTempFileName();
                 Dialogs.Modal<Print_diagram>(() => Call(f, "print_go"), Dialogs.Print);
-                Assert.Contains(Dialogs.Printed(dialogs.PrintFile), Dialogs.At("0.5mm", 70, 97));
+                var printed = Dialogs.Printed(dialogs.PrintFile);
+                Assert.Contains(printed, Dialogs.At("0.5mm", 70, 100));
+                // Above the grid, the report's header: the period searched.
+                Assert.Contains("검색기간: " + DateTime.Today.AddDays(-60).ToString("yyyy-MM-dd") + " ∼ " + Slips.Today, string.Join(" ", printed.Select(w => w.Item1)));
 
                 // 거래처별매출현황 (old tree): by partner, with what is still owed.
                 f = Report(s, "거래처별매출현황");

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraPrinting
@@ -110,8 +111,10 @@ namespace DevExpress.XtraPrinting
             float y = top;
             if (!string.IsNullOrEmpty(RtfReportHeader))
             {
-                string text;
-                using (RichTextBox rtf = new RichTextBox { Rtf = RtfReportHeader }) text = rtf.Text;
+                // Mono's RichTextBox writes a character past U+00FF as \' and the three or four hex digits
+                // of its code (검 as \'AC80), and reads that back as one byte: it is handed \uN instead.
+                string text, rtfText = Regex.Replace(RtfReportHeader, @"\\'([0-9A-F]{3,4})", m => "\\u" + (short)Convert.ToInt32(m.Groups[1].Value, 16) + "?");
+                using (RichTextBox rtf = new RichTextBox { Rtf = rtfText }) text = rtf.Text;
                 float h = g.MeasureString(text, Brick.DefaultFont, (int)area.Width).Height;
                 pages[0].Add(new Brick { Bounds = new RectangleF(area.Left, y, area.Width, h), Text = text });
                 y += h + 10;
