@@ -229,9 +229,11 @@ namespace Tests
             {
                 Assert.Equal("문구", Box(product, "comboBox_category").Text);
                 Type(product, "Textbox_pretail_price", "1200");
+                // 현재상태 is kept as its list's type (the index + 1): 판매중지 is 2.
+                ((ComboBoxEdit)Box(product, "comboBox_status")).SelectedIndex = 1;
                 Get<SimpleButton>(product, "Button_input").PerformClick();
-            }, "pcode", "A001", "볼펜", "select pcode, pname, cname, pstandard, psale_price, pretail_price from Products join Category on Category.num = c_num",
-            "A001,볼펜,문구,0.5mm,1000,0", "A001,볼펜,문구,0.5mm,1000,1200");
+            }, "pcode", "A001", "볼펜", "select pcode, pname, cname, pstandard, psale_price, pretail_price, pstatus from Products join Category on Category.num = c_num",
+            "A001,볼펜,문구,0.5mm,1000,0,1", "A001,볼펜,문구,0.5mm,1000,1200,2");
             // The refusal and the dialog's title read as the texts table gives them.
             Assert.Equal("저장하지 못했습니다. 상품코드와 품목명을 확인하십시오.", refusal);
             Assert.Equal("상품입력", title);
@@ -338,9 +340,11 @@ namespace Tests
             }, item =>
             {
                 Type(item, "Textbox_iuname", "소모품");
+                // 수익 (iuact 7): the revenue side of the 비용수익 reports.
+                ((ComboBoxEdit)Box(item, "Combobox_iuact")).SelectedIndex = 6;
                 Call(item, "button1_Click");
             }, "icode", "I01", "소모", "select num, icode, igname, iuname, itype, iuact, irelative from Item",
-            "11,I01,운영비,사무용품,1,1,1", "11,I01,운영비,소모품,1,1,1");
+            "11,I01,운영비,사무용품,1,1,1", "11,I01,운영비,소모품,1,7,1");
         }
 
         [Fact]

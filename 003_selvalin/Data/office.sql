@@ -164,17 +164,20 @@ INSERT INTO sqlite_sequence (name, seq) VALUES ('Item', 10);
 
 -- Lists of the master-data screens (db_language: gubun = list, type = stored value, kor = shown
 -- text). otype, use_type: partners (INPUTOFFICE, the partner list); itype, iuact, relation_type:
--- cash in/out items (INPUTINOUT, the item list, the debt carry-overs); bill_type: bill carry-overs
--- (MOVEBILL); move_inout: debt carry-overs (MOVEINOUT); cate_prate: a product's margin rule
--- (INPUTPRODUCT, DBCONN.Db_margin).
+-- cash in/out items (INPUTINOUT, the item list, the debt carry-overs; iuact 6 is left out of the
+-- day's in/out sums, 7 is the revenue side of the 비용수익 reports and the slip's revenue lookups);
+-- bill_type: bill carry-overs (MOVEBILL); move_inout: debt carry-overs (MOVEINOUT); cate_prate: a
+-- product's margin rule (INPUTPRODUCT, DBCONN.Db_margin); product_status: a product's 현재상태
+-- (INPUTPRODUCT, kept in pstatus, which nothing compares).
 INSERT INTO db_language (gubun, type, kor, eng) VALUES ('otype', 1, '매입처', 'Supplier'), ('otype', 2, '매출처', 'Buyer'), ('otype', 3, '매입매출처', 'Supplier and buyer'), ('otype', 4, '고객', 'Customer');
 INSERT INTO db_language (gubun, type, kor, eng) VALUES ('use_type', 0, '사용', 'In use'), ('use_type', 1, '미사용', 'Not in use');
 INSERT INTO db_language (gubun, type, kor, eng) VALUES ('itype', 1, '출금', 'Withdrawal'), ('itype', 2, '입금', 'Deposit');
-INSERT INTO db_language (gubun, type, kor, eng) VALUES ('iuact', 1, '비용', 'Cost'), ('iuact', 2, '어음수취', 'Bill received'), ('iuact', 3, '어음발행', 'Bill issued'), ('iuact', 4, '채무발생', 'Debt incurred'), ('iuact', 5, '채무변재', 'Debt repaid');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('iuact', 1, '비용', 'Cost'), ('iuact', 2, '어음수취', 'Bill received'), ('iuact', 3, '어음발행', 'Bill issued'), ('iuact', 4, '채무발생', 'Debt incurred'), ('iuact', 5, '채무변재', 'Debt repaid'), ('iuact', 6, '집계제외', 'Excluded from totals'), ('iuact', 7, '수익', 'Revenue');
 INSERT INTO db_language (gubun, type, kor, eng) VALUES ('relation_type', 1, '없음', 'No link'), ('relation_type', 2, '거래처', 'Partners'), ('relation_type', 3, '사원', 'Employee'), ('relation_type', 4, '신용카드', 'Credit card'), ('relation_type', 5, '어음', 'Bill');
 INSERT INTO db_language (gubun, type, kor, eng) VALUES ('bill_type', 0, '받을어음', 'Bill receivable'), ('bill_type', 1, '지급어음', 'Bill payable');
 INSERT INTO db_language (gubun, type, kor, eng) VALUES ('move_inout', 0, '채권이월', 'Credit carry-over'), ('move_inout', 1, '채무이월', 'Debt carry-over');
 INSERT INTO db_language (gubun, type, kor, eng) VALUES ('cate_prate', 1, '분류별마진율적용', 'Category margin'), ('cate_prate', 2, '테마별마진율적용', 'Theme margin'), ('cate_prate', 3, '상품마진율적용', 'Product margin');
+INSERT INTO db_language (gubun, type, kor, eng) VALUES ('product_status', 1, '정상', 'Normal'), ('product_status', 2, '판매중지', 'Discontinued');
 -- db_language lists that the report screen (DIAGRAM) fills, type as its code compares it (the
 -- combo's index in type order): slip_type 0 and 5 beside the slips' kinds (total_01's 거래구분: 0 all,
 -- 1-5 the slip kinds, then 7 as index 6, DBCONN3.Db_business_status), sub_type_diagram (the stock
