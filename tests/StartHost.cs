@@ -46,6 +46,8 @@ namespace Tests
             for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(20); }
             Print("date", main.Datetimepicker.DateTime.ToString("yyyy-MM-dd"));
             Print("label", Find(main, "label1").Text);
+            Print("menu", string.Join("|", main.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text)));
+            Print("columns", string.Join("|", ((ListView)Find(main, "Listview_main")).Columns.Cast<ColumnHeader>().Select(c => c.Text)));
             foreach (ListViewItem item in ((ListView)Find(main, "Listview_main")).Items)
                 Print("slip", Row(item));
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is BillAlert))
