@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using selvalin;
 using Xunit;
@@ -49,6 +50,14 @@ namespace Tests
 
                 Modal<INPUTTAX>(() => Call(register, "Menuitem_insert_Click", null, EventArgs.Empty), entry =>
                 {
+                    // The captions lower than a line of their text (12 and 13 px high) are drawn.
+                    foreach (string caption in new[] { "label2", "label4", "label9", "Label_tel", "labelControl2" })
+                    {
+                        Control label = entry.Controls.Find(caption, true)[0];
+                        var image = new System.Drawing.Bitmap(label.Width, label.Height);
+                        label.DrawToBitmap(image, label.ClientRectangle);
+                        Assert.True(Enumerable.Range(0, image.Width).Any(x => Enumerable.Range(0, image.Height).Any(y => image.GetPixel(x, y) != image.GetPixel(0, 0))), caption);
+                    }
                     entry.load_office_data(1);
                     // A harmless mistake: a quantity that is no number. The line dialog says so and
                     // adds nothing.

@@ -25,6 +25,7 @@ namespace DevExpress.XtraEditors
     public class LabelControl : Label
     {
         static readonly ToolTip tips = new ToolTip();
+        static readonly FieldInfo stringFormat = typeof(Label).GetField("string_format", BindingFlags.NonPublic | BindingFlags.Instance);
         LabelAutoSizeMode autoSizeMode;
         int width; // the width last given to it, which a Vertical label keeps
         BorderStyles borderStyle = BorderStyles.NoBorder;
@@ -33,6 +34,9 @@ namespace DevExpress.XtraEditors
         public LabelControl()
         {
             AutoSize = true;
+            // The text shows in a label lower than its line, clipped, as in DevExpress: Mono's Label
+            // draws with LineLimit, which leaves such a line out (Hangul in a 13 px Tahoma label).
+            ((StringFormat)stringFormat.GetValue(this)).FormatFlags &= ~StringFormatFlags.LineLimit;
             Appearance.Changed += (s, e) => ApplyAppearance();
             AppearanceDisabled.Changed += (s, e) => ApplyAppearance();
         }
