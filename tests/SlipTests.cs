@@ -142,7 +142,8 @@ namespace Tests
         }
 
         // 매출전표 with 연속 입력 on: partner, two lines, a 10% discount rate on every line
-        // (INPUTTRADE_SALE), the balance paid in cash; Save&New saves it and leaves an empty slip open.
+        // (INPUTTRADE_SALE), the balance paid in cash; Save&New saves it and leaves an empty slip open,
+        // whose line dialog's 구분 list shows the sales kinds.
         [Fact]
         public void SalesSlipWithADiscountRateIsSavedAndANewOneStarted()
         {
@@ -165,6 +166,23 @@ namespace Tests
                 Assert.False(slip.IsDisposed);
                 Assert.Equal("", Ctl(slip, "Textbox_office").Text);
                 Assert.Equal(0, Get<DataTable>(slip, "Dt_product").Rows.Count);
+                // Each kind drawn in its row of the opened list (Mono's own list window).
+                int shown = -1;
+                show.Do<ADDPRODUCT>(a =>
+                {
+                    var type = Ctl<DevExpress.XtraEditors.ComboBoxEdit>(a, "Combobox_type");
+                    ComboBox box = (ComboBox)type.Controls[0];
+                    type.ShowPopup();
+                    Control list = (Control)typeof(ComboBox).GetField("listbox_ctrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    var image = new System.Drawing.Bitmap(list.ClientSize.Width, list.ClientSize.Height);
+                    list.DrawToBitmap(image, list.ClientRectangle);
+                    type.ClosePopup();
+                    shown = Enumerable.Range(0, box.Items.Count).Count(i => Enumerable.Range(i * box.ItemHeight + 2, box.ItemHeight - 4)
+                        .Any(y => Enumerable.Range(2, image.Width - 4).Any(x => image.GetPixel(x, y) != image.GetPixel(image.Width - 3, y))));
+                    a.Close();
+                });
+                Call(slip, "add_product");
+                Assert.Equal(6, shown);
 
                 DataRow sale = s.Query("select * from BuySell").Rows.Cast<DataRow>().Single();
                 Assert.Equal("2", sale["atype"].ToString());

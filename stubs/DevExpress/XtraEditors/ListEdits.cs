@@ -30,8 +30,9 @@ namespace DevExpress.XtraEditors
                 CancelEventArgs args = new CancelEventArgs();
                 QueryPopUp?.Invoke(this, args);
                 if (args.Cancel) Combo.DroppedDown = false;
-                // Mono opened the list (or, with no items, none) before QueryPopUp filled it: it opens again with the items.
-                else if (Combo.Items.Count != count) { reopening = true; Combo.DroppedDown = false; Combo.DroppedDown = true; reopening = false; }
+                // Mono opened the list (or, with no items, none) before QueryPopUp filled it, or in rows lower than
+                // the items' text: it opens again with the items, in rows that hold them.
+                else if (FitItemHeight() || Combo.Items.Count != count) { reopening = true; Combo.DroppedDown = false; Combo.DroppedDown = true; reopening = false; }
             };
         }
 
@@ -58,6 +59,17 @@ namespace DevExpress.XtraEditors
 
         public void ShowPopup() { Combo.Focus(); Combo.DroppedDown = true; }
         public void ClosePopup() { Combo.DroppedDown = false; }
+
+        // Rows as high as the items' text, true if they grew: Mono makes them Font.Height + 2 high and
+        // leaves a taller text out (Hangul in Tahoma), where DevExpress fits the rows to the text.
+        bool FitItemHeight()
+        {
+            int height = Combo.ItemHeight;
+            foreach (object item in Combo.Items) height = Math.Max(height, TextRenderer.MeasureText(Combo.GetItemText(item), Combo.Font).Height);
+            if (height == Combo.ItemHeight) return false;
+            Combo.ItemHeight = height;
+            return true;
+        }
 
         protected override object ParseText(string text)
         {
