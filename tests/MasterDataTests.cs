@@ -199,6 +199,7 @@ namespace Tests
         public void ProductWithCategory()
         {
             string refusal = null, title = null;
+            int drawn = 0;
             ListJob("basic_03", null, product =>
             {
                 // A mistake the dialog checks first: a code but no name.
@@ -228,6 +229,7 @@ namespace Tests
             }, product =>
             {
                 Assert.Equal("문구", Box(product, "comboBox_category").Text);
+                drawn = RowsDrawn(Box(product, "comboBox_category"));
                 Type(product, "Textbox_pretail_price", "1200");
                 // 현재상태 is kept as its list's type (the index + 1): 판매중지 is 2.
                 ((ComboBoxEdit)Box(product, "comboBox_status")).SelectedIndex = 1;
@@ -237,6 +239,8 @@ namespace Tests
             // The refusal and the dialog's title read as the texts table gives them.
             Assert.Equal("저장하지 못했습니다. 상품코드와 품목명을 확인하십시오.", refusal);
             Assert.Equal("상품입력", title);
+            // The opened 분류 list draws both categories' names.
+            Assert.Equal(2, drawn);
         }
 
         [Fact]

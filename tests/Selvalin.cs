@@ -144,6 +144,19 @@ namespace Tests
             throw new MissingFieldException(field);
         }
 
+        // How many rows of an editor's opened list (Mono's own list window) draw something.
+        public static int RowsDrawn(Control edit)
+        {
+            ComboBox box = edit.Controls.OfType<ComboBox>().Single();
+            box.DroppedDown = true;
+            Control list = (Control)typeof(ComboBox).GetField("listbox_ctrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            var image = new System.Drawing.Bitmap(list.ClientSize.Width, list.ClientSize.Height);
+            list.DrawToBitmap(image, list.ClientRectangle);
+            box.DroppedDown = false;
+            return Enumerable.Range(0, box.Items.Count).Count(i => Enumerable.Range(i * box.ItemHeight + 2, box.ItemHeight - 4)
+                .Any(y => Enumerable.Range(2, image.Width - 4).Any(x => image.GetPixel(x, y) != image.GetPixel(image.Width - 3, y))));
+        }
+
         // Chooses the row of MULTISEARCH's result list that shows text, as a double click does.
         public static void Pick(MULTISEARCH m, string text)
         {

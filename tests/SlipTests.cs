@@ -170,15 +170,7 @@ namespace Tests
                 int shown = -1;
                 show.Do<ADDPRODUCT>(a =>
                 {
-                    var type = Ctl<DevExpress.XtraEditors.ComboBoxEdit>(a, "Combobox_type");
-                    ComboBox box = (ComboBox)type.Controls[0];
-                    type.ShowPopup();
-                    Control list = (Control)typeof(ComboBox).GetField("listbox_ctrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                    var image = new System.Drawing.Bitmap(list.ClientSize.Width, list.ClientSize.Height);
-                    list.DrawToBitmap(image, list.ClientRectangle);
-                    type.ClosePopup();
-                    shown = Enumerable.Range(0, box.Items.Count).Count(i => Enumerable.Range(i * box.ItemHeight + 2, box.ItemHeight - 4)
-                        .Any(y => Enumerable.Range(2, image.Width - 4).Any(x => image.GetPixel(x, y) != image.GetPixel(image.Width - 3, y))));
+                    shown = RowsDrawn(Ctl<DevExpress.XtraEditors.ComboBoxEdit>(a, "Combobox_type"));
                     a.Close();
                 });
                 Call(slip, "add_product");

@@ -32,7 +32,7 @@ namespace DevExpress.XtraEditors
                 if (args.Cancel) Combo.DroppedDown = false;
                 // Mono opened the list (or, with no items, none) before QueryPopUp filled it, or in rows lower than
                 // the items' text: it opens again with the items, in rows that hold them.
-                else if (FitItemHeight() || Combo.Items.Count != count) { reopening = true; Combo.DroppedDown = false; Combo.DroppedDown = true; reopening = false; }
+                else if (FitItemHeight(Combo) || Combo.Items.Count != count) { reopening = true; Combo.DroppedDown = false; Combo.DroppedDown = true; reopening = false; }
             };
         }
 
@@ -62,12 +62,12 @@ namespace DevExpress.XtraEditors
 
         // Rows as high as the items' text, true if they grew: Mono makes them Font.Height + 2 high and
         // leaves a taller text out (Hangul in Tahoma), where DevExpress fits the rows to the text.
-        bool FitItemHeight()
+        internal static bool FitItemHeight(ComboBox combo)
         {
-            int height = Combo.ItemHeight;
-            foreach (object item in Combo.Items) height = Math.Max(height, TextRenderer.MeasureText(Combo.GetItemText(item), Combo.Font).Height);
-            if (height == Combo.ItemHeight) return false;
-            Combo.ItemHeight = height;
+            int height = combo.ItemHeight;
+            foreach (object item in combo.Items) height = Math.Max(height, TextRenderer.MeasureText(combo.GetItemText(item), combo.Font).Height);
+            if (height == combo.ItemHeight) return false;
+            combo.ItemHeight = height;
             return true;
         }
 
@@ -108,6 +108,8 @@ namespace DevExpress.XtraEditors
         public LookUpEdit() : base(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, new RepositoryItemLookUpEdit())
         {
             Combo.SelectedIndexChanged += (s, e) => UpdateEditValue(SelectedValue());
+            // Mono opened the list in rows lower than the items' text: it opens again in rows that hold them.
+            Combo.DropDown += (s, e) => { if (ComboBoxEdit.FitItemHeight(Combo)) { Combo.DroppedDown = false; Combo.DroppedDown = true; } };
         }
 
         ComboBox Combo { get { return (ComboBox)Host; } }
