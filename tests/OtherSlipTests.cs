@@ -113,10 +113,17 @@ namespace Tests
         public void CashInOutSlipBooksAnItemAgainstAPartnerAndIsChanged()
         {
             using (var s = new Selvalin(Partner.Concat(new[] {
-                "insert into Item (icode, igname, iuname, itype, iuact, irelative) values ('I11', 'Rent', 'Office rent', 1, 1, 2)" }).ToArray()))
+                "insert into Item (icode, igname, iuname, itype, iuact, irelative) values ('I11', 'Rent', 'Office rent', 1, 1, 2)",
+                "insert into Item (icode, igname, iuname, itype, iuact, irelative) values ('I12', 'Interest', 'Bank interest', 2, 7, 2)" }).ToArray()))
             {
                 var form = s.Open<INPUTOTHER>("slip_05");
-                Modal<MULTISEARCH>(() => Call(form, "button1_Click", Get<Control>(form, "button1"), EventArgs.Empty), m => Pick(m, "Office rent"));
+                Modal<MULTISEARCH>(() => Call(form, "button1_Click", Get<Control>(form, "button1"), EventArgs.Empty), m =>
+                {
+                    // Each item's kind: itype 1 is 출금, 2 is 입금.
+                    Assert.Equal(new[] { "I11|Office rent|거래처|출금|Rent|2,1", "I12|Bank interest|거래처|입금|Interest|2,2" },
+                        Get<ListView>(m, "Listview_result").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))));
+                    Pick(m, "Office rent");
+                });
                 Modal<MULTISEARCH>(() => Call(form, "button2_Click", Get<Control>(form, "button2"), EventArgs.Empty), m => Pick(m, "Hanbit Trading"));
                 AddCash(form, "30000");
                 AddBank(form, "20000", "500");

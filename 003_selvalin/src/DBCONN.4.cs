@@ -464,8 +464,8 @@ namespace selvalin
                 string str4 = typeToShowName("relation_type", "4");
                 string str5 = typeToShowName("relation_type", "5");
 
-                string srt6 = typeToShowName("itype", "2");
-                string srt7 = typeToShowName("itype", "1");
+                string srt6 = typeToShowName("itype", "1");
+                string srt7 = typeToShowName("itype", "2");
 
                 for (int row = 0; row < dt.Rows.Count; row++)
                 {
