@@ -121,7 +121,7 @@ namespace Tests
                 {
                     // Each item's kind: itype 1 is 출금, 2 is 입금.
                     Assert.Equal(new[] { "I11|Office rent|거래처|출금|Rent|2,1", "I12|Bank interest|거래처|입금|Interest|2,2" },
-                        Get<ListView>(m, "Listview_result").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))));
+                        Get<ListView>(m, "Listview_result").Items.Cast<ListViewItem>().Select(Row));
                     Pick(m, "Office rent");
                 });
                 Modal<MULTISEARCH>(() => Call(form, "button2_Click", Get<Control>(form, "button2"), EventArgs.Empty), m => Pick(m, "Hanbit Trading"));
