@@ -153,6 +153,7 @@ namespace selvalin
                 this.ulevel = "";
                 this.style(this);
                 this.Listbox__num.Hide();
+                this.Treeview_main2_setting();
                 this.Load_partname();
                 // Disabling these buttons also blocks the Ctrl+W and Ctrl+E shortcuts, which check
                 // their Enabled state.
@@ -2355,11 +2356,11 @@ namespace selvalin
                 this.spinAmount.Value = Convert.ToDecimal(strArray[17]);
                 this.spinsStep.Value = Convert.ToInt32(strArray[18]);
 
-                if (strArray[20] == "9999-12-31") this.checkOCheck.Visible = false;
-                else this.checkOCheck.Visible = true;
-                // "9999-12-31" is the "not left" marker, the same value the constructor and
-                // checkOCheck_CheckedChanged use.
-                this.DateTime_odate.EditValue = Convert.ToDateTime("9999-12-31");
+                if (Convert.ToDateTime(strArray[19]) == Convert.ToDateTime("9999-12-31")) this.checkOCheck.Checked = false;
+                else this.checkOCheck.Checked = true;
+                // The stored leave date is restored; "9999-12-31" is the "not left" marker, the
+                // same value the constructor and checkOCheck_CheckedChanged use.
+                this.DateTime_odate.EditValue = Convert.ToDateTime(strArray[19]);
 
                 this.spinsDate.Value = Convert.ToInt32(strArray[20]);
                 this.spinFamilyCount.Value = Convert.ToInt32(strArray[21]);
