@@ -345,9 +345,9 @@ namespace selvalin
             {
                 if (Listbox_product.SelectedIndex != -1)
                 {
-                    // data[0] is taken from column 0 of the search row; menuItem4_Click uses it to
-                    // decide whether a product has been chosen.
-                    data[0] = dtss.Rows[Listbox_product.SelectedIndex][0].ToString();
+                    // For a new line, data[0] is taken from column 0 of the search row;
+                    // menuItem4_Click uses it to decide whether a product has been chosen.
+                    if (!this.check) data[0] = dtss.Rows[Listbox_product.SelectedIndex][0].ToString();
                     data[8] = dtss.Rows[Listbox_product.SelectedIndex][1].ToString();
                     data[1] = dtss.Rows[Listbox_product.SelectedIndex][2].ToString();
                     data[2] = dtss.Rows[Listbox_product.SelectedIndex][3].ToString();
@@ -395,7 +395,7 @@ namespace selvalin
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    data[0] = dtss.Rows[Listbox_product.SelectedIndex][0].ToString();
+                    if (!this.check) data[0] = dtss.Rows[Listbox_product.SelectedIndex][0].ToString();
                     data[8] = dtss.Rows[Listbox_product.SelectedIndex][1].ToString();
                     data[1] = dtss.Rows[Listbox_product.SelectedIndex][2].ToString();
                     data[2] = dtss.Rows[Listbox_product.SelectedIndex][3].ToString();
