@@ -590,6 +590,8 @@ namespace selvalin
         private void html_header()
         {
             // File.Create replaces any earlier daily1.htm in the startup folder on every search.
+            if (sw != null) sw.Close();
+            if (stream != null) stream.Close();
             stream = File.Create(Application.StartupPath + "\\daily1.htm");
             // Encoding.Default is the system ANSI code page, while the meta tag below declares
             // euc-kr. The Korean labels render correctly when those two agree.
@@ -1193,6 +1195,8 @@ namespace selvalin
             ds_daily.Tables.Add(dt_today);
             ds_daily.Tables.Add(dt_etc);
             ds_daily.Tables.Add(dt_sign);
+            if (dt_bank == null || dt_bank.DataSet != null)
+                dt_bank = new DataTable("bank");
             ds_daily.Tables.Add(dt_bank);
         }
         #endregion
@@ -1204,11 +1208,13 @@ namespace selvalin
         private void print_out()
         {
             // The memos are copied again here so that edits made after the last search still reach
-            // the printed report. This expects the etc table to already hold the row added by
-            // etc_data.
-            ds_daily.Tables["etc"].Rows[0]["et_memo1"] = Text_memo1.Text.Trim();
-            ds_daily.Tables["etc"].Rows[0]["et_memo2"] = Text_memo2.Text.Trim();
-            ds_daily.Tables["etc"].Rows[0]["et_memo3"] = Text_memo3.Text.Trim();
+            // the printed report, when the etc table holds the row added by etc_data.
+            if (ds_daily.Tables.Contains("etc") && ds_daily.Tables["etc"].Rows.Count != 0)
+            {
+                ds_daily.Tables["etc"].Rows[0]["et_memo1"] = Text_memo1.Text.Trim();
+                ds_daily.Tables["etc"].Rows[0]["et_memo2"] = Text_memo2.Text.Trim();
+                ds_daily.Tables["etc"].Rows[0]["et_memo3"] = Text_memo3.Text.Trim();
+            }
             if (ds_daily.Tables.Count != 0)
             {
                 show_wait();
