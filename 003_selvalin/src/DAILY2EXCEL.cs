@@ -1610,17 +1610,23 @@ namespace selvalin
         /// </summary>
         private void Text_memo1_EditValueChanged(object sender, EventArgs e)
         {
-            CellDataBind(spreadsheetControl1.Document.Worksheets.ActiveWorksheet, "A33", Text_memo1.Text.Trim(), 4);
+            CellDataBind(spreadsheetControl1.Document.Worksheets.ActiveWorksheet, "A" + memo_row(), Text_memo1.Text.Trim(), 4);
         }
 
         private void Text_memo2_EditValueChanged(object sender, EventArgs e)
         {
-            CellDataBind(spreadsheetControl1.Document.Worksheets.ActiveWorksheet, "H33", Text_memo2.Text.Trim(), 4);
+            CellDataBind(spreadsheetControl1.Document.Worksheets.ActiveWorksheet, "H" + memo_row(), Text_memo2.Text.Trim(), 4);
         }
 
         private void Text_memo3_EditValueChanged(object sender, EventArgs e)
         {
-            CellDataBind(spreadsheetControl1.Document.Worksheets.ActiveWorksheet, "O33", Text_memo3.Text.Trim(), 4);
+            CellDataBind(spreadsheetControl1.Document.Worksheets.ActiveWorksheet, "O" + memo_row(), Text_memo3.Text.Trim(), 4);
+        }
+
+        private string memo_row()
+        {
+            int extra = (dt_bank != null && dt_bank.Rows.Count > 1) ? dt_bank.Rows.Count - 1 : 0;
+            return (33 + extra).ToString();
         }
 
    }
