@@ -50,6 +50,9 @@ namespace selvalin
 
         private bool business_sum_visible = true;
 
+        // Current 1-based row of the memo cells; grows as sections insert rows.
+        private int memo_row = 51;
+
         public DAILYDETAIL(string type, MAIN mainform, string id, DBCONN Dbconn)
         {
             // 화면 초기화
@@ -1226,6 +1229,7 @@ namespace selvalin
                 // Everything below assumes the template's report lives on its first worksheet.
                 workbook.Worksheets.ActiveWorksheet = workbook.Worksheets[0];
                 Worksheet worksheet = workbook.Worksheets[0];
+                memo_row = 51;
 
                 worksheet.ActiveView.ShowGridlines = false;
                 // Label cells are overwritten with translated text, so the template's own captions
@@ -1500,6 +1504,7 @@ namespace selvalin
                     // anchored at A17 insert 2 rows at index 17, so the total row moves from Excel
                     // row 18 to row 20.
                     worksheet.Rows.Insert(rowIndex, rowCount - 1);
+                    memo_row += rowCount - 1;
                     for (int rowVal = 1; rowVal < rowCount; rowVal++)
                         worksheet.Rows[(rowIndex + rowVal).ToString()].CopyFrom(worksheet.Rows[(rowIndex).ToString()]);
                     // Step back so rowIndex again points at the first data row for the fill loops
@@ -1612,17 +1617,17 @@ namespace selvalin
         {
             // Rewrites the memo cell as the text changes, using the same top-left style as
             // excelDataBind.
-            CellDataBind(spreadsheetControl1.Document.Worksheets.ActiveWorksheet, "A51", Text_memo1.Text.Trim(), 4);
+            CellDataBind(spreadsheetControl1.Document.Worksheets.ActiveWorksheet, "A" + memo_row.ToString(), Text_memo1.Text.Trim(), 4);
         }
 
         private void Text_memo2_EditValueChanged(object sender, EventArgs e)
         {
-            CellDataBind(spreadsheetControl1.Document.Worksheets.ActiveWorksheet, "E51", Text_memo2.Text.Trim(), 4);
+            CellDataBind(spreadsheetControl1.Document.Worksheets.ActiveWorksheet, "E" + memo_row.ToString(), Text_memo2.Text.Trim(), 4);
         }
 
         private void Text_memo3_EditValueChanged(object sender, EventArgs e)
         {
-            CellDataBind(spreadsheetControl1.Document.Worksheets.ActiveWorksheet, "I51", Text_memo3.Text.Trim(), 4);
+            CellDataBind(spreadsheetControl1.Document.Worksheets.ActiveWorksheet, "I" + memo_row.ToString(), Text_memo3.Text.Trim(), 4);
         }
     }
 }
