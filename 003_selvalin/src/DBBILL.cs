@@ -134,7 +134,7 @@ namespace selvalin
             // Run on the same command and connection straight after the master insert, so the
             // identity it reads is that insert's. It is outside the try, so a failure here
             // propagates to the caller.
-            com.CommandText = "select last_insert_id()";
+            com.CommandText = "select @@IDENTITY";
 
             SBILL_SEQ = com.ExecuteScalar().ToString();
 
