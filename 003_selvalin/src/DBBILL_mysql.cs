@@ -811,6 +811,8 @@ namespace selvalin
             catch (Exception ee)
             {
                 exception("ITIS_STS_MSTR 전송 error\n"+ee.ToString());            
+                dr.RowError += "ITIS_STS_MSTR 전송 error\n" + ee.Message + "\n";
+                return dr.RowError;
             }
 
             int SBILL_SEQno = 1;
