@@ -1293,6 +1293,10 @@ namespace selvalin
             com.Parameters.Add("@SND_SMS_YN", "N");
             com.Parameters.Add("@SND_FAX_YN", "N");
 
+            // 트랜젝션 시작
+            SqlTransaction tran = conn.BeginTransaction(IsolationLevel.ReadCommitted);
+            com.Transaction = tran;
+
             try
             {
                 // 거래명세서 헤더
@@ -1313,6 +1317,9 @@ namespace selvalin
             catch (Exception ee)
             {
                 exception("ITIS_STS_MSTR 전송 error\n" + ee.ToString());
+                tran.Rollback();
+                dr_center.RowError = "거래명세서 전송에 실패하였습니다. 잠시후 다시 시도해 주십시요.\n";
+                return dr_center.RowError;
             }
 
             // 거래명세서 품목부분 업로드
@@ -1363,12 +1370,17 @@ namespace selvalin
                 catch (Exception ee)
                 {
                     exception("ITIS_STS_DETAIL" + i + " 전송 error\n" + ee.ToString());
+                    tran.Rollback();
+                    dr_center.RowError = "거래명세서 전송에 실패하였습니다. 잠시후 다시 시도해 주십시요.";
+                    return dr_center.RowError;
                 }
 
                 i++;
             }
 
             TranDropCounter(1, "거래명세서 전송(" + strSeqNo + ")");
+
+            tran.Commit();
 
             if (!dbconn.tran_save_issu_seqno(strSeqNo, strIssuId, tran_num))
             {
