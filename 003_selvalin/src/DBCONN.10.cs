@@ -641,7 +641,7 @@ namespace selvalin
                 if (otype == "2")
                     this.Oledbcomm.CommandText = "select num,onames AS name, ocode AS code from Office where otype in (2,3,4) " + str + " and onames like '%'+@oname+'%' order by onames";
                 else if (otype == "1")
-                    this.Oledbcomm.CommandText = "select num,onames AS name, ocode AS code from Office where otype in (1,3) " + str + " and use_type='"+use_type+"' and onames like '%'+@oname+'%' order by onames";
+                    this.Oledbcomm.CommandText = "select num,onames AS name, ocode AS code from Office where otype in (1,3) " + str + " and onames like '%'+@oname+'%' order by onames";
                 else
                     this.Oledbcomm.CommandText = "select num,onames AS name, ocode AS code from Office where onames like '%'+@oname+'%' "+str+" order by onames";
                 this.Oledbadapter.SelectCommand = this.Oledbcomm;
@@ -1145,7 +1145,7 @@ namespace selvalin
                 // Counts users whose odate falls in the pay month or after it, so people who left
                 // before the month started are not counted.
                 this.Oledbcomm.CommandText = String.Format("SELECT count(*) From Users WHERE  Users.udate <= " +
-                                                                                            "#01/01/2015# and " +
+                                                                                            "'{1}' and " +
                                                                                             "((Users.odate >= '{0}' and Users.odate <= '{1}') or (Users.odate >= '{1}'))"
                                                                                 , paydate.ToString("yyyy-MM-dd"), edate.ToString("yyyy-MM-dd"));
                 Int64 user_count = 0;
