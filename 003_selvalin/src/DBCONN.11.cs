@@ -150,7 +150,7 @@ namespace selvalin {
 IIF(isnull(sum(EmpSalary.price_basic + EmpSalary.price_benefit)), 0, sum(EmpSalary.price_basic + EmpSalary.price_benefit)) as price_total 
   FROM (Users left join 
 (SELECT user_num, yy, mm, IIF(complete_recv > '{3}', 1, 0) as recv ,  price_basic, price_benefit FROM EmpSalary where yy='{0}' and mm='{1}' ) as EmpSalary ON (Users.num = EmpSalary.user_num))
-WHERE Users.udate <= #{2}# and Users.odate >= '{3}'", firstdate.ToString("yyyy"), firstdate.ToString("MM"), firstdate.ToString("dd/MM/yyyy").Replace('-', '/'), firstdate.ToString("yyyy-MM-dd"));
+WHERE Users.udate <= #{2}# and Users.odate >= '{3}'", firstdate.ToString("yyyy"), firstdate.ToString("MM"), firstdate.ToString("yyyy-MM-dd").Replace('-', '/'), firstdate.ToString("yyyy-MM-dd"));
                 Oledbadapter.SelectCommand = Oledbcomm;
                 Oledbadapter.Fill(dt);
             }
@@ -194,7 +194,7 @@ WHERE Users.udate <= #{2}# and Users.odate >= '{3}'", firstdate.ToString("yyyy")
                 // current month. The added typed columns make the price fields load as Int64.
                 Oledbcomm.CommandText = 
 string.Format(@"SELECT num, list_num, user_num, '' as  complete_recv, NOW() as edate, '{3}' as yy, '{4}' as mm, '' as memo, '' as memo_admin, stype, price_ref, amount, amount_max, price_basic, price_recv, price_deduct, price_benefit 
-FROM EmpSalary WHERE yy={1:d4} and mm = {2:d2} and user_num={0}", user_num, before_yyyy, before_mm, current_yyyy, current_mm);
+FROM EmpSalary WHERE yy='{1:d4}' and mm = '{2:d2}' and user_num={0}", user_num, before_yyyy, before_mm, current_yyyy, current_mm);
                 Oledbadapter.SelectCommand = Oledbcomm;
                 Oledbadapter.Fill(dt);
             } catch (Exception err) {{   exception(err.ToString());    }  }
@@ -256,9 +256,9 @@ Left Outer Join Part On Users.part_num = Part.num", dstDT.ToString("dd/MM/yyyy")
             dt.Columns.Add("price_recv", typeof(Int64));         dt.Columns.Add("price_deduct", typeof(Int64));
             dt.Columns.Add("price_benefit", typeof(Int64));
             try{
-                // IIF with two arguments is passed as written. complete_recv is the paid date as
+                // IIF turns a null complete_recv into an empty string. complete_recv is the paid date as
                 // yyyy-MM-dd text, or empty when unpaid.
-                Oledbcomm.CommandText = string.Format("SELECT num, list_num, user_num, part_name, ucode, uname, ustatus,  IIF(isnull(complete_recv), '') as complete_recv, edate, yy, mm, [memo], memo_admin, stype, price_ref, amount, amount_max, price_basic, price_recv, price_deduct, price_benefit FROM EmpSalary WHERE list_num={0} and user_num={1}", salaryNum, user_num);
+                Oledbcomm.CommandText = string.Format("SELECT num, list_num, user_num, part_name, ucode, uname, ustatus,  IIF(isnull(complete_recv), '', complete_recv) as complete_recv, edate, yy, mm, [memo], memo_admin, stype, price_ref, amount, amount_max, price_basic, price_recv, price_deduct, price_benefit FROM EmpSalary WHERE list_num={0} and user_num={1}", salaryNum, user_num);
                 Oledbadapter.SelectCommand = Oledbcomm;
                 Oledbadapter.Fill(dt);
             }
@@ -333,9 +333,9 @@ where EmpSalary.num = {0}", salary_num).Replace("\r\n", " ");
             switch (recv_mod)
             {
                 case "recv":
-                    strCondition = string.Format("and TRIM(both ' ' from EmpSalary.complete_recv) = ''"); break;
+                    strCondition = string.Format("and TRIM(EmpSalary.complete_recv) = ''"); break;
                 case "cancel":
-                    strCondition = string.Format(" and TRIM(both ' ' from EmpSalary.complete_recv) >= '{0}' and TRIM(both ' ' from EmpSalary.complete_recv) <= '{1}'", startDT.ToString("yyyy-MM-dd"), endDT.ToString("yyyy-MM-dd")); break;
+                    strCondition = string.Format(" and TRIM(EmpSalary.complete_recv) >= '{0}' and TRIM(EmpSalary.complete_recv) <= '{1}'", startDT.ToString("yyyy-MM-dd"), endDT.ToString("yyyy-MM-dd")); break;
             }
             dt = new DataTable();
             try
@@ -602,7 +602,7 @@ ORDER BY yy DESC, mm DESC,  sDate asc, complete_recv DESC
                 d.Columns.Add("price", typeof(Int64));
                 // apply is shown as '적용' when it equals 1 and as '미적용' otherwise. Returns null on
                 // error instead of an empty table.
-                string temp = "SELECT `num`, `group`, `edate`,`apply_amount`, `attr_name`, `apply`, (case `apply` when 1 then '적용' else '미적용' end) as `apply_s`, `price` FROM EmpAttr WHERE `group`=?";
+                string temp = "SELECT `num`, `group`, `edate`,`apply_amount`, `attr_name`, `apply`, IIF(`apply` = 1, '적용', '미적용') as `apply_s`, `price` FROM EmpAttr WHERE `group`=?";
                 Oledbcomm.CommandText = temp;
                 Oledbcomm.Parameters.AddWithValue("@group", group ?? "");
                 Oledbadapter.SelectCommand = Oledbcomm;
