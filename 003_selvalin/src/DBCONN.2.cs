@@ -484,7 +484,7 @@ namespace selvalin
                         dr["pretail_price"] = Oledbreader["pretail_price"];
                         totals = Convert.ToDouble(Oledbreader["totals"].ToString());
                         remains = Convert.ToDouble(Oledbreader["remains1"].ToString()) - Convert.ToDouble(Oledbreader["remains2"].ToString());
-                        if (remains != 0)
+                        if (remains == 0)
                         {
                             if (Oledbreader["pstock_price"].ToString() != "")
                                 dr["stock_price"] = Oledbreader["pstock_price"].ToString();
