@@ -438,7 +438,7 @@ namespace selvalin
 
                     val = debit - debit_after;
                 }
-                else
+                else if (otype != "1")
                 {
                     val = 0;
                 }
@@ -1278,7 +1278,7 @@ namespace selvalin
                         query = query.Replace("AND", "WHERE");
                         Oledbcomm.CommandText = sql + query + " Order by ocode,onames";
                     }
-                    else Oledbcomm.CommandText = sql + " where ocode+onames+onames+oname+ophone like '%'+@str+'%' Order by ocode,onames";
+                    else Oledbcomm.CommandText = sql + " where ocode+onames+onames+oname+ophone like '%'+@str+'%' " + query + " Order by ocode,onames";
                 }
 
                 Oledbadapter.SelectCommand = Oledbcomm;
