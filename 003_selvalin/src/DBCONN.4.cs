@@ -301,9 +301,8 @@ namespace selvalin
                 for (int j = 0; j < dt.Rows.Count; j++)
                 {
                     Oledbcomm.Parameters["@str"].Value = dt.Rows[j]["num"].ToString();
-                    // The quotes sit inside the SQL text, so in_num is compared with the literal
-                    // string '+@str+' and not with the parameter.
-                    Oledbcomm.CommandText = "select count(*) from Call where call_type=23 and in_num='+@str+'";
+                    // in_num is compared with the bill's num passed as the @str parameter.
+                    Oledbcomm.CommandText = "select count(*) from Call where call_type=23 and in_num=@str";
                     if (end_date != "")
                         Oledbcomm.CommandText += " and cdate<cdate('" + sql_escape(end_date) + "') ";
                     if (Convert.ToInt32(Oledbcomm.ExecuteScalar().ToString()) > 0)
@@ -888,9 +887,8 @@ namespace selvalin
                 else
                 {
                     // This finds a fallback row to carry negative stock when no receipt rows with
-                    // stock remain. The subquery compares num with max(bsdate), so a match depends
-                    // on how the database coerces a date against a row number.
-                    Oledbcomm.CommandText = "select num from BuySell_products where num=(select max(bsdate) from BuySell_products where sub_type in (7,8,9,10,11,12,21) and p_num=" + _num + ")";
+                    // stock remain. The latest row by bsdate, then num, is chosen.
+                    Oledbcomm.CommandText = "select top 1 num from BuySell_products where sub_type in (7,8,9,10,11,12,21) and p_num=" + _num + " order by bsdate DESC,num DESC";
                     Oledbreader = Oledbcomm.ExecuteReader();
                     while (Oledbreader.Read())
                     {
