@@ -137,6 +137,7 @@ namespace selvalin
                         {
                             sql+=",";
                             sql += "in_num";
+                            if (inout_call[10] == "") inout_call[10] = "0";
                             Oledbcomm.Parameters.Add("@in_num", inout_call[10]);
                         }
                         sql+=") values(";                        
@@ -461,9 +462,9 @@ namespace selvalin
                         else
                         {
                             Oledbcomm.Parameters.Add("@ref_num", inout_call[16]);
-                            // This branch builds the statement from the keyindex field. The other
-                            // two branches use keyindex_now.
-                            sql = "insert into Inout(keyindex,i_num,ref_num,call_num,total_price,adate,itype,iuact,igname,relation) values(" + keyindex + ",";
+                            // This branch builds the statement from keyindex_now, the same as the
+                            // other two branches.
+                            sql = "insert into Inout(keyindex,i_num,ref_num,call_num,total_price,adate,itype,iuact,igname,relation) values(" + keyindex_now + ",";
                             sql += "1,@ref_num,@call_num";
                         }
                         // @call_num is added after @ref_num, which matches the order
@@ -613,9 +614,8 @@ namespace selvalin
         {
             String sql = "";
 
-            // This delete is keyed on the keyindex field, while the insert below uses
-            // keyindex_now.
-            Oledbcomm.CommandText = "delete from Supply where keyindex=" + keyindex;
+            // This delete is keyed on keyindex_now, the same as the insert below.
+            Oledbcomm.CommandText = "delete from Supply where keyindex=" + keyindex_now;
             Oledbcomm.ExecuteNonQuery();
 
             try
@@ -801,18 +801,20 @@ namespace selvalin
                 catch
                 {
                 }
+                if (bool_stack_price)
+                {
+                    // This select reads the rows of this keyindex before they are deleted.
+                    // sub_type 8 units are negated.
+                    Oledbcomm.CommandText = "select IIF(sub_type=8,unit*-1,unit) as units,p_num,sub_type from BuySell_products where keyindex=" + keyindex_now+" order by bsdate,keyindex,num desc";
+                    Oledbadapter.SelectCommand = Oledbcomm;
+                    Oledbadapter.Fill(dt);
+                }
                 Oledbcomm.CommandText = "delete from BuySell_products where keyindex=" + keyindex_now;
                 // Restoring stock runs only when the delete removed at least one row.
                 if (Oledbcomm.ExecuteNonQuery() != 0)
                 {
                     if (bool_stack_price)
                     {
-                        // This select reads rows for the same keyindex that were just deleted, so
-                        // it returns rows only if the delete did not remove them all. sub_type 8
-                        // units are negated.
-                        Oledbcomm.CommandText = "select IIF(sub_type=8,unit*-1,unit) as units,p_num,sub_type from BuySell_products where keyindex=" + keyindex_now+" order by bsdate,keyindex,num desc";
-                        Oledbadapter.SelectCommand = Oledbcomm;
-                        Oledbadapter.Fill(dt);
                         Double du_num, dum;  int urs;
                         for (int i = 0; i < dt.Rows.Count; i++)                        
                         {
