@@ -723,7 +723,7 @@ namespace selvalin
                 }
                 Oledbcomm.Parameters.Clear();
                 Oledbcomm.Parameters.Add("@old", old);
-                Oledbcomm.Parameters.Add("@baremain", baremain);
+                Oledbcomm.Parameters.Add("@baremain", baremain == "" ? "0" : baremain);
                 Oledbcomm.Parameters.Add("@num", num);
                 // The balance is moved by the difference, not overwritten. For example, remain
                 // 1,000,000 with old 200,000 and new 300,000 gives 1,100,000, which keeps the
