@@ -619,7 +619,7 @@ namespace selvalin
                     {
                         dt.Rows[i]["type"] = s4;
                         
-                        com_str = "select baname from Card where num='" + dt.Rows[i]["ref_num"] + "'";
+                        com_str = "select baname from Card where num=" + dt.Rows[i]["ref_num"] + "";
                         Oledbcomm.CommandText = com_str;
                         Oledbreader = Oledbcomm.ExecuteReader();
                         while (Oledbreader.Read())
@@ -979,7 +979,7 @@ namespace selvalin
             {
                 // @where_p_num is added last because it is the last placeholder in the update.
                 Oledbcomm.Parameters.Add("@where_p_num", data[1]);
-                com_str = "update BuySell_products set bsdate=@bsdate,p_num=@p_num,unit=@unit,unit_price=@unit_price,stock_price=@stock_price where (bsdate between cdate('" + dt1 + "') and cdate('" + dt2 + "')) and p_num=@where_p_num";
+                com_str = "update BuySell_products set bsdate=@bsdate,p_num=@p_num,unit=@unit,unit_price=@unit_price,stock_price=@stock_price where (bsdate between cdate('" + dt1 + "') and cdate('" + dt2 + "')) and p_num=@where_p_num and atype=93";
             }
 
             Oledbcomm.CommandText = com_str;
