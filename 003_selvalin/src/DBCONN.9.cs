@@ -657,9 +657,9 @@ where num > 10 {1} order by icode,{2},{3}
                 cnt++;
             }
             // If the loop ends with quantity still left, it is taken from the start_row entry.
-            // That index is normally dt.Rows.Count once the loop has run, so this access relies on
-            // the catch above it.
-            if (sell_unit > 0)
+            // That index is normally dt.Rows.Count once the loop has run, so the entry is only
+            // touched when it exists.
+            if (sell_unit > 0 && start_row < dt.Rows.Count)
             {
                 dt.Rows[start_row]["remains"] = Convert.ToDouble(dt.Rows[start_row]["unit"]) - sell_unit;
             }
