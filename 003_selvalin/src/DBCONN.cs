@@ -977,7 +977,7 @@ namespace selvalin
             {
                 exception(e.ToString());
             }
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -998,6 +998,7 @@ namespace selvalin
                     Oledbadapter.SelectCommand = Oledbcomm;
                     // The group list is filled before the category insert so that the @@IDENTITY
                     // read below still follows the insert directly.
+                    dt = new DataTable();
                     Oledbadapter.Fill(dt);
 
                     Oledbcomm.CommandText = "insert into Category(ccode,cname) values(@code,@name)";
@@ -1068,6 +1069,7 @@ namespace selvalin
                     // reuses the command.
                     long mg_num = ConvertInt64(Oledbcomm.ExecuteScalar());
 
+                    dt = new DataTable();
                     Oledbcomm.CommandText = "select num from Category";
                     Oledbadapter.SelectCommand = Oledbcomm;
                     Oledbadapter.Fill(dt);
@@ -1119,6 +1121,7 @@ namespace selvalin
                 {
                     Oledbcomm.CommandText = "select num from Margin_group";
                     Oledbadapter.SelectCommand = Oledbcomm;
+                    dt = new DataTable();
                     Oledbadapter.Fill(dt);
 
                     Oledbcomm.CommandText = "insert into Tcategory(tcode,tname) values(@code,@name)";
