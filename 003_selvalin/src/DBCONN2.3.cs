@@ -416,10 +416,24 @@ namespace selvalin
 						dataRow11["total_price"] = com_clong(num11.ToString(), true);
 						this.dt.Rows.Add(dataRow11);
 					}
-					// If nothing in the range followed the opening row, a pending credit row would
+					// If no document in the range was dated after it, a pending credit row would
 					// otherwise never be written, so it is added here.
-					if (this.dt.Rows.Count == 1 && text3 != "")
+					if (text3 != "")
 					{
+						if (text4 != "" && text3 != text4)
+						{
+							this.diagram_office_statement(text4, num8, num9, this.strDaily);
+							num4 += num8;
+							num5 += num9;
+							num9 = (num8 = 0L);
+						}
+						if (text4 != "" && text3.Substring(0, 7) != text4.Substring(0, 7))
+						{
+							this.diagram_office_statement(text4.Substring(0, 7), num4, num5, this.strMonthly);
+							num7 += num4;
+							num10 += num5;
+							num5 = (num4 = 0L);
+						}
 						System.Data.DataRow dataRow12 = this.dt.NewRow();
 						dataRow12["bsdate"] = text3;
 						if (type == 1)
