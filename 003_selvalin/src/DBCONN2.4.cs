@@ -61,8 +61,8 @@ namespace selvalin
             catch
             {
                 // If the lookup finds no row, ExecuteScalar gives null and the ToString call
-                // throws. The method then returns dt as it already was, without building a new
-                // table.
+                // throws. The method then returns a new empty table.
+                dt = new DataTable("diagram");
                 return dt;
             }
             // The opening balance covers everything strictly before the start day. date_where[1]
@@ -415,10 +415,22 @@ namespace selvalin
                     jRow["total_price"] = this.com_clong(pre_card_price.ToString(), true);
                     dt.Rows.Add(jRow);
                 }
-                // Row count 1 means only the opening-balance row exists, with no transactions in
-                // range. The carry-over, if one was read, is still added so the statement shows
-                // it. If none was read, a zero row with an empty date is added.
-                if (dt.Rows.Count == 1)
+                // A carry-over that was read but not printed in the loop (no transaction in range
+                // after it) is added here, after the open day and month are closed when its date
+                // differs. If none was read, no row is added.
+                if (tmp_adate.Length == 10 && tmp_befor_adate != "" && tmp_adate != tmp_befor_adate)
+                {
+                    this.diagram_office_statement_b(tmp_befor_adate, day1, day2, day3, day4, day5, this.strDaily);
+                    month1 += day1; month2 += day2; month3 += day3; month4 += day4; month5 += day5;
+                    day1 = 0; day2 = 0; day3 = 0; day4 = 0; day5 = 0;
+                    if (tmp_adate.Substring(0, 7) != tmp_befor_adate.Substring(0, 7))
+                    {
+                        this.diagram_office_statement_b(tmp_befor_adate.Substring(0, 7), month1, month2, month3, month4, month5, this.strMonthly);
+                        month6 += month1; month7 += month2; month8 += month3; month9 += month4; month10 += month5;
+                        month1 = 0; month2 = 0; month3 = 0; month4 = 0; month5 = 0;
+                    }
+                }
+                if (tmp_adate.Length == 10)
                 {
                     iRow2 = dt.NewRow();
                     iRow2["bsdate"] = tmp_adate;
@@ -524,7 +536,9 @@ namespace selvalin
                         Oledbcomm.Parameters.Clear();
                         Oledbcomm.Parameters.Add("@o1", office1);
                         Oledbcomm.Parameters.Add("@o2", office2);
-                        Oledbcomm.CommandText += " and (sy.ocode+','+sy.onames between @o1 AND @o2 or bs.ocode+','+bs.onames between @o1 AND @o2 ) ";
+                        Oledbcomm.Parameters.Add("@o3", office1);
+                        Oledbcomm.Parameters.Add("@o4", office2);
+                        Oledbcomm.CommandText += " and (o_sy.ocode+','+o_sy.onames between @o1 AND @o2 or o_bs.ocode+','+o_bs.onames between @o3 AND @o4 ) ";
                     }
                     // atype<5 leaves out the carry-over types (91/92). A row whose atype is not
                     // 1–4 would add an empty row.
