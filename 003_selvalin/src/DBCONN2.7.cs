@@ -19,8 +19,7 @@ namespace selvalin
             DateTime dtStart_date = System.Convert.ToDateTime(date_start);
             DateTime dtEnd_date = System.Convert.ToDateTime(date_end);
             // Reversed dates are swapped so the query range always runs from the earlier to the
-            // later day; the opening balance further down still uses the date_start string as
-            // passed in.
+            // later day; the opening balance further down uses the same earlier day.
             if (System.Convert.ToDateTime(date_start) > System.Convert.ToDateTime(date_end))
             {
                 dtStart_date = System.Convert.ToDateTime(date_end);
@@ -180,7 +179,7 @@ namespace selvalin
                     Oledbcomm.Parameters.Add("@out_num", bank_num);
                     Oledbcomm.Parameters.Add("@in_num2", bank_num);
                     Oledbcomm.Parameters.Add("@out_num2", bank_num);
-                    Oledbcomm.Parameters.Add("@date_start", date_start);
+                    Oledbcomm.Parameters.Add("@date_start", make_start(dtStart_date, "day"));
                     Oledbcomm.CommandText = comm_string;
 
                     String prev_money = Oledbcomm.ExecuteScalar().ToString();
@@ -575,7 +574,7 @@ namespace selvalin
         /// <summary>
         /// Builds the balance per account as of date_start. date_end is not read. When bank_num1 is
         /// empty every bank is listed; otherwise bank_num1 and bank_num2 are the inclusive range of
-        /// Bank.num. Each balance is incoming minus outgoing, both counted as price plus charge on
+        /// Bank.num. Each balance is incoming (price only) minus outgoing (price plus charge) on
         /// types 11 to 19.
         /// </summary>
         public DataTable Db_bank_remain_statemnt(String date_start, String date_end, String bank_num1, String bank_num2)
@@ -621,7 +620,7 @@ namespace selvalin
                 for (long i = 0; i < bank_num.Rows.Count; i++)
                 {
                     in_price = 0; out_price = 0;
-                    Oledbcomm.CommandText = "select sum(call_price+charge) from Call where ";
+                    Oledbcomm.CommandText = "select sum(call_price) from Call where ";
                     Oledbcomm.CommandText += "call_type>10 and call_type<20 and ";
                     // An empty date means today; the check is repeated before the second query but
                     // changes nothing after the first pass.
