@@ -672,8 +672,8 @@ namespace selvalin
                 for (int i = 0; i < column_name.Length; i++)
                 {
                     // "and " is only placed before a condition when an earlier pair has already
-                    // been handled and this pair's lower bound is not empty.
-                    if (_index != 0 && where[i * 2] != "") where_str += "and ";
+                    // been handled and this pair has a bound that is not empty.
+                    if (_index != 0 && (where[i * 2] != "" || where[(i * 2) + 1] != "")) where_str += "and ";
 
                     // Equal, non-empty bounds give an equality test. For the first column with
                     // day_check, they give a whole-day range instead.
@@ -738,7 +738,7 @@ namespace selvalin
                 for (int i = 0; i < column_name.Length; i++)
                 {
 
-                    if (_index != 0 && where[i * 2] != "") where_str += "and ";
+                    if (_index != 0 && (where[i * 2] != "" || where[(i * 2) + 1] != "")) where_str += "and ";
 
                     if (where[i * 2] == where[(i * 2) + 1] && where[(i * 2)] != "")
                     {
