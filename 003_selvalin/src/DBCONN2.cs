@@ -267,6 +267,9 @@ namespace selvalin
             {
                 d_start = Convert.ToDateTime(date_end);
                 d_end = Convert.ToDateTime(date_start);
+                string date_tmp = date_start;
+                date_start = date_end;
+                date_end = date_tmp;
             }
 
             String querystr = "";
