@@ -631,6 +631,7 @@ namespace selvalin
 
                                 // card_price from BuySell is read first, but when a Call row
                                 // exists the fee computed below replaces it.
+                                com_price = "0";
                                 if (dt2.Rows[j]["keyindex"].ToString() != "")//판매활동 등록번호..
                                 {
                                     Oledbcomm.CommandText = "select card_price from BuySell where keyindex=" + ConvertInt64(dt2.Rows[j]["keyindex"].ToString());
