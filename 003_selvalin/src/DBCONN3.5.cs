@@ -390,7 +390,7 @@ namespace selvalin
                     {
                         if (i == 0 & day_check)
                         {
-                            result_where += "(" + column_name[i] + " between cdate('" + SelvaLin_Common.GetDate(make_start(Convert.ToDateTime(where[i * 2]), "day"), "day") + "') and cdate('" + SelvaLin_Common.GetDate(make_end(Convert.ToDateTime(where[i * 2 + 1]), "day"), "day") + "'))";
+                            result_where += "(" + column_name[i] + " between cdate('" + SelvaLin_Common.GetDate(make_start(Convert.ToDateTime(where[i * 2]), "day"), "day") + "') and cdate('" + make_end(Convert.ToDateTime(where[i * 2 + 1]), "day") + "'))";
                         }
                         else
                         {
@@ -402,7 +402,7 @@ namespace selvalin
                     {
                         if (i == 0 & day_check)
                         {
-                            result_where += "(" + column_name[i] + " between cdate('" + SelvaLin_Common.GetDate(make_start(Convert.ToDateTime(where[i * 2]), "day"), "day") + "') and cdate('" + SelvaLin_Common.GetDate(make_end(Convert.ToDateTime(where[i * 2 + 1]), "day"), "day") + "'))";
+                            result_where += "(" + column_name[i] + " between cdate('" + SelvaLin_Common.GetDate(make_start(Convert.ToDateTime(where[i * 2]), "day"), "day") + "') and cdate('" + make_end(Convert.ToDateTime(where[i * 2 + 1]), "day") + "'))";
                         }
                         else
                         {
@@ -421,6 +421,7 @@ namespace selvalin
             catch (Exception e)
             {
                 exception(e.ToString());
+                throw;
             }
             return result_where;
         }
