@@ -274,6 +274,7 @@ namespace selvalin
                     // RowError "1" marks a summary row rather than a data row.
                     dr.RowError = "1";
                     dr["uname"] = "(" + strTotal + ")";
+                    dr["pre_nright"] = com_clong(s_pre_nright.ToString(), true);
                     dr["adds"] = com_clong(s_adds.ToString(), true);
                     dr["price"] = com_clong(s_sprice.ToString(), true);
                     dr["nright"] = com_clong(resault_nright.ToString(), true);
@@ -405,7 +406,7 @@ namespace selvalin
                         Oledbcomm.Parameters.Clear();
                         Oledbcomm.Parameters.Add("@off1", office1);
                         Oledbcomm.Parameters.Add("@off2", office2);
-                        Oledbcomm.CommandText += "where os.code+','+onames between @off1 and @off2";
+                        Query += "where os.ocode+','+onames between @off1 and @off2";
                     }
 
                     #endregion
