@@ -575,8 +575,8 @@ namespace selvalin
                             // fee share, e.g. 1000 in, 300 paid, a 2 percent fee on 500 gives
                             // 1000-300-10 = 690.
                             Oledbcomm2.CommandText = "select (sum(IIF((iuact in (2,5)),total_price,0)) - sum(IIF((iuact in (3,4)),total_price,0)) - sum(IIF((itype=2 AND iuact=2 AND baamount<>0),total_price*(baamount*0.01),0)) ) AS bprice "
-                                + " from ((Inout AS io LEFT OUTER JOIN (SELECT num, " + striname + " AS uname, " + strigname + " AS iguname, irelative AS rela FROM Item)  AS im ON(io.i_num = im.num))  left outer join Card on (io.ref_num=Card.num))  "
-                                + " where " + strigname + "=? " + strSQL2[0];
+                                + " from ((Inout AS io LEFT OUTER JOIN (SELECT num, " + striname + " AS uname, " + strigname + " AS iguname, irelative AS rela FROM Item AS im)  AS im ON(io.i_num = im.num))  left outer join Card on (io.ref_num=Card.num))  "
+                                + " where iguname=? " + strSQL2[0];
                             Oledbcomm2.Parameters.Clear();
                             Oledbcomm2.Parameters.AddWithValue("@iguname", Oledbreader["iguname"].ToString());
                             Oledbreader2 = Oledbcomm2.ExecuteReader();
@@ -602,15 +602,15 @@ namespace selvalin
                         newrow["rela"] = Oledbreader["rela"];
 
                         na1 = ConvertInt64(Oledbreader["price1"].ToString());
-                        // For card sales (rela 4, itype 2, iuact 2) price2 is taken from price1
-                        // divided by the card's baamount; a baamount of "0" leaves na2 at its
-                        // previous value.
+                        // For card sales (rela 4, itype 2, iuact 2) price2 is the card's baamount
+                        // percent share of price1; a baamount of "0" or no card record gives 0.
                         if (intype_check == 2 && Oledbreader["rela"].ToString() == "4" && Oledbreader["itype"].ToString() == "2")
                         {
                             Oledbcomm2.CommandText = "select baamount from Card where num=" + Oledbreader["ref_num"].ToString();
+                            na2 = 0;
                             Oledbreader2 = Oledbcomm2.ExecuteReader();
                             while (Oledbreader2.Read())
-                            { if (Oledbreader2["baamount"].ToString() != "0") na2 = ConvertInt64(((na1 / Convert.ToDouble(Oledbreader2["baamount"].ToString())))); }
+                            { if (Oledbreader2["baamount"].ToString() != "0") na2 = ConvertInt64(((na1 * Convert.ToDouble(Oledbreader2["baamount"].ToString()) * 0.01))); }
                             Oledbreader2.Close();
                         }
                         else
