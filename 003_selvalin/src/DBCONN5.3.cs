@@ -125,7 +125,7 @@ namespace selvalin
                     {
                         // The standard check runs before the name check. When both change on the
                         // same row, the standard subtotal is written above the item subtotal.
-                        if (tempName != "" && tempStan != Oledbreader["pstandard"].ToString())
+                        if (tempName != "" && (tempStan != Oledbreader["pstandard"].ToString() || tempName != Oledbreader["pname"].ToString()))
                         {
                             dr = dt.NewRow();
                             // RowError does not report an error here. It tags the row's subtotal
