@@ -22,7 +22,7 @@ namespace selvalin
             {
                 for (int i = 0; i < column_name.Length; i++)
                 {
-                    if (length != 0 && where[i * 2] != "") Where_clause_str += "and ";
+                    if (length != 0 && (where[i * 2] != "" || where[i * 2 + 1] != "")) Where_clause_str += "and ";
 
                     if (where[i * 2] == where[i * 2 + 1] && where[i * 2] != "")
                     {
@@ -57,7 +57,7 @@ namespace selvalin
                     else
                     {
                         Where_clause_str = Where_clause_str ?? "";
-                        length = 1;
+                        length = Where_clause_str == "" ? 0 : 1;
                     }
                 }
 
@@ -83,7 +83,7 @@ namespace selvalin
                 Oledbcomm.Parameters.Clear();
                 for (int i = 0; i < column_name.Length; i++)
                 {
-                    if (length != 0 && where[i * 2] != "") Where_clause_str += "and ";
+                    if (length != 0 && (where[i * 2] != "" || where[i * 2 + 1] != "")) Where_clause_str += "and ";
 
                     if (where[i * 2] == where[i * 2 + 1] && where[i * 2] != "")
                     {
@@ -127,7 +127,7 @@ namespace selvalin
                     else
                     {
                         Where_clause_str = Where_clause_str ?? "";
-                        length = 1;
+                        length = Where_clause_str == "" ? 0 : 1;
                     }
                 }
 
@@ -192,7 +192,7 @@ namespace selvalin
         public long ConvertInt64(object aaa)
         {
             long a;
-            if (aaa == "")
+            if (Convert.ToString(aaa) == "")
                 a = 0;
             else
             {
