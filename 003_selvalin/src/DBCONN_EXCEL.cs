@@ -78,6 +78,7 @@ namespace selvalin
         public void Add_column(string column)
         {
             Columns.Add(column);
+            ints.Add("0");
 
         }
 
@@ -155,7 +156,7 @@ namespace selvalin
                     else
                         Ecomm.Parameters.Add(i.ToString(), li[i].ToString());
 
-                    Ecomm.CommandText += ":" + i + ",";
+                    Ecomm.CommandText += "?,";
                 }
                 Ecomm.CommandText = Ecomm.CommandText.Substring(0, Ecomm.CommandText.Length - 1) + ")";
                 Ecomm.ExecuteNonQuery();
