@@ -88,7 +88,7 @@ namespace selvalin
             catch(Exception e)
             {
                 exception(e.ToString());
-
+                throw;
             }
             return intUniqueID;
 
@@ -117,6 +117,7 @@ namespace selvalin
             catch(Exception e)
             {
                 exception(e.ToString());
+                throw;
             }
         }//public void UpdateAppointment(object datetStartDate, object datetEndDate, object intAllDay, object strSubject, object strDescription, object intSatus, object intLabel, object alarm, object intUniqueID)
 
