@@ -146,7 +146,7 @@ namespace selvalin
 
                             //점주정보 고객연락처 답장 번호 문자내용
                             com.CommandText = @"INSERT INTO SC_TRAN( TR_SENDDATE, TR_PHONE, TR_CALLBACK, TR_MSG, TR_ID, TR_ETC1 )values ";
-                            com.CommandText += @" ( getdate(), @TR_PHONE, @TR_CALLBACK, @TR_MSG, @TR_ID, @TR_ETC1);";
+                            com.CommandText += @" ( NOW(), @TR_PHONE, @TR_CALLBACK, @TR_MSG, @TR_ID, @TR_ETC1);";
 
                             com.Parameters.Clear();
 
@@ -194,7 +194,7 @@ namespace selvalin
             {
 
                 com.CommandText = @"INSERT INTO SC_TRAN( TR_SENDDATE, TR_PHONE, TR_CALLBACK, TR_MSG, TR_ID, TR_ETC1 )values ";
-                com.CommandText += @" ( getdate(), @TR_PHONE, @TR_CALLBACK, @TR_MSG, @TR_ID, @TR_ETC1);";
+                com.CommandText += @" ( NOW(), @TR_PHONE, @TR_CALLBACK, @TR_MSG, @TR_ID, @TR_ETC1);";
 
                 com.Parameters.Clear();
 
