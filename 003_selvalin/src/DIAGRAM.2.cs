@@ -490,7 +490,7 @@ namespace selvalin
 
                 // A true result from Dbconn.can_open blocks the screen, so true means the user
                 // lacks permission. If the check throws, the error is reported and the method
-                // still returns true, so the form opens.
+                // returns false, so the form does not open.
                 if (Dbconn.can_open(id, group, type_sub))
                 {
                     MessageBox.Show(Dbconn.Language_Message_Get("ALLSTATUS", "Message", "1"), "Authority Limit", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -500,6 +500,7 @@ namespace selvalin
             catch(Exception e)
             {
                 exception(e.ToString());
+                return false;
             }
 
             return true;
