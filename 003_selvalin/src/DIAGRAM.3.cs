@@ -132,7 +132,7 @@ namespace selvalin
                                 // keeps its old "check" value, and the loop carries on.
                                 try
                                 {
-                                    if (((DevExpress.XtraBars.BarCheckItem)Context_view.LinksPersistInfo[i].Item).Checked) dsss.Tables[type_sub].Rows[i]["check"] = "1";
+                                    if (((DevExpress.XtraBars.BarCheckItem)Context_sum.LinksPersistInfo[j].Item).Checked) dsss.Tables[type_sub].Rows[i]["check"] = "1";
                                     else dsss.Tables[type_sub].Rows[i]["check"] = "0";
                                 }
                                 catch { }
