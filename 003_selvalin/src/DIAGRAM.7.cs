@@ -21,6 +21,7 @@ namespace selvalin
                     {
                         if (Listbox_11.SelectedItems.Count != 0)
                         {
+                            bool endEmpty = data1[3] == "";
                             // The pair data1[2] and data1[3] is the range for box 1. A BI choice
                             // stores the plain name from quick_name. Other kinds store "code,item
                             // text" so the code travels with the label.
@@ -42,7 +43,7 @@ namespace selvalin
 
                             Textbox_11.Text = Listbox_11.SelectedItem.ToString();
 
-                            if (data1[3] == "")
+                            if (endEmpty)
                                 Textbox_12.Text = Listbox_11.SelectedItem.ToString();
 
                             Listbox_11.Visible = false;
@@ -299,6 +300,7 @@ namespace selvalin
                 {
                     // For box 2 the pair is data1[4] and data1[5]. An SI choice stores the name
                     // from quick_name, other kinds store "code,item text".
+                    bool endEmpty = data1[5] == "";
                     if (where_name[2] == "SI")
                     {
                         data1[4] = quick_name[Listbox_21.SelectedIndex].ToString();
@@ -314,7 +316,7 @@ namespace selvalin
 
                     Textbox_21.Text = Listbox_21.SelectedItem.ToString();
 
-                    if (data1[5] == "")
+                    if (endEmpty)
                         Textbox_22.Text = Listbox_21.SelectedItem.ToString();
 
                     if (Listbox_21.Visible == true)
@@ -349,6 +351,7 @@ namespace selvalin
                 {
                     if (Listbox_21.SelectedItems.Count != 0)
                     {
+                        bool endEmpty = data1[5] == "";
                         if (where_name[2] == "SI")
                         {
                             data1[4] = quick_name[Listbox_21.SelectedIndex].ToString();
@@ -364,7 +367,7 @@ namespace selvalin
 
                         Textbox_21.Text = Listbox_21.SelectedItem.ToString();
 
-                        if (data1[5] == "")
+                        if (endEmpty)
                             Textbox_22.Text = Listbox_21.SelectedItem.ToString();
 
                         Listbox_21.Visible = false;
@@ -539,13 +542,14 @@ namespace selvalin
                 {
                     // For box 3 the pair is data1[6] and data1[7]. Boxes 3 and 4 have no name-only
                     // kind, so they always store "code,item text".
+                    bool endEmpty = data1[7] == "";
                     data1[6] = quick_code[Listbox_31.SelectedIndex] + "," + Listbox_31.SelectedItem.ToString();
                     if (data1[7] == "")
                         data1[7] = quick_code[Listbox_31.SelectedIndex] + "," + Listbox_31.SelectedItem.ToString();
 
                     Textbox_31.Text = Listbox_31.SelectedItem.ToString();
 
-                    if (data1[7] == "")
+                    if (endEmpty)
                         Textbox_32.Text = Listbox_31.SelectedItem.ToString();
 
                     if (Listbox_31.Visible == true)
@@ -572,13 +576,14 @@ namespace selvalin
                 {
                     if (Listbox_31.SelectedItems.Count != 0)
                     {
+                        bool endEmpty = data1[7] == "";
                         data1[6] = quick_code[Listbox_31.SelectedIndex] + "," + Listbox_31.SelectedItem.ToString();
                         if (data1[7] == "")
                             data1[7] = quick_code[Listbox_31.SelectedIndex] + "," + Listbox_31.SelectedItem.ToString();
 
                         Textbox_31.Text = Listbox_31.SelectedItem.ToString();
 
-                        if (data1[7] == "")
+                        if (endEmpty)
                             Textbox_32.Text = Listbox_31.SelectedItem.ToString();
 
                         Listbox_31.Visible = false;
@@ -726,13 +731,14 @@ namespace selvalin
                 {
                     // For box 4 the pair is data1[8] and data1[9]. The end value copies the start
                     // only while it is empty.
+                    bool endEmpty = data1[9] == "";
                     data1[8] = quick_code[Listbox_41.SelectedIndex] + "," + Listbox_41.SelectedItem.ToString();
                     if (data1[9] == "")
                         data1[9] = quick_code[Listbox_41.SelectedIndex] + "," + Listbox_41.SelectedItem.ToString();
 
                     Textbox_41.Text = Listbox_41.SelectedItem.ToString();
 
-                    if (data1[9] == "")
+                    if (endEmpty)
                         Textbox_42.Text = Listbox_41.SelectedItem.ToString();
 
                     if (Listbox_41.Visible == true)
@@ -759,13 +765,14 @@ namespace selvalin
                 {
                     if (Listbox_41.SelectedItems.Count != 0)
                     {
+                        bool endEmpty = data1[9] == "";
                         data1[8] = quick_code[Listbox_41.SelectedIndex] + "," + Listbox_41.SelectedItem.ToString();
                         if (data1[9] == "")
                             data1[9] = quick_code[Listbox_41.SelectedIndex] + "," + Listbox_41.SelectedItem.ToString();
 
                         Textbox_41.Text = Listbox_41.SelectedItem.ToString();
 
-                        if (data1[9] == "")
+                        if (endEmpty)
                             Textbox_42.Text = Listbox_41.SelectedItem.ToString();
 
                         Listbox_41.Visible = false;
