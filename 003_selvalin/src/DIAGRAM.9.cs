@@ -216,12 +216,12 @@ namespace selvalin
                 // Rows that carry a RowError are taken out of the value comparison, and the sign
                 // of the result follows the sort order. Only row 1 is checked first, so when both
                 // rows are marked, row 1 decides the result.
-                if (gviewMain.GetDataRow(e.ListSourceRowIndex1).RowError != "")
+                if (dt.Rows[e.ListSourceRowIndex1].RowError != "")
                 {
                     if (e.SortOrder == ColumnSortOrder.Ascending) e.Result = 1;
                     else e.Result = -1;
                 }
-                else if (gviewMain.GetDataRow(e.ListSourceRowIndex2).RowError != "")
+                else if (dt.Rows[e.ListSourceRowIndex2].RowError != "")
                 {
                     if (e.SortOrder == ColumnSortOrder.Ascending) e.Result = -1;
                     else e.Result = 1;
@@ -262,9 +262,10 @@ namespace selvalin
             {
                 try
                 {
-                    // Rows are looked up in dt by RowHandle, which equals the dt index only while
-                    // the grid shows rows in source order.
-                    if (dt.Rows[e.RowHandle]["pright_unit"].ToString() != "" && Convert.ToDouble(Dbconn.decom(dt.Rows[e.RowHandle]["remain"].ToString())) < Convert.ToDouble(Dbconn.decom(dt.Rows[e.RowHandle]["pright_unit"].ToString())))
+                    // Rows are looked up through the view by RowHandle, so sorting and filtering
+                    // keep the right row; handles without a data row are skipped.
+                    DataRow row = gviewMain.GetDataRow(e.RowHandle);
+                    if (row != null && row["pright_unit"].ToString() != "" && Convert.ToDouble(Dbconn.decom(row["remain"].ToString())) < Convert.ToDouble(Dbconn.decom(row["pright_unit"].ToString())))
                     {
                         e.Appearance.ForeColor = Color.Red;
                     }
