@@ -259,7 +259,7 @@ namespace selvalin
             }
             // Only the first "form" row whose name equals type_sub is applied, because of the
             // break below. If no row matches, the designer position and size stay in effect.
-            for (int i = 0; i < ds.Tables["form"].Rows.Count; i++)
+            for (int i = 0; ds.Tables["form"] != null && i < ds.Tables["form"].Rows.Count; i++)
             {
                 if (ds.Tables["form"].Rows[i]["name"].ToString() == type_sub)
                 {
