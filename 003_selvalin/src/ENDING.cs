@@ -651,8 +651,8 @@ namespace selvalin
         {
             try
             {
-                // Only the thread held in th can be aborted. Each click or Ctrl+S replaces th with
-                // a new thread.
+                // Only the thread held in th can be aborted. Each click or Ctrl+S made while no run
+                // is alive replaces th with a new thread.
                 if (this.th != null && this.th.IsAlive)
                 {
                     this.th.Abort();
@@ -689,7 +689,11 @@ namespace selvalin
 
         private void button1_Click(object sender, EventArgs e)
         {
-            this.th = new Thread(new ThreadStart(this.run_ending));
+            if (this.th != null && this.th.IsAlive)
+            {
+                return;
+            }
+            this.th = new Thread(new ThreadStart(delegate { this.Invoke(new MethodInvoker(this.run_ending)); }));
             this.th.Start();
         }
 
