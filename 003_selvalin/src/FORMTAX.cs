@@ -29,6 +29,7 @@ namespace selvalin
         string type = "2";
         string tax_type = "2";
         bool form_exit = true;
+        bool insert_ok = false;
         double baamount = 10;
         string strMonth;
         string strDay;
@@ -1788,9 +1789,15 @@ namespace selvalin
             else
             {
                 // In transaction mode the grid is rebuilt from the current picks right before
-                // saving. This uses the "check" values set by the last check_list call.
-                if(Radio_write_type_2.Checked) fill_detail_search();
+                // saving. The current ticks are applied with check_list first.
+                if(Radio_write_type_2.Checked)
+                {
+                    clear_datagrid();
+                    check_list();
+                    fill_detail_search();
+                }
                 Db_insert();
+                if (!insert_ok) return;
                 form_exit = true;
                 this.DialogResult = DialogResult.OK;
                 this.Close();
@@ -2274,7 +2281,7 @@ namespace selvalin
                     // total minus the supply, so the two parts always add back to the entered
                     // total. For example, 10001 gives 9092 supply and 909 tax.
                     price[0] = (Convert.ToInt32(Convert.ToDouble(str) / ((baamount / 100) + 1))).ToString();
-                    price[1] = (Convert.ToInt32(str) - Convert.ToInt32(Convert.ToDouble(price[0]))).ToString();
+                    price[1] = (Convert.ToDouble(str) - Convert.ToDouble(price[0])).ToString();
                 }
                 else if (Textbox_tax.Text == "0" || Combo_tax_option.SelectedIndex == 2)
                 {
@@ -2538,6 +2545,7 @@ namespace selvalin
 
         private void Db_insert()
         {
+            insert_ok = false;
             try
             {
                 // A new invoice number is drawn before saving, so that the save call and the
@@ -2681,6 +2689,7 @@ namespace selvalin
                     if (dt_search.Rows[i]["check"].ToString() == "-1") Dbconn.Db_tax_buysell(dt_search.Rows[i]["num"].ToString(), 0L);
                     else Dbconn.Db_tax_buysell(dt_search.Rows[i]["num"].ToString(), keys);
                 }
+                insert_ok = true;
             }
             catch (Exception e)
             {
