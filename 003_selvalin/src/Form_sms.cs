@@ -20,6 +20,7 @@ namespace selvalin
         DBCONN Dbconn;
 
         private bool first = true;
+        private bool close_on_load = false;
 
         public Form_sms(MAIN mainform, DBCONN dbconn)
         {
@@ -93,7 +94,8 @@ namespace selvalin
                 if (count == -1)
                 {
                     MessageBox.Show("아이디나 비밀번호가 맞지 않습니다.\n기초자료등록 - 자사정보등록 에서 입력내용을 확인해주십시요.");
-                    Close();
+                    if (IsHandleCreated) Close();
+                    else close_on_load = true;
                 }
                 else
                 {
@@ -228,7 +230,7 @@ namespace selvalin
             {
                 MessageBox.Show("전송할 핸드폰 번호를 추가해주십시요.", "정보", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (Convert.ToInt32(tb_sms.Text) * 20 - List_sms.Items.Count <= 0)
+            else if (Convert.ToInt32(tb_sms.Text) - List_sms.Items.Count * 20 < 0)
             {
                 MessageBox.Show("전송하고자 하는 수보다 남아있는 포인트가 작습니다.  '문자 충전하기'버튼을 눌러 충전후 사용해주십시요.");
             }
@@ -293,6 +295,12 @@ namespace selvalin
 
         private void Form_sms_Load(object sender, EventArgs e)
         {
+            if (close_on_load)
+            {
+                close_on_load = false;
+                Close();
+                return;
+            }
             if (first)
             {
                 first = false;
