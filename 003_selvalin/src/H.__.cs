@@ -1378,12 +1378,13 @@ namespace selvalin
                 // preview or sent straight to print.
                 using (Print_allstatus daily = new Print_allstatus(Dbconn)) //출력 양식보고서
                 {
-                    // The print dataset is built only on the first print for this form. Later
-                    // prints reuse the tables already in FinalDataset. This guard also keeps
-                    // print_set from adding the "_num" columns a second time, which would throw a
-                    // duplicate column name exception.
-                    if (FinalDataset.Tables.Count == 0)
+                    // The print dataset is built on the first print after each search, when
+                    // set_table has replaced the tables. Later prints reuse the tables already in
+                    // FinalDataset. This guard also keeps print_set from adding the "_num" columns
+                    // a second time, which would throw a duplicate column name exception.
+                    if (dt_day.DataSet != FinalDataset)
                     {
+                        FinalDataset.Tables.Clear();
                         print_set();
                     }
                     daily.setting_basic("기간별통계분석", FinalDataset);
@@ -1455,7 +1456,7 @@ namespace selvalin
 
                 // A DataTable can belong to only one DataSet at a time. These are the same objects
                 // the fill methods write to, so the dataset holds the tables as they are at the
-                // moment of the first print.
+                // moment of the first print after a search.
                 FinalDataset.Tables.Add(dt_day);
                 FinalDataset.Tables.Add(dt_week);
                 FinalDataset.Tables.Add(dt_month);
@@ -1464,8 +1465,8 @@ namespace selvalin
                 FinalDataset.Tables.Add(dt_etc);
 
                 // The preview flag is read from probe.xml in the startup folder, and only inside
-                // print_set. Before the first print it keeps its default of false. After the first
-                // print it keeps whatever value was read then. DTDs in the file are skipped and no
+                // print_set. Before the first print it keeps its default of false. After that it
+                // keeps whatever value was read last. DTDs in the file are skipped and no
                 // external resources are resolved while reading.
                 XmlTextReader reader = new XmlTextReader(Application.StartupPath.ToString() + "\\probe.xml");
                 reader.DtdProcessing = DtdProcessing.Ignore;
