@@ -428,8 +428,8 @@ namespace selvalin
 		/// 숫자입력값 검사
 		/// </summary>
 		private bool num_check(string str){
-            // num counts the decimal points already seen. Because the check runs before the
-            // increment, a third '.' is the first one rejected.
+            // num counts the decimal points already seen, so a second '.' is the first one
+            // rejected.
             int num=0;
 			try{
                 // An empty string skips the loop and passes. Callers that need a value test for ""
@@ -442,7 +442,7 @@ namespace selvalin
                         { }
                         else if (str.Substring(i, 1) == ".")
                         {
-                            if (num > 1)
+                            if (num > 0)
                             {
                                 return false;
                             }
@@ -2409,8 +2409,7 @@ namespace selvalin
 
 				if(this.Input.DialogResult == System.Windows.Forms.DialogResult.OK){
 					this.Textbox_bank_innumber.Text = this.Input.selectinto;
-				}
-				// These values are read from the search dialog whether or not it returned OK.
+				// These values are read from the search dialog only when it returned OK.
 				i_num = this.Input.select_num;
 				iname = this.Input.selectname;
 				iinto = this.Input.selectinto;
@@ -2421,6 +2420,7 @@ namespace selvalin
 				Label_remainbank.Text = com_clong(Dbconn4.bank_remain_price(i_num, DateTime.Now).ToString(),true);
 				Label_banknum.Text = iinto.ToString();
 				Label_bankname.Text = iname.ToString();
+				}
 			}catch(Exception ee){
                 exception(ee.ToString());
             }
@@ -2502,7 +2502,7 @@ namespace selvalin
 						break;
 					case "Page2" :
 						// 계좌 모든 Data 입력 검사
-						if(this.num_check(this.Textbox_bank_price.Text)){
+						if(this.Textbox_bank_price.Text != "" && this.num_check(this.Textbox_bank_price.Text)){
 							if(this.num_check(this.Textbox_bank_etc.Text)){
 								// Amount and fee are rounded up to whole units before Bank_input
 								// copies the text into data.
