@@ -448,7 +448,7 @@ namespace selvalin
                     {
                         if (str.Substring(i, 1) == ".")
                         {
-                            if (limitup > 1)
+                            if (limitup >= 1)
                             {
                                 return false;
                             }
