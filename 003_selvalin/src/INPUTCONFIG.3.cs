@@ -313,10 +313,11 @@ namespace selvalin
 				tw.WriteElementString("tranaccepter",Listview_tran.Items[9].Checked.ToString());
 				tw.WriteElementString("tranresult",Combo_tresult.SelectedIndex.ToString());
 				tw.WriteElementString("tranmemocheck",Check_tmemo.Checked.ToString());
-				// If the old file has no tran table or is missing one of these columns, the block
+				// If the old file has no tran table or is missing a width column, the block
 				// falls back to fixed default column widths.
 				try
 				{
+					foreach(string c in new string[]{"p_code","p_name","p_stan","p_dstan","p_unit","p_count","p_price","p_gong","p_tax","p_memo"}) ds.Tables["tran"].Rows[0][c].ToString();
 					tw.WriteElementString("p_code", ds.Tables["tran"].Rows[0]["p_code"].ToString());
 					tw.WriteElementString("p_name", ds.Tables["tran"].Rows[0]["p_name"].ToString());
 					tw.WriteElementString("p_stan", ds.Tables["tran"].Rows[0]["p_stan"].ToString());
@@ -327,7 +328,7 @@ namespace selvalin
 					tw.WriteElementString("p_gong", ds.Tables["tran"].Rows[0]["p_gong"].ToString());
 					tw.WriteElementString("p_tax", ds.Tables["tran"].Rows[0]["p_tax"].ToString());
 					tw.WriteElementString("p_memo", ds.Tables["tran"].Rows[0]["p_memo"].ToString());
-					tw.WriteElementString("tranfont", ds.Tables["tran"].Rows[0]["tranfont"].ToString());
+					if(ds.Tables["tran"].Columns.Contains("tranfont")) tw.WriteElementString("tranfont", ds.Tables["tran"].Rows[0]["tranfont"].ToString());
 				}
 				catch
 				{
