@@ -157,9 +157,8 @@ namespace selvalin
                 {
                     Textbox_olimit_price.Text = "0";
                 }
-                // tema is set to "1" but never set back to "0" here. Once it is set, it stays "1"
-                // for later saves in this dialog even if the box is unchecked.
-                if (Checkbox_tema.Checked) tema = "1";
+                // tema follows the check box on every save.
+                tema = Checkbox_tema.Checked ? "1" : "0";
                 try
                 {
                     // Only this handler treats an empty staff value as "0". Button_addinput_Click
@@ -213,7 +212,7 @@ namespace selvalin
                 {
                     Textbox_olimit_price.Text = "0";
                 }
-                if (Checkbox_tema.Checked) tema = "1";
+                tema = Checkbox_tema.Checked ? "1" : "0";
                 try
                 {
                     if (Combobox_uname.EditValue != null)
