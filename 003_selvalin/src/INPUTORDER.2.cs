@@ -188,10 +188,10 @@ public partial class INPUTORDER : XtraFormExtendtion
         try {
 		Label_product.Text = "( " + Dt_product.Rows.Count.ToString() + " )";
 		
-            // The loop runs over the view's row count but looks up sub_type by Dt_product index,
-            // so it assumes the view shows every table row in order.
+            // The loop runs over the view's row count and maps each row handle to its Dt_product
+            // index to look up sub_type, so sorting or filtering keeps the pairing right.
             for (int i=0; i<gviewMain.RowCount; i++) {
-              switch(Convert_type(Dt_product.Rows[i]["sub_type"].ToString()))
+              switch(Convert_type(Dt_product.Rows[gviewMain.GetDataSourceRowIndex(i)]["sub_type"].ToString()))
               {
                 // These type codes take no part in the totals.
                 case 3:
@@ -995,12 +995,20 @@ public partial class INPUTORDER : XtraFormExtendtion
     }
 
 	/// <summary>
-	/// save_db runs outside the try block, so a save failure is not caught here. The Owner cast
+	/// A failed save is logged and leaves the form as it is, not cleared. The Owner cast
 	/// assumes this form was opened by a REGISTER.
 	/// </summary>
 	private void Button_savego_Click(object sender, System.EventArgs e)
 	{
-		save_db(); 
+		try
+		{
+			save_db(); 
+		}
+		catch(Exception ex)
+		{
+			Dbconn.exception(ex.ToString());
+			return;
+		}
 		try
 		{
     	    REGISTER g = (REGISTER) this.Owner;
@@ -1093,6 +1101,7 @@ public partial class INPUTORDER : XtraFormExtendtion
 		catch(Exception ex)
 		{
 			Dbconn.exception(ex.ToString());
+			throw;
 		}
 	}
 	

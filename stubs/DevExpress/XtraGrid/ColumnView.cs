@@ -232,6 +232,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void FocusChanged() { }
 
         public int GetFocusedDataSourceRowIndex() { return ListIndex(FocusedRowHandle); }
+        public int GetDataSourceRowIndex(int rowHandle) { return ListIndex(rowHandle); }
 
         public DataRow GetDataRow(int rowHandle)
         {
