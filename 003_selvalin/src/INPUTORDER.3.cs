@@ -236,6 +236,7 @@ namespace selvalin
                     if ((nLen - 1) % 4 == 0 && strTmp.Length <= 8)
                     {
                         UniValue += udigMp[(nLen - 1) / 4];
+                        blnFlag = false;
                     }
                     if (nLen % 4 == 0 & blnFlag)
                     {
