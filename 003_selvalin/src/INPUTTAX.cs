@@ -42,6 +42,7 @@ namespace selvalin
         bool all_check = false;
         public bool form_exit = true;
         bool block_double = true;
+        private bool save_failed = false;
         int[] o_numbers;
 
         #region 컨트롤
@@ -1898,11 +1899,6 @@ namespace selvalin
                     row["supply_price"] = tax[0];
                     row["tax_price"] = tax[1];
                 }
-                // These two lines run after the if/else above, so every row always takes the
-                // computed tax[0] and tax[1]; the supply_price and tax_price arguments never reach
-                // the row, even for the "제비용" case with zero quantity and price.
-                row["supply_price"] = tax[0];
-                row["tax_price"] = tax[1];
                 
                 row["memo"] = memo;
                 Dt_product.Rows.Add(row);
@@ -1996,12 +1992,17 @@ namespace selvalin
 
         #region 버튼 저장 - 저장
         /// <summary>
-        /// Whatever happens in db_save, form_exit is set to true, so the form closes without the
-        /// unsaved-changes prompt.
+        /// If db_save fails, the form stays open with the edits. Otherwise form_exit is set to
+        /// true, so the form closes without the unsaved-changes prompt.
         /// </summary>
         private void Button_save_Click(object sender, EventArgs e)
         {
             db_save();
+            if (save_failed)
+            {
+                MessageBox.Show("저장하지 못했습니다.", Dbconn.Language_Message_Get("COMMON", "Message", "1"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             keyindex = Dbconn.keyindex;
             form_exit = true;
             this.Close();
@@ -2011,6 +2012,7 @@ namespace selvalin
         //db에 데이터 저장
         private void db_save()
         {
+            save_failed = false;
             try
             {
                 db_save_tran();
@@ -2052,6 +2054,7 @@ namespace selvalin
             }
             catch (System.Exception ex)
             {
+                save_failed = true;
                 Dbconn.exception(ex.ToString());
             }
         }
