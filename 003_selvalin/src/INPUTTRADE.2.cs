@@ -778,7 +778,7 @@ namespace selvalin
                     if (Textbox_betc_price.Text != "" && num_check(Textbox_betc_price.Text))
                     {
 
-                        Textbox_bprice.Text = com_clong((Convert.ToInt64(decom(Textbox_bproduct_price.Text)) + charge_price + Convert.ToInt64(Textbox_betc_price.Text)).ToString(),true);
+                        Textbox_bprice.Text = com_clong((Convert.ToInt64(decom(Textbox_bproduct_price.Text)) + charge_price + Dbconn.ConvertInt64(Textbox_betc_price.Text)).ToString(),true);
                     }
                     else
                     {
