@@ -639,7 +639,7 @@ namespace selvalin
                         result = Dbconn.Db_buysell_updates(db_buysell_array_input(), keyindex);
                     }
                     // Products and payments are written only when the header insert or update
-                    // succeeded. Even so, the method still returns true.
+                    // succeeded, and the method returns whether it did.
                     if (result)
                     {
                         Buysell_product_input();
@@ -648,8 +648,8 @@ namespace selvalin
                     Main.start_reflash();
                     Button_save.Enabled = true;
                     Button_savego.Enabled = true;
-                    form_exit = true;
-                    return true;
+                    form_exit = result;
+                    return result;
                 }
                 catch (Exception r)
                 {
