@@ -235,7 +235,7 @@ namespace selvalin
 			try
 			{
 				// A true result from Dbconn.can_open blocks opening the form. Any exception is
-				// only logged, and the method then returns true.
+				// logged, and the method then returns false.
 				if (Dbconn.can_open(id, group, type))
 				{
 					MessageBox.Show(Dbconn.Language_Message_Get("ALLSTATUS", "Message", "1"), "Authority Limit", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -245,6 +245,7 @@ namespace selvalin
 			catch (Exception x)
 			{
 				Dbconn.exception(x.ToString());
+				return false;
 			}
 			return true;
 		}
