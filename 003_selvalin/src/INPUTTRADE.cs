@@ -683,6 +683,7 @@ using DevExpress.XtraGrid.Views.Base; namespace selvalin
             if ( Listbox_user.SelectedItem != null )
             {
                 user_num = quick_num[Listbox_user.SelectedIndex].ToString();
+                Textbox_user.Text = username = Listbox_user.SelectedItem.ToString();
                 if ( Listbox_user.Visible )
                     Listbox_user.Visible = false;
                 Button_addproduct_Click( sender, e );
