@@ -234,6 +234,7 @@ namespace selvalin
             catch
             {
                 Close();
+                return;
             }
             DialogResult = DialogResult.OK;
             this.Close();
@@ -249,6 +250,7 @@ namespace selvalin
             catch
             {
                 Close();
+                return;
             }
 
             all = true;
