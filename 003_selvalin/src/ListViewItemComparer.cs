@@ -26,6 +26,9 @@ namespace selvalin
         }
         public int Compare(object x, object y)
         {
+            // A summary row as y sorts after x; two summary rows are equal.
+            if (((System.Windows.Forms.ListViewItem)(y)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
+                return (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) ? 0 : -1;
             try
             {
                 if (notint==false)
@@ -36,10 +39,7 @@ namespace selvalin
                         return 1;
                     // ToInt32 throws on non-numeric text or on values outside the Int32 range.
                     // Both cases land in the catch, which switches to text comparison.
-                    if (System.Convert.ToInt32(decom(((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text)) > System.Convert.ToInt32(decom(((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text)))
-                        return 1;
-                    else
-                        return -1;
+                    return System.Convert.ToInt32(decom(((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text)).CompareTo(System.Convert.ToInt32(decom(((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text)));
                 }
                 else
                     if (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
@@ -81,24 +81,24 @@ namespace selvalin
         }
         public int Compare(object x, object y)
         {
+            // A summary row as y sorts after x; two summary rows are equal.
+            if (((System.Windows.Forms.ListViewItem)(y)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
+                return (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) ? 0 : -1;
             try
             {
                 if (notint == false)
                 {
                     if (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
                         return 1;
-                    // The test is inverted compared with the ascending comparer, so that larger
+                    // The operands are swapped compared with the ascending comparer, so that larger
                     // numbers come first.
-                    if (System.Convert.ToInt32(decom(((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text)) < System.Convert.ToInt32(decom(((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text)))
-                        return 1;
-                    else
-                        return -1;
+                    return System.Convert.ToInt32(decom(((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text)).CompareTo(System.Convert.ToInt32(decom(((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text)));
                 }
                 else
                     if (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
                     return 1;
                 else
-                    return (String.Compare(((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text, ((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text) == 1) ? -1 : 1;
+                    return String.Compare(((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text, ((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text);
             }
             catch
             {
@@ -107,7 +107,7 @@ namespace selvalin
                 if (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
                     return 1;
                 else
-                    return (String.Compare(((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text, ((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text) == 1) ? -1 : 1;
+                    return String.Compare(((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text, ((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text);
             }
         }
     }
