@@ -618,6 +618,12 @@ namespace selvalin
                 else
                 {
                     Textbox_price.Text = this.data[3];
+                    if (Textbox_price.Text.Trim() == "")
+                    {
+                        System.Windows.Forms.MessageBox.Show(this, Dbconn.Language_Message_Get("INPUTAMOUNT", "Message", "4"), this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                        Textbox_price.Focus();
+                        return;
+                    }
                 }
 
                 if (Combobox_part.SelectedIndex == 0)
@@ -649,6 +655,7 @@ namespace selvalin
             catch (Exception ex)
             {
                 this.exception(ex.ToString());
+                System.Windows.Forms.MessageBox.Show(this, Dbconn.Language_Message_Get("INPUTUSER", "Message", "1"), this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
@@ -791,6 +798,7 @@ namespace selvalin
                 // Enter in the partner box opens the full search with the typed text as filter.
                 button3_Click(sender, e);
             }
+            else this.form_exit = false;
         }  
 
         private void menuItem1_Click(object sender, EventArgs e)
