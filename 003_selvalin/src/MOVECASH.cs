@@ -94,8 +94,9 @@ namespace selvalin
             catch (Exception e)
             {
                 exception(e.ToString());
+                return false;
             }
-            // An exception in the check is logged and the method returns true.
+            // An exception in the check is logged and the method returns false.
             return true;
         }
 
