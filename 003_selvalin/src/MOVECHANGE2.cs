@@ -15,6 +15,7 @@ namespace selvalin
         DataTable dt_product;
         DataTable dt_data;
         bool update = false;
+        bool saved = false;
         long pc_num = 0;
         bool first = true;
         String strProductCode;
@@ -884,22 +885,23 @@ namespace selvalin
                     // Column 8 becomes current + adjustment. Example: current 10, adjustment -3
                     // gives 7. Reordering the grid columns or the query's columns breaks these
                     // indexes.
-                    if (num_check(dt_product.Rows[point][6].ToString()))
+                    DataRow row = dt_product.DefaultView[point].Row;
+                    if (num_check(row[6].ToString()))
                     {
-                        dt_product.Rows[point][8] = Dbconn.ConvertInt64(dt_product.Rows[point][5].ToString()) + Dbconn.ConvertInt64(dt_product.Rows[point][6].ToString());
+                        row[8] = Dbconn.ConvertInt64(row[5].ToString()) + Dbconn.ConvertInt64(row[6].ToString());
                     }
                     else
                     {
                         // A value that fails num_check is reset to "0", and the after-adjustment
                         // column keeps its previous value for that row.
-                        dt_product.Rows[point][6] = "0";
+                        row[6] = "0";
                     }
 
                     // Column 7 is the unit price; a non-numeric price is reset to "0" so the
                     // multiplication in save_product can convert it.
-                    if (!num_check(dt_product.Rows[point][7].ToString()))
+                    if (!num_check(row[7].ToString()))
                     {
-                        dt_product.Rows[point][7] = "0";
+                        row[7] = "0";
                     }
                     else
                     {
@@ -970,6 +972,7 @@ namespace selvalin
                 // update decide whether an existing adjustment is overwritten.
                 if (Dbconn.Move_product_save(dt_product, dt_data, pc_num, update))
                 {
+                    saved = true;
                     MessageBox.Show(count + Dbconn.Language_Message_Get("MOVECHANGE2", "Message", "1") + "\n" + Dbconn.Language_Message_Get("MOVECHANGE2", "Message", "2"));
 
                 }
@@ -980,8 +983,8 @@ namespace selvalin
             }
         }
         /// <summary>
-        /// Returns false for any character other than a digit, a '.', or anything at all when the
-        /// string starts with '-'. An empty string returns true.
+        /// Returns false for any character other than a digit, a single '.', or a leading '-'.
+        /// An empty string returns true.
         /// </summary>
         private bool num_check(string str)
         {
@@ -992,14 +995,13 @@ namespace selvalin
                 {
                     if (!Char.IsNumber(str, i))
                     {
-                        // Once the first character is '-', every later non-digit is accepted, so
-                        // "-1x" passes.
-                        if (str.Substring(0, 1) == "-")
+                        // A '-' is accepted only as the first character.
+                        if (i == 0 && str.Substring(0, 1) == "-")
                         {
                         }
                         else if (str.Substring(i, 1) == ".")
                         {
-                            if (char_count > 1)
+                            if (char_count > 0)
                             {
                                 return false;
                             }
@@ -1033,10 +1035,12 @@ namespace selvalin
         {
             try
             {
-                // The form closes even when saving failed or threw, because save_product catches
-                // its own exceptions.
+                // The form closes only after a successful save; save_product catches its own
+                // exceptions.
+                Datagrid_CurrentCellChanged(sender, e);
                 save_product();
-                this.Close();
+                if (saved)
+                    this.Close();
             }
             catch (Exception ee)
             {
@@ -1072,8 +1076,9 @@ namespace selvalin
             try
             {
                 pc_num = 0;
-                // update_set ignores 0, so a date with no record leaves update false from a fresh
-                // form; a value left true by an earlier date is not reset here.
+                if (update) Textbox_memo.Text = "";
+                update = false;
+                // update_set ignores 0, so a date with no record leaves update false.
                 update_set(Dbconn.Move_get_num(Date_input.DateTime));
                 // Reload after update_set so Move_update_product receives the pc_num of the new
                 // date.
