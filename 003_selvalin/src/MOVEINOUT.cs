@@ -604,10 +604,10 @@ namespace selvalin
                 // date alone, for example "2024-03-05 00:00:00Z" becomes "2024-03-05".
                 data[5] = Date_picker.DateTime.ToString("u").Substring(0, 10);
 
-                // data[7] is set to "0" by the constructor and by the kind change, so this test is
-                // passed even before a group has been picked; num_check passes "" as well, which
-                // is why the separate Trim check is needed.
-                if (data[7] != "" && num_check(Textbox_price.Text) && Textbox_price.Text.Trim() != "")
+                // data[7] is set to "0" by the constructor and by the kind change, so the group
+                // name is checked as well; num_check passes "" as well, which is why the separate
+                // Trim check is needed.
+                if (data[7] != "" && Textbox_gname.Text.Trim() != "" && num_check(Textbox_price.Text) && Textbox_price.Text.Trim() != "")
                 {
                     data[1] = Textbox_gname.Text;
                     data[4] = Dbconn.ConvertInt64(Convert.ToDouble(data[4])).ToString();
@@ -644,6 +644,7 @@ namespace selvalin
             catch (Exception ee)
             {
                 exception(ee.ToString());
+                MessageBox.Show("저장하지 못했습니다.");
             }
         }
 
