@@ -519,6 +519,7 @@ namespace selvalin
             catch (Exception ex)
             {
                 this.exception(ex.ToString());
+                return false;
             }
             return true;
         }
@@ -549,9 +550,9 @@ namespace selvalin
         {
             try
             {
-                // The move proceeds when either field is non-blank. Only when both are blank is
-                // message 2 shown.
-                if (this.Textbox_mdbpoint.Text.Trim() != "" || this.Textbox_onames.Text.Trim() != "")
+                // The move proceeds only when both fields are non-blank. Otherwise message 2 is
+                // shown.
+                if (this.Textbox_mdbpoint.Text.Trim() != "" && this.Textbox_onames.Text.Trim() != "")
                 {
                     this.data_move();
                 }
