@@ -278,7 +278,7 @@ namespace selvalin
                 }
                 else
                 {
-                    cmd.Parameters.Add("@tax", OleDbType.Empty);
+                    cmd.Parameters.AddWithValue("@tax", DBNull.Value);
                 }
 
                 cmd.Parameters.Add("@supply_price", Convert.ToInt64(spSupplyAmt.Value));
