@@ -170,7 +170,7 @@ namespace selvalin
                                 drTemp2["oaddress2"] = o_data[12];
                                 drTemp2["ooption1"] = o_data[14];
                                 drTemp2["ooption2"] = o_data[15];
-                                drTemp2["email"] = o_data[9];
+                                drTemp2["oemail"] = o_data[9];
                             }
 
                             // The second record takes the first record's amounts, which are
@@ -180,7 +180,7 @@ namespace selvalin
 
                             if (taxRate != 0)
                             {
-                                drTemp1["tax_price"] = Convert.ToInt64(drTemp1["tax_price"].ToString());
+                                drTemp2["tax_price"] = Convert.ToInt64(drTemp1["tax_price"].ToString());
                             }
 
                             r = Db_insert(drTemp2);
@@ -299,7 +299,7 @@ namespace selvalin
                             // The second record in this mode is saved with zero tax. Its total
                             // equals its supply, so supply 100000 gives total 100000 and tax 0.
                             drTemp2["memos"] = drTemp1["pdate"].ToString().Substring(0, 10);
-                            drTemp2["pdate"] = dtModify22.DateTime.ToString("yyyy-MM-dd");
+                            drTemp2["pdate"] = dtModify52.DateTime.ToString("yyyy-MM-dd");
 
                             drTemp2["supply_price"] = Convert.ToInt64(drTemp1["supply_price"].ToString());
                             drTemp2["total_price"] = Convert.ToInt64(drTemp1["supply_price"].ToString());
@@ -724,7 +724,9 @@ namespace selvalin
 
             // VAT is supply divided by taxRate using integer division, so any remainder is
             // dropped. With rate 10, a supply of 150005 gives 15000.
-            if (taxRate > 0) txtModifyVat3.Text = (Convert.ToInt64(tt.Text) / taxRate).ToString();
+            Int64 supply;
+            Int64.TryParse(tt.Text, out supply);
+            if (taxRate > 0) txtModifyVat3.Text = (supply / taxRate).ToString();
             else txtModifyVat3.Text = "0";
         }
 
@@ -733,7 +735,9 @@ namespace selvalin
             TextEdit tt = sender as TextEdit;
 
             // Same rule as mode "03": with rate 10, a supply of 99999 gives 9999.
-            if (taxRate > 0) txtModifyVat4.Text = (Convert.ToInt64(tt.Text) / taxRate).ToString();
+            Int64 supply;
+            Int64.TryParse(tt.Text, out supply);
+            if (taxRate > 0) txtModifyVat4.Text = (supply / taxRate).ToString();
             else txtModifyVat4.Text = "0";
         }
 
