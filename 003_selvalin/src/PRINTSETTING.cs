@@ -1316,10 +1316,9 @@ namespace selvalin
             {
                 try
                 {
-                    // With no font selected, SelectedItem is null and this line throws. The
-                    // exception is logged, the margin lines after it are skipped, and the file is
-                    // still written below.
-                    ds_probe.Tables["tran"].Rows[0]["taxfont"] = Combo_font.SelectedItem.ToString();
+                    // With no font selected, the stored font is kept and the margins are still
+                    // saved.
+                    if (Combo_font.SelectedItem != null) ds_probe.Tables["tran"].Rows[0]["taxfont"] = Combo_font.SelectedItem.ToString();
                     ds_probe.Tables["print"].Rows[0]["tax_margin_left"] = Textbox_margin_left.Text;
                     ds_probe.Tables["print"].Rows[0]["tax_margin_top"] = Textbox_margin_top.Text;
                 }
@@ -1332,7 +1331,7 @@ namespace selvalin
             {
                 try
                 {
-                    ds_probe.Tables["tran"].Rows[0]["tranfont"] = Combo_font.SelectedItem.ToString();
+                    if (Combo_font.SelectedItem != null) ds_probe.Tables["tran"].Rows[0]["tranfont"] = Combo_font.SelectedItem.ToString();
                     // Widths are stored as decimals. Written to XML, 1.2 becomes the text "1.2",
                     // which basic_set can parse again.
                     ds_probe.Tables["tran"].Rows[0]["p_code"] = num_1.Value;
@@ -1373,7 +1372,7 @@ namespace selvalin
                 {
                     // Each try block is separate, so a failure in the font or margin assignments
                     // does not stop the orientation from being saved.
-                    ds_probe.Tables["tran"].Rows[0]["alllistfont"] = Combo_font.SelectedItem.ToString();
+                    if (Combo_font.SelectedItem != null) ds_probe.Tables["tran"].Rows[0]["alllistfont"] = Combo_font.SelectedItem.ToString();
                     ds_probe.Tables["tran"].Rows[0]["alllistfontsize"] = Combo_fontsize.SelectedItem.ToString();
                     ds_probe.Tables["print"].Rows[0]["top"] = Textbox_print_top.Text;
                     ds_probe.Tables["print"].Rows[0]["left"] = Textbox_print_left.Text;
