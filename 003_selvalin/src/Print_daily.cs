@@ -437,7 +437,7 @@ namespace selvalin
                     // Only after every bank row is drawn does the report move on to the memo part.
                     // It leaves a 10 mm gap and resets unit_now so the next run redraws the
                     // header.
-                    if (unit_now >= printData.Tables["bank"].Rows.Count && unit_now != 0)
+                    if (unit_now >= printData.Tables["bank"].Rows.Count)
                     {
                         now_height += space * 2;
                         unit_now = 0;
