@@ -368,10 +368,9 @@ namespace selvalin
   
                     }
 
-                    // The unit_now != 0 test means an empty table never gets a totals row and
-                    // part_now never advances, so every later section is skipped for an empty
-                    // sales table; the same holds in each section below.
-                    if (unit_now >= printData.Tables["sale"].Rows.Count && unit_now != 0)
+                    // An empty table still gets a totals row so that part_now advances to the
+                    // next section; the same holds in each section below.
+                    if (unit_now >= printData.Tables["sale"].Rows.Count)
                     {
                         dr = null;
                         // Every section's totals come from the single row of all_result.
@@ -405,6 +404,14 @@ namespace selvalin
                 {
                     if (unit_now == 0)
                     {
+                        if (now_height + (height * 3) >= end)
+                        {
+                            page_total++;
+                            now_height = mar_t + 10;
+                            e.HasMorePages = true;
+                            return;
+                        }
+
                         // Section titles are drawn at the running now_height, unlike the sales
                         // title which uses a fixed position on the first page.
                         g.DrawString("[수금현황]", ft_9_n, br, new Point(mar_l + 16, now_height), sf);
@@ -453,7 +460,7 @@ namespace selvalin
   
                     }
 
-                    if (unit_now >= printData.Tables["right"].Rows.Count && unit_now != 0)
+                    if (unit_now >= printData.Tables["right"].Rows.Count)
                     {
                         dr = null;
                         dr = printData.Tables["all_result"].Rows[0];
@@ -478,6 +485,14 @@ namespace selvalin
                 {
                     if (unit_now == 0)
                     {
+                        if (now_height + (height * 3) >= end)
+                        {
+                            page_total++;
+                            now_height = mar_t + 10;
+                            e.HasMorePages = true;
+                            return;
+                        }
+
                         g.DrawString("[매입현황]", ft_9_n, br, new Point(mar_l + 16, now_height), sf);
                         now_height += 4;
 
@@ -527,7 +542,7 @@ namespace selvalin
   
                     }
 
-                    if (unit_now >= printData.Tables["buy"].Rows.Count && unit_now != 0)
+                    if (unit_now >= printData.Tables["buy"].Rows.Count)
                     {
                         dr = null;
                         dr = printData.Tables["all_result"].Rows[0];
@@ -556,6 +571,14 @@ namespace selvalin
                 {
                     if (unit_now == 0)
                     {
+                        if (now_height + (height * 3) >= end)
+                        {
+                            page_total++;
+                            now_height = mar_t + 10;
+                            e.HasMorePages = true;
+                            return;
+                        }
+
                         g.DrawString("[지급현황]", ft_9_n, br, new Point(mar_l + 16, now_height), sf);
                         now_height += 4;
 
@@ -597,7 +620,7 @@ namespace selvalin
   
                     }
 
-                    if (unit_now >= printData.Tables["give"].Rows.Count && unit_now != 0)
+                    if (unit_now >= printData.Tables["give"].Rows.Count)
                     {
                         dr = null;
                         dr = printData.Tables["all_result"].Rows[0];
@@ -622,6 +645,14 @@ namespace selvalin
                 {
                     if (unit_now == 0)
                     {
+                        if (now_height + (height * 3) >= end)
+                        {
+                            page_total++;
+                            now_height = mar_t + 10;
+                            e.HasMorePages = true;
+                            return;
+                        }
+
                         g.DrawString("[기타입금현황]", ft_9_n, br, new Point(mar_l + 16, now_height), sf);
                         now_height += 4;
 
@@ -664,7 +695,7 @@ namespace selvalin
   
                     }
 
-                    if (unit_now >= printData.Tables["inout_in"].Rows.Count && unit_now != 0)
+                    if (unit_now >= printData.Tables["inout_in"].Rows.Count)
                     {
                         dr = null;
                         dr = printData.Tables["all_result"].Rows[0];
@@ -690,6 +721,14 @@ namespace selvalin
                 {
                     if (unit_now == 0)
                     {
+                        if (now_height + (height * 3) >= end)
+                        {
+                            page_total++;
+                            now_height = mar_t + 10;
+                            e.HasMorePages = true;
+                            return;
+                        }
+
                         g.DrawString("[기타출금현황]", ft_9_n, br, new Point(mar_l + 16, now_height), sf);
                         now_height += 4;
 
@@ -731,7 +770,7 @@ namespace selvalin
   
                     }
 
-                    if (unit_now >= printData.Tables["inout_out"].Rows.Count && unit_now != 0)
+                    if (unit_now >= printData.Tables["inout_out"].Rows.Count)
                     {
                         dr = null;
                         dr = printData.Tables["all_result"].Rows[0];
@@ -756,6 +795,14 @@ namespace selvalin
                 {
                     if (unit_now == 0)
                     {
+                        if (now_height + (height * 3) >= end)
+                        {
+                            page_total++;
+                            now_height = mar_t + 10;
+                            e.HasMorePages = true;
+                            return;
+                        }
+
                         g.DrawString("[계좌별잔고]", ft_9_n, br, new Point(mar_l + 16, now_height), sf);
                         now_height += 4;
 
@@ -807,7 +854,7 @@ namespace selvalin
   
                     }
 
-                    if (unit_now >= printData.Tables["bank"].Rows.Count && unit_now != 0)
+                    if (unit_now >= printData.Tables["bank"].Rows.Count)
                     {
                         dr = null;
                         dr = printData.Tables["all_result"].Rows[0];
