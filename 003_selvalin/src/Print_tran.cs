@@ -537,6 +537,9 @@ namespace selvalin
                 // shaded bands of two 4.25 mm rows, which makes 14 slots; the heading uses one,
                 // leaving 13. The second layout has 22 bands, so 44 slots minus the heading gives
                 // 43. The money and spd layouts fit 12 rows at 4.8 mm and 5 mm steps.
+                // print_setting runs first because it may change type (tform), and page_unit must
+                // follow the final type.
+                this.print_setting();
                 if (this.type == "거래명세표")
                 {
                     this.page_unit = 13;
@@ -553,9 +556,8 @@ namespace selvalin
                 {
                     this.page_unit = 12;
                 }
-                // Mathup adds 0.9 before flooring, so a partial page counts as a full one when its
-                // fraction is at least 0.1. For example, 20 rows at 13 per page gives 1.54, then
-                // 2.44, then 2 pages.
+                // Mathup rounds up, so any partial page counts as a full one. For example, 20 rows
+                // at 13 per page gives 1.54, then 2 pages.
                 this.page_total = Convert.ToInt32(this.Mathup((((double)this.ds_statement.Tables["datas"].Rows.Count) / Convert.ToDouble(this.page_unit)).ToString(), 0));
                 // An empty "datas" table gives 0 pages. At least one page is needed so the header
                 // and totals still print.
@@ -563,10 +565,6 @@ namespace selvalin
                 {
                     this.page_total = 1;
                 }
-                // print_setting may change type (tform), but page_unit was already chosen above
-                // from the old value. The second call from the settings dialog picks up the new
-                // type.
-                this.print_setting();
                 // Same row as dt_print.Rows[0], because dt_print was added into this DataSet in
                 // setting_basic.
                 this.dr_config = this.ds_statement.Tables["printsetting"].Rows[0];
@@ -2431,8 +2429,8 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Like Roundup but adds 0.9 before flooring, so any fraction of 0.1 or more rounds up. For
-        /// example, 1.54 → 2.44 → 2; 0 stays 0.
+        /// Like Roundup but takes the ceiling, so any fraction rounds up. For example, 1.54 → 2
+        /// and 1.08 → 2; 0 stays 0.
         /// </summary>
         private string Mathup(string value, int digits)
         {
@@ -2441,7 +2439,7 @@ namespace selvalin
                 double num = Convert.ToDouble(value);
                 int num2 = Math.Sign(num);
                 double num3 = Math.Pow(10.0, (double)digits);
-                double num4 = Math.Floor((Math.Abs(num) * num3) + 0.9);
+                double num4 = Math.Ceiling(Math.Abs(num) * num3);
                 return (((double)(num2 * num4)) / num3).ToString();
             }
             catch
