@@ -43,8 +43,9 @@ namespace selvalin
                     MessageBox.Show("This program is already running.");
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
     }
