@@ -66,9 +66,10 @@ namespace selvalin
         {
             conn.Open();
             SqlCommand comm = new SqlCommand(SqlQueryText, conn);
-            object result = comm.ExecuteScalar();
+            object result;
+            try { result = comm.ExecuteScalar(); }
+            finally { conn.Close(); }
 
-            conn.Close();
             return int.Parse(result.ToString());
         }
 
@@ -79,8 +80,8 @@ namespace selvalin
 
             DataTable DTImage = new DataTable();
 
-            DataAdpater.Fill(DTImage);
-            conn.Close();
+            try { DataAdpater.Fill(DTImage); }
+            finally { conn.Close(); }
 
             return DTImage;
         }
