@@ -136,7 +136,8 @@ namespace selvalin
                 //sql
                 strSql = string.Format(@"
                     select * from Appear
-                ");
+                    where keyindex = {0}
+                ", keyindex);
                 dt = MdbHelper.mdbConn.ExcuteQuery(strSql);
 
                 //변환
