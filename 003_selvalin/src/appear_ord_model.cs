@@ -135,7 +135,10 @@ namespace selvalin
                 //sql
                 strSql = string.Format(@"
                     select * from Appear_ord
-                ");
+                    where num = {0}
+                "
+                , keyindex
+                );
                 dt = MdbHelper.mdbConn.ExcuteQuery(strSql);
 
                 //변환
