@@ -114,12 +114,12 @@ namespace selvalin
                 else
                 {
                     // When the .dat file is missing, it is restored from the .bak file through the
-                    // tooltip SaveToFile overload. If that also fails, an empty "db_language"
+                    // language SaveToFile overload. If that also fails, an empty "db_language"
                     // table is written as the new .bak.
                     try
                     {
                         temp.ReadXml(Application.StartupPath + @"\db_language.bak");
-                        SaveToFile(temp.Tables[0]);
+                        SaveToFile(temp.Tables[0], "db_language");
                     }
                     catch
                     {
@@ -142,7 +142,7 @@ namespace selvalin
                 else
                     clsCommon.exception(ex.ToString());
             }
-            return temp.Tables[0];
+            return temp.Tables.Count > 0 ? temp.Tables[0] : dt;
         }
 
         /// <summary>
@@ -280,9 +280,9 @@ namespace selvalin
                     try
                     {
                         temp.ReadXml(Application.StartupPath + @"\db_item.bak");
-                        // The restored table goes through the tooltip SaveToFile overload, so it
-                        // is written to ToolTip.dat.
-                        SaveToFile(temp.Tables[0]);
+                        // The restored table goes through SaveToFile_Item, so it
+                        // is written to db_item.dat.
+                        SaveToFile_Item(temp.Tables[0], "item");
                     }
                     catch
                     {
@@ -302,7 +302,7 @@ namespace selvalin
                 else
                     clsCommon.exception(ex.ToString());
             }
-            return temp.Tables[0];
+            return temp.Tables.Count > 0 ? temp.Tables[0] : dt;
         }
 
         /// <summary>
