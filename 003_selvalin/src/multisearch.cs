@@ -560,6 +560,7 @@ namespace selvalin
 
         private void xml_save()
         {
+            if (cause.Substring(0, 2) == "PR")
             try
             {
                 // This local DataSet hides the field of the same name. The second block below
@@ -1339,8 +1340,8 @@ namespace selvalin
                     // first.
                     Listview_result.Items.Clear();
 
-                    // The branch is chosen by setting from the constructor. Values 7 and 11 have
-                    // no case here, so a new kind needs a case in both places.
+                    // The branch is chosen by setting from the constructor. Value 11 has no case
+                    // here, so a new kind needs a case in both places.
                     switch (setting)
                     {
                         case 0:
@@ -1363,6 +1364,9 @@ namespace selvalin
                             break;
                         case 6:
                             fill_bill(strt);
+                            break;
+                        case 7:
+                            fill_inout(strt, cause.Substring(2, 1));
                             break;
                         case 8:
                             fill_expense(strt, cause);
@@ -1858,8 +1862,7 @@ namespace selvalin
         private void MULTISEARCH_Closing(object sender, FormClosingEventArgs e)
         {
             // This runs on every close, whether OK, Cancel or Escape. For kinds other than
-            // products xml_loading never ran, so the checkboxes hold their designer state and that
-            // state is what gets saved.
+            // products xml_loading never ran, so only the column widths are saved.
             xml_save();
         }
 
