@@ -220,9 +220,15 @@ namespace selvalin
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
                 timer1.Stop();
+                exception(ex.ToString());
+                Button_go.Enabled = true;
+                Button_search1.Enabled = true;
+                Button_search2.Enabled = true;
+                Textbox_start.Enabled = true;
+                Textbox_end.Enabled = true;
             }
 
         }
@@ -432,6 +438,8 @@ namespace selvalin
             else
             {
                 Listbox_product1.Items.Clear();
+                // Tab's key-up reaches the box that Tab (or Shift+Tab) moves to; it edits nothing.
+                if (e.KeyCode != Keys.Tab && e.KeyCode != Keys.ShiftKey) start__num = "";
                 try
                 {
 
