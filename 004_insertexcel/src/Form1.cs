@@ -811,6 +811,7 @@ namespace insert_excel {
 			bool chk_pname=false;
 			bool chk_stad=false;
 			bool chk_dstad=false;
+			auto_otype = false;
 			
 			try{
 				if(this.Combo_point.SelectedIndex==1){// 거래처
