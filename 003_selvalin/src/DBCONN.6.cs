@@ -395,6 +395,7 @@ namespace selvalin
                         // below, so the positions stay aligned with @num last.
                         if (inout_call[6] == "23")
                         {
+                            if (inout_call[10] == "") inout_call[10] = "0";
                             Oledbcomm.Parameters.Add("@in_num", inout_call[10]);
                         }
                         Oledbcomm.Parameters.Add("@num", inout_call[16]);
