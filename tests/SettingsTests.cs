@@ -244,6 +244,24 @@ namespace Tests
         }
 
         [Fact]
+        public void CostRecalculationPricesASaleOfMoreThanTheStock()
+        {
+            using (new Dialogs())
+            using (var s = new Selvalin(
+                "insert into Products (pcode, pname, pstock_price, box) values ('P1', 'Bolt', 0, 0)",
+                "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, unit, unit_price, stock_price, remain_unit, bsdate) values (1, 1, 1, 1, 1, 10, 100, 100, 10, '2026-01-02')",
+                "insert into BuySell_products (keyindex, list_num, atype, sub_type, p_num, unit, unit_price, stock_price, remain_unit, bsdate) values (2, 1, 2, 1, 1, 15, 300, 0, 0, '2026-01-04')"))
+            {
+                // Moving average (probe.xml's stock 0); 15 sold of the 10 bought: the sale still
+                // takes the average of what was there.
+                Get<DBCONN>(s.Main, "Dbconn").stock = 0;
+                Call(s.Open<RECALCU>("state_01"), "Button_go_Click");
+
+                Assert.Equal(100.0, Convert.ToDouble(s.Query("select stock_price from BuySell_products where atype=2").Rows[0][0]));
+            }
+        }
+
+        [Fact]
         public void AStockAdjustmentIsEnteredListedExportedAndPrinted()
         {
             string book = Path.Combine(Path.GetTempPath(), "adjust_" + Path.GetRandomFileName() + ".xlsx");
