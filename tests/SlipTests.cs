@@ -248,6 +248,27 @@ namespace Tests
             }
         }
 
+        // With stock prices kept (the stackprice setting), a sale takes its units from the
+        // purchase; 전표삭제 of the sale gives them back to it.
+        [Fact]
+        public void DeletedSaleGivesItsUnitsBackToThePurchase()
+        {
+            using (new Dialogs { Answer = "Yes" })
+            using (var s = new Selvalin(Master))
+            {
+                DBCONN db = Slips.Db(s);
+                db.bool_stack_price = true;
+                Slips.Trade(db, "1", Slips.Today, "1", 10, 1000, new string[0][]);
+                Slips.Trade(db, "2", Slips.Today, "1", 4, 1500, new string[0][]);
+                Assert.Equal(6.0, Convert.ToDouble(s.Query("select remain_unit from BuySell_products where atype=1").Rows[0][0]));
+
+                s.Main.update_list(-1);
+                SlipList(s).Items.Cast<ListViewItem>().Single(i => ((DataRow)i.Tag)["atype"].ToString() == "2").Selected = true;
+                Call(s.Main, "menuItem_delete_Click", null, EventArgs.Empty);
+                Assert.Equal(10.0, Convert.ToDouble(s.Query("select remain_unit from BuySell_products where atype=1").Rows[0][0]));
+            }
+        }
+
         // The partner's ledger (관련항목 > 매출처원장) with no partner chosen: the slip says so and
         // opens no report.
         [Fact]
