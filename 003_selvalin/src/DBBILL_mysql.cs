@@ -792,6 +792,8 @@ namespace selvalin
             com.Parameters.Add("@SND_MAL_YN", "Y");
             com.Parameters.Add("@SND_SMS_YN", "N");
             com.Parameters.Add("@SND_FAX_YN", "N");
+            MySqlTransaction tran = conn.BeginTransaction();
+            com.Transaction = tran;
             try
             {
 
@@ -811,6 +813,7 @@ namespace selvalin
             catch (Exception ee)
             {
                 exception("ITIS_STS_MSTR 전송 error\n"+ee.ToString());            
+                tran.Rollback();
                 dr.RowError += "ITIS_STS_MSTR 전송 error\n" + ee.Message + "\n";
                 return dr.RowError;
             }
@@ -848,11 +851,15 @@ namespace selvalin
                 catch (Exception ee)
                 {
                     exception("ITIS_STS_DETAIL"+ SBILL_SEQno+ " 전송 error\n" + ee.ToString());
+                    tran.Rollback();
+                    dr.RowError += "ITIS_STS_DETAIL 전송 error\n" + ee.Message + "\n";
+                    return dr.RowError;
                 }
                 SBILL_SEQno++;
             }   // end foreach    
 
             sms_send_count("1", "tran");
+            tran.Commit();
 
             if (!dbconn.tran_save_issu_seqno(SBILL_SEQ2, SBILL_SEQ, tran_num))
             {                
