@@ -33,6 +33,7 @@ namespace selvalin {
 		private DBBILL_mysql Dbbill;
 
 		private bool click = false;
+		private bool close_on_load = false;
 
 		private bool tax_form = true;
 
@@ -3313,7 +3314,8 @@ namespace selvalin {
 				if(intCount == -1)
 				{
 					MessageBox.Show(Dbconn.Language_Message_Get("REGISTER", "Message", "1"));
-					this.Close();
+					if(this.IsHandleCreated) this.Close();
+					else close_on_load = true;
 					return false;
 				}
 				this.lblEtaxCount.Text = intCount.ToString();
@@ -3591,6 +3593,12 @@ namespace selvalin {
 
 		private void REGISTER_Load(object sender, System.EventArgs e)
 		{
+			if(close_on_load)
+			{
+				close_on_load = false;
+				this.Close();
+				return;
+			}
 			string name = this.Text;
 			string group = this.Name.ToString();
 			string language = "1";
