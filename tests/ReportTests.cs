@@ -511,5 +511,23 @@ namespace Tests
                 Assert.Equal(2, Dialogs.Printed(file).Count(w => Dialogs.At("검색기간", 13, 24)(w)));
             }
         }
+
+        [Fact]
+        public void Period_statistics_print_the_day_searched_last()
+        {
+            using (new Dialogs())
+            using (var previews = new Previews())
+            using (Selvalin s = Start())
+            {
+                ALLSTATUS f = s.Open<ALLSTATUS>("total_04");
+                Call(f, "item_preview_Click");
+                // A search a week back, then the preview again: it prints that day's receivable.
+                Get<DateEdit>(f, "dateTimePicker1").DateTime = DateTime.Today.AddDays(-7);
+                Get<SimpleButton>(f, "Button_ok").PerformClick();
+                Call(f, "item_preview_Click");
+                Assert.Equal(2, previews.Shown.Count);
+                Assert.Equal("2,750", Get<DataSet>(f, "FinalDataset").Tables["day"].Rows[3]["today"]);
+            }
+        }
     }
 }
