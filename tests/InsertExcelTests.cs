@@ -89,11 +89,16 @@ namespace Tests
                 Call(form, "Btn_o_convert_Click");
 
                 Assert.Contains("3material(s) are entered.", dialogs.Shown);
+
+                // Imported again without the Type column: the rows get the default type 2.
+                Get<ListView>(form, "Listview_office").Items.RemoveAt(1);
+                Call(form, "Btn_o_convert_Click");
             }
 
             // 매출처 (sales) is 2, 고객 (customer) 4, any other label 3; customers open no stock.
             Assert.Equal(new[] { "O0002|Acme|2|0|0|0", "O0003|Beta|4|0|0|0", "O0004|Gamma|3|0|0|0" },
-                Query("select ocode, onames, otype, use_type, commision, olimit_price from Office order by num"));
+                Query("select ocode, onames, otype, use_type, commision, olimit_price from Office order by num").GetRange(0, 3));
+            Assert.Equal(new[] { "Acme|2", "Beta|2", "Gamma|2" }, Query("select onames, otype from Office order by num").GetRange(3, 3));
             Assert.Empty(Query("select num from BuySell_products"));
         }
 
