@@ -214,5 +214,29 @@ namespace Tests
                 Assert.Equal("960", Get<Control>(sms, "tb_sms").Text);
             }
         }
+
+        [Fact]
+        public void Sms_beyond_the_balance_refused()
+        {
+            string webId = NewWebId("sms");
+            string text = "Order ready " + webId;
+            Service("easypanme", "insert into g5_member (mb_id, mb_point) values (@p0, 30)", webId);
+            using (var d = new Dialogs())
+            using (var s = new Selvalin(Admin(webId)))
+            {
+                var sms = s.Open<Form_sms>("write_09");
+                Get<Control>(sms, "tb_sms_contents").Text = text;
+                foreach (string number in new[] { "010-1234-5678", "01198765432" })
+                {
+                    Get<Control>(sms, "tb_sms_reciver").Text = number;
+                    Call(sms, "btn_sms_add_reciver_Click", null, EventArgs.Empty);
+                }
+                // 30 points, two messages of 20 each.
+                d.Answer = "Yes";
+                Call(sms, "btn_sms_send_Click", null, EventArgs.Empty);
+                Assert.Contains("전송하고자 하는 수보다 남아있는 포인트가 작습니다.  '문자 충전하기'버튼을 눌러 충전후 사용해주십시요.", d.Shown);
+                Assert.Empty(Service("sms_lgu", "select * from SC_TRAN where TR_MSG=@p0", text).Rows);
+            }
+        }
     }
 }
