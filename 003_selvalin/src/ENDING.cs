@@ -114,6 +114,7 @@ namespace selvalin
             {
                 // error
                 this.exception(exception.ToString());
+                return false;
             }
             return true;
         }
