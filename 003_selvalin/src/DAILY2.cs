@@ -571,6 +571,7 @@ namespace selvalin
             catch (Exception ee)
             {
                 exception(ee.ToString());
+                return false;
             }
             return true;
         }
