@@ -124,7 +124,7 @@ namespace selvalin
                     return false;
                 }
             }
-            catch (Exception e) { this.exception(e.ToString()); }
+            catch (Exception e) { this.exception(e.ToString()); return false; }
             return true;
         }
         private void icon_set(string icon)
