@@ -356,6 +356,7 @@ namespace selvalin
 			catch (Exception ex)
 			{
 				exception(ex.ToString());
+				return false;
 			}
 			return true;
 		}
