@@ -361,6 +361,7 @@ namespace selvalin
             catch (Exception e)
             {
                 Dbconn.exception(e.ToString());
+                return false;
             }
 
             return true;
