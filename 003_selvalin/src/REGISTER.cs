@@ -1563,7 +1563,7 @@ namespace selvalin {
 					return false;
 				}
 			}
-			catch(Exception e){Dbconn.exception(e.ToString());}
+			catch(Exception e){Dbconn.exception(e.ToString());return false;}
 			return true;
 		}
 
