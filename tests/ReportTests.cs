@@ -425,6 +425,26 @@ namespace Tests
             }
         }
 
+        // With two bank accounts the sheets grow a row above their memo cells; a memo typed after
+        // the search goes there (row 34, 52), not over the rows that moved down.
+        [Fact]
+        public void Daily_sheets_put_a_memo_below_two_bank_accounts()
+        {
+            using (new Dialogs())
+            using (var s = new Selvalin(true, Slips.Master + "INSERT INTO Bank (bacode, baname, banumber, baremain) VALUES ('K02', '나라은행', '300-400', 0);"))
+            {
+                foreach (var day in new[] { Tuple.Create<Form, string>(s.Open<DAILY2EXCEL>("total_02"), "A34"), Tuple.Create<Form, string>(s.Open<DAILYDETAIL>("total_03"), "A52") })
+                {
+                    Form f = day.Item1;
+                    Call(f, "Bottun_ok_Click", null, EventArgs.Empty);
+                    Get<MemoEdit>(f, "Text_memo1").EditValue = "메모";
+                    var sheet = Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(f, "spreadsheetControl1").Document.Worksheets[0];
+                    Assert.Equal("메모", sheet.Cells[day.Item2].Value);
+                    f.Close();
+                }
+            }
+        }
+
         [Fact]
         public void Daily_detail_lists_the_days_slips_with_their_sums()
         {
