@@ -544,5 +544,35 @@ namespace Tests
                 NothingLogged(show);
             }
         }
+
+        // A stored list font that is not installed selects none; the margins are saved all the same.
+        [Fact]
+        public void PrintSettingsKeepTheMarginsWithAFontNotInstalled()
+        {
+            using (var dialogs = new Dialogs())
+            using (var app = new Selvalin(true))
+            using (var show = new OnShow())
+            {
+                string file = Path.Combine(Application.StartupPath, "probe.xml");
+                var probe = new DataSet();
+                probe.ReadXml(file);
+                probe.Tables["tran"].Rows[0]["alllistfont"] = "NoSuchFont";
+                probe.WriteXml(file);
+                var report = app.Open<ALLSTATUS>("total_04");
+                show.Do<Print_allstatus>(preview =>
+                {
+                    Call(preview, "Button_setting_Click");
+                    Call(preview, "Button_end_Click");
+                }).Do<PRINTSETTING>(setting =>
+                {
+                    Get<NumericUpDown>(setting, "Textbox_print_top").Value = 25;
+                    Call(setting, "btn_save_Click");
+                });
+                Call(report, "item_preview_Click");
+                probe = new DataSet();
+                probe.ReadXml(file);
+                Assert.Equal("25", probe.Tables["print"].Rows[0]["top"]);
+            }
+        }
     }
 }
