@@ -1813,7 +1813,14 @@ namespace selvalin
         /// </summary>
         private void Button_savego_Click(object sender, System.EventArgs e)
         {
+            if(Radio_write_type_2.Checked)
+            {
+                clear_datagrid();
+                check_list();
+                fill_detail_search();
+            }
             Db_insert();
+            if (!insert_ok) return;
             Clear_tax();
             form_exit = true;
         }
