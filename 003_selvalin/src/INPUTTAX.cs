@@ -3355,6 +3355,7 @@ namespace selvalin
         private void Button_savego_Click(object sender, EventArgs e)
         {
             db_save();
+            if (save_failed) return;
             keyindex = Dbconn.keyindex;
             Textbox_office.Text = "";
             Textbox_tel.Text = "";
