@@ -726,6 +726,7 @@ namespace selvalin
             catch (Exception err)
             {
                 Dbconn.exception(err.ToString());
+                throw;
             }
         }
         string[] db_buysell_product_input(int i)
