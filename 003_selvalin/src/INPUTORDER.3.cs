@@ -1046,6 +1046,7 @@ namespace selvalin
                 // This reads the shared quick_num array, which holds the numbers from the most
                 // recent quick search.
                 this.user_num = this.quick_num[Listbox_user.SelectedIndex].ToString();
+                Textbox_user.Text = username = Listbox_user.SelectedItem.ToString();
                 if (Listbox_user.Visible) Listbox_user.Visible = false;
                 Textbox_sale_price.Focus();
             }
