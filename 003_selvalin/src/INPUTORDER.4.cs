@@ -137,7 +137,7 @@ namespace selvalin
                     // list; if the list items change without quick_num, this index can point at
                     // another customer or past the end.
                     user_num = quick_num[Listbox_user.SelectedIndex].ToString();
-                    Textbox_user.Text = Listbox_user.SelectedItem.ToString();
+                    Textbox_user.Text = username = Listbox_user.SelectedItem.ToString();
                     Listbox_user.Visible = false;
                     Combobox_bamount.Focus();
                 }
