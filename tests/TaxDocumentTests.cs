@@ -274,5 +274,34 @@ namespace Tests
                 Assert.Equal("0", app.Query("SELECT tax_out FROM BuySell").Rows[0][0].ToString());
             }
         }
+
+        // Of two slips, the one ticked on the slip page and saved from there is the one linked.
+        [Fact]
+        public void Tax_invoice_saved_from_the_slip_page_takes_only_the_ticked_slip()
+        {
+            using (new Dialogs { Answer = "Yes" })
+            using (var app = new Selvalin(Partner, Product))
+            {
+                foreach (string unit in new[] { "10", "20" })
+                {
+                    var slip = app.Open<INPUTTRADE>("slip_02");
+                    PickPartner(slip, "한빛");
+                    slip.List_add("1", "볼펜", "", "", "매출", unit, "1000", "개", "P001", "4", "");
+                    Call(slip, "Button_save_Click", null, EventArgs.Empty);
+                }
+
+                Modal<FORMTAX>(() => Call(app.Open<REGISTER>("write_04"), "Menuitem_insert_Click", null, EventArgs.Empty), form =>
+                {
+                    PickPartner(form, "한빛");
+                    Get<DevExpress.XtraTab.XtraTabControl>(form, "Tab_main").SelectedTabPageIndex = 2;
+                    Get<CheckedListBox>(form, "Checklist").SetItemChecked(0, true);
+                    Call(form, "Button_save_Click", null, EventArgs.Empty);
+                });
+                DataTable invoice = app.Query("SELECT num, supply_price FROM New_tax");
+                Assert.Equal(10000.0, Convert.ToDouble(invoice.Rows[0]["supply_price"]));
+                DataTable slips = app.Query("SELECT tax_out FROM BuySell ORDER BY keyindex");
+                Assert.Equal(invoice.Rows[0]["num"].ToString() + ",0", slips.Rows[0][0] + "," + slips.Rows[1][0]);
+            }
+        }
     }
 }
