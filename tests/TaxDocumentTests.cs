@@ -124,6 +124,30 @@ namespace Tests
             }
         }
 
+        // A statement's fee line (제비용, as a slip's statement stores its extra charge: no quantity or
+        // price, only amounts) keeps its amounts when the statement is opened and saved again.
+        [Fact]
+        public void Statement_fee_line_keeps_its_amounts_when_saved_again()
+        {
+            using (new Dialogs())
+            using (var app = new Selvalin(Partner))
+            {
+                var register = app.Open<REGISTER>("write_03");
+                Modal<INPUTTAX>(() => Call(register, "Menuitem_insert_Click", null, EventArgs.Empty), entry =>
+                {
+                    entry.load_office_data(1);
+                    AddLine(entry, "볼펜", "10", "1000");
+                    Call(entry, "Button_save_Click", null, EventArgs.Empty);
+                });
+                app.Execute("INSERT INTO Tran_products (t_num, p_name, p_unit, p_stock, p_price, p_tax) VALUES (1, '제비용', 0, 0, 5000, 500)");
+
+                Modal<INPUTTAX>(() => Call(register, "Menuitem_fix_Click", null, EventArgs.Empty), entry => Call(entry, "Button_save_Click", null, EventArgs.Empty));
+                DataTable fee = app.Query("SELECT p_price, p_tax FROM Tran_products WHERE p_name='제비용'");
+                Assert.Equal(5000.0, Convert.ToDouble(fee.Rows[0]["p_price"]));
+                Assert.Equal(500.0, Convert.ToDouble(fee.Rows[0]["p_tax"]));
+            }
+        }
+
         // The partner box (FORMTAX's, a slip's) as a user picks from it: typing lists the partners, a
         // click takes one.
         static void PickPartner(Form form, string text)
