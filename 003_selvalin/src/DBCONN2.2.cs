@@ -34,6 +34,9 @@ namespace selvalin
             {
                 dtstart = Convert.ToDateTime(date_end);
                 dtend = Convert.ToDateTime(date_start);
+                string date_tmp = date_start;
+                date_start = date_end;
+                date_end = date_tmp;
             }
 
             String sql = "", lastday = "", keyindex = "", lastmonth = "";
@@ -387,6 +390,9 @@ namespace selvalin
 
                 dtstart = Convert.ToDateTime(date_end);
                 dtend = Convert.ToDateTime(date_start);
+                string date_tmp = date_start;
+                date_start = date_end;
+                date_end = date_tmp;
             }
 
             dt = new DataTable("buySell_detail");
