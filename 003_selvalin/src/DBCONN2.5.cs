@@ -23,6 +23,9 @@ namespace selvalin
             {
                 d_start = Convert.ToDateTime(date_end);
                 d_end = Convert.ToDateTime(date_start);
+                string date_tmp = date_start;
+                date_start = date_end;
+                date_end = date_tmp;
             }
             string sql = "", temp_check = "", temp_date = "", temp_month = "", txt_atype="", temp_type="";
             long t_m_sum = 0, t_y_sum = 0, t_year_total = 0, p_num = 0;            
@@ -204,6 +207,9 @@ namespace selvalin
             {
                 d_start = Convert.ToDateTime(date_end);
                 d_end = Convert.ToDateTime(date_start);
+                string date_tmp = date_start;
+                date_start = date_end;
+                date_end = date_tmp;
             }
             string sql = "", temp_check = "", temp_date = "", temp_month = "", txt_atype="", temp_type="";
             long t_m_sum = 0, t_y_sum = 0, t_year_total = 0, p_num = 0;
