@@ -743,6 +743,9 @@ namespace selvalin
             {
                 dtStart_date = System.Convert.ToDateTime(date_end);
                 dtEnd_date = System.Convert.ToDateTime(date_start);
+                string date_tmp = date_start;
+                date_start = date_end;
+                date_end = date_tmp;
             }
            
 
