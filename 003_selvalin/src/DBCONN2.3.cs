@@ -34,8 +34,7 @@ namespace selvalin
 			try
 			{
 				// office arrives as "code,name" and is resolved to the numeric Office.num that the
-				// queries below use. If that fails, the method returns the table field as it
-				// stands, before it is rebuilt.
+				// queries below use. If that fails, the method returns a new empty table.
 				this.Oledbcomm.Parameters.Clear();
 				this.Oledbcomm.Parameters.Add("@o1", office);
 				this.Oledbcomm.CommandText = string.Format("select num from Office where ocode+','+onames=@o1 AND otype in {0}", (type == 1) ? "(1,3)" : "(2,3,4)");
@@ -46,6 +45,7 @@ namespace selvalin
 			}
 			catch
 			{
+				this.dt = new System.Data.DataTable("diagram");
 				result = this.dt;
 				return result;
 			}
