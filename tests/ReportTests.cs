@@ -185,6 +185,11 @@ namespace Tests
                 Assert.Contains(printed, Dialogs.At("0.5mm", 70, 100));
                 // Above the grid, the report's header: the period searched.
                 Assert.Contains("검색기간: " + DateTime.Today.AddDays(-60).ToString("yyyy-MM-dd") + " ∼ " + Slips.Today, string.Join(" ", printed.Select(w => w.Item1)));
+                // A period entered end first is searched the right way round.
+                Get<DateEdit>(f, "Datetime_start").DateTime = DateTime.Today;
+                Get<DateEdit>(f, "Datetime_end").DateTime = DateTime.Today.AddDays(-60);
+                Call(f, "Button_1_search_Click", null, EventArgs.Empty);
+                Assert.Equal("13,750", Row(f, "pstandard", "(누계)")["total_price"]);
 
                 // 거래처별매출현황 (old tree): by partner, with what is still owed.
                 f = Report(s, "거래처별매출현황");
@@ -232,6 +237,11 @@ namespace Tests
                 f = Report(s, "buy_05");
                 Assert.Equal(new[] { "11,000", "4,000", "11,000", "2,000" }, Cells(Row(f, "date", Slips.Today), "sale", "collect", "buy", "give"));
                 Assert.Equal(new[] { "13,750", "4,000", "11,000", "2,000" }, Cells(Row(f, "date", "(누계)"), "sale", "collect", "buy", "give"));
+
+                // A payable carried over on the period's last day is listed and counted in the ledger.
+                Slips.Db(s).Db_move_nright_update(Slips.B, "다라상사", "1000", Slips.Today, 91);
+                f = Report(s, "매입처원장", 60, "11", "다라");
+                Assert.Equal("12,000", Row(f, "contents", "(누계)")["total_price"]);
             }
         }
 
@@ -367,6 +377,9 @@ namespace Tests
                 // 사원별영업현황: the employee's sales, collections and what is still owed.
                 DIAGRAM f = Report(s, "bussiness_01");
                 Assert.Equal(new[] { "김영업", "13,750", "9,000", "4,750" }, Cells(Rows(f).Rows[0], "uname", "adds", "price", "nright"));
+                // Over 30 days the older sale is carried over, in the total row too.
+                f = Report(s, "bussiness_01", 30);
+                Assert.Equal(new[] { "2,750", "11,000" }, Cells(Row(f, "uname", "(누계)"), "pre_nright", "adds"));
                 f = Report(s, "사원별거래처영업현황");
                 Assert.Equal(new[] { "13,750", "4,750" }, Cells(Row(f, "onames", "가나상사"), "adds", "nright"));
                 // Its last column, receivable less payable, under its heading.
