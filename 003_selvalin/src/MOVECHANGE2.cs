@@ -838,9 +838,9 @@ namespace selvalin
                 // first hit; a partial name selects nothing.
                 if (dt_product.Rows.Count != 0)
                 {
-                    for (int i = 0; i < dt_product.Rows.Count; i++)
+                    for (int i = 0; i < dt_product.DefaultView.Count; i++)
                     {
-                        if (dt_product.Rows[i][strItemName].ToString() == Textbox_search.Text)
+                        if (dt_product.DefaultView[i][strItemName].ToString() == Textbox_search.Text)
                         {
                             // Clears the previous highlight so only one row stays selected.
                             if (selected != -1)
