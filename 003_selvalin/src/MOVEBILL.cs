@@ -673,12 +673,12 @@ namespace selvalin
                 {
                     if (!char.IsNumber(str, i))
                     {
-                        if (str.Substring(0, 1) == "-")
+                        if (i == 0 && str.Substring(0, 1) == "-")
                         {
                         }
                         else if (str.Substring(i, 1) == ".")
                         {
-                            if (chked > 1)
+                            if (chked > 0)
                             {
                                 return false;
                             }
