@@ -649,8 +649,8 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Accepts digits, at most one '.', and any other character only when the string starts
-        /// with '-'. For example "12.5" and "-7" pass, "1.2.3" and "12a" fail. An empty string
+        /// Accepts digits, at most one '.', and a leading '-'. For example "12.5" and "-7" pass,
+        /// "1.2.3", "12a" and "-1x" fail. An empty string
         /// passes because the loop never runs. Char.IsNumber also accepts Unicode digits other than
         /// 0-9.
         /// </summary>
@@ -665,9 +665,8 @@ namespace selvalin
 
                     if (!Char.IsNumber(str, i))
                     {
-                        // Once the first character is '-', every non-digit character anywhere is
-                        // let through, including further dots, so "-1.2.3" returns true.
-                        if (str.Substring(0, 1) == "-")
+                        // A '-' is accepted only as the first character.
+                        if (i == 0 && str.Substring(0, 1) == "-")
                         {
                         }
                         else if (str.Substring(i, 1) == ".")
