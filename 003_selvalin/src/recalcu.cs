@@ -614,6 +614,7 @@ namespace selvalin
             else
             {
                 Listbox_product2.Items.Clear();
+                if (e.KeyCode != Keys.Tab && e.KeyCode != Keys.ShiftKey) end__num = "";
                 try
                 {
 
