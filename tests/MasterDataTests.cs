@@ -412,6 +412,10 @@ namespace Tests
             ListJob("basic_12", "insert into Office (ocode, onames, otype, use_type) values ('C01', '한빛상사', 2, '0');" +
                 "insert into Item (icode, igname, iuname, itype, iuact, irelative) values ('D01', '외상매출', '외상매출금', 2, 2, 2)", debt =>
             {
+                // An amount with no group yet is refused: nothing is stored and the dialog stays.
+                Type(debt, "Textbox_price", "300000");
+                Call(debt, "Button_ok_Click");
+                Assert.Equal(DialogResult.None, debt.DialogResult);
                 using (new OnShow().Do<MULTISEARCH>(groups =>
                 {
                     Get<ListView>(groups, "Listview_result").Items[0].Selected = true;
