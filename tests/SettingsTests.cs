@@ -225,6 +225,29 @@ namespace Tests
         }
 
         [Fact]
+        public void ANewSiteWithNoNameIsRefused()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sites_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            using (var dialogs = new Dialogs())
+            using (var s = new Selvalin(true))
+            {
+                string probe = File.ReadAllText(Path.Combine(Application.StartupPath, "probe.xml"));
+                Modal<MOVEOFFICE>(() => s.Main.Menu_click("office_02"), screen =>
+                {
+                    Get<TextEdit>(screen, "Textbox_mdbpoint").Text = folder;
+                    Press(screen, "Button_insert");
+                    Press(screen, "button1");
+                });
+
+                Assert.Single(dialogs.Shown);
+                Assert.Empty(Directory.GetFileSystemEntries(folder));
+                Assert.Equal(probe, File.ReadAllText(Path.Combine(Application.StartupPath, "probe.xml")));
+            }
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
         public void CostRecalculationRewritesTheStockPriceOfTheSales()
         {
             using (new Dialogs())
