@@ -145,6 +145,7 @@ namespace selvalin
             catch (Exception ex)
             {
                 exception(ex.ToString());
+                return false;
             }
             return true;
         }
