@@ -54,7 +54,7 @@ namespace selvalin
         /// <summary>
         /// The return value is inverted relative to Dbconn.can_open. A true result from Dbconn
         /// shows the authority message and returns false. If the check throws, the exception is
-        /// logged and the method returns true.
+        /// logged and the method returns false.
         /// </summary>
         public bool can_open()
         {
@@ -69,6 +69,7 @@ namespace selvalin
             catch (Exception je)
             {
                 exception(je.ToString());
+                return false;
             }
             return true;
         }
