@@ -2434,7 +2434,6 @@ namespace selvalin
 
 				if(this.Output.DialogResult == System.Windows.Forms.DialogResult.OK){
 					this.Textbox_bank_outnumber.Text = this.Output.selectinto;
-				}
 				o_num = this.Output.select_num;
 				oname = this.Output.selectname;
 				ointo = this.Output.selectinto;
@@ -2445,6 +2444,7 @@ namespace selvalin
 				
 				Label_banknum.Text = ointo.ToString();
 				Label_bankname.Text = oname.ToString();
+				}
 			}catch(Exception ee){
                 exception(ee.ToString());
             }
