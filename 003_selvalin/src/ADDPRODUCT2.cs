@@ -314,7 +314,7 @@ namespace selvalin
                         }
                         else if (str.Substring(i, 1) == ".")
                         {
-                            if (num > 1)
+                            if (num > 0)
                             {
                                 return true;
                             }
