@@ -186,6 +186,38 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void EmployeesLeaveDateHoldsThroughAnEdit()
+        {
+            File.Delete(ErrLog);
+            using (new Dialogs())
+            using (var app = new Selvalin())
+            using (var show = new OnShow())
+            {
+                var list = app.Open<INPUTBASIC>("basic_02");
+                show.Do<INPUTUSER>(user => { Type(user, "Textbox_u_num", "E01"); Type(user, "Textbox_uname", "김철수"); Call(user, "Button_input_Click"); });
+                Click(list, "BarButtonAdd");
+                // Opened again, the employee shows no leave date; one is given, and a later edit of
+                // another field keeps it.
+                bool left = true;
+                show.Do<INPUTUSER>(user =>
+                {
+                    left = Get<CheckEdit>(user, "checkOCheck").Checked;
+                    Get<CheckEdit>(user, "checkOCheck").Checked = true;
+                    Get<DateEdit>(user, "DateTime_odate").DateTime = new DateTime(2024, 3, 31);
+                    Call(user, "Button_input_Click");
+                });
+                Pick(list, "ucode", "E01");
+                Click(list, "BarButtonModify");
+                Assert.False(left);
+                show.Do<INPUTUSER>(user => { Type(user, "Textbox_uphone", "02-123-4567"); Call(user, "Button_input_Click"); });
+                Pick(list, "ucode", "E01");
+                Click(list, "BarButtonModify");
+                Assert.Equal(new[] { "02-123-4567,2024-03-31" }, Rows(app, "select uphone, substr(odate, 1, 10) from Users"));
+                NothingLogged(show);
+            }
+        }
+
         static IEnumerable<TreeNode> Nodes(IEnumerable<TreeNode> nodes)
         {
             foreach (TreeNode node in nodes)
@@ -313,6 +345,30 @@ namespace Tests
             }, "ocode", "C01", "한빛", "select ocode, onames, otype, ophone, ofax, use_type from Office",
             "C01,한빛상사,2,02-555-0101,,0", "C01,한빛상사,2,02-555-0101,02-555-0102,0");
             Assert.Equal("매출처", kind);
+        }
+
+        [Fact]
+        public void PartnersSavedOneAfterAnotherKeepTheirOwnTheme()
+        {
+            using (new Dialogs())
+            using (var app = new Selvalin())
+            using (var show = new OnShow())
+            {
+                var list = app.Open<INPUTBASIC>("basic_04");
+                // 저장후추가 with the theme checked, then the next partner without it.
+                show.Do<INPUTOFFICE>(partner =>
+                {
+                    Type(partner, "Textbox_o_num", "C01");
+                    Type(partner, "Textbox_onames", "한빛상사");
+                    Get<CheckBox>(partner, "Checkbox_tema").Checked = true;
+                    Call(partner, "Button_addinput_Click");
+                    Type(partner, "Textbox_o_num", "C02");
+                    Type(partner, "Textbox_onames", "대한상사");
+                    Call(partner, "Button_input_Click");
+                });
+                Click(list, "BarButtonAdd");
+                Assert.Equal(new[] { "C01,1", "C02,0" }, Rows(app, "select ocode, tcate_use from Office order by ocode"));
+            }
         }
 
         [Fact]
