@@ -93,6 +93,22 @@ namespace Tests
         }
 
         [Fact]
+        public void StatementWidthsOfASettingsFileWithoutTheFontAreSavedOnce()
+        {
+            using (new Dialogs())
+            using (var s = new Selvalin(true))
+            {
+                // A settings file of an older version: the statement's column widths but no font.
+                string file = Path.Combine(Application.StartupPath, "probe.xml");
+                var probe = System.Xml.Linq.XElement.Load(file);
+                probe.Element("tran").Element("tranfont").Remove();
+                probe.Save(file);
+                Config(s.Main, "state_06", options => Press(options, "Button_ok"));
+                Assert.Equal(new[] { "0.5" }, System.Xml.Linq.XElement.Load(file).Element("tran").Elements("p_code").Select(e => e.Value));
+            }
+        }
+
+        [Fact]
         public void OfficeMdbIsBackedUpByHandAndAtExit()
         {
             string folder = Path.Combine(Path.GetTempPath(), "backup_" + Path.GetRandomFileName());
