@@ -1250,7 +1250,7 @@ namespace selvalin
                         }
                         else if (str.Substring(i, 1) == ".")
                         {
-                            if (gs > 1)
+                            if (gs > 0)
                             {
                                 return (false);
                             }

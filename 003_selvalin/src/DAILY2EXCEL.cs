@@ -1062,7 +1062,7 @@ namespace selvalin
                         if (str.Substring(0, 1) == "-") { }
                         else if (str.Substring(i, 1) == ".")
                         {
-                            if (c > 1)
+                            if (c > 0)
                             {
                                 return false;
                             }

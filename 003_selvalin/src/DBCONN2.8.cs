@@ -807,7 +807,7 @@ namespace selvalin
                             continue;
                         else if (str.Substring(i, 1) == ".")
                         {
-                            if (num_count > 1)
+                            if (num_count > 0)
                             {
                                 return false;
                             }

@@ -925,7 +925,7 @@ namespace selvalin
                         }
                         else if (str.Substring(i, 1) == ".")
                         {
-                            if (n > 1)
+                            if (n > 0)
                             {
                                 return false;
                             }

@@ -1269,7 +1269,7 @@ namespace selvalin
 							}
 							else if(str.Substring(i,1)==".")
 							{
-								if(dot_num>1)
+								if(dot_num>0)
 								{
 									return false;
 								}

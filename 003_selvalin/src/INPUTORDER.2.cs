@@ -278,7 +278,7 @@ public partial class INPUTORDER : XtraFormExtendtion
 	
      /// <summary>
      /// Accepts digits with decimal points. A leading "-" lets every non-digit through, not only
-     /// the sign. Dot is tested before it is increased, so up to two points pass.
+     /// the sign. Dot counts the points already seen, so a second point fails.
      /// </summary>
      private bool num_check(string str) {
 	    try {
@@ -288,7 +288,7 @@ public partial class INPUTORDER : XtraFormExtendtion
 				if (str.Substring(0,1) == "-") {
 				} else
 		         if (str.Substring(i,1) == ".") {
-				   if (Dot > 1) {
+				   if (Dot > 0) {
 				     return false;
 				   }
 				   Dot++;

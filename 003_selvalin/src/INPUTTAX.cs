@@ -3489,7 +3489,7 @@ namespace selvalin
                         }
                         else if (str.Substring(j, 1) == ".") //.이면
                         {
-                            if (dot > 1) //2개 이상이면
+                            if (dot > 0) //2개 이상이면
                             {
                                 return false;
                             }

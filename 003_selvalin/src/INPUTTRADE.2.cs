@@ -838,9 +838,8 @@ namespace selvalin
                     if (str.Substring(0, 1) == "-") { }
                     else if (str.Substring(i, 1) == ".")
                     {
-                        // The counter only fails once it is past 1, so up to three dots are
-                        // accepted.
-                        if (a > 1)
+                        // The counter counts the dots already seen, so a second dot fails.
+                        if (a > 0)
                         {
                             return false;
                         }
