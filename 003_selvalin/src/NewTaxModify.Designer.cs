@@ -1,580 +1,765 @@
-namespace selvalin {
-    public partial class NewTaxModify {
-        private void InitializeComponentPart2() {
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo4_R.Appearance)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo4_R.Appearance)).ForeColor = System.Drawing.Color.Black;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo4_R.Appearance)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo4_R.Appearance)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo4_R.AppearanceDisabled)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo4_R.AppearanceDisabled)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo4_R.AppearanceDisabled)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo4_R.AppearanceHovered)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo4_R.AppearanceHovered)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo4_R.AppearanceHovered)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo4_R.AppearancePressed)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo4_R.AppearancePressed)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo4_R.AppearancePressed)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.lbGrMemo4_R.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lbGrMemo4_R.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbGrMemo4_R.Location = new System.Drawing.Point(477, 0);
-            this.lbGrMemo4_R.Margin = new System.Windows.Forms.Padding(0);
-            this.lbGrMemo4_R.Name = "lbGrMemo4_R";
-            this.lbGrMemo4_R.Size = new System.Drawing.Size(161, 28);
-            this.lbGrMemo4_R.TabIndex = 10;
-            this.lbGrMemo4_R.Text = "발급 기한";
-            this.lbGrMemo4_R.Paint += new System.Windows.Forms.PaintEventHandler(this.BorderPaint);
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+
+namespace selvalin
+{
+    public partial class NewTaxModify : DevExpress.XtraEditors.XtraForm
+    {        
+        /// <summary>
+        /// Suspends all layout and begins init; nothing in this method resumes or ends it.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.tlp1 = new System.Windows.Forms.TableLayoutPanel();
+
+            this.pcGrMemo1_BR = new DevExpress.XtraEditors.PanelControl();
+            this.tableLayoutPanel17 = new System.Windows.Forms.TableLayoutPanel();
+
+            this.lbGrMemoText4 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl20 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl21 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl22 = new DevExpress.XtraEditors.LabelControl();
+
+            this.lbGrMemoText3_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemoText2_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemoText1_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo4_R = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo1 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo2 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo3 = new DevExpress.XtraEditors.LabelControl();
+            this.xtcmodify1 = new DevExpress.XtraTab.XtraTabControl();
+
+            this.xtraTabTax1 = new DevExpress.XtraTab.XtraTabPage();
+            this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
+
+            this.pcGrTitle1_BR = new DevExpress.XtraEditors.PanelControl();
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
+
+            this.tlpModify_01 = new System.Windows.Forms.TableLayoutPanel();
+            this.pcGrRegNum_R = new DevExpress.XtraEditors.PanelControl();
+            this.dtModify11 = new DevExpress.XtraEditors.DateEdit();
+            this.pcGrCustName_R = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifySupply1 = new DevExpress.XtraEditors.TextEdit();
+            this.pcGrAddress_R = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifyVat1 = new DevExpress.XtraEditors.TextEdit();
+            this.pcGrBizType_BR = new DevExpress.XtraEditors.PanelControl();
+            this.dtMonth12 = new DevExpress.XtraEditors.DateEdit();
+            this.lbGrmodify11 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify14_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify13 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify12 = new DevExpress.XtraEditors.LabelControl();
+
+            this.xtraTabTax2 = new DevExpress.XtraTab.XtraTabPage();
+            this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
+
+            this.pcGrTitle2_BR = new DevExpress.XtraEditors.PanelControl();
+            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+
+            this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
+            this.pcGrModify21_R = new DevExpress.XtraEditors.PanelControl();
+            this.dtModify22 = new DevExpress.XtraEditors.DateEdit();
+
+            this.pcGrModify22 = new DevExpress.XtraEditors.PanelControl();
+            this.btnSearchOnames = new DevExpress.XtraEditors.SimpleButton();
+            this.txtOname = new DevExpress.XtraEditors.TextEdit();
+
+            this.pcGrModify23_R = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifySupply22 = new DevExpress.XtraEditors.TextEdit();
+            this.pcGrModify23_BR = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifyVat22 = new DevExpress.XtraEditors.TextEdit();
+            this.lbGrmodify21 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify24_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify23 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify22 = new DevExpress.XtraEditors.LabelControl();
+            this.lcGrModify221 = new DevExpress.XtraEditors.LabelControl();
+
+            this.pcGrModify222_R = new DevExpress.XtraEditors.PanelControl();
+            this.txtprevOname = new DevExpress.XtraEditors.TextEdit();
+
+            this.tableLayoutPanel15 = new System.Windows.Forms.TableLayoutPanel();
+            this.pcGrModify25_R = new DevExpress.XtraEditors.PanelControl();
+            this.dtModify21 = new DevExpress.XtraEditors.DateEdit();
+            this.pcGrModify26_R = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifySupply21 = new DevExpress.XtraEditors.TextEdit();
+            this.pcGrModify27_BR = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifyVat21 = new DevExpress.XtraEditors.TextEdit();
+            this.lbGrmodify25 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify27_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify26 = new DevExpress.XtraEditors.LabelControl();
+            
+            this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
+            this.pcGrMemo210_B = new DevExpress.XtraEditors.PanelControl();
+            this.tableLayoutPanel18 = new System.Windows.Forms.TableLayoutPanel();
+            this.labelControl23 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl24 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl25 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl26 = new DevExpress.XtraEditors.LabelControl();
+            this.lcGrMemo25_R = new DevExpress.XtraEditors.LabelControl();
+            this.lcGrMemo24 = new DevExpress.XtraEditors.LabelControl();
+            this.lcGrMemo23 = new DevExpress.XtraEditors.LabelControl();
+            this.lcGrMemo22 = new DevExpress.XtraEditors.LabelControl();
+            this.lcGrMemo21 = new DevExpress.XtraEditors.LabelControl();
+            this.lcGrMemo211_R = new DevExpress.XtraEditors.LabelControl();
+            this.lcGrMemo29_B = new DevExpress.XtraEditors.LabelControl();
+            this.lcGrMemo28_B = new DevExpress.XtraEditors.LabelControl();
+            this.lcGrMemo26 = new DevExpress.XtraEditors.LabelControl();
+            this.lcGrMemo27_B = new DevExpress.XtraEditors.LabelControl();
+            this.lcGrMemo212_BR = new DevExpress.XtraEditors.LabelControl();
+
+            this.xtraTabTax3 = new DevExpress.XtraTab.XtraTabPage();
+            this.panelControl3 = new DevExpress.XtraEditors.PanelControl();
+
+            this.pcGrTitle3_BR = new DevExpress.XtraEditors.PanelControl();
+            this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
+            this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl10 = new DevExpress.XtraEditors.LabelControl();
+
+            this.tlpModify_02 = new System.Windows.Forms.TableLayoutPanel();
+            this.pcGrModify31_R = new DevExpress.XtraEditors.PanelControl();
+            this.dtModify31 = new DevExpress.XtraEditors.DateEdit();
+            this.pcGrModify32_R = new DevExpress.XtraEditors.PanelControl();
+            this.dtModify32 = new DevExpress.XtraEditors.DateEdit();
+            this.pcGrModify33_R = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifySupply3 = new DevExpress.XtraEditors.TextEdit();
+            this.pcGrModify34_BR = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifyVat3 = new DevExpress.XtraEditors.TextEdit();
+            this.lbGrmodify31 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify34_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify33 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify32 = new DevExpress.XtraEditors.LabelControl();
+            
+            this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
+            this.pcGrMemo3_BR = new DevExpress.XtraEditors.PanelControl();
+            this.tableLayoutPanel19 = new System.Windows.Forms.TableLayoutPanel();
+            this.labelControl27 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl28 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl29 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl30 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo37_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo36_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo35_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo31_R = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo31 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo32 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo33 = new DevExpress.XtraEditors.LabelControl();
+
+            this.xtraTabTax4 = new DevExpress.XtraTab.XtraTabPage();
+            this.panelControl8 = new DevExpress.XtraEditors.PanelControl();
+
+            this.pcGrTitle4_BR = new DevExpress.XtraEditors.PanelControl();
+            this.tableLayoutPanel7 = new System.Windows.Forms.TableLayoutPanel();
+            this.labelControl11 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl12 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl13 = new DevExpress.XtraEditors.LabelControl();
+
+            this.tlpModify_03 = new System.Windows.Forms.TableLayoutPanel();
+            this.pcGrModify41_R = new DevExpress.XtraEditors.PanelControl();
+            this.dtModify41 = new DevExpress.XtraEditors.DateEdit();
+            this.pcGrModify42_R = new DevExpress.XtraEditors.PanelControl();
+            this.dtModify42 = new DevExpress.XtraEditors.DateEdit();
+            this.pcGrModify43_R = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifySupply4 = new DevExpress.XtraEditors.TextEdit();
+            this.pcGrModify44_BR = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifyVat4 = new DevExpress.XtraEditors.TextEdit();
+            this.lbGrmodify41 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify44_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify43 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify42 = new DevExpress.XtraEditors.LabelControl();
+
+            this.tableLayoutPanel8 = new System.Windows.Forms.TableLayoutPanel();
+            this.pcGrMemo4_BR = new DevExpress.XtraEditors.PanelControl();
+            this.tableLayoutPanel20 = new System.Windows.Forms.TableLayoutPanel();
+            this.labelControl31 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl32 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl33 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl34 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo47_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo46_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo45_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo44_R = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo41 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo42 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo43 = new DevExpress.XtraEditors.LabelControl();
+
+            this.xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
+            this.panelControl9 = new DevExpress.XtraEditors.PanelControl();
+
+            this.pcGrTitle5_BR = new DevExpress.XtraEditors.PanelControl();
+            this.tableLayoutPanel10 = new System.Windows.Forms.TableLayoutPanel();
+            this.labelControl14 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl15 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl16 = new DevExpress.XtraEditors.LabelControl();
+
+            this.tableLayoutPanel16 = new System.Windows.Forms.TableLayoutPanel();
+            this.pCGrModify55_R = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifySupply52 = new DevExpress.XtraEditors.TextEdit();
+            this.pCGrModify56_BR = new DevExpress.XtraEditors.PanelControl();
+            this.dtModify53 = new DevExpress.XtraEditors.DateEdit();
+            this.lbGrmodify55 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify56_B = new DevExpress.XtraEditors.LabelControl();
+
+            this.tableLayoutPanel9 = new System.Windows.Forms.TableLayoutPanel();
+            this.pCGrModify51_R = new DevExpress.XtraEditors.PanelControl();
+            this.dtModify51 = new DevExpress.XtraEditors.DateEdit();
+            this.pCGrModify52_R = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifySupply5 = new DevExpress.XtraEditors.TextEdit();
+            this.pCGrModify53_R = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifyVat5 = new DevExpress.XtraEditors.TextEdit();
+            this.pCGrModify54_BR = new DevExpress.XtraEditors.PanelControl();
+            this.dtModify52 = new DevExpress.XtraEditors.DateEdit();
+            this.lbGrmodify51 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify54_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify53 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify52 = new DevExpress.XtraEditors.LabelControl();
+
+            this.tableLayoutPanel11 = new System.Windows.Forms.TableLayoutPanel();
+            this.pcGrMemo5_BR = new DevExpress.XtraEditors.PanelControl();
+            this.tableLayoutPanel21 = new System.Windows.Forms.TableLayoutPanel();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl35 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl36 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl37 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo51_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo50_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo49_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo57_R = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo54 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo55 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo56 = new DevExpress.XtraEditors.LabelControl();
+
+            this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
+            this.panelControl14 = new DevExpress.XtraEditors.PanelControl();
+
+            this.pcGrTitle6_BR = new DevExpress.XtraEditors.PanelControl();
+            this.tableLayoutPanel13 = new System.Windows.Forms.TableLayoutPanel();
+            this.labelControl17 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl18 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl19 = new DevExpress.XtraEditors.LabelControl();
+
+            this.tableLayoutPanel12 = new System.Windows.Forms.TableLayoutPanel();
+            this.pCGrModify61_R = new DevExpress.XtraEditors.PanelControl();
+            this.dtModify61 = new DevExpress.XtraEditors.DateEdit();
+            this.pCGrModify62_R = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifySupply6 = new DevExpress.XtraEditors.TextEdit();
+            this.pCGrModify63_BR = new DevExpress.XtraEditors.PanelControl();
+            this.txtModifyVat6 = new DevExpress.XtraEditors.TextEdit();
+            this.lbGrmodify61 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify63_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrmodify62 = new DevExpress.XtraEditors.LabelControl();
+
+            this.tableLayoutPanel14 = new System.Windows.Forms.TableLayoutPanel();
+            this.pcGrMemo6_B = new DevExpress.XtraEditors.PanelControl();
+            this.tableLayoutPanel22 = new System.Windows.Forms.TableLayoutPanel();
+            this.labelControl38 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl39 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl40 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl41 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo65_BR = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo63_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo62_B = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo61_R = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo58 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo59 = new DevExpress.XtraEditors.LabelControl();
+            this.lbGrMemo60 = new DevExpress.XtraEditors.LabelControl();
+            this.Button_save = new DevExpress.XtraEditors.SimpleButton();
+            this.Button_cancel = new DevExpress.XtraEditors.SimpleButton();
+
+            this.tlp1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrMemo1_BR)).BeginInit();
+            this.pcGrMemo1_BR.SuspendLayout();
+            this.tableLayoutPanel17.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.xtcmodify1)).BeginInit();
+            this.xtcmodify1.SuspendLayout();
+            this.xtraTabTax1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
+            this.panelControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrTitle1_BR)).BeginInit();
+            this.pcGrTitle1_BR.SuspendLayout();
+            this.tableLayoutPanel1.SuspendLayout();
+            this.tlpModify_01.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrRegNum_R)).BeginInit();
+            this.pcGrRegNum_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify11.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify11.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrCustName_R)).BeginInit();
+            this.pcGrCustName_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifySupply1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrAddress_R)).BeginInit();
+            this.pcGrAddress_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifyVat1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrBizType_BR)).BeginInit();
+            this.pcGrBizType_BR.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtMonth12.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtMonth12.Properties)).BeginInit();
+            this.xtraTabTax2.SuspendLayout();
+
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).BeginInit();
+            this.panelControl2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrTitle2_BR)).BeginInit();
+            this.pcGrTitle2_BR.SuspendLayout();
+            this.tableLayoutPanel2.SuspendLayout();
+
+            this.tableLayoutPanel6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify21_R)).BeginInit();
+            this.pcGrModify21_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify22.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify22.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify22)).BeginInit();
+            this.pcGrModify22.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtOname.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify23_R)).BeginInit();
+            this.pcGrModify23_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifySupply22.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify23_BR)).BeginInit();
+            this.pcGrModify23_BR.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifyVat22.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify222_R)).BeginInit();
+            this.pcGrModify222_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtprevOname.Properties)).BeginInit();
+
+            this.tableLayoutPanel15.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify25_R)).BeginInit();
+            this.pcGrModify25_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify21.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify21.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify26_R)).BeginInit();
+            this.pcGrModify26_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifySupply21.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify27_BR)).BeginInit();
+            this.pcGrModify27_BR.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifyVat21.Properties)).BeginInit();
+            
+            this.tableLayoutPanel3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrMemo210_B)).BeginInit();
+            this.pcGrMemo210_B.SuspendLayout();
+            this.tableLayoutPanel18.SuspendLayout();
+            this.xtraTabTax3.SuspendLayout();
+
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl3)).BeginInit();
+            this.panelControl3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrTitle3_BR)).BeginInit();
+            this.pcGrTitle3_BR.SuspendLayout();
+            this.tableLayoutPanel4.SuspendLayout();
+
+            this.tlpModify_02.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify31_R)).BeginInit();
+            this.pcGrModify31_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify31.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify31.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify32_R)).BeginInit();
+            this.pcGrModify32_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify32.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify32.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify33_R)).BeginInit();
+            this.pcGrModify33_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifySupply3.Properties)).BeginInit();
+
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify34_BR)).BeginInit();
+            this.pcGrModify34_BR.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifyVat3.Properties)).BeginInit();
+            
+            this.tableLayoutPanel5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrMemo3_BR)).BeginInit();
+            this.pcGrMemo3_BR.SuspendLayout();
+            this.tableLayoutPanel19.SuspendLayout();
+            this.xtraTabTax4.SuspendLayout();
+
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl8)).BeginInit();
+            this.panelControl8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrTitle4_BR)).BeginInit();
+            this.pcGrTitle4_BR.SuspendLayout();
+            this.tableLayoutPanel7.SuspendLayout();
+
+            this.tlpModify_03.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify41_R)).BeginInit();
+            this.pcGrModify41_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify41.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify41.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify42_R)).BeginInit();
+            this.pcGrModify42_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify42.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify42.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify43_R)).BeginInit();
+            this.pcGrModify43_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifySupply4.Properties)).BeginInit();
+
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrModify44_BR)).BeginInit();
+            this.pcGrModify44_BR.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifyVat4.Properties)).BeginInit();
+            
+            this.tableLayoutPanel8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrMemo4_BR)).BeginInit();
+            this.pcGrMemo4_BR.SuspendLayout();
+            this.tableLayoutPanel20.SuspendLayout();
+            this.xtraTabPage1.SuspendLayout();
+
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl9)).BeginInit();
+            this.panelControl9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrTitle5_BR)).BeginInit();
+            this.pcGrTitle5_BR.SuspendLayout();
+            this.tableLayoutPanel10.SuspendLayout();
+
+            this.tableLayoutPanel16.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pCGrModify55_R)).BeginInit();
+            this.pCGrModify55_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifySupply52.Properties)).BeginInit();
+
+            ((System.ComponentModel.ISupportInitialize)(this.pCGrModify56_BR)).BeginInit();
+            this.pCGrModify56_BR.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify53.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify53.Properties)).BeginInit();
+
+            this.tableLayoutPanel9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pCGrModify51_R)).BeginInit();
+            this.pCGrModify51_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify51.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify51.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pCGrModify52_R)).BeginInit();
+            this.pCGrModify52_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifySupply5.Properties)).BeginInit();
+
+            ((System.ComponentModel.ISupportInitialize)(this.pCGrModify53_R)).BeginInit();
+            this.pCGrModify53_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifyVat5.Properties)).BeginInit();
+
+            ((System.ComponentModel.ISupportInitialize)(this.pCGrModify54_BR)).BeginInit();
+            this.pCGrModify54_BR.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify52.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify52.Properties)).BeginInit();
+
+            this.tableLayoutPanel11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrMemo5_BR)).BeginInit();
+            this.pcGrMemo5_BR.SuspendLayout();
+            this.tableLayoutPanel21.SuspendLayout();
+
+            this.xtraTabPage2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl14)).BeginInit();
+            this.panelControl14.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrTitle6_BR)).BeginInit();
+            this.pcGrTitle6_BR.SuspendLayout();
+            this.tableLayoutPanel13.SuspendLayout();
+
+            this.tableLayoutPanel12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pCGrModify61_R)).BeginInit();
+            this.pCGrModify61_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify61.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtModify61.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pCGrModify62_R)).BeginInit();
+            this.pCGrModify62_R.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifySupply6.Properties)).BeginInit();
+
+            ((System.ComponentModel.ISupportInitialize)(this.pCGrModify63_BR)).BeginInit();
+            this.pCGrModify63_BR.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtModifyVat6.Properties)).BeginInit();
+            
+            this.tableLayoutPanel14.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGrMemo6_B)).BeginInit();
+            this.pcGrMemo6_B.SuspendLayout();
+            this.tableLayoutPanel22.SuspendLayout();
+            this.SuspendLayout();
+
+            #region tlp1
             // 
-            // lbGrMemo1
+            // tlp1
+            //             
+            this.tlp1.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
+            this.tlp1.ColumnCount = 4;
+            this.tlp1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
+            this.tlp1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
+            this.tlp1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
+            this.tlp1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
+            this.tlp1.Controls.Add(this.pcGrMemo1_BR, 3, 1);
+            this.tlp1.Controls.Add(this.lbGrMemoText3_B, 2, 1);
+            this.tlp1.Controls.Add(this.lbGrMemoText2_B, 1, 1);
+            this.tlp1.Controls.Add(this.lbGrMemoText1_B, 0, 1);
+            this.tlp1.Controls.Add(this.lbGrMemo4_R, 3, 0);
+            this.tlp1.Controls.Add(this.lbGrMemo1, 0, 0);
+            this.tlp1.Controls.Add(this.lbGrMemo2, 1, 0);
+            this.tlp1.Controls.Add(this.lbGrMemo3, 2, 0);
+            this.tlp1.Location = new Point(20, 93);
+            this.tlp1.Margin = new Padding(0, 0, 0, 0);
+            this.tlp1.MaximumSize = new Size(713, 300);
+            this.tlp1.Name = "tlp1";
+            this.tlp1.RowCount = 2;
+            this.tlp1.RowStyles.Add(new RowStyle(SizeType.Absolute, 28F));
+            this.tlp1.RowStyles.Add(new RowStyle(SizeType.Absolute, 72F));
+            this.tlp1.Size = new Size(638, 100);
+            this.tlp1.TabIndex = 3;
             // 
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.Appearance)).BackColor = System.Drawing.Color.WhiteSmoke;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.Appearance)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.Appearance)).ForeColor = System.Drawing.Color.Black;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.Appearance)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.Appearance)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.AppearanceDisabled)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.AppearanceDisabled)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.AppearanceDisabled)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.AppearanceHovered)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.AppearanceHovered)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.AppearanceHovered)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.AppearancePressed)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.AppearancePressed)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo1.AppearancePressed)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.lbGrMemo1.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lbGrMemo1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbGrMemo1.Location = new System.Drawing.Point(0, 0);
-            this.lbGrMemo1.Margin = new System.Windows.Forms.Padding(0);
-            this.lbGrMemo1.Name = "lbGrMemo1";
-            this.lbGrMemo1.Size = new System.Drawing.Size(159, 28);
-            this.lbGrMemo1.TabIndex = 0;
-            this.lbGrMemo1.Text = "작성월일";
-            this.lbGrMemo1.Paint += new System.Windows.Forms.PaintEventHandler(this.BorderPaint);
+            // pcGrMemo1_BR
+            //             
+            this.pcGrMemo1_BR.Appearance.BackColor = Color.White;
+            this.pcGrMemo1_BR.Appearance.Options.UseBackColor = true;
+            this.pcGrMemo1_BR.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.pcGrMemo1_BR.Controls.Add(this.tableLayoutPanel17);
+            this.pcGrMemo1_BR.Dock = DockStyle.Fill;
+            this.pcGrMemo1_BR.Location = new Point(477, 28);
+            this.pcGrMemo1_BR.Margin = new Padding(0, 0, 0, 0);
+            this.pcGrMemo1_BR.Name = "pcGrMemo1_BR";
+            this.pcGrMemo1_BR.Padding = new Padding(1, 1, 1, 1);
+            this.pcGrMemo1_BR.Size = new Size(161, 72);
+            this.pcGrMemo1_BR.TabIndex = 7;
+            this.pcGrMemo1_BR.Paint += new PaintEventHandler(this.BorderPaint);
             // 
-            // lbGrMemo2
+            // tableLayoutPanel17
+            //             
+            this.tableLayoutPanel17.BackColor = Color.Transparent;
+            this.tableLayoutPanel17.ColumnCount = 1;
+            this.tableLayoutPanel17.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel17.Controls.Add(this.lbGrMemoText4, 0, 0);
+            this.tableLayoutPanel17.Controls.Add(this.labelControl20, 0, 1);
+            this.tableLayoutPanel17.Controls.Add(this.labelControl21, 0, 2);
+            this.tableLayoutPanel17.Controls.Add(this.labelControl22, 0, 3);
+            this.tableLayoutPanel17.Dock = DockStyle.Fill;
+            this.tableLayoutPanel17.Location = new Point(1, 1);
+            this.tableLayoutPanel17.Margin = new Padding(0, 0, 0, 0);
+            this.tableLayoutPanel17.Name = "tableLayoutPanel17";
+            this.tableLayoutPanel17.RowCount = 4;
+            this.tableLayoutPanel17.RowStyles.Add(new RowStyle(SizeType.Absolute, 17F));
+            this.tableLayoutPanel17.RowStyles.Add(new RowStyle(SizeType.Absolute, 18F));
+            this.tableLayoutPanel17.RowStyles.Add(new RowStyle(SizeType.Absolute, 18F));
+            this.tableLayoutPanel17.RowStyles.Add(new RowStyle(SizeType.Absolute, 17F));
+            this.tableLayoutPanel17.Size = new Size(159, 70);
+            this.tableLayoutPanel17.TabIndex = 3;
             // 
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.Appearance)).BackColor = System.Drawing.Color.WhiteSmoke;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.Appearance)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.Appearance)).ForeColor = System.Drawing.Color.Black;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.Appearance)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.Appearance)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.AppearanceDisabled)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.AppearanceDisabled)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.AppearanceDisabled)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.AppearanceHovered)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.AppearanceHovered)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.AppearanceHovered)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.AppearancePressed)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.AppearancePressed)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo2.AppearancePressed)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.lbGrMemo2.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lbGrMemo2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbGrMemo2.Location = new System.Drawing.Point(159, 0);
-            this.lbGrMemo2.Margin = new System.Windows.Forms.Padding(0);
-            this.lbGrMemo2.Name = "lbGrMemo2";
-            this.lbGrMemo2.Size = new System.Drawing.Size(159, 28);
-            this.lbGrMemo2.TabIndex = 1;
-            this.lbGrMemo2.Text = "비고 ";
-            this.lbGrMemo2.Paint += new System.Windows.Forms.PaintEventHandler(this.BorderPaint);
+            // lbGrMemoText4
             // 
-            // lbGrMemo3
+            this.lbGrMemoText4.Appearance.BackColor = Color.White;
+            this.lbGrMemoText4.Appearance.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText4.Appearance.ForeColor = Color.Black;
+            this.lbGrMemoText4.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText4.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText4.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText4.AppearanceDisabled.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText4.AppearanceDisabled.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText4.AppearanceDisabled.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText4.AppearanceDisabled.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText4.AppearanceHovered.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText4.AppearanceHovered.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText4.AppearanceHovered.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText4.AppearanceHovered.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText4.AppearancePressed.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText4.AppearancePressed.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText4.AppearancePressed.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText4.AppearancePressed.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText4.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lbGrMemoText4.Dock = DockStyle.Fill;
+            this.lbGrMemoText4.Location = new Point(0, 0);
+            this.lbGrMemoText4.Margin = new Padding(0, 0, 0, 0);
+            this.lbGrMemoText4.Name = "lbGrMemoText4";
+            this.lbGrMemoText4.Padding = new Padding(3, 3, 3, 3);
+            this.lbGrMemoText4.Size = new Size(159, 17);
+            this.lbGrMemoText4.TabIndex = 14;
+            this.lbGrMemoText4.Text = " 계약해제 일 다음달\r\n";
             // 
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.Appearance)).BackColor = System.Drawing.Color.WhiteSmoke;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.Appearance)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.Appearance)).ForeColor = System.Drawing.Color.Black;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.Appearance)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.Appearance)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.AppearanceDisabled)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.AppearanceDisabled)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.AppearanceDisabled)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.AppearanceHovered)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.AppearanceHovered)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.AppearanceHovered)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.AppearancePressed)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.AppearancePressed)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrMemo3.AppearancePressed)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.lbGrMemo3.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lbGrMemo3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbGrMemo3.Location = new System.Drawing.Point(318, 0);
-            this.lbGrMemo3.Margin = new System.Windows.Forms.Padding(0);
-            this.lbGrMemo3.Name = "lbGrMemo3";
-            this.lbGrMemo3.Size = new System.Drawing.Size(159, 28);
-            this.lbGrMemo3.TabIndex = 2;
-            this.lbGrMemo3.Text = "수정신고 유무";
-            this.lbGrMemo3.Paint += new System.Windows.Forms.PaintEventHandler(this.BorderPaint);
+            // labelControl20
             // 
-            // xtcmodify1
+            this.labelControl20.Appearance.BackColor = Color.White;
+            this.labelControl20.Appearance.Font = new Font("Tahoma", 9F);
+            this.labelControl20.Appearance.ForeColor = Color.Black;
+            this.labelControl20.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.labelControl20.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.labelControl20.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl20.AppearanceDisabled.Font = new Font("Tahoma", 9F);
+            this.labelControl20.AppearanceDisabled.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.labelControl20.AppearanceDisabled.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.labelControl20.AppearanceDisabled.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl20.AppearanceHovered.Font = new Font("Tahoma", 9F);
+            this.labelControl20.AppearanceHovered.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.labelControl20.AppearanceHovered.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.labelControl20.AppearanceHovered.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl20.AppearancePressed.Font = new Font("Tahoma", 9F);
+            this.labelControl20.AppearancePressed.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.labelControl20.AppearancePressed.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.labelControl20.AppearancePressed.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl20.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl20.Dock = DockStyle.Fill;
+            this.labelControl20.Location = new Point(0, 17);
+            this.labelControl20.Margin = new Padding(0, 0, 0, 0);
+            this.labelControl20.Name = "labelControl20";
+            this.labelControl20.Padding = new Padding(3, 3, 3, 3);
+            this.labelControl20.Size = new Size(159, 18);
+            this.labelControl20.TabIndex = 14;
+            this.labelControl20.Text = " 10일 까지 발급";
             // 
-            this.xtcmodify1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.xtcmodify1.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.xtcmodify1.Appearance.Options.UseBackColor = true;
-            this.xtcmodify1.HeaderLocation = DevExpress.XtraTab.TabHeaderLocation.Bottom;
-            this.xtcmodify1.Location = new System.Drawing.Point(15, 15);
-            this.xtcmodify1.LookAndFeel.SkinName = "VS2010";
-            this.xtcmodify1.LookAndFeel.UseDefaultLookAndFeel = false;
-            this.xtcmodify1.Margin = new System.Windows.Forms.Padding(0);
-            this.xtcmodify1.Name = "xtcmodify1";
-            this.xtcmodify1.SelectedTabPage = this.xtraTabTax1;
-            this.xtcmodify1.ShowTabHeader = DevExpress.Utils.DefaultBoolean.True;
-            this.xtcmodify1.Size = new System.Drawing.Size(705, 358);
-            this.xtcmodify1.TabIndex = 7;
-            this.xtcmodify1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
-            this.xtraTabTax1,
-            this.xtraTabTax2,
-            this.xtraTabTax3,
-            this.xtraTabTax4,
-            this.xtraTabPage1,
-            this.xtraTabPage2});
+            // labelControl21
             // 
-            // xtraTabTax1
+            this.labelControl21.Appearance.BackColor = Color.White;
+            this.labelControl21.Appearance.Font = new Font("Tahoma", 9F);
+            this.labelControl21.Appearance.ForeColor = Color.Black;
+            this.labelControl21.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.labelControl21.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.labelControl21.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl21.AppearanceDisabled.Font = new Font("Tahoma", 9F);
+            this.labelControl21.AppearanceDisabled.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.labelControl21.AppearanceDisabled.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.labelControl21.AppearanceDisabled.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl21.AppearanceHovered.Font = new Font("Tahoma", 9F);
+            this.labelControl21.AppearanceHovered.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.labelControl21.AppearanceHovered.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.labelControl21.AppearanceHovered.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl21.AppearancePressed.Font = new Font("Tahoma", 9F);
+            this.labelControl21.AppearancePressed.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.labelControl21.AppearancePressed.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.labelControl21.AppearancePressed.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl21.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl21.Dock = DockStyle.Fill;
+            this.labelControl21.Location = new Point(0, 35);
+            this.labelControl21.Margin = new Padding(0, 0, 0, 0);
+            this.labelControl21.Name = "labelControl21";
+            this.labelControl21.Padding = new Padding(3, 3, 3, 3);
+            this.labelControl21.Size = new Size(159, 18);
+            this.labelControl21.TabIndex = 14;
             // 
-            this.xtraTabTax1.Appearance.Header.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.xtraTabTax1.Appearance.Header.Options.UseFont = true;
-            this.xtraTabTax1.Appearance.HeaderActive.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.xtraTabTax1.Appearance.HeaderActive.Options.UseFont = true;
-            this.xtraTabTax1.Appearance.HeaderDisabled.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.xtraTabTax1.Appearance.HeaderDisabled.Options.UseFont = true;
-            this.xtraTabTax1.Appearance.HeaderHotTracked.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.xtraTabTax1.Appearance.HeaderHotTracked.Options.UseFont = true;
-            this.xtraTabTax1.Appearance.PageClient.BackColor = System.Drawing.Color.Gray;
-            this.xtraTabTax1.Appearance.PageClient.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.xtraTabTax1.Appearance.PageClient.Options.UseBackColor = true;
-            this.xtraTabTax1.Appearance.PageClient.Options.UseFont = true;
-            this.xtraTabTax1.Controls.Add(this.panelControl1);
-            this.xtraTabTax1.Margin = new System.Windows.Forms.Padding(0);
-            this.xtraTabTax1.Name = "xtraTabTax1";
-            this.xtraTabTax1.Size = new System.Drawing.Size(678, 348);
-            this.xtraTabTax1.Text = "계약의 해제";
+            // labelControl22
             // 
-            // panelControl1
+            this.labelControl22.Appearance.BackColor = Color.White;
+            this.labelControl22.Appearance.Font = new Font("Tahoma", 9F);
+            this.labelControl22.Appearance.ForeColor = Color.Black;
+            this.labelControl22.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.labelControl22.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.labelControl22.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl22.AppearanceDisabled.Font = new Font("Tahoma", 9F);
+            this.labelControl22.AppearanceDisabled.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.labelControl22.AppearanceDisabled.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.labelControl22.AppearanceDisabled.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl22.AppearanceHovered.Font = new Font("Tahoma", 9F);
+            this.labelControl22.AppearanceHovered.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.labelControl22.AppearanceHovered.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.labelControl22.AppearanceHovered.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl22.AppearancePressed.Font = new Font("Tahoma", 9F);
+            this.labelControl22.AppearancePressed.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.labelControl22.AppearancePressed.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.labelControl22.AppearancePressed.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl22.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl22.Dock = DockStyle.Fill;
+            this.labelControl22.Location = new Point(0, 53);
+            this.labelControl22.Margin = new Padding(0, 0, 0, 0);
+            this.labelControl22.Name = "labelControl22";
+            this.labelControl22.Padding = new Padding(3, 3, 3, 3);
+            this.labelControl22.Size = new Size(159, 17);
+            this.labelControl22.TabIndex = 14;
             // 
-            ((DevExpress.XtraEditors.XtraScrollableControl)(this.panelControl1)).Appearance.BackColor = System.Drawing.Color.White;
-            ((DevExpress.XtraEditors.XtraScrollableControl)(this.panelControl1)).Appearance.Options.UseBackColor = true;
-            this.panelControl1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.panelControl1.Controls.Add(this.pcGrTitle1_BR);
-            this.panelControl1.Controls.Add(this.tlp1);
-            this.panelControl1.Controls.Add(this.tlpModify_01);
-            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelControl1.Location = new System.Drawing.Point(0, 0);
-            this.panelControl1.Name = "panelControl1";
-            this.panelControl1.Size = new System.Drawing.Size(678, 348);
-            this.panelControl1.TabIndex = 5;
+            // lbGrMemoText3_B
             // 
-            // pcGrTitle1_BR
+            this.lbGrMemoText3_B.Appearance.BackColor = Color.White;
+            this.lbGrMemoText3_B.Appearance.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText3_B.Appearance.ForeColor = Color.Black;
+            this.lbGrMemoText3_B.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText3_B.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText3_B.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText3_B.AppearanceDisabled.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText3_B.AppearanceDisabled.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText3_B.AppearanceDisabled.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText3_B.AppearanceDisabled.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText3_B.AppearanceHovered.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText3_B.AppearanceHovered.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText3_B.AppearanceHovered.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText3_B.AppearanceHovered.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText3_B.AppearancePressed.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText3_B.AppearancePressed.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText3_B.AppearancePressed.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText3_B.AppearancePressed.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText3_B.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lbGrMemoText3_B.Dock = DockStyle.Fill;
+            this.lbGrMemoText3_B.Location = new Point(318, 28);
+            this.lbGrMemoText3_B.Margin = new Padding(0, 0, 0, 0);
+            this.lbGrMemoText3_B.Name = "lbGrMemoText3_B";
+            this.lbGrMemoText3_B.Padding = new Padding(3, 3, 3, 3);
+            this.lbGrMemoText3_B.Size = new Size(159, 72);
+            this.lbGrMemoText3_B.TabIndex = 13;
+            this.lbGrMemoText3_B.Text = " 수정신고 불필요";
+            this.lbGrMemoText3_B.Paint += new PaintEventHandler(this.BorderPaint);
             // 
-            this.pcGrTitle1_BR.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
-            ((DevExpress.XtraEditors.XtraScrollableControl)(this.pcGrTitle1_BR)).Appearance.BackColor = System.Drawing.Color.White;
-            ((DevExpress.XtraEditors.XtraScrollableControl)(this.pcGrTitle1_BR)).Appearance.Options.UseBackColor = true;
-            this.pcGrTitle1_BR.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.pcGrTitle1_BR.Controls.Add(this.tableLayoutPanel1);
-            this.pcGrTitle1_BR.Location = new System.Drawing.Point(20, 20);
-            this.pcGrTitle1_BR.Margin = new System.Windows.Forms.Padding(0);
-            this.pcGrTitle1_BR.Name = "pcGrTitle1_BR";
-            this.pcGrTitle1_BR.Padding = new System.Windows.Forms.Padding(1);
-            this.pcGrTitle1_BR.Size = new System.Drawing.Size(638, 55);
-            this.pcGrTitle1_BR.TabIndex = 6;
-            this.pcGrTitle1_BR.Paint += new System.Windows.Forms.PaintEventHandler(this.BorderPaint);
+            // lbGrMemoText2_B
             // 
-            // tableLayoutPanel1
+            this.lbGrMemoText2_B.Appearance.BackColor = Color.White;
+            this.lbGrMemoText2_B.Appearance.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText2_B.Appearance.ForeColor = Color.Black;
+            this.lbGrMemoText2_B.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText2_B.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText2_B.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText2_B.AppearanceDisabled.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText2_B.AppearanceDisabled.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText2_B.AppearanceDisabled.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText2_B.AppearanceDisabled.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText2_B.AppearanceHovered.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText2_B.AppearanceHovered.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText2_B.AppearanceHovered.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText2_B.AppearanceHovered.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText2_B.AppearancePressed.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText2_B.AppearancePressed.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText2_B.AppearancePressed.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText2_B.AppearancePressed.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText2_B.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lbGrMemoText2_B.Dock = DockStyle.Fill;
+            this.lbGrMemoText2_B.Location = new Point(159, 28);
+            this.lbGrMemoText2_B.Margin = new Padding(0, 0, 0, 0);
+            this.lbGrMemoText2_B.Name = "lbGrMemoText2_B";
+            this.lbGrMemoText2_B.Padding = new Padding(3, 3, 3, 3);
+            this.lbGrMemoText2_B.Size = new Size(159, 72);
+            this.lbGrMemoText2_B.TabIndex = 12;
+            this.lbGrMemoText2_B.Text = " 당초 세금계산서 작성일";
+            this.lbGrMemoText2_B.Paint += new PaintEventHandler(this.BorderPaint);
             // 
-            this.tableLayoutPanel1.BackColor = System.Drawing.Color.Transparent;
-            this.tableLayoutPanel1.ColumnCount = 1;
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.labelControl6, 0, 1);
-            this.tableLayoutPanel1.Controls.Add(this.labelControl7, 0, 2);
-            this.tableLayoutPanel1.Controls.Add(this.labelControl5, 0, 0);
-            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanel1.Location = new System.Drawing.Point(1, 1);
-            this.tableLayoutPanel1.Margin = new System.Windows.Forms.Padding(0);
-            this.tableLayoutPanel1.MaximumSize = new System.Drawing.Size(713, 300);
-            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.RowCount = 3;
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 18F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 18F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 18F));
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(636, 53);
-            this.tableLayoutPanel1.TabIndex = 3;
+            // lbGrMemoText1_B
             // 
-            // labelControl6
+            this.lbGrMemoText1_B.Appearance.BackColor = Color.White;
+            this.lbGrMemoText1_B.Appearance.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText1_B.Appearance.ForeColor = Color.Black;
+            this.lbGrMemoText1_B.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText1_B.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText1_B.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText1_B.AppearanceDisabled.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText1_B.AppearanceDisabled.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText1_B.AppearanceDisabled.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText1_B.AppearanceDisabled.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText1_B.AppearanceHovered.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText1_B.AppearanceHovered.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText1_B.AppearanceHovered.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText1_B.AppearanceHovered.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText1_B.AppearancePressed.Font = new Font("Tahoma", 9F);
+            this.lbGrMemoText1_B.AppearancePressed.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.lbGrMemoText1_B.AppearancePressed.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.lbGrMemoText1_B.AppearancePressed.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lbGrMemoText1_B.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lbGrMemoText1_B.Dock = DockStyle.Fill;
+            this.lbGrMemoText1_B.Location = new Point(0, 28);
+            this.lbGrMemoText1_B.Margin = new Padding(0, 0, 0, 0);
+            this.lbGrMemoText1_B.Name = "lbGrMemoText1_B";
+            this.lbGrMemoText1_B.Padding = new Padding(3, 3, 3, 3);
+            this.lbGrMemoText1_B.Size = new Size(159, 72);
+            this.lbGrMemoText1_B.TabIndex = 11;
+            this.lbGrMemoText1_B.Text = " 계약 해제 일";
+            this.lbGrMemoText1_B.Paint += new PaintEventHandler(this.BorderPaint);
             // 
-            this.labelControl6.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.Appearance)).BackColor = System.Drawing.Color.WhiteSmoke;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.Appearance)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.Appearance)).ForeColor = System.Drawing.Color.Black;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.Appearance)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.Appearance)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.Appearance)).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.AppearanceDisabled)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.AppearanceDisabled)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.AppearanceDisabled)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.AppearanceDisabled)).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.AppearanceHovered)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.AppearanceHovered)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.AppearanceHovered)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.AppearanceHovered)).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.AppearancePressed)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.AppearancePressed)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.AppearancePressed)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl6.AppearancePressed)).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.labelControl6.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.labelControl6.Location = new System.Drawing.Point(0, 18);
-            this.labelControl6.Margin = new System.Windows.Forms.Padding(0);
-            this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Padding = new System.Windows.Forms.Padding(3);
-            this.labelControl6.Size = new System.Drawing.Size(636, 18);
-            this.labelControl6.TabIndex = 0;
-            this.labelControl6.Text = "   비고란에 계약해제 일을 부기한 후 부의 표시(-)를 하여 발급";
+            // lbGrMemo4_R
             // 
-            // labelControl7
-            // 
-            this.labelControl7.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.Appearance)).BackColor = System.Drawing.Color.WhiteSmoke;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.Appearance)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.Appearance)).ForeColor = System.Drawing.Color.Black;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.Appearance)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.Appearance)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.Appearance)).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.AppearanceDisabled)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.AppearanceDisabled)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.AppearanceDisabled)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.AppearanceDisabled)).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.AppearanceHovered)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.AppearanceHovered)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.AppearanceHovered)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.AppearanceHovered)).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.AppearancePressed)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.AppearancePressed)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.AppearancePressed)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl7.AppearancePressed)).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.labelControl7.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.labelControl7.Location = new System.Drawing.Point(0, 36);
-            this.labelControl7.Margin = new System.Windows.Forms.Padding(0);
-            this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Padding = new System.Windows.Forms.Padding(3);
-            this.labelControl7.Size = new System.Drawing.Size(636, 18);
-            this.labelControl7.TabIndex = 0;
-            // 
-            // labelControl5
-            // 
-            this.labelControl5.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.Appearance)).BackColor = System.Drawing.Color.WhiteSmoke;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.Appearance)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.Appearance)).ForeColor = System.Drawing.Color.Black;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.Appearance)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.Appearance)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.Appearance)).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.AppearanceDisabled)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.AppearanceDisabled)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.AppearanceDisabled)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.AppearanceDisabled)).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.AppearanceHovered)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.AppearanceHovered)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.AppearanceHovered)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.AppearanceHovered)).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.AppearancePressed)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.AppearancePressed)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.AppearancePressed)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            ((DevExpress.Utils.AppearanceObject)(this.labelControl5.AppearancePressed)).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.labelControl5.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.labelControl5.Location = new System.Drawing.Point(0, 0);
-            this.labelControl5.Margin = new System.Windows.Forms.Padding(0);
-            this.labelControl5.Name = "labelControl5";
-            this.labelControl5.Padding = new System.Windows.Forms.Padding(3);
-            this.labelControl5.Size = new System.Drawing.Size(636, 18);
-            this.labelControl5.TabIndex = 0;
-            this.labelControl5.Text = " • 계약이 해체된 때에 그 작성일자는 당초 세금계산서 작성일자를 기재하고 ";
-            // 
-            // tlpModify_01
-            // 
-            this.tlpModify_01.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.tlpModify_01.ColumnCount = 2;
-            this.tlpModify_01.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 30F));
-            this.tlpModify_01.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 70F));
-            this.tlpModify_01.Controls.Add(this.pcGrRegNum_R, 1, 0);
-            this.tlpModify_01.Controls.Add(this.pcGrCustName_R, 1, 1);
-            this.tlpModify_01.Controls.Add(this.pcGrAddress_R, 1, 2);
-            this.tlpModify_01.Controls.Add(this.pcGrBizType_BR, 1, 3);
-            this.tlpModify_01.Controls.Add(this.lbGrmodify11, 0, 0);
-            this.tlpModify_01.Controls.Add(this.lbGrmodify14_B, 0, 3);
-            this.tlpModify_01.Controls.Add(this.lbGrmodify13, 0, 2);
-            this.tlpModify_01.Controls.Add(this.lbGrmodify12, 0, 1);
-            this.tlpModify_01.Location = new System.Drawing.Point(20, 213);
-            this.tlpModify_01.Margin = new System.Windows.Forms.Padding(0);
-            this.tlpModify_01.MaximumSize = new System.Drawing.Size(800, 112);
-            this.tlpModify_01.Name = "tlpModify_01";
-            this.tlpModify_01.RowCount = 4;
-            this.tlpModify_01.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tlpModify_01.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tlpModify_01.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tlpModify_01.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tlpModify_01.Size = new System.Drawing.Size(638, 112);
-            this.tlpModify_01.TabIndex = 4;
-            // 
-            // pcGrRegNum_R
-            // 
-            ((DevExpress.XtraEditors.XtraScrollableControl)(this.pcGrRegNum_R)).Appearance.BackColor = System.Drawing.Color.White;
-            ((DevExpress.XtraEditors.XtraScrollableControl)(this.pcGrRegNum_R)).Appearance.Options.UseBackColor = true;
-            this.pcGrRegNum_R.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.pcGrRegNum_R.Controls.Add(this.dtModify11);
-            this.pcGrRegNum_R.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pcGrRegNum_R.Location = new System.Drawing.Point(191, 0);
-            this.pcGrRegNum_R.Margin = new System.Windows.Forms.Padding(0);
-            this.pcGrRegNum_R.Name = "pcGrRegNum_R";
-            this.pcGrRegNum_R.Size = new System.Drawing.Size(447, 28);
-            this.pcGrRegNum_R.TabIndex = 2;
-            this.pcGrRegNum_R.Paint += new System.Windows.Forms.PaintEventHandler(this.BorderPaint);
-            // 
-            // dtModify11
-            // 
-            this.dtModify11.EditValue = null;
-            this.dtModify11.Location = new System.Drawing.Point(10, 5);
-            this.dtModify11.Name = "dtModify11";
-            this.dtModify11.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.dtModify11.Properties.Appearance.Options.UseFont = true;
-            this.dtModify11.Properties.Appearance.Options.UseTextOptions = true;
-            this.dtModify11.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.dtModify11.Properties.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.dtModify11.Properties.AppearanceDisabled.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.dtModify11.Properties.AppearanceDisabled.Options.UseFont = true;
-            this.dtModify11.Properties.AppearanceDisabled.Options.UseTextOptions = true;
-            this.dtModify11.Properties.AppearanceDisabled.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.dtModify11.Properties.AppearanceDisabled.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.dtModify11.Properties.AppearanceFocused.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.dtModify11.Properties.AppearanceFocused.Options.UseFont = true;
-            this.dtModify11.Properties.AppearanceFocused.Options.UseTextOptions = true;
-            this.dtModify11.Properties.AppearanceFocused.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.dtModify11.Properties.AppearanceFocused.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.dtModify11.Properties.AppearanceReadOnly.BackColor = System.Drawing.Color.White;
-            this.dtModify11.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.dtModify11.Properties.AppearanceReadOnly.Options.UseBackColor = true;
-            this.dtModify11.Properties.AppearanceReadOnly.Options.UseFont = true;
-            this.dtModify11.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
-            this.dtModify11.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.dtModify11.Properties.AppearanceReadOnly.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.dtModify11.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dtModify11.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dtModify11.Properties.DisplayFormat.FormatString = "";
-            this.dtModify11.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.dtModify11.Properties.EditFormat.FormatString = "";
-            this.dtModify11.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.dtModify11.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
-            this.dtModify11.Properties.Mask.UseMaskAsDisplayFormat = true;
-            this.dtModify11.Properties.ReadOnly = true;
-            this.dtModify11.Size = new System.Drawing.Size(165, 18);
-            this.dtModify11.TabIndex = 0;
-            // 
-            // pcGrCustName_R
-            // 
-            ((DevExpress.XtraEditors.XtraScrollableControl)(this.pcGrCustName_R)).Appearance.BackColor = System.Drawing.Color.White;
-            ((DevExpress.XtraEditors.XtraScrollableControl)(this.pcGrCustName_R)).Appearance.Options.UseBackColor = true;
-            this.pcGrCustName_R.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.pcGrCustName_R.Controls.Add(this.txtModifySupply1);
-            this.pcGrCustName_R.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pcGrCustName_R.Location = new System.Drawing.Point(191, 28);
-            this.pcGrCustName_R.Margin = new System.Windows.Forms.Padding(0);
-            this.pcGrCustName_R.Name = "pcGrCustName_R";
-            this.pcGrCustName_R.Size = new System.Drawing.Size(447, 28);
-            this.pcGrCustName_R.TabIndex = 6;
-            this.pcGrCustName_R.Paint += new System.Windows.Forms.PaintEventHandler(this.BorderPaint);
-            // 
-            // txtModifySupply1
-            // 
-            this.txtModifySupply1.EnterMoveNextControl = true;
-            this.txtModifySupply1.Location = new System.Drawing.Point(10, 5);
-            this.txtModifySupply1.Name = "txtModifySupply1";
-            this.txtModifySupply1.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.txtModifySupply1.Properties.Appearance.Options.UseFont = true;
-            this.txtModifySupply1.Properties.Appearance.Options.UseTextOptions = true;
-            this.txtModifySupply1.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.txtModifySupply1.Properties.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.txtModifySupply1.Properties.AppearanceDisabled.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.txtModifySupply1.Properties.AppearanceDisabled.Options.UseFont = true;
-            this.txtModifySupply1.Properties.AppearanceDisabled.Options.UseTextOptions = true;
-            this.txtModifySupply1.Properties.AppearanceDisabled.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.txtModifySupply1.Properties.AppearanceDisabled.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.txtModifySupply1.Properties.AppearanceFocused.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.txtModifySupply1.Properties.AppearanceFocused.Options.UseFont = true;
-            this.txtModifySupply1.Properties.AppearanceFocused.Options.UseTextOptions = true;
-            this.txtModifySupply1.Properties.AppearanceFocused.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.txtModifySupply1.Properties.AppearanceFocused.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.txtModifySupply1.Properties.AppearanceReadOnly.BackColor = System.Drawing.Color.White;
-            this.txtModifySupply1.Properties.AppearanceReadOnly.BackColor2 = System.Drawing.Color.White;
-            this.txtModifySupply1.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.txtModifySupply1.Properties.AppearanceReadOnly.Options.UseBackColor = true;
-            this.txtModifySupply1.Properties.AppearanceReadOnly.Options.UseFont = true;
-            this.txtModifySupply1.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
-            this.txtModifySupply1.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.txtModifySupply1.Properties.AppearanceReadOnly.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.txtModifySupply1.Properties.Mask.EditMask = "n0";
-            this.txtModifySupply1.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            this.txtModifySupply1.Properties.Mask.UseMaskAsDisplayFormat = true;
-            this.txtModifySupply1.Properties.ReadOnly = true;
-            this.txtModifySupply1.Size = new System.Drawing.Size(165, 18);
-            this.txtModifySupply1.TabIndex = 0;
-            // 
-            // pcGrAddress_R
-            // 
-            ((DevExpress.XtraEditors.XtraScrollableControl)(this.pcGrAddress_R)).Appearance.BackColor = System.Drawing.Color.White;
-            ((DevExpress.XtraEditors.XtraScrollableControl)(this.pcGrAddress_R)).Appearance.Options.UseBackColor = true;
-            this.pcGrAddress_R.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.pcGrAddress_R.Controls.Add(this.txtModifyVat1);
-            this.pcGrAddress_R.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pcGrAddress_R.Location = new System.Drawing.Point(191, 56);
-            this.pcGrAddress_R.Margin = new System.Windows.Forms.Padding(0);
-            this.pcGrAddress_R.Name = "pcGrAddress_R";
-            this.pcGrAddress_R.Size = new System.Drawing.Size(447, 28);
-            this.pcGrAddress_R.TabIndex = 10;
-            this.pcGrAddress_R.Paint += new System.Windows.Forms.PaintEventHandler(this.BorderPaint);
-            // 
-            // txtModifyVat1
-            // 
-            this.txtModifyVat1.EnterMoveNextControl = true;
-            this.txtModifyVat1.Location = new System.Drawing.Point(10, 5);
-            this.txtModifyVat1.Name = "txtModifyVat1";
-            this.txtModifyVat1.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.txtModifyVat1.Properties.Appearance.Options.UseFont = true;
-            this.txtModifyVat1.Properties.Appearance.Options.UseTextOptions = true;
-            this.txtModifyVat1.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.txtModifyVat1.Properties.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.txtModifyVat1.Properties.AppearanceDisabled.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.txtModifyVat1.Properties.AppearanceDisabled.Options.UseFont = true;
-            this.txtModifyVat1.Properties.AppearanceDisabled.Options.UseTextOptions = true;
-            this.txtModifyVat1.Properties.AppearanceDisabled.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.txtModifyVat1.Properties.AppearanceDisabled.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.txtModifyVat1.Properties.AppearanceFocused.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.txtModifyVat1.Properties.AppearanceFocused.Options.UseFont = true;
-            this.txtModifyVat1.Properties.AppearanceFocused.Options.UseTextOptions = true;
-            this.txtModifyVat1.Properties.AppearanceFocused.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.txtModifyVat1.Properties.AppearanceFocused.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.txtModifyVat1.Properties.AppearanceReadOnly.BackColor = System.Drawing.Color.White;
-            this.txtModifyVat1.Properties.AppearanceReadOnly.BackColor2 = System.Drawing.Color.White;
-            this.txtModifyVat1.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.txtModifyVat1.Properties.AppearanceReadOnly.Options.UseBackColor = true;
-            this.txtModifyVat1.Properties.AppearanceReadOnly.Options.UseFont = true;
-            this.txtModifyVat1.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
-            this.txtModifyVat1.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.txtModifyVat1.Properties.AppearanceReadOnly.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.txtModifyVat1.Properties.Mask.EditMask = "n0";
-            this.txtModifyVat1.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            this.txtModifyVat1.Properties.Mask.UseMaskAsDisplayFormat = true;
-            this.txtModifyVat1.Properties.ReadOnly = true;
-            this.txtModifyVat1.Size = new System.Drawing.Size(165, 18);
-            this.txtModifyVat1.TabIndex = 0;
-            // 
-            // pcGrBizType_BR
-            // 
-            ((DevExpress.XtraEditors.XtraScrollableControl)(this.pcGrBizType_BR)).Appearance.BackColor = System.Drawing.Color.White;
-            ((DevExpress.XtraEditors.XtraScrollableControl)(this.pcGrBizType_BR)).Appearance.Options.UseBackColor = true;
-            this.pcGrBizType_BR.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.pcGrBizType_BR.Controls.Add(this.dtMonth12);
-            this.pcGrBizType_BR.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pcGrBizType_BR.Location = new System.Drawing.Point(191, 84);
-            this.pcGrBizType_BR.Margin = new System.Windows.Forms.Padding(0);
-            this.pcGrBizType_BR.Name = "pcGrBizType_BR";
-            this.pcGrBizType_BR.Size = new System.Drawing.Size(447, 28);
-            this.pcGrBizType_BR.TabIndex = 12;
-            this.pcGrBizType_BR.Paint += new System.Windows.Forms.PaintEventHandler(this.BorderPaint);
-            // 
-            // dtMonth12
-            // 
-            this.dtMonth12.EditValue = null;
-            this.dtMonth12.Location = new System.Drawing.Point(10, 5);
-            this.dtMonth12.Name = "dtMonth12";
-            this.dtMonth12.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.dtMonth12.Properties.Appearance.Options.UseFont = true;
-            this.dtMonth12.Properties.Appearance.Options.UseTextOptions = true;
-            this.dtMonth12.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.dtMonth12.Properties.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.dtMonth12.Properties.AppearanceDisabled.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.dtMonth12.Properties.AppearanceDisabled.Options.UseFont = true;
-            this.dtMonth12.Properties.AppearanceDisabled.Options.UseTextOptions = true;
-            this.dtMonth12.Properties.AppearanceDisabled.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.dtMonth12.Properties.AppearanceDisabled.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.dtMonth12.Properties.AppearanceFocused.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.dtMonth12.Properties.AppearanceFocused.Options.UseFont = true;
-            this.dtMonth12.Properties.AppearanceFocused.Options.UseTextOptions = true;
-            this.dtMonth12.Properties.AppearanceFocused.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.dtMonth12.Properties.AppearanceFocused.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.dtMonth12.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.dtMonth12.Properties.AppearanceReadOnly.Options.UseFont = true;
-            this.dtMonth12.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
-            this.dtMonth12.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.dtMonth12.Properties.AppearanceReadOnly.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.dtMonth12.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dtMonth12.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dtMonth12.Properties.DisplayFormat.FormatString = "";
-            this.dtMonth12.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.dtMonth12.Properties.EditFormat.FormatString = "";
-            this.dtMonth12.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.dtMonth12.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
-            this.dtMonth12.Properties.Mask.UseMaskAsDisplayFormat = true;
-            this.dtMonth12.Size = new System.Drawing.Size(165, 18);
-            this.dtMonth12.TabIndex = 0;
-            // 
-            // lbGrmodify11
-            // 
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.Appearance)).BackColor = System.Drawing.Color.WhiteSmoke;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.Appearance)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.Appearance)).ForeColor = System.Drawing.Color.Black;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.Appearance)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.Appearance)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.AppearanceDisabled)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.AppearanceDisabled)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.AppearanceDisabled)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.AppearanceHovered)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.AppearanceHovered)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.AppearanceHovered)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.AppearancePressed)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.AppearancePressed)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify11.AppearancePressed)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.lbGrmodify11.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lbGrmodify11.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbGrmodify11.Location = new System.Drawing.Point(0, 0);
-            this.lbGrmodify11.Margin = new System.Windows.Forms.Padding(0);
-            this.lbGrmodify11.Name = "lbGrmodify11";
-            this.lbGrmodify11.Size = new System.Drawing.Size(191, 28);
-            this.lbGrmodify11.TabIndex = 1;
-            this.lbGrmodify11.Text = " 당초 세금계산서 작성일 : ";
-            this.lbGrmodify11.Paint += new System.Windows.Forms.PaintEventHandler(this.BorderPaint);
-            // 
-            // lbGrmodify14_B
-            // 
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.Appearance)).BackColor = System.Drawing.Color.WhiteSmoke;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.Appearance)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.Appearance)).ForeColor = System.Drawing.Color.Black;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.Appearance)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.Appearance)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.AppearanceDisabled)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.AppearanceDisabled)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.AppearanceDisabled)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.AppearanceHovered)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.AppearanceHovered)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.AppearanceHovered)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.AppearancePressed)).Font = new System.Drawing.Font("Tahoma", 9F);
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.AppearancePressed)).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            ((DevExpress.Utils.AppearanceObject)(this.lbGrmodify14_B.AppearancePressed)).TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.lbGrmodify14_B.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lbGrmodify14_B.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbGrmodify14_B.Location = new System.Drawing.Point(0, 84);
-            this.lbGrmodify14_B.Margin = new System.Windows.Forms.Padding(0);
-            this.lbGrmodify14_B.Name = "lbGrmodify14_B";
-            this.lbGrmodify14_B.Size = new System.Drawing.Size(191, 28);
-            this.lbGrmodify14_B.TabIndex = 11;
-            this.lbGrmodify14_B.Text = "계약 해제 일 : ";
-            this.lbGrmodify14_B.Paint += new System.Windows.Forms.PaintEventHandler(this.BorderPaint);
+            this.lbGrMemo4_R.Appearance.BackColor = Color.WhiteSmoke;
+            #endregion
+
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+            InitializeComponentPart6();
+            InitializeComponentPart7();
+            InitializeComponentPart8();
+            InitializeComponentPart9();
+            InitializeComponentPart10();
+            InitializeComponentPart11();
+            InitializeComponentPart12();
         }
     }
 }
