@@ -6,7 +6,7 @@ namespace selvalin
 {
     /// <summary>
     /// Balances at a date, on the program's connection: the bank remainder that INPUTAMOUNT shows
-    /// (DBCONN4.2) and the period figures of ALLSTATUS (DBCONN4.3), in the style of DBCONN2,
+    /// (DBCONN4.BankRemain) and the period figures of ALLSTATUS (DBCONN4.PeriodFigures), in the style of DBCONN2,
     /// DBCONN3 and DBCONN5.
     /// </summary>
     public partial class DBCONN4

@@ -7,10 +7,10 @@ using System.Windows.Forms;
 namespace selvalin
 {
     /// <summary>
-    /// The statements of DIAGRAM.3/.4 that DBCONN5 did not hold: partner and product sums of
+    /// The statements of DIAGRAM.FillSaleBuyCashBank / DIAGRAM.FillBillTaxLedger that DBCONN5 did not hold: partner and product sums of
     /// purchases and sales, the purchase/sales ledgers, the stock books, receivables and payables,
     /// bank charges, the salesman report and the price lists. They count as DBCONN2, DBCONN3 and
-    /// DBCONN5.3 count: a sale line's units and amounts turn negative for sub_type 8 (반품입) and a
+    /// DBCONN5.ProductOfficeSumsAndSalary count: a sale line's units and amounts turn negative for sub_type 8 (반품입) and a
     /// purchase line's for sub_type 2 (반품출); a partner's receivable is BuySell.nright_price of
     /// sales (atype 2, carried 92) less Supply collections with their discount (atype 3), its
     /// payable the same over purchases (1, 91) and payments (4). Each table ends with its total
@@ -105,7 +105,7 @@ namespace selvalin
         /// 매입/매출 품목합계 : the period's product lines of purchases (atype 1) or sales (atype 2)
         /// summed by product and partner, with the product's and the partner's names. Returns are
         /// negative; a purchase counts amounts of sub_type 7 and 10, a sale of 1 and 4, as
-        /// DBCONN5.3 counts purchases. Columns p_num, o_num, pcode, pname, pstandard, pdstandard,
+        /// DBCONN5.ProductOfficeSumsAndSalary counts purchases. Columns p_num, o_num, pcode, pname, pstandard, pdstandard,
         /// punit, ocode, onames, s_unit, s_supply, s_tax, s_stock, sorted by order.
         /// </summary>
         private DataTable diagram_lines(int atype, DateTime from, DateTime to, string office1, string office2, string product1, string product2, string order)
@@ -818,7 +818,7 @@ namespace selvalin
         /// <summary>
         /// The sub_type that an option of sub_type_diagram picks: 1-7 the outgoing kinds (매출,
         /// 반품출, 기증, 대여, 샘플, 지원, 조립), 8-14 the incoming ones (매입, 반품입, 기증, 대여,
-        /// 샘플, 지원, 조립), as DIAGRAM.5 prints them; 0 (모든입출고) or anything else picks all.
+        /// 샘플, 지원, 조립), as DIAGRAM.DataSetAndSearch prints them; 0 (모든입출고) or anything else picks all.
         /// </summary>
         private string inout_option(string option)
         {

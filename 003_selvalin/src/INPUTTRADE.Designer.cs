@@ -1,4 +1,4 @@
-// INPUTTRADE's designer code: the controls INPUTTRADE.7.cs declares, laid out plainly (header, partner and
+// INPUTTRADE's designer code: the controls INPUTTRADE.FieldsAndSetup.cs declares, laid out plainly (header, partner and
 // product figures, product lines, totals, payments, buttons), with the handlers of INPUTTRADE*.cs wired to them.
 namespace selvalin
 {
@@ -1410,7 +1410,7 @@ namespace selvalin
             this.printLinkProduct.PrintingSystemBase = this.printProduct;
             // 
             // label15, label35, label36, label41 to label47, label59, label60, panel1, panel3, panelControl7 to 17
-            // and 19, tableLayoutPanel1 to 3: declared in INPUTTRADE.7.cs and used by no code; made, not placed.
+            // and 19, tableLayoutPanel1 to 3: declared in INPUTTRADE.FieldsAndSetup.cs and used by no code; made, not placed.
             // 
             this.label15.Name = "label15";
             this.label35.Name = "label35";

@@ -35,7 +35,7 @@ namespace selvalin
         // The report codes open DIAGRAM (then setting_document).
         Func<string, bool, Form> report = null;
 
-        // 권한 트리 (14.18.4.1_input_user.cs): a menu group's name, then its entries as code, name
+        // 권한 트리 (INPUTUSER.cs): a menu group's name, then its entries as code, name
         // pairs. 발행관리's write_03-06 come from the old TreeView of the same file, and so do the
         // reports that DIAGRAM shows and only the old TreeView names (sell_02-05, sell_07-09,
         // bussiness_02, buy_02-06, supply_02/04, stock_01-04/06, cost_04/05; the name is the one
