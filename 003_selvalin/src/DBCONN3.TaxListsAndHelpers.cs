@@ -452,9 +452,9 @@ namespace selvalin
         {
             int num = 0; //자릿수
             int pro = 0; //둘째자리 이하 절사 방법
-                         //0 : 절사
+                         //0 : 올림
                          //1 : 일반
-                         //2 : 올림
+                         //2 : 절사
                          //3 : 해당없음
             if (type == "price")
             {
@@ -600,7 +600,7 @@ namespace selvalin
             }
         }
 
-        //0 : 절사
+        //0 : 올림
         private string Mathup(string value, int digits)
         {
             try
