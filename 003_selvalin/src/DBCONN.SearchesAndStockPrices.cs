@@ -373,19 +373,19 @@ namespace selvalin
                     }
                 }
                 Oledbreader.Close();
-                string a = "iuname";
+                string iuname = "iuname";
                 switch (clsCommon.LANGUAGE_TYPE.ToString())
                 {
-                    case "English": a = "iguname_eng"; break;
-                    case "Japan": a = "iguname_jap"; break;
-                    case "China": a = "iguname_chn"; break;
-                    case "Vietnam": a = "iguname_viet"; break;
-					case "Etc1": a = "iguname_etc1"; break;
-					case "Etc2": a = "iguname_etc2"; break;
+                    case "English": iuname = "iguname_eng"; break;
+                    case "Japan": iuname = "iguname_jap"; break;
+                    case "China": iuname = "iguname_chn"; break;
+                    case "Vietnam": iuname = "iguname_viet"; break;
+					case "Etc1": iuname = "iguname_etc1"; break;
+					case "Etc2": iuname = "iguname_etc2"; break;
                 }
                 // data[7] comes from the Inout row and is concatenated unchecked. If no Inout row
                 // was found it is null, and the query fails into the catch.
-                Oledbcomm.CommandText = "select " + a + " as iuname,irelative from Item where num=" + data[7];
+                Oledbcomm.CommandText = "select " + iuname + " as iuname,irelative from Item where num=" + data[7];
                 Oledbreader = Oledbcomm.ExecuteReader();
                 while (Oledbreader.Read())
                 {
@@ -457,14 +457,14 @@ namespace selvalin
                 Oledbadapter.SelectCommand = Oledbcomm;
                 Oledbadapter.Fill(dt);
                 dt.Columns.Add("types");
-                string str1 = typeToShowName("relation_type", "1");
-                string str2 = typeToShowName("relation_type", "2");
-                string str3 = typeToShowName("relation_type", "3");
-                string str4 = typeToShowName("relation_type", "4");
-                string str5 = typeToShowName("relation_type", "5");
+                string relation1 = typeToShowName("relation_type", "1");
+                string relation2 = typeToShowName("relation_type", "2");
+                string relation3 = typeToShowName("relation_type", "3");
+                string relation4 = typeToShowName("relation_type", "4");
+                string relation5 = typeToShowName("relation_type", "5");
 
-                string srt6 = typeToShowName("itype", "1");
-                string srt7 = typeToShowName("itype", "2");
+                string itype1 = typeToShowName("itype", "1");
+                string itype2 = typeToShowName("itype", "2");
 
                 for (int row = 0; row < dt.Rows.Count; row++)
                 {
@@ -474,19 +474,19 @@ namespace selvalin
 
                     switch (dt.Rows[row]["irelative"].ToString())
                     {
-                        case "1": dt.Rows[row]["relatives"] = str1; break;
-                        case "2": dt.Rows[row]["relatives"] = str2; break;
-                        case "3": dt.Rows[row]["relatives"] = str3; break;
-                        case "4": dt.Rows[row]["relatives"] = str4; break;
-                        case "5": dt.Rows[row]["relatives"] = str5; break;                         
+                        case "1": dt.Rows[row]["relatives"] = relation1; break;
+                        case "2": dt.Rows[row]["relatives"] = relation2; break;
+                        case "3": dt.Rows[row]["relatives"] = relation3; break;
+                        case "4": dt.Rows[row]["relatives"] = relation4; break;
+                        case "5": dt.Rows[row]["relatives"] = relation5; break;                         
                     }
                     if (dt.Rows[row]["itype"].ToString() == "1")
                     {
-                        dt.Rows[row]["uact"] = srt6;
+                        dt.Rows[row]["uact"] = itype1;
                     }
                     else
                     {
-                        dt.Rows[row]["uact"] = srt7;
+                        dt.Rows[row]["uact"] = itype2;
                     }
                 }
 
@@ -785,7 +785,7 @@ namespace selvalin
 
             long num;
 
-            double a = 0;
+            double rest_unit = 0;
             num = 0;
             dt = new DataTable("rest");
             try
@@ -805,7 +805,7 @@ namespace selvalin
 
                 dt.Columns.Add("spend");
 
-                a = unit;
+                rest_unit = unit;
 
 
 
@@ -818,30 +818,30 @@ namespace selvalin
                         {
                             if (dt.Rows[i]["num"].ToString() != "")
                             {
-                                if (a == 0)
+                                if (rest_unit == 0)
                                 {
                                     break;
                                 }
-                                // Each row gives up as much of the remaining request a as it can.
+                                // Each row gives up as much of the remaining request rest_unit as it can.
                                 // For example, with rows holding 4 and 6 units and a request of 7,
                                 // the first row drops to 0 and the second to 3.
-                                if (Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) > a)
+                                if (Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) > rest_unit)
                                 {
-                                    dt.Rows[i]["spend"] = a;
-                                    dt.Rows[i]["remain_unit"] = Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) - a;
-                                    a = 0;
+                                    dt.Rows[i]["spend"] = rest_unit;
+                                    dt.Rows[i]["remain_unit"] = Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) - rest_unit;
+                                    rest_unit = 0;
 
                                 }
-                                else if (Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) == a)
+                                else if (Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) == rest_unit)
                                 {
-                                    dt.Rows[i]["spend"] = a;
+                                    dt.Rows[i]["spend"] = rest_unit;
                                     dt.Rows[i]["remain_unit"] = 0;
-                                    a = 0;
+                                    rest_unit = 0;
                                 }
-                                else if (Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) < a)
+                                else if (Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) < rest_unit)
                                 {
                                     dt.Rows[i]["spend"] = Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString());
-                                    a -= Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString());
+                                    rest_unit -= Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString());
                                     dt.Rows[i]["remain_unit"] = 0;
                                 }
                             }
@@ -854,11 +854,11 @@ namespace selvalin
                     }
                     // Any quantity left unmet after all rows are consumed is written onto the last
                     // row as negative remaining stock.
-                    if (a != 0 && dt.Rows.Count != 0)
+                    if (rest_unit != 0 && dt.Rows.Count != 0)
                     {
-                        dt.Rows[dt.Rows.Count - 1]["remain_unit"] = 0 - a;
-                        dt.Rows[dt.Rows.Count - 1]["spend"] = Convert.ToDouble(dt.Rows[dt.Rows.Count - 1]["spend"].ToString()) + a;
-                        a = 0;
+                        dt.Rows[dt.Rows.Count - 1]["remain_unit"] = 0 - rest_unit;
+                        dt.Rows[dt.Rows.Count - 1]["spend"] = Convert.ToDouble(dt.Rows[dt.Rows.Count - 1]["spend"].ToString()) + rest_unit;
+                        rest_unit = 0;
                     }
                     for (int j = 0; j < i; j++)
                     {
@@ -945,7 +945,7 @@ namespace selvalin
         {
 
             long num;
-            double a = 0;
+            double rest_unit = 0;
             double move_price = 0;
             num = 0;
             dt = new DataTable("rest");
@@ -972,7 +972,7 @@ namespace selvalin
 
                 dt.Columns.Add("spend");
 
-                a = unit;
+                rest_unit = unit;
 
 
 
@@ -985,27 +985,27 @@ namespace selvalin
                         {
                             // Once the requested quantity is fully met, the loop stops early. Only
                             // rows with index below i are written back later.
-                            if (a == 0)
+                            if (rest_unit == 0)
                             {
                                 break;
                             }
-                            if (Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) > a)
+                            if (Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) > rest_unit)
                             {
-                                dt.Rows[i]["spend"] = a;
-                                dt.Rows[i]["remain_unit"] = Convert.ToDouble(dt.Rows[i]["remain_unit"]) - a;
-                                a = 0;
+                                dt.Rows[i]["spend"] = rest_unit;
+                                dt.Rows[i]["remain_unit"] = Convert.ToDouble(dt.Rows[i]["remain_unit"]) - rest_unit;
+                                rest_unit = 0;
 
                             }
-                            else if (Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) == a)
+                            else if (Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) == rest_unit)
                             {
-                                dt.Rows[i]["spend"] = a;
+                                dt.Rows[i]["spend"] = rest_unit;
                                 dt.Rows[i]["remain_unit"] = 0;
-                                a = 0;
+                                rest_unit = 0;
                             }
-                            else if (Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) < a)
+                            else if (Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString()) < rest_unit)
                             {
                                 dt.Rows[i]["spend"] = Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString());
-                                a -= Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString());
+                                rest_unit -= Convert.ToDouble(dt.Rows[i]["remain_unit"].ToString());
                                 dt.Rows[i]["remain_unit"] = 0;
                             }
                         }
@@ -1016,11 +1016,11 @@ namespace selvalin
                     }
 
                     //마지막재고 -에 사용
-                    if (a != 0 && dt.Rows.Count != 0)
+                    if (rest_unit != 0 && dt.Rows.Count != 0)
                     {
-                        dt.Rows[dt.Rows.Count - 1]["remain_unit"] = 0 - a;
-                        dt.Rows[dt.Rows.Count - 1]["spend"] = Convert.ToDouble(dt.Rows[dt.Rows.Count - 1]["spend"].ToString()) + a;
-                        a = 0;
+                        dt.Rows[dt.Rows.Count - 1]["remain_unit"] = 0 - rest_unit;
+                        dt.Rows[dt.Rows.Count - 1]["spend"] = Convert.ToDouble(dt.Rows[dt.Rows.Count - 1]["spend"].ToString()) + rest_unit;
+                        rest_unit = 0;
                     }
                     //평균재고
                     for (int j = 0; j < i; j++)
