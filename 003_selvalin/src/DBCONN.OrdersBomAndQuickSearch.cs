@@ -282,7 +282,7 @@ namespace selvalin
         {
             // Slots in order: end date, valid date, title, amount option, amount, note. Each stays
             // "" if no row is found.
-            string[] local = new string[] { "", "", "", "", "", "" };
+            string[] ord = new string[] { "", "", "", "", "", "" };
             try
             {
                 this.Oledbcomm.CommandText = "select enddate,validate,title,amount_option,amount,etcorder from Ord where a_num=" + num;
@@ -293,12 +293,12 @@ namespace selvalin
                     {
                         // Both dates are cut to yyyy-MM-dd. A null date throws here, and that row
                         // is reported and left partly filled.
-                        local[0] = this.Oledbreader.GetDateTime(0).ToString("u").Substring(0, 10);
-                        local[1] = this.Oledbreader.GetDateTime(1).ToString("u").Substring(0, 10);
-                        local[2] = this.Oledbreader["title"].ToString();
-                        local[3] = this.Oledbreader["amount_option"].ToString();
-                        local[4] = this.Oledbreader["amount"].ToString();
-                        local[5] = this.Oledbreader["etcorder"].ToString();
+                        ord[0] = this.Oledbreader.GetDateTime(0).ToString("u").Substring(0, 10);
+                        ord[1] = this.Oledbreader.GetDateTime(1).ToString("u").Substring(0, 10);
+                        ord[2] = this.Oledbreader["title"].ToString();
+                        ord[3] = this.Oledbreader["amount_option"].ToString();
+                        ord[4] = this.Oledbreader["amount"].ToString();
+                        ord[5] = this.Oledbreader["etcorder"].ToString();
                     }
                     catch (Exception exception)
                     {
@@ -311,7 +311,7 @@ namespace selvalin
             {
                 this.exception(exception2.ToString());
             }
-            return local;
+            return ord;
         }
 
         //주문서 거래처명 가져오기
@@ -361,7 +361,7 @@ namespace selvalin
         {
             // Slot 0 holds the date as yyyy-MM-dd and slot 1 the memo. Both stay "" when keyindex
             // has no BuySell row.
-            string[] local = new string[] { "", "" };
+            string[] form = new string[] { "", "" };
             try
             {
                 this.Oledbcomm.CommandText = "SELECT adate,addinfo FROM BuySell where keyindex=" + this.keyindex;
@@ -370,8 +370,8 @@ namespace selvalin
                 {
                     try
                     {
-                        local[0] = this.Oledbreader.GetDateTime(0).ToString("u").Substring(0, 10);
-                        local[1] = this.Oledbreader["addinfo"].ToString();
+                        form[0] = this.Oledbreader.GetDateTime(0).ToString("u").Substring(0, 10);
+                        form[1] = this.Oledbreader["addinfo"].ToString();
                     }
                     catch (Exception exception)
                     {
@@ -384,7 +384,7 @@ namespace selvalin
             {
                 this.exception(exception2.ToString());
             }
-            return local;
+            return form;
         }
 
         //BOM/BNO 상세내역 출력
