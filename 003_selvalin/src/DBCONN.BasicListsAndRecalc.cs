@@ -440,23 +440,23 @@ where num > 10 {1} order by icode,{2},{3}
 
             // Mode 3 is handled the same way as mode 1, which is round half away from zero.
             if (round == 3) round = 1;
-            string[] str1;
+            string[] parts;
             try
             {
 
-                str1 = _str.Split('.');
+                parts = _str.Split('.');
                 // When there is no decimal part, zeros are added up to the set number of digits.
                 // For example, "1234" with 2 digits and commas gives "1,234.00".
-                if (str1.Length == 1)
+                if (parts.Length == 1)
                 {
                     if (_com)
-                        if (digit == 0) return Regex.Replace(str1[0], "(?<=\\d)(?=(\\d\\d\\d)+$)", ",");
-                        else return Regex.Replace(str1[0], "(?<=\\d)(?=(\\d\\d\\d)+$)", ",") + ".".PadRight(digit + 1, '0');
+                        if (digit == 0) return Regex.Replace(parts[0], "(?<=\\d)(?=(\\d\\d\\d)+$)", ",");
+                        else return Regex.Replace(parts[0], "(?<=\\d)(?=(\\d\\d\\d)+$)", ",") + ".".PadRight(digit + 1, '0');
                     else
-                        if (digit == 0) return str1[0];
-                    else return str1[0] + ".".PadRight(digit + 1, '0');
+                        if (digit == 0) return parts[0];
+                    else return parts[0] + ".".PadRight(digit + 1, '0');
                 }
-                else if (str1[1].Length > digit) //소수점이하 길이가 보이는 자리수보다 큰경우 지정한 반올림 계산
+                else if (parts[1].Length > digit) //소수점이하 길이가 보이는 자리수보다 큰경우 지정한 반올림 계산
                 {
                     if (round == 0) //절상
                         _str = Mathup(_str, digit);
@@ -466,8 +466,8 @@ where num > 10 {1} order by icode,{2},{3}
                     }
                     else if (round == 2) //절삭
                     {
-                        if (digit == 0) _str = str1[0];
-                        else _str = str1[0] + "." + str1[1].Substring(0, digit);
+                        if (digit == 0) _str = parts[0];
+                        else _str = parts[0] + "." + parts[1].Substring(0, digit);
                     }
                     if (_com)
                         if (_str.Split('.').Length == 1)
@@ -481,9 +481,9 @@ where num > 10 {1} order by icode,{2},{3}
                 else //표시하고자하는 자리수보다 작은 경우 0채우기
                 {
                     if (_com)
-                        return Regex.Replace(str1[0], "(?<=\\d)(?=(\\d\\d\\d)+$)", ",") + "." + str1[1].PadRight(digit, '0');
+                        return Regex.Replace(parts[0], "(?<=\\d)(?=(\\d\\d\\d)+$)", ",") + "." + parts[1].PadRight(digit, '0');
                     else
-                        return str1[0] + "." + str1[1].PadRight(digit, '0');
+                        return parts[0] + "." + parts[1].PadRight(digit, '0');
                 }
             }
             catch (Exception ex)
@@ -719,12 +719,12 @@ where num > 10 {1} order by icode,{2},{3}
         }
         public long Db_recalcu3(string _num1, string value_stock)
         {
-            int row1 = 0, row2 = 0;
+            int next_buy_row = 0, buy_row = 0;
             // Fills the table with the product's BuySell_products rows in bsdate, keyindex, num
             // order, then walks them once so that each outgoing row is priced at the moving
             // average of the stock it consumes.
             double sell_unit = 0;
-            int buy1 = 0, buy2 = 0, return3 = 0;
+            int sell_rows = 0, buy_rows = 0, updated = 0;
             last_price = 0;
             remain_unit = 0;
             try
@@ -741,18 +741,18 @@ where num > 10 {1} order by icode,{2},{3}
                 {
                     if (dt.Rows[b]["atype"].ToString() == "1" || dt.Rows[b]["atype"].ToString() == "7" || dt.Rows[b]["atype"].ToString() == "93" || dt.Rows[b]["atype"].ToString() == "99")
                     {
-                        buy2++;
+                        buy_rows++;
                     }
-                    else buy1++;
+                    else sell_rows++;
                 }
                 // When there is no incoming row, outgoing rows of atype 2 and 6 simply take the
                 // product's stored pstock_price. When there are no rows at all, a message is shown
                 // and 0 is returned.
-                if (buy2 == 0)
+                if (buy_rows == 0)
                 {
                     try
                     {
-                        if (buy1 == 0)
+                        if (sell_rows == 0)
                         {
                             System.Windows.Forms.MessageBox.Show(Language_Message_Get("DBCONN","Message","3"));
                             return 0;
@@ -775,7 +775,7 @@ where num > 10 {1} order by icode,{2},{3}
                     {
                         if (dr["process"].ToString() != "pass")
                         {
-                            recalcu_process_nextbuy(row1);
+                            recalcu_process_nextbuy(next_buy_row);
                         }
                     }
                     else
@@ -783,12 +783,12 @@ where num > 10 {1} order by icode,{2},{3}
                         sell_unit = Convert.ToDouble(dt.Rows[a]["remains"].ToString());//판매 및 손실수량경우
                         while (remain_unit < sell_unit)
                         {
-                            row1 = recalcu_process_nextbuy(row1);
-                            if (row1 + 1 == dt.Rows.Count) break;
+                            next_buy_row = recalcu_process_nextbuy(next_buy_row);
+                            if (next_buy_row + 1 == dt.Rows.Count) break;
                         }
                         // Marks which incoming rows this outgoing quantity uses up. The returned
                         // row is where the next outgoing row starts drawing.
-                        row2 = recalcu_process_buy(sell_unit, row2);
+                        buy_row = recalcu_process_buy(sell_unit, buy_row);
 
                         // The outgoing row is priced at the moving average as it stands after the
                         // incoming rows above were merged in.
@@ -806,7 +806,7 @@ where num > 10 {1} order by icode,{2},{3}
                         {
                             Oledbcomm.CommandText = "update BuySell_products set stock_price=" + dt.Rows[a]["stock_price"].ToString() + ", remain_unit=" + dt.Rows[a]["remains"].ToString() + " where num=" + dt.Rows[a]["num"].ToString();
                             Oledbcomm.ExecuteNonQuery();
-                            return3++;
+                            updated++;
                         }
                         catch (Exception ex)
                         {
@@ -826,7 +826,7 @@ where num > 10 {1} order by icode,{2},{3}
             {
                 exception(ex.ToString());
             }
-            return return3;//수불의 영향을 받은 건수
+            return updated;//수불의 영향을 받은 건수
         }
         public void db_clean_93(string _num)
         {
