@@ -1002,16 +1002,16 @@ namespace selvalin
         /// <returns></returns>
         public string[] Db_load_office_data(string o_num)
         {
-            bool b = false;
+            bool has_subcode = false;
             long atype = 0;
             string[] str = new string[6];
-            string[] str1 = new string[2];
+            string[] balance = new string[2];
 
             // o_num written as "num,subcode" carries a sub code. The number after the comma goes
             // to nrihgt_ngive2, and only the part before the comma is used as the partner number.
             if (o_num.Split(new char[] { ',' }).Length == 2)//영업팀은 서브코드가 들어있으므로 분리시킨다.
             {
-                b = true;
+                has_subcode = true;
                 atype = ConvertInt64(o_num.Split(new char[] { ',' })[1]);
                 o_num = o_num.Split(new char[] { ',' })[0];
             }
@@ -1058,12 +1058,12 @@ namespace selvalin
                 Oledbreader.Close();
 
                 //잔고를 불러온다.
-                if (b) str1 = nrihgt_ngive2(o_num, atype);
-                else str1 = nrihgt_ngive(o_num, "");
+                if (has_subcode) balance = nrihgt_ngive2(o_num, atype);
+                else balance = nrihgt_ngive(o_num, "");
                 // The helper's two entries are stored in swapped order: its [1] goes to str[4] and
                 // its [0] goes to str[5].
-                str[4] = str1[1];
-                str[5] = str1[0];
+                str[4] = balance[1];
+                str[5] = balance[0];
                
             }
             catch (Exception ex)
