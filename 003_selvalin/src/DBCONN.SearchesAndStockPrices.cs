@@ -20,7 +20,7 @@ namespace selvalin
             try
             {
                 Oledbcomm.Parameters.Clear();
-                Oledbcomm.Parameters.Add("@str", (object) str);                
+                Oledbcomm.Parameters.Add("@str", str);                
                 dt = new DataTable("Users");                                
                 // Only an exact empty string lists all users. Whitespace is still sent as a LIKE
                 // filter, while the card and bank searches trim first.
@@ -45,7 +45,7 @@ namespace selvalin
             try
             {
                 Oledbcomm.Parameters.Clear();
-                Oledbcomm.Parameters.Add("@str", (object)str);
+                Oledbcomm.Parameters.Add("@str", str);
                 dt = new DataTable("Card");
                 if (str.Trim() == "")
                 {
@@ -72,7 +72,7 @@ namespace selvalin
             try
             {
                 Oledbcomm.Parameters.Clear();
-                Oledbcomm.Parameters.Add("@str", (object)str);
+                Oledbcomm.Parameters.Add("@str", str);
                 dt = new DataTable("Bank");
                 // Unlike the filtered query, the unfiltered bank list has no ORDER BY.
                 if (str.Trim() == "")
@@ -103,7 +103,7 @@ namespace selvalin
             try
             {
                 Oledbcomm.Parameters.Clear();
-                Oledbcomm.Parameters.Add("@str", (object)str);
+                Oledbcomm.Parameters.Add("@str", str);
                 if (str == "")
                 {
                     Oledbcomm.CommandText = "select num,pbacode,pcode,pname,pstandard,pdstandard from Products order by pcode,pname,pstandard,pdstandard";
@@ -155,7 +155,7 @@ namespace selvalin
             try
             {
                 Oledbcomm.Parameters.Clear();
-                Oledbcomm.Parameters.Add("@pbacode", (object)str);
+                Oledbcomm.Parameters.Add("@pbacode", str);
                 Oledbcomm.CommandText = "select num,pcode,pname FROM Products where pbacode=@pbacode";
                 Oledbreader = Oledbcomm.ExecuteReader();
                 // If several products share the barcode, the last row read wins. Any failure
@@ -181,7 +181,7 @@ namespace selvalin
             try
             {
                 Oledbcomm.Parameters.Clear();
-                Oledbcomm.Parameters.Add("@str", (object)str);
+                Oledbcomm.Parameters.Add("@str", str);
                 if (str == "")
                 {
                     Oledbcomm.CommandText = "select num,pbacode,pcode,pname,pstandard,pdstandard from Products where box=1 order by pcode,pname,pstandard,pdstandard";
@@ -232,7 +232,7 @@ namespace selvalin
             try
             {
                 Oledbcomm.Parameters.Clear();
-                Oledbcomm.Parameters.Add("@str1", (object) str);
+                Oledbcomm.Parameters.Add("@str1", str);
                 DataRow row;
                 // Type "2" lists call_type 21 and type "1" lists call_type 22. Any other type
                 // yields an empty table that still has its columns.
@@ -431,7 +431,7 @@ namespace selvalin
 					case "Etc2": iname = "igname_etc2"; iuname = "iguname_etc2"; break;
                 }
                 Oledbcomm.Parameters.Clear();
-                Oledbcomm.Parameters.Add("@str", (object)str);
+                Oledbcomm.Parameters.Add("@str", str);
                 if (str.Trim() == "")
                 {
                     // The condition num>5 keeps the first five Item rows out of the listing. Types
@@ -559,7 +559,7 @@ namespace selvalin
             try
             {
                 Oledbcomm.Parameters.Clear();
-                Oledbcomm.Parameters.Add("@pmemo", (object)buysell_products[14]);
+                Oledbcomm.Parameters.Add("@pmemo", buysell_products[14]);
 
 
                 // Outgoing lines (atype 2, except sub_type 8) and atype 1 with sub_type 2 take the
