@@ -1009,21 +1009,21 @@ namespace selvalin
         }
 
         /// <summary>
-        /// If str is -1, every Margin_cate row is listed. Otherwise rows are filtered by the column
-        /// named in str1 equal to str.
+        /// If value is -1, every Margin_cate row is listed. Otherwise rows are filtered by the column
+        /// whose name is passed in column, equal to value.
         /// </summary>
-        public System.Data.DataTable Db_basic_m_cate(long str, string str1)
+        public System.Data.DataTable Db_basic_m_cate(long value, string column)
         {
             dt = new DataTable("m_cate");
             string som = "";
             string som_check = "";
             try
             {
-                if (str != -1)
+                if (value != -1)
                 {
                     // cstr turns mg and cate into text columns, so the loop below can overwrite
                     // the ids with group and category names.
-                    Oledbcomm.CommandText = "select num,cstr(mg_num) as mg,cstr(cate_num) as cate,margin from Margin_cate where " + str1 + "=" + str+" order by mg_num";
+                    Oledbcomm.CommandText = "select num,cstr(mg_num) as mg,cstr(cate_num) as cate,margin from Margin_cate where " + column + "=" + value+" order by mg_num";
                 }
                 else
                 {
@@ -1101,16 +1101,16 @@ namespace selvalin
         /// <summary>
         /// Same as Db_basic_m_cate, for theme categories from Margin_tcate and Tcategory.
         /// </summary>
-        public System.Data.DataTable Db_basic_m_tcate(long str, string str1)
+        public System.Data.DataTable Db_basic_m_tcate(long value, string column)
         {
             dt = new DataTable("m_tcate");
             string som = "";
             string som_check = "";
             try
             {
-                if (str != -1)
+                if (value != -1)
                 {
-                    Oledbcomm.CommandText = "select num,cstr(mg_num) as mg,cstr(tcate_num) as cate,margin from Margin_tcate where " + str1 + "=" + str+" order by mg_num";
+                    Oledbcomm.CommandText = "select num,cstr(mg_num) as mg,cstr(tcate_num) as cate,margin from Margin_tcate where " + column + "=" + value+" order by mg_num";
                 }
                 else
                 {
