@@ -17,8 +17,8 @@ namespace selvalin
         private void save_tax()
         {
             try {
-                string tax_mub = "2";
-                if (atype == "1") tax_mub = "1";
+                string tax_type = "2";
+                if (atype == "1") tax_type = "1";
                 DataRow row = dt_tax.NewRow();
                 for (int i = 0; i < dt_tax.Columns.Count; i++)
                 {
@@ -33,9 +33,9 @@ namespace selvalin
                 if (tax_number == "")
                 {
                     // The first eight characters of the "u" format are "yyyy-MM-", so serials are
-                    // grouped by the month of the trade date. tax_mub picks the sales or purchase
+                    // grouped by the month of the trade date. tax_type picks the sales or purchase
                     // series: "1" when atype is "1", otherwise "2".
-                    row["tax_number"] = Dbconn.Db_tax_serial(dateTimePicker1.DateTime.ToString("u").Substring(0, 8), tax_mub);
+                    row["tax_number"] = Dbconn.Db_tax_serial(dateTimePicker1.DateTime.ToString("u").Substring(0, 8), tax_type);
                     if (row["tax_number"].ToString().Length == 12)
                     {
                         try
@@ -134,9 +134,9 @@ namespace selvalin
                 {
                     Dbconn.exception(e2.ToString());
                 }
-                long son = 0;
-                long don = 0;
-                long count4 = 0;
+                long rest_supply = 0;
+                long rest_tax = 0;
+                long item_count = 0;
                 // In summary mode (tax_print), only the first item is printed in full. Every other
                 // item is folded into slot 1, whose amounts are the form totals minus item 0. For
                 // example, a total supply of 50000 with item 0 at 20000 gives slot 1 a supply of
@@ -145,27 +145,27 @@ namespace selvalin
                 {
                     if (Dt_product.Rows.Count >= 1)
                     {
-                        DataRow d1 = Dt_product.Rows[0];
+                        DataRow item = Dt_product.Rows[0];
                         row["month_0"] = dateTimePicker1.DateTime.ToString("u").Substring(5, 2);
                         row["day_0"] = dateTimePicker1.DateTime.ToString("u").Substring(8, 2);
-                        row["product_0"] = d1["pname"] + " " + d1["pstandard"] + " " + d1["pdstandard"];
+                        row["product_0"] = item["pname"] + " " + item["pstandard"] + " " + item["pdstandard"];
                         // Item text is cut to 58 characters to fit the printed item column.
                         if (row["product_0"].ToString().Length > 58) row["product_0"] = row["product_0"].ToString().Substring(0, 58);
-                        row["price_0"] = decom(d1["stock_price"].ToString());
+                        row["price_0"] = decom(item["stock_price"].ToString());
                         // Return lines (반품입/반품출) are stored as positive numbers in the list, but
                         // on the invoice their quantity and amounts are negated so they reduce the
                         // totals.
-                        if (d1["sub_type"].ToString() == "반품입" || d1["sub_type"].ToString() == "반품출")
+                        if (item["sub_type"].ToString() == "반품입" || item["sub_type"].ToString() == "반품출")
                         {
-                            row["unit_0"] = decom((Convert.ToDouble(d1["unit"]) * -1).ToString());
-                            row["supply_0"] = Dbconn.ConvertInt64(decom((Convert.ToDouble(d1["supply_price"]) * -1).ToString()));
-                            row["tax_0"] = Dbconn.ConvertInt64(decom((Convert.ToDouble(d1["tax_price"]) * -1).ToString()));
+                            row["unit_0"] = decom((Convert.ToDouble(item["unit"]) * -1).ToString());
+                            row["supply_0"] = Dbconn.ConvertInt64(decom((Convert.ToDouble(item["supply_price"]) * -1).ToString()));
+                            row["tax_0"] = Dbconn.ConvertInt64(decom((Convert.ToDouble(item["tax_price"]) * -1).ToString()));
                         }
                         else
                         {
-                            row["unit_0"] = decom(d1["unit"].ToString());
-                            row["supply_0"] = Dbconn.ConvertInt64(decom(d1["supply_price"].ToString()));
-                            row["tax_0"] = Dbconn.ConvertInt64(decom(d1["tax_price"].ToString()));
+                            row["unit_0"] = decom(item["unit"].ToString());
+                            row["supply_0"] = Dbconn.ConvertInt64(decom(item["supply_price"].ToString()));
+                            row["tax_0"] = Dbconn.ConvertInt64(decom(item["tax_price"].ToString()));
                         }
                         if (Dt_product.Rows.Count > 1)
                         {
@@ -190,23 +190,23 @@ namespace selvalin
                     {
                         for (int i = 0; i < Dt_product.Rows.Count; i++)
                         {
-                            DataRow d1 = Dt_product.Rows[i];
+                            DataRow item = Dt_product.Rows[i];
                             row["month_" + i.ToString()] = dateTimePicker1.DateTime.ToString("u").Substring(5, 2);
                             row["day_" + i.ToString()] = dateTimePicker1.DateTime.ToString("u").Substring(8, 2);
-                            row["product_" + i.ToString()] = d1["pname"] + " " + d1["pstandard"] + " " + d1["pdstandard"];
+                            row["product_" + i.ToString()] = item["pname"] + " " + item["pstandard"] + " " + item["pdstandard"];
                             if (row["product_" + i.ToString()].ToString().Length > 58) row["product_" + i.ToString()] = row["product_" + i.ToString()].ToString().Substring(0, 58);
-                            row["price_" + i.ToString()] = decom(d1["stock_price"].ToString());
-                            if (d1["sub_type"].ToString() == "반품입" || d1["sub_type"].ToString() == "반품출")
+                            row["price_" + i.ToString()] = decom(item["stock_price"].ToString());
+                            if (item["sub_type"].ToString() == "반품입" || item["sub_type"].ToString() == "반품출")
                             {
-                                row["unit_" + i.ToString()] = decom((Convert.ToDouble(d1["unit"]) * -1).ToString());
-                                row["supply_" + i.ToString()] = com_clong((Convert.ToDouble(d1["supply_price"]) * -1).ToString(), false);
-                                row["tax_" + i.ToString()] = com_clong((Convert.ToDouble(d1["tax_price"]) * -1).ToString(), false);
+                                row["unit_" + i.ToString()] = decom((Convert.ToDouble(item["unit"]) * -1).ToString());
+                                row["supply_" + i.ToString()] = com_clong((Convert.ToDouble(item["supply_price"]) * -1).ToString(), false);
+                                row["tax_" + i.ToString()] = com_clong((Convert.ToDouble(item["tax_price"]) * -1).ToString(), false);
                             }
                             else
                             {
-                                row["unit_" + i.ToString()] = decom(d1["unit"].ToString());
-                                row["supply_" + i.ToString()] = com_clong(d1["supply_price"].ToString(), false);
-                                row["tax_" + i.ToString()] = com_clong(d1["tax_price"].ToString(), false);
+                                row["unit_" + i.ToString()] = decom(item["unit"].ToString());
+                                row["supply_" + i.ToString()] = com_clong(item["supply_price"].ToString(), false);
+                                row["tax_" + i.ToString()] = com_clong(item["tax_price"].ToString(), false);
                             }
                         }
                     }
@@ -214,55 +214,55 @@ namespace selvalin
                     {
                         for (int i = 0; i < Dt_product.Rows.Count; i++)
                         {
-                            count4++;
-                            DataRow d1 = Dt_product.Rows[i];
+                            item_count++;
+                            DataRow item = Dt_product.Rows[i];
                             if (i < 3)
                             {
                                 row["month_" + i.ToString()] = dateTimePicker1.DateTime.ToString("u").Substring(5, 2);
                                 row["day_" + i.ToString()] = dateTimePicker1.DateTime.ToString("u").Substring(8, 2);
-                                row["product_" + i.ToString()] = d1["pname"] + " " + d1["pstandard"] + " " + d1["pdstandard"];
+                                row["product_" + i.ToString()] = item["pname"] + " " + item["pstandard"] + " " + item["pdstandard"];
                                 if (row["product_" + i.ToString()].ToString().Length > 58) row["product_" + i.ToString()] = row["product_" + i.ToString()].ToString().Substring(0, 58);
-                                row["price_" + i.ToString()] = decom(d1["stock_price"].ToString());
-                                if (d1["sub_type"].ToString() == "반품입" || d1["sub_type"].ToString() == "반품출")
+                                row["price_" + i.ToString()] = decom(item["stock_price"].ToString());
+                                if (item["sub_type"].ToString() == "반품입" || item["sub_type"].ToString() == "반품출")
                                 {
-                                    row["unit_" + i.ToString()] = decom((Convert.ToDouble(d1["unit"]) * -1).ToString());
-                                    row["supply_" + i.ToString()] = com_clong((Convert.ToDouble(d1["supply_price"]) * -1).ToString(), false);
-                                    row["tax_" + i.ToString()] = com_clong((Convert.ToDouble(d1["tax_price"]) * -1).ToString(), false);
+                                    row["unit_" + i.ToString()] = decom((Convert.ToDouble(item["unit"]) * -1).ToString());
+                                    row["supply_" + i.ToString()] = com_clong((Convert.ToDouble(item["supply_price"]) * -1).ToString(), false);
+                                    row["tax_" + i.ToString()] = com_clong((Convert.ToDouble(item["tax_price"]) * -1).ToString(), false);
                                 }
                                 else
                                 {
-                                    row["unit_" + i.ToString()] = decom(d1["unit"].ToString());
-                                    row["supply_" + i.ToString()] = com_clong(d1["supply_price"].ToString(), false);
-                                    row["tax_" + i.ToString()] = com_clong(d1["tax_price"].ToString(), false);
+                                    row["unit_" + i.ToString()] = decom(item["unit"].ToString());
+                                    row["supply_" + i.ToString()] = com_clong(item["supply_price"].ToString(), false);
+                                    row["tax_" + i.ToString()] = com_clong(item["tax_price"].ToString(), false);
                                 }
                             }
                             else
                             {
-                                // Overflow items beyond the third are summed into son (supply) and
-                                // don (tax), with return lines subtracted. This keeps slot 3
+                                // Overflow items beyond the third are summed into rest_supply and
+                                // rest_tax, with return lines subtracted. This keeps slot 3
                                 // consistent with the sign rule used for the printed slots.
-                                if (d1["sub_type"].ToString() == "반품입" || d1["sub_type"].ToString() == "반품출")
+                                if (item["sub_type"].ToString() == "반품입" || item["sub_type"].ToString() == "반품출")
                                 {
-                                    son = son - Dbconn.ConvertInt64(com_clong(d1["supply_price"].ToString(), false));
-                                    don = don - Dbconn.ConvertInt64(com_clong(d1["tax_price"].ToString(), false));
+                                    rest_supply = rest_supply - Dbconn.ConvertInt64(com_clong(item["supply_price"].ToString(), false));
+                                    rest_tax = rest_tax - Dbconn.ConvertInt64(com_clong(item["tax_price"].ToString(), false));
                                 }
                                 else
                                 {
-                                    son = son + Dbconn.ConvertInt64(com_clong(d1["supply_price"].ToString(), false));
-                                    don = don + Dbconn.ConvertInt64(com_clong(d1["tax_price"].ToString(), false));
+                                    rest_supply = rest_supply + Dbconn.ConvertInt64(com_clong(item["supply_price"].ToString(), false));
+                                    rest_tax = rest_tax + Dbconn.ConvertInt64(com_clong(item["tax_price"].ToString(), false));
                                 }
                             }
                         }
-                        // count4 counts every item, so slot 3 is filled only when there are more
+                        // item_count counts every item, so slot 3 is filled only when there are more
                         // than three items. The caption shows the remaining count; for example, 7
                         // items print as "외 4 품목".
-                        if (count4 > 3)
+                        if (item_count > 3)
                         {
                             row["month_3"] = dateTimePicker1.DateTime.ToString("u").Substring(5, 2);
                             row["day_3"] = dateTimePicker1.DateTime.ToString("u").Substring(8, 2);
                             row["product_3"] = "외 " + (Dt_product.Rows.Count - 3) + " 품목";
-                            row["supply_3"] = son;
-                            row["tax_3"] = don;
+                            row["supply_3"] = rest_supply;
+                            row["tax_3"] = rest_tax;
                         }
                     }
                     row["supply_price"] = decom(Textbox_bsupply_price.Text);
@@ -296,28 +296,28 @@ namespace selvalin
             {
                 try
                 {
-                    string[] officenum;
-                    officenum = new string[2] { "0", "" };
+                    string[] office_info;
+                    office_info = new string[2] { "0", "" };
                     if (e.KeyCode == Keys.Return)
                     {
                         if (Textbox_obacode.Text.Trim() != "")
                         {
                             // The result is positional: [0] is the office number ("0" when not
                             // found) and [1] is the name.
-                            officenum = Dbconn.Db_search_obacode(Textbox_obacode.Text, atype);
-                            officename = officenum[1];
-                            office_num = officenum[0];
+                            office_info = Dbconn.Db_search_obacode(Textbox_obacode.Text, atype);
+                            officename = office_info[1];
+                            office_num = office_info[0];
                             Textbox_office.Text = officename;
                             Fill_office_data(office_num);
 
-                            string[] username = Dbconn.Db_office_user(officenum[0]);
+                            string[] user_info = Dbconn.Db_office_user(office_info[0]);
                             // A user is filled in only when the office has one. Otherwise the
                             // previous user stays on the form.
-                            if (username[0] != "0")
+                            if (user_info[0] != "0")
                             {
-                                this.username = username[1];
-                                user_num = username[0];
-                                Textbox_user.Text = username[1];
+                                this.username = user_info[1];
+                                user_num = user_info[0];
+                                Textbox_user.Text = user_info[1];
                             }
                         }
                         // The barcode box is cleared and focus moves to the product scanner, so
@@ -342,11 +342,11 @@ namespace selvalin
 
             try
             {
-                string wholesalePrice = "";                
+                string price_tier = "";                
                 form_exit = true;
                 // The defaults mirror Db_search_pbacode's layout: [0] is the product number ("0"
                 // when not found) and [6] to [9] are the four price tiers.
-                string[] local = new string[10] { "0", "", "", "", "", "", "0", "0", "0", "0" };
+                string[] product_info = new string[10] { "0", "", "", "", "", "", "0", "0", "0", "0" };
                 if (e.KeyCode == Keys.Return)
                 {
                     if (Textbox_pbacode.Text.Trim() != "")
@@ -363,18 +363,18 @@ namespace selvalin
                                 Textbox_office.Text = officename;
                                 Fill_office_data(office_num);
 
-                                string[] username = Dbconn.Db_office_user(office_num);
-                                this.username = username[1];
-                                user_num = username[0];
-                                Textbox_user.Text = username[1];
+                                string[] user_info = Dbconn.Db_office_user(office_num);
+                                this.username = user_info[1];
+                                user_num = user_info[0];
+                                Textbox_user.Text = user_info[1];
                                 form_exit = false;
                             }
                             // The price tier comes from config: unit1 when there is no office,
-                            // unit2 otherwise. Values "0", "1" and "2" pick tiers local[6],
-                            // local[7] and local[8]; any other value picks local[9]. The matching
-                            // price type "1" to "4" is passed along.
-                            if (office_num == "0") wholesalePrice = dt_config.Rows[0]["sunit1"].ToString();
-                            else wholesalePrice = dt_config.Rows[0]["sunit2"].ToString();
+                            // unit2 otherwise. Values "0", "1" and "2" pick tiers product_info[6],
+                            // product_info[7] and product_info[8]; any other value picks
+                            // product_info[9]. The matching price type "1" to "4" is passed along.
+                            if (office_num == "0") price_tier = dt_config.Rows[0]["sunit1"].ToString();
+                            else price_tier = dt_config.Rows[0]["sunit2"].ToString();
                         }
                         else
                         {                                
@@ -385,17 +385,17 @@ namespace selvalin
                                 Textbox_office.Text = officename;
                                 Fill_office_data(office_num);
 
-                                string[] username = Dbconn.Db_office_user(office_num);
-                                this.username = username[1];
-                                user_num = username[0];
-                                Textbox_user.Text = username[1];
+                                string[] user_info = Dbconn.Db_office_user(office_num);
+                                this.username = user_info[1];
+                                user_num = user_info[0];
+                                Textbox_user.Text = user_info[1];
                                 form_exit = false;
                             }
-                            if (office_num == "0") wholesalePrice = dt_config.Rows[0]["bunit1"].ToString();
-                            else wholesalePrice = dt_config.Rows[0]["bunit2"].ToString();
+                            if (office_num == "0") price_tier = dt_config.Rows[0]["bunit1"].ToString();
+                            else price_tier = dt_config.Rows[0]["bunit2"].ToString();
                         }
-                        local = Dbconn.Db_search_pbacode(Textbox_pbacode.Text, atype, office_num);
-                        if (local[0] != "0")
+                        product_info = Dbconn.Db_search_pbacode(Textbox_pbacode.Text, atype, office_num);
+                        if (product_info[0] != "0")
                         {
                             if (atype == "2")
                             {
@@ -406,10 +406,10 @@ namespace selvalin
                                 {
                                     Addproduct = new ADDPRODUCT(this, Dbconn, atype, lang, show_stock);
                                     Addproduct.o_num = office_num;
-                                    if (wholesalePrice == "0") Addproduct.Bacode_input(local[2], local[0], local[1], local[6], "1");
-                                    else if (wholesalePrice == "1") Addproduct.Bacode_input(local[2], local[0], local[1], local[7], "2");
-                                    else if (wholesalePrice == "2") Addproduct.Bacode_input(local[2], local[0], local[1], local[8], "3");
-                                    else Addproduct.Bacode_input(local[2], local[0], local[1], local[9], "4");
+                                    if (price_tier == "0") Addproduct.Bacode_input(product_info[2], product_info[0], product_info[1], product_info[6], "1");
+                                    else if (price_tier == "1") Addproduct.Bacode_input(product_info[2], product_info[0], product_info[1], product_info[7], "2");
+                                    else if (price_tier == "2") Addproduct.Bacode_input(product_info[2], product_info[0], product_info[1], product_info[8], "3");
+                                    else Addproduct.Bacode_input(product_info[2], product_info[0], product_info[1], product_info[9], "4");
                                     Addproduct.ShowDialog(this);
                                 }
                                 else if (dt_config.Rows[0]["saddproduct"].ToString() == "0")
@@ -420,28 +420,28 @@ namespace selvalin
                                     // price, type and memo.
                                     for (int i = 0; i < Dt_product.Rows.Count; i++)
                                     {
-                                        if (Dt_product.Rows[i]["pnum"].ToString() == local[0]) check_qual = i;
+                                        if (Dt_product.Rows[i]["pnum"].ToString() == product_info[0]) check_qual = i;
                                     }
                                     if (check_qual == -1)
                                     {
-                                        if (wholesalePrice == "0") List_add(local[0], local[2], local[3], local[4], atype, "1", local[6], local[5], local[1], "1", "");
-                                        else if (wholesalePrice == "1") List_add(local[0], local[2], local[3], local[4], atype, "1", local[7], local[5], local[1], "2","");
-                                        else if (wholesalePrice == "2") List_add(local[0], local[2], local[3], local[4], atype, "1", local[8], local[5], local[1], "3","");
-                                        else List_add(local[0], local[2], local[3], local[4], atype, "1", local[9], local[5], local[1], "4","");
+                                        if (price_tier == "0") List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[6], product_info[5], product_info[1], "1", "");
+                                        else if (price_tier == "1") List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[7], product_info[5], product_info[1], "2","");
+                                        else if (price_tier == "2") List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[8], product_info[5], product_info[1], "3","");
+                                        else List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[9], product_info[5], product_info[1], "4","");
                                     }
                                     else
                                     {
                                         DataRow row = Dt_product.Rows[check_qual];
-                                        double d1 = Convert.ToDouble(row["unit"].ToString()) + 1;
-                                        List_update(row["pnum"].ToString(), row["pname"].ToString(), row["pstandard"].ToString(), row["pdstandard"].ToString(), row["sub_type"].ToString(), d1.ToString(), row["stock_price"].ToString(), row["punit"].ToString(), check_qual, row["pcode"].ToString(), row["price_type"].ToString(),row["memo"].ToString());
+                                        double quantity = Convert.ToDouble(row["unit"].ToString()) + 1;
+                                        List_update(row["pnum"].ToString(), row["pname"].ToString(), row["pstandard"].ToString(), row["pdstandard"].ToString(), row["sub_type"].ToString(), quantity.ToString(), row["stock_price"].ToString(), row["punit"].ToString(), check_qual, row["pcode"].ToString(), row["price_type"].ToString(),row["memo"].ToString());
                                     }
                                 }
                                 else
                                 {
-                                    if (wholesalePrice == "0") List_add(local[0], local[2], local[3], local[4], atype, "1", local[6], local[5], local[1], "1", "");
-                                    else if (wholesalePrice == "1") List_add(local[0], local[2], local[3], local[4], atype, "1", local[7], local[5], local[1], "2","");
-                                    else if (wholesalePrice == "2") List_add(local[0], local[2], local[3], local[4], atype, "1", local[8], local[5], local[1], "3","");
-                                    else List_add(local[0], local[2], local[3], local[4], atype, "1", local[9], local[5], local[1], "4","");
+                                    if (price_tier == "0") List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[6], product_info[5], product_info[1], "1", "");
+                                    else if (price_tier == "1") List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[7], product_info[5], product_info[1], "2","");
+                                    else if (price_tier == "2") List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[8], product_info[5], product_info[1], "3","");
+                                    else List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[9], product_info[5], product_info[1], "4","");
                                 }
                                 form_exit = false;
                             }
@@ -453,10 +453,10 @@ namespace selvalin
                                 {
                                     Addproduct = new ADDPRODUCT(this, Dbconn, atype, lang, show_stock);
                                     Addproduct.o_num = office_num;
-                                    if (wholesalePrice == "0") Addproduct.Bacode_input(local[2], local[0], local[1], local[6], "1");
-                                    else if (wholesalePrice == "1") Addproduct.Bacode_input(local[2], local[0], local[1], local[7], "2");
-                                    else if (wholesalePrice == "2") Addproduct.Bacode_input(local[2], local[0], local[1], local[8], "3");
-                                    else Addproduct.Bacode_input(local[2], local[0], local[1], local[9], "4");
+                                    if (price_tier == "0") Addproduct.Bacode_input(product_info[2], product_info[0], product_info[1], product_info[6], "1");
+                                    else if (price_tier == "1") Addproduct.Bacode_input(product_info[2], product_info[0], product_info[1], product_info[7], "2");
+                                    else if (price_tier == "2") Addproduct.Bacode_input(product_info[2], product_info[0], product_info[1], product_info[8], "3");
+                                    else Addproduct.Bacode_input(product_info[2], product_info[0], product_info[1], product_info[9], "4");
                                     Addproduct.ShowDialog(this);
                                 }
                                 else if(dt_config.Rows[0]["baddproduct"].ToString() == "0")
@@ -464,28 +464,28 @@ namespace selvalin
                                     int check_qual = -1;
                                     for (int i = 0; i < Dt_product.Rows.Count; i++)
                                     {
-                                        if (Dt_product.Rows[i]["pnum"].ToString() == local[0]) check_qual = i;
+                                        if (Dt_product.Rows[i]["pnum"].ToString() == product_info[0]) check_qual = i;
                                     }
                                     if (check_qual == -1)
                                     {
-                                        if (wholesalePrice == "0") List_add(local[0], local[2], local[3], local[4], atype, "1", local[6], local[5], local[1],"1","");
-                                        else if (wholesalePrice == "1") List_add(local[0], local[2], local[3], local[4], atype, "1", local[7], local[5], local[1],"2","");
-                                        else if (wholesalePrice == "2") List_add(local[0], local[2], local[3], local[4], atype, "1", local[8], local[5], local[1], "3","");
-                                        else List_add(local[0], local[2], local[3], local[4], atype, "1", local[9], local[5], local[1], "4","");
+                                        if (price_tier == "0") List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[6], product_info[5], product_info[1],"1","");
+                                        else if (price_tier == "1") List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[7], product_info[5], product_info[1],"2","");
+                                        else if (price_tier == "2") List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[8], product_info[5], product_info[1], "3","");
+                                        else List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[9], product_info[5], product_info[1], "4","");
                                     }
                                     else
                                     {
                                         DataRow row = Dt_product.Rows[check_qual];
-                                        double d1 = Convert.ToDouble(row["unit"].ToString()) + 1;
-                                        List_update(row["pnum"].ToString(), row["pname"].ToString(), row["pstandard"].ToString(), row["pdstandard"].ToString(), row["sub_type"].ToString(), d1.ToString(), row["stock_price"].ToString(), row["punit"].ToString(), check_qual, row["pcode"].ToString(), row["price_type"].ToString(), row["memo"].ToString());
+                                        double quantity = Convert.ToDouble(row["unit"].ToString()) + 1;
+                                        List_update(row["pnum"].ToString(), row["pname"].ToString(), row["pstandard"].ToString(), row["pdstandard"].ToString(), row["sub_type"].ToString(), quantity.ToString(), row["stock_price"].ToString(), row["punit"].ToString(), check_qual, row["pcode"].ToString(), row["price_type"].ToString(), row["memo"].ToString());
                                     }
                                 }
                                 else
                                 {
-                                    if (wholesalePrice == "0") List_add(local[0], local[2], local[3], local[4], atype, "1", local[6], local[5], local[1], "1", "");
-                                    else if (wholesalePrice == "1") List_add(local[0], local[2], local[3], local[4], atype, "1", local[7], local[5], local[1], "2", "");
-                                    else if (wholesalePrice == "2") List_add(local[0], local[2], local[3], local[4], atype, "1", local[8], local[5], local[1], "3","");
-                                    else List_add(local[0], local[2], local[3], local[4], atype, "1", local[9], local[5], local[1], "4", "");
+                                    if (price_tier == "0") List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[6], product_info[5], product_info[1], "1", "");
+                                    else if (price_tier == "1") List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[7], product_info[5], product_info[1], "2", "");
+                                    else if (price_tier == "2") List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[8], product_info[5], product_info[1], "3","");
+                                    else List_add(product_info[0], product_info[2], product_info[3], product_info[4], atype, "1", product_info[9], product_info[5], product_info[1], "4", "");
                                 }
                             }
                         }
