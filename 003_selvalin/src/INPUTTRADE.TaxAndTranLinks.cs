@@ -61,7 +61,7 @@ namespace selvalin
                     }
                     // The number is cached in the form, so a second save of the same document
                     // reuses it rather than drawing a new serial.
-                    tax_number = row["tax_number"].ToString(); ;
+                    tax_number = row["tax_number"].ToString();
                 }
                 else
                 {
@@ -273,7 +273,7 @@ namespace selvalin
                 // Db_tax_buysell then links this trade (keyindex) to the invoice record tax_out.
                 dt_tax.Rows.Add(row);
                 Dbconn.Db_tax_insert_new(dt_tax, tax_out);
-                Dbconn.Db_tax_buysell(keyindex.ToString(), Convert.ToInt32(tax_out));
+                Dbconn.Db_tax_buysell(keyindex.ToString(), tax_out);
             }
             catch (Exception e)
             {
@@ -757,7 +757,7 @@ namespace selvalin
                 tax_number = Dbconn.Db_load_tax_number(tax_out);
             }
             Dbconn.Db_tax_insert_new(dt_tax, tax_out);
-            Dbconn.Db_tax_buysell(keyindex.ToString(), Convert.ToInt32(tax_out));
+            Dbconn.Db_tax_buysell(keyindex.ToString(), tax_out);
         }
 
         private void tran_save()
@@ -773,14 +773,13 @@ namespace selvalin
                 tax_number = Dbconn.Db_load_tax_number(tax_out);
             }
             Dbconn.Db_tax_insert_new(dt_tax, tax_out);
-            Dbconn.Db_tax_buysell(keyindex.ToString(), Convert.ToInt32(tax_out));
+            Dbconn.Db_tax_buysell(keyindex.ToString(), tax_out);
         }
 
         private void Link_tran2_Click(object sender, EventArgs e)
         {
             if (Main.running == false)
             {
-                string password = "";
                 try
                 {
                     if (form_exit == false || keyindex == -1)
@@ -796,7 +795,7 @@ namespace selvalin
                                     // is built for a trade statement.
                                     tran_check = true;
                                     DataSet_input("거래");
-                                    password = Dbconn.tran_check(keyindex.ToString());
+                                    Dbconn.tran_check(keyindex.ToString());
                                     tran_list_add();
                                     tran.setting_basic("거래명세표2", Ds_data);
                                     tran.user = Textbox_user.Text;
@@ -812,7 +811,7 @@ namespace selvalin
                         show_wait();
                         tran_check = true;
                         DataSet_input("거래");
-                        password = Dbconn.tran_check(keyindex.ToString());
+                        Dbconn.tran_check(keyindex.ToString());
                         tran_list_add();
                         using (Print_tran tran = new Print_tran())
                         {
