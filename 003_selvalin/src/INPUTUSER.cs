@@ -39,7 +39,7 @@ namespace selvalin
         private TextEdit Textbox_uphone;
         private TextEdit Textbox_uaddress1;
         private TextEdit Textbox_uaddress2;
-        private ListBox Listbox__num;
+        private ListBox Listbox_u_num;
         private LabelControl label9;
         private TextEdit Textbox_upass;
         private TextEdit Textbox_ucellphone;
@@ -121,7 +121,7 @@ namespace selvalin
                 this.num = -1;
                 this.ulevel = "";
                 this.comboStype.SelectedIndex = 0;
-                this.Listbox__num.Hide();
+                this.Listbox_u_num.Hide();
                 // A new user starts with every menu checked, meaning nothing is denied.
                 this.Treeview_main2_setting();
                 this.Treeview_main2.CheckAll();
@@ -152,7 +152,7 @@ namespace selvalin
                 this.num = num;
                 this.ulevel = "";
                 this.style(this);
-                this.Listbox__num.Hide();
+                this.Listbox_u_num.Hide();
                 this.Treeview_main2_setting();
                 this.Load_partname();
                 // Disabling these buttons also blocks the Ctrl+W and Ctrl+E shortcuts, which check
@@ -570,42 +570,42 @@ namespace selvalin
                     if (b1 != null)
                     {
                         value = clsCommon.Language_Get(ltype, lcode, a, b, con.Name.ToString());
-                        if (value != "None") ((Button)((object)con)).Text = value;
+                        if (value != "None") con.Text = value;
                     }
                     else if (l != null)
                     {
                         value = clsCommon.Language_Get(ltype, lcode, a, b, con.Name.ToString());
-                        if (value != "None") ((System.Windows.Forms.Label)((object)con)).Text = value;
+                        if (value != "None") con.Text = value;
                     }
                     else if (ll != null)
                     {
                         value = clsCommon.Language_Get(ltype, lcode, a, b, con.Name.ToString());
-                        if (value != "None") ((LinkLabel)((object)con)).Text = value;
+                        if (value != "None") con.Text = value;
                     }
                     else if (group != null)
                     {
                         value = clsCommon.Language_Get(ltype, lcode, a, b, con.Name.ToString());
-                        if (value != "None") ((System.Windows.Forms.GroupBox)((object)con)).Text = value;
+                        if (value != "None") con.Text = value;
                     }
                     else if (sb != null)
                     {
                         value = clsCommon.Language_Get(ltype, lcode, a, b, con.Name.ToString());
-                        if (value != "None") ((Control)((SimpleButton)((object)con))).Text = value;
+                        if (value != "None") con.Text = value;
                     }
                     else if (sl != null)
                     {
                         value = clsCommon.Language_Get(ltype, lcode, a, b, con.Name.ToString());
-                        if (value != "None") ((Control)((LabelControl)((object)con))).Text = value;
+                        if (value != "None") con.Text = value;
                     }
                     else if (tb != null)
                     {
                         value = clsCommon.Language_Get(ltype, lcode, a, b, con.Name.ToString());
-                        if (value != "None") ((Control)((XtraTabPage)((object)con))).Text = value;
+                        if (value != "None") con.Text = value;
                     }
                     else if (gb != null)
                     {
                         value = clsCommon.Language_Get(ltype, lcode, a, b, con.Name.ToString());
-                        if (value != "None") ((Control)((GroupControl)((object)con))).Text = value;
+                        if (value != "None") con.Text = value;
                     }
                     else if (tree != null)
                     {
@@ -727,9 +727,9 @@ namespace selvalin
         {
             // Keep the list open when focus moved into it with the Down arrow; otherwise hide it
             // as the code box loses focus.
-            if (!this.Listbox__num.Focused)
+            if (!this.Listbox_u_num.Focused)
             {
-                this.Listbox__num.Hide();
+                this.Listbox_u_num.Hide();
             }
         }
 
@@ -737,21 +737,21 @@ namespace selvalin
         {
             if (e.KeyCode == Keys.Down)
             {
-                this.Listbox__num.Focus();
+                this.Listbox_u_num.Focus();
             }
         }
 
-        private void LIstbox__num_KeyPress(object sender, KeyPressEventArgs e)
+        private void Listbox_u_num_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
             {
                 // Index 0 is the status line, so selecting it returns focus to the code box
                 // instead of copying it.
-                if (this.Listbox__num.SelectedIndex != 0)
+                if (this.Listbox_u_num.SelectedIndex != 0)
                 {
-                    this.Textbox_u_num.Text = this.Listbox__num.SelectedItem.ToString();
+                    this.Textbox_u_num.Text = this.Listbox_u_num.SelectedItem.ToString();
                     this.Textbox_uname.Focus();
-                    this.Listbox__num.Hide();
+                    this.Listbox_u_num.Hide();
                 }
                 else
                 {
@@ -766,24 +766,24 @@ namespace selvalin
 
         private void Textbox_u_num_TextChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = 0;
-            this.Listbox__num.Items.Clear();
-            this.Listbox__num.Hide();
+            int suffix_len = 0;
+            int next_num = 0;
+            this.Listbox_u_num.Items.Clear();
+            this.Listbox_u_num.Hide();
             // Collapse and hide the suggestion list on every keystroke; it is rebuilt from the
             // database and shown again below only when the text is not blank.
-            this.Listbox__num.Height = 20;
+            this.Listbox_u_num.Height = 20;
             if (this.Textbox_u_num.Text.Trim() != "")
             {
                 try
                 {
                     // Item 0 is always a status line, not a code. The key and mouse handlers treat
                     // index 0 as "no selection".
-                    this.Listbox__num.Items.Insert(0, "(Available code)");
+                    this.Listbox_u_num.Items.Insert(0, "(Available code)");
                     DataTable table = this.Dbconn.Db_load_num(this.Textbox_u_num.Text.Trim(), "Users", "ucode");
                     if (table.Rows.Count != 0)
                     {
-                        this.Listbox__num.Height = 50;
+                        this.Listbox_u_num.Height = 50;
                         for (int i = 0; i < table.Rows.Count; i++)
                         {
                             // Worked example: the user types "EMP" and the database holds
@@ -794,19 +794,19 @@ namespace selvalin
                             {
                                 // An exact (case-insensitive) match turns item 0 into a warning
                                 // instead of a suggestion.
-                                this.Listbox__num.Items[0] = "(Already it exists)";
+                                this.Listbox_u_num.Items[0] = "(Already it exists)";
                             }
                             else if (this.Check_int(table.Rows[i][0].ToString().Substring(this.Textbox_u_num.Text.Length)))
                             {
-                                num = table.Rows[i][0].ToString().Substring(this.Textbox_u_num.Text.Length).Length;
-                                num2 = Convert.ToInt32(table.Rows[i][0].ToString().Substring(this.Textbox_u_num.Text.Length)) + 1;
-                                string str = num2.ToString();
-                                num2 = str.Length;
-                                for (int j = 0; j < (num - num2); j++)
+                                suffix_len = table.Rows[i][0].ToString().Substring(this.Textbox_u_num.Text.Length).Length;
+                                next_num = Convert.ToInt32(table.Rows[i][0].ToString().Substring(this.Textbox_u_num.Text.Length)) + 1;
+                                string str = next_num.ToString();
+                                next_num = str.Length;
+                                for (int j = 0; j < (suffix_len - next_num); j++)
                                 {
                                     str = "0" + str;
                                 }
-                                this.Listbox__num.Items.Add(this.Textbox_u_num.Text + str);
+                                this.Listbox_u_num.Items.Add(this.Textbox_u_num.Text + str);
                             }
                         }
                     }
@@ -815,7 +815,7 @@ namespace selvalin
                 {
                     this.Dbconn.exception(exception.ToString());
                 }
-                this.Listbox__num.Show();
+                this.Listbox_u_num.Show();
             }
         }
 
@@ -1228,7 +1228,7 @@ namespace selvalin
             Button_input = new SimpleButton();
             Button_addpart = new SimpleButton();
             Combobox_part_num = new LookUpEdit();
-            Listbox__num = new ListBox();
+            Listbox_u_num = new ListBox();
             DateTime_udate = new DateEdit();
             label9 = new LabelControl();
             Textbox_upass = new TextEdit();
@@ -1480,16 +1480,16 @@ namespace selvalin
             this.Combobox_part_num.TabIndex = 3;
             this.Combobox_part_num.KeyPress += new KeyPressEventHandler(this.Combobox_part_num_KeyPress);
             this.Combobox_part_num.KeyUp += new KeyEventHandler(this.Combobox_part_num_KeyUp);
-            this.Listbox__num.BorderStyle = BorderStyle.FixedSingle;
-            this.Listbox__num.Font = new Font("Tahoma", 9f);
-            this.Listbox__num.ItemHeight = 14;
-            this.Listbox__num.Location = new Point(0xb2, 0x40);
-            this.Listbox__num.Name = "Listbox__num";
-            this.Listbox__num.Size = new Size(0x9c, 2);
-            this.Listbox__num.TabIndex = 0x16;
-            this.Listbox__num.Visible = false;
-            this.Listbox__num.KeyPress += new KeyPressEventHandler(this.LIstbox__num_KeyPress);
-            this.Listbox__num.MouseUp += new MouseEventHandler(this.Listbox__num_MouseUp);
+            this.Listbox_u_num.BorderStyle = BorderStyle.FixedSingle;
+            this.Listbox_u_num.Font = new Font("Tahoma", 9f);
+            this.Listbox_u_num.ItemHeight = 14;
+            this.Listbox_u_num.Location = new Point(0xb2, 0x40);
+            this.Listbox_u_num.Name = "Listbox_u_num";
+            this.Listbox_u_num.Size = new Size(0x9c, 2);
+            this.Listbox_u_num.TabIndex = 0x16;
+            this.Listbox_u_num.Visible = false;
+            this.Listbox_u_num.KeyPress += new KeyPressEventHandler(this.Listbox_u_num_KeyPress);
+            this.Listbox_u_num.MouseUp += new MouseEventHandler(this.Listbox_u_num_MouseUp);
             this.DateTime_udate.EditValue = new DateTime(0x7dd, 11, 0x12, 0, 0, 0, 0);
             this.DateTime_udate.Location = new Point(0xab, 0x48);
             this.DateTime_udate.Name = "DateTime_udate";
@@ -1810,7 +1810,7 @@ namespace selvalin
             this.groupBox2.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.groupBox2.Controls.Add(this.Textbox_status);
             this.groupBox2.Controls.Add(this.label10);
-            this.groupBox2.Controls.Add(this.Listbox__num);
+            this.groupBox2.Controls.Add(this.Listbox_u_num);
             this.groupBox2.Controls.Add(this.label1);
             this.groupBox2.Controls.Add(this.Textbox_u_num);
             this.groupBox2.Controls.Add(this.Button_addpart);
@@ -2310,7 +2310,7 @@ namespace selvalin
 
         public void update_fill(int number)
         {
-            string[] strArray = new string[15];
+            string[] fields = new string[15];
             try
             {
                 this.num = number;
@@ -2318,77 +2318,77 @@ namespace selvalin
                 // name, 4–8 contacts and address, 9 hire date, 12 position, 13 memo, 14 zip code,
                 // 15 pay type, 16 price, 17 amount, 18 step, 21 family count, 22 account, 23
                 // email.
-                strArray = this.Dbconn.Db_user_load(number);
-                this.Textbox_u_num.Text = strArray[0];
-                this._num = strArray[0];
-                this.Textbox_upass.Text = strArray[1];
+                fields = this.Dbconn.Db_user_load(number);
+                this.Textbox_u_num.Text = fields[0];
+                this._num = fields[0];
+                this.Textbox_upass.Text = fields[1];
                 for (int i = 0; i < this.dt.Rows.Count; i++)
                 {
                     // Column 1 of the department table is the code stored with the user. The
                     // matching row index is kept in Tag so INPUTUSER_Load can reapply it after the
                     // form's handle exists.
-                    if (this.dt.Rows[i][1].ToString() == strArray[2])
+                    if (this.dt.Rows[i][1].ToString() == fields[2])
                     {
                         this.Combobox_part_num.Tag = i;
                         this.Combobox_part_num.ItemIndex = i;
                         break;
                     }
                 }
-                this.Textbox_uname.Text = strArray[3];
-                this.Textbox_uphone.Text = strArray[4];
-                this.Textbox_ucellphone.Text = strArray[5];
-                this.Textbox_uaddress1.Text = strArray[6];
-                this.Textbox_uaddress2.Text = strArray[7];
-                this.Textbox_uresno.Text = strArray[8];
-                this.DateTime_udate.DateTime = Convert.ToDateTime(strArray[9]);
-                this.Textbox_status.Text = strArray[12];
-                this.Textbox_memo.Text = strArray[13];
-                this.Textbox_zipcode.Text = strArray[14];
+                this.Textbox_uname.Text = fields[3];
+                this.Textbox_uphone.Text = fields[4];
+                this.Textbox_ucellphone.Text = fields[5];
+                this.Textbox_uaddress1.Text = fields[6];
+                this.Textbox_uaddress2.Text = fields[7];
+                this.Textbox_uresno.Text = fields[8];
+                this.DateTime_udate.DateTime = Convert.ToDateTime(fields[9]);
+                this.Textbox_status.Text = fields[12];
+                this.Textbox_memo.Text = fields[13];
+                this.Textbox_zipcode.Text = fields[14];
 
                 // Maps the stored pay-type letter back to its combo text. This is the reverse of
                 // the Tag set in comboStype_SelectedIndexChanged, and any letter other than "m" or
                 // "t" falls back to annual pay.
-                if (strArray[15] == "m") this.comboStype.Text = "월급";
-                else if (strArray[15] == "t") this.comboStype.Text = "시급";
+                if (fields[15] == "m") this.comboStype.Text = "월급";
+                else if (fields[15] == "t") this.comboStype.Text = "시급";
                 else this.comboStype.Text = "연봉";
 
-                this.spinPrice.Value = Convert.ToDecimal(strArray[16]);
-                this.spinAmount.Value = Convert.ToDecimal(strArray[17]);
-                this.spinsStep.Value = Convert.ToInt32(strArray[18]);
+                this.spinPrice.Value = Convert.ToDecimal(fields[16]);
+                this.spinAmount.Value = Convert.ToDecimal(fields[17]);
+                this.spinsStep.Value = Convert.ToInt32(fields[18]);
 
-                if (Convert.ToDateTime(strArray[19]) == Convert.ToDateTime("9999-12-31")) this.checkOCheck.Checked = false;
+                if (Convert.ToDateTime(fields[19]) == Convert.ToDateTime("9999-12-31")) this.checkOCheck.Checked = false;
                 else this.checkOCheck.Checked = true;
                 // The stored leave date is restored; "9999-12-31" is the "not left" marker, the
                 // same value the constructor and checkOCheck_CheckedChanged use.
-                this.DateTime_odate.EditValue = Convert.ToDateTime(strArray[19]);
+                this.DateTime_odate.EditValue = Convert.ToDateTime(fields[19]);
 
-                this.spinsDate.Value = Convert.ToInt32(strArray[20]);
-                this.spinFamilyCount.Value = Convert.ToInt32(strArray[21]);
+                this.spinsDate.Value = Convert.ToInt32(fields[20]);
+                this.spinFamilyCount.Value = Convert.ToInt32(fields[21]);
 
                 // The account is stored as "bank)number", the form both save handlers build. It is
                 // restored only when splitting on ')' gives exactly two parts, so a number
                 // containing ')' leaves both fields unchanged.
-                string[] str2 = strArray[22].Split(new char[] { ')' });
-                if (str2.Length == 2)
+                string[] account = fields[22].Split(new char[] { ')' });
+                if (account.Length == 2)
                 {
-                    this.comboAccount.Text = str2[0];
-                    this.txtAccount.Text = str2[1];
+                    this.comboAccount.Text = account[0];
+                    this.txtAccount.Text = account[1];
                 }
 
-                this.Textbox_email.Text = strArray[23];
+                this.Textbox_email.Text = fields[23];
 
-                this.Listbox__num.Visible = false;
+                this.Listbox_u_num.Visible = false;
                 // Start from all-checked so that only the stored tags end up unchecked.
                 this.Treeview_main2.CheckAll();
-                if (strArray[10] != "")
+                if (fields[10] != "")
                 {
                     // The denied-menu list is stored as comma-joined node tags, the form that
                     // search2 builds. Each tag is unchecked wherever it appears in the tree, after
                     // CheckAll has first granted everything.
-                    string[] strArray3 = strArray[11].Split(new char[] { ',' });
-                    for (int j = 0; j < strArray3.Length; j++)
+                    string[] tags = fields[11].Split(new char[] { ',' });
+                    for (int j = 0; j < tags.Length; j++)
                     {
-                        this.checkNode2(this.Treeview_main2, strArray3[j]);
+                        this.checkNode2(this.Treeview_main2, tags[j]);
                     }
                 }
             }
@@ -2401,7 +2401,7 @@ namespace selvalin
             // Loading the record fires the change handlers, which clear form_exit; it is set back
             // so an unedited record closes without a prompt.
             this.form_exit = true;
-            this.Listbox__num.Visible = false;
+            this.Listbox_u_num.Visible = false;
         }
 
         private void INPUTUSER_Load(object sender, EventArgs e)
@@ -2422,19 +2422,19 @@ namespace selvalin
             this.Text = clsCommon.Language_Get(ltype, lcode, message, formid, Name);
         }
 
-        private void Listbox__num_MouseUp(object sender, MouseEventArgs e)
+        private void Listbox_u_num_MouseUp(object sender, MouseEventArgs e)
         {
             // Any click closes the list. Only a real suggestion (index above 0) replaces the typed
             // code.
-            if (this.Listbox__num.SelectedIndex > 0)
+            if (this.Listbox_u_num.SelectedIndex > 0)
             {
-                this.Textbox_u_num.Text = this.Listbox__num.SelectedItem.ToString();
-                this.Listbox__num.Visible = false;
+                this.Textbox_u_num.Text = this.Listbox_u_num.SelectedItem.ToString();
+                this.Listbox_u_num.Visible = false;
                 this.Textbox_uname.Focus();
             }
             else
             {
-                this.Listbox__num.Visible = false;
+                this.Listbox_u_num.Visible = false;
                 this.Textbox_uname.Focus();
             }
         }
@@ -2468,14 +2468,14 @@ namespace selvalin
         /// </summary>
         private void Treeview_main2_AfterCheckNode(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
         {
-            bool flag = e.Node.Checked;
+            bool nodeChecked = e.Node.Checked;
             if (this.Treeview_main2.Selection != null)
             {
                 if (e.Node.Nodes.Count > 0)
                 {
                     foreach (TreeListNode node in e.Node.Nodes)
                     {
-                        node.Checked = flag;
+                        node.Checked = nodeChecked;
                     }
                 }
             }
