@@ -51,7 +51,7 @@ namespace selvalin
             this.Combobox_uname = new DevExpress.XtraEditors.LookUpEdit();
             this.Button_input = new DevExpress.XtraEditors.SimpleButton();
             this.Button_clear = new DevExpress.XtraEditors.SimpleButton();
-            this.Listbox__num = new System.Windows.Forms.ListBox();
+            this.Listbox_o_num = new System.Windows.Forms.ListBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.Combobox_use = new DevExpress.XtraEditors.ComboBoxEdit();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
@@ -296,18 +296,18 @@ namespace selvalin
             this.Button_clear.Text = "취소";
             this.Button_clear.Click += new System.EventHandler(this.Button_clear_Click);
             // 
-            // Listbox__num
+            // Listbox_o_num
             // 
-            this.Listbox__num.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Listbox__num.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.Listbox__num.ItemHeight = 14;
-            this.Listbox__num.Location = new System.Drawing.Point(161, 70);
-            this.Listbox__num.Name = "Listbox__num";
-            this.Listbox__num.Size = new System.Drawing.Size(164, 2);
-            this.Listbox__num.TabIndex = 1;
-            this.Listbox__num.Visible = false;
-            this.Listbox__num.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Listbox__num_KeyPress);
-            this.Listbox__num.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Listbox__num_MouseUp);
+            this.Listbox_o_num.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Listbox_o_num.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.Listbox_o_num.ItemHeight = 14;
+            this.Listbox_o_num.Location = new System.Drawing.Point(161, 70);
+            this.Listbox_o_num.Name = "Listbox_o_num";
+            this.Listbox_o_num.Size = new System.Drawing.Size(164, 2);
+            this.Listbox_o_num.TabIndex = 1;
+            this.Listbox_o_num.Visible = false;
+            this.Listbox_o_num.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Listbox_o_num_KeyPress);
+            this.Listbox_o_num.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Listbox_o_num_MouseUp);
             // 
             // groupBox2
             // 
@@ -317,7 +317,7 @@ namespace selvalin
             this.groupBox2.Controls.Add(this.labelControl2);
             this.groupBox2.Controls.Add(this.Textbox_bacode);
             this.groupBox2.Controls.Add(this.label19);
-            this.groupBox2.Controls.Add(this.Listbox__num);
+            this.groupBox2.Controls.Add(this.Listbox_o_num);
             this.groupBox2.Controls.Add(this.Textbox_o_num);
             this.groupBox2.Controls.Add(this.label1);
             this.groupBox2.Controls.Add(this.Combobox_otype);
@@ -1075,7 +1075,7 @@ namespace selvalin
         private DevExpress.XtraEditors.LookUpEdit Combobox_uname;
         private DevExpress.XtraEditors.SimpleButton Button_input;
         private DevExpress.XtraEditors.SimpleButton Button_clear;
-        private System.Windows.Forms.ListBox Listbox__num;
+        private System.Windows.Forms.ListBox Listbox_o_num;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.GroupBox groupBox4;
         private DevExpress.XtraEditors.LabelControl Label_option;

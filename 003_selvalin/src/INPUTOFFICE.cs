@@ -46,7 +46,7 @@ namespace selvalin
                         style(this);
                         num = -1;
                         tema = "0";
-                        Listbox__num.Hide();
+                        Listbox_o_num.Hide();
                         Dbconn.SettingCombobox(ref this.Combobox_otype, "otype", "type");
                         if (clsCommon.LANGUAGE_TYPE == clsCommon.language_enum.Vietnam)
                         {
@@ -308,18 +308,18 @@ namespace selvalin
             this.Close(); 
         }
 
-        private void Listbox__num_KeyPress(object sender, KeyPressEventArgs e)
+        private void Listbox_o_num_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
             {
                 // Any key pressed on the list, not only Enter, copies the selected item when it is
                 // not the header. If nothing is selected, SelectedIndex is -1, SelectedItem is
                 // null, and the call throws into the catch.
-                if (Listbox__num.SelectedIndex != 0)
+                if (Listbox_o_num.SelectedIndex != 0)
                 {
-                    this.Textbox_o_num.Text = Listbox__num.SelectedItem.ToString();
+                    this.Textbox_o_num.Text = Listbox_o_num.SelectedItem.ToString();
                     this.Textbox_onames.Focus();
-                    Listbox__num.Hide();
+                    Listbox_o_num.Hide();
                 }
                 else
                 {
@@ -340,30 +340,30 @@ namespace selvalin
             string s;
             // The list is rebuilt on every keystroke, so old suggestions never survive a change to
             // the text.
-            Listbox__num.Items.Clear();
-            Listbox__num.Hide();
+            Listbox_o_num.Items.Clear();
+            Listbox_o_num.Hide();
             // Height is reset before every lookup. It grows to 50 only when the database returns
             // rows.
-            Listbox__num.Height = 20;
+            Listbox_o_num.Height = 20;
             if (Textbox_o_num.Text.Trim() != "")
             {
                 try
                 {
                     // Index 0 is always a status line, never a code. The selection handlers treat
                     // index 0 as "no choice".
-                    Listbox__num.Items.Insert(0, "(Available code)");
+                    Listbox_o_num.Items.Insert(0, "(Available code)");
                     DataTable dtss;
                     dtss = Dbconn.Db_load_num(this.Textbox_o_num.Text.Trim(), "Office", "ocode");
                     if (dtss.Rows.Count != 0)
                     {
-                        Listbox__num.Height = 50;
+                        Listbox_o_num.Height = 50;
                         for (int i = 0; i < dtss.Rows.Count; i++)
                         {
                             // An exact match, ignoring case, replaces the header item instead of
                             // being offered as a suggestion.
                             if (this.Textbox_o_num.Text.ToLower() == dtss.Rows[i][0].ToString().ToLower())
                             {
-                                Listbox__num.Items[0] = "(Already it exists)";
+                                Listbox_o_num.Items[0] = "(Already it exists)";
                                 continue;
                             }
 
@@ -392,7 +392,7 @@ namespace selvalin
                                 {
                                     s = "0" + s;
                                 }
-                                Listbox__num.Items.Add(this.Textbox_o_num.Text + s);
+                                Listbox_o_num.Items.Add(this.Textbox_o_num.Text + s);
                             }
                         }
                     }
@@ -403,7 +403,7 @@ namespace selvalin
                 catch (Exception ee)
                 {
                     exception(ee.ToString());
-                } Listbox__num.Show();
+                } Listbox_o_num.Show();
             }
         }
 
@@ -434,7 +434,7 @@ namespace selvalin
         {
             if (e.KeyCode == Keys.Down)
             {
-                Listbox__num.Focus();
+                Listbox_o_num.Focus();
             }
         }
 
@@ -442,9 +442,9 @@ namespace selvalin
         {
             // The list stays open when focus moves into it, so Down-arrow navigation from the code
             // box keeps working.
-            if (!Listbox__num.Focused)
+            if (!Listbox_o_num.Focused)
             {
-                Listbox__num.Hide();
+                Listbox_o_num.Hide();
             }
         }
         public void update_fill(int number)
@@ -521,7 +521,7 @@ namespace selvalin
                 }
                 // Setting the code text above triggered TextChanged, which showed suggestions.
                 // This hides them for the edit case.
-                Listbox__num.Visible = false;
+                Listbox_o_num.Visible = false;
 
             }
             catch (Exception ex)
@@ -732,7 +732,7 @@ namespace selvalin
                 this.Textbox_option2.Text = "";
                 this.Checkbox_tema.Checked = false;
                 this.Textbox_pass.Text = "";
-                Listbox__num.Visible = false;
+                Listbox_o_num.Visible = false;
 
                 Textbox_bacode.Text = "";
                 Textbox_bank.Text = "";
@@ -984,20 +984,20 @@ namespace selvalin
             Textbox_onamed.Text = Textbox_onames.Text;
         }
 
-        private void Listbox__num_MouseUp(object sender, MouseEventArgs e)
+        private void Listbox_o_num_MouseUp(object sender, MouseEventArgs e)
         {
 
             // A click on the header row, or outside any item, only closes the list and leaves the
             // code unchanged.
-            if (Listbox__num.SelectedIndex > 0)
+            if (Listbox_o_num.SelectedIndex > 0)
             {
-                this.Textbox_o_num.Text = Listbox__num.SelectedItem.ToString();
-                this.Listbox__num.Visible = false;
+                this.Textbox_o_num.Text = Listbox_o_num.SelectedItem.ToString();
+                this.Listbox_o_num.Visible = false;
                 this.Textbox_onames.Focus();
             }
             else
             {
-                this.Listbox__num.Visible = false;
+                this.Listbox_o_num.Visible = false;
                 this.Textbox_onames.Focus();
             }
         }
