@@ -27,7 +27,7 @@ namespace selvalin
         private DevExpress.XtraEditors.TextEdit Textbox_baurl;
         private DevExpress.XtraEditors.SimpleButton Button_input;
         private DevExpress.XtraEditors.SimpleButton Button_clear;
-        private System.Windows.Forms.ListBox Listbox__num;
+        private System.Windows.Forms.ListBox Listbox_ba_num;
         private System.Windows.Forms.GroupBox groupBox1;
         private DevExpress.XtraEditors.LabelControl label7;
         private DevExpress.XtraEditors.TextEdit Textbox_baname;
@@ -60,7 +60,7 @@ namespace selvalin
                 Textbox_ba_num.Focus();
 
                 // Hidden until the first keystroke in the code box produces suggestions.
-                Listbox__num.Hide();
+                Listbox_ba_num.Hide();
 
             }catch(Exception e)
             {
@@ -145,7 +145,7 @@ namespace selvalin
             this.Textbox_baurl = new DevExpress.XtraEditors.TextEdit();
             this.Button_input = new DevExpress.XtraEditors.SimpleButton();
             this.Button_clear = new DevExpress.XtraEditors.SimpleButton();
-            this.Listbox__num = new System.Windows.Forms.ListBox();
+            this.Listbox_ba_num = new System.Windows.Forms.ListBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.Textbox_person = new DevExpress.XtraEditors.TextEdit();
             this.label5 = new DevExpress.XtraEditors.LabelControl();
@@ -270,24 +270,24 @@ namespace selvalin
             this.Button_clear.Text = "취 소";
             this.Button_clear.Click += new System.EventHandler(this.Button_clear_Click);
             // 
-            // Listbox__num
+            // Listbox_ba_num
             // 
-            this.Listbox__num.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Listbox__num.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.Listbox__num.ItemHeight = 14;
-            this.Listbox__num.Location = new System.Drawing.Point(116, 40);
-            this.Listbox__num.Name = "Listbox__num";
-            this.Listbox__num.Size = new System.Drawing.Size(184, 2);
-            this.Listbox__num.TabIndex = 13;
-            this.Listbox__num.Visible = false;
-            this.Listbox__num.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Listbox__num_KeyPress);
-			this.Listbox__num.MouseUp += new System.Windows.Forms.MouseEventHandler(listb_MouseUp);
+            this.Listbox_ba_num.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Listbox_ba_num.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.Listbox_ba_num.ItemHeight = 14;
+            this.Listbox_ba_num.Location = new System.Drawing.Point(116, 40);
+            this.Listbox_ba_num.Name = "Listbox_ba_num";
+            this.Listbox_ba_num.Size = new System.Drawing.Size(184, 2);
+            this.Listbox_ba_num.TabIndex = 13;
+            this.Listbox_ba_num.Visible = false;
+            this.Listbox_ba_num.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Listbox_ba_num_KeyPress);
+			this.Listbox_ba_num.MouseUp += new System.Windows.Forms.MouseEventHandler(listb_MouseUp);
             // 
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.Textbox_person);
             this.groupBox1.Controls.Add(this.label5);
-            this.groupBox1.Controls.Add(this.Listbox__num);
+            this.groupBox1.Controls.Add(this.Listbox_ba_num);
             this.groupBox1.Controls.Add(this.Textbox_baname);
             this.groupBox1.Controls.Add(this.label7);
             this.groupBox1.Controls.Add(this.label1);
@@ -427,15 +427,15 @@ namespace selvalin
                 exception(ee.ToString());
             }
         }
-        private void Listbox__num_KeyPress(object sender, KeyPressEventArgs e)
+        private void Listbox_ba_num_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
             {
-                if (Listbox__num.SelectedIndex != 0)
+                if (Listbox_ba_num.SelectedIndex != 0)
                 {
-                    Textbox_ba_num.Text = Listbox__num.SelectedItem.ToString();
+                    Textbox_ba_num.Text = Listbox_ba_num.SelectedItem.ToString();
                     Textbox_baname.Focus();
-                    Listbox__num.Hide();
+                    Listbox_ba_num.Hide();
                 }
                 else
                 {
@@ -453,9 +453,9 @@ namespace selvalin
             int number1 = 0;
             // Every keystroke rebuilds the suggestion list from scratch and hides it. It is shown
             // again only when the trimmed text is non-empty.
-            Listbox__num.Items.Clear();
-            Listbox__num.Hide();
-            Listbox__num.Height = 20;
+            Listbox_ba_num.Items.Clear();
+            Listbox_ba_num.Hide();
+            Listbox_ba_num.Height = 20;
 
             if (Textbox_ba_num.Text.Trim() != "")
             {
@@ -463,7 +463,7 @@ namespace selvalin
                 {
                     // Index 0 is always a header row, not a code. The selection handlers only copy
                     // items at index 1 or above.
-                    Listbox__num.Items.Insert(0, "(Available code)");
+                    Listbox_ba_num.Items.Insert(0, "(Available code)");
 
                     string result;
                     DataTable dt = new DataTable();
@@ -473,7 +473,7 @@ namespace selvalin
                     {
                         // The list is kept at 20 px when nothing matches, so only the header
                         // shows. It grows to 50 px once at least one stored code matches.
-                        Listbox__num.Height = 50;
+                        Listbox_ba_num.Height = 50;
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
                             // The comparison ignores case, so a stored code that differs from the
@@ -481,7 +481,7 @@ namespace selvalin
                             // case the header row is relabelled instead of adding a suggestion.
                             if (Textbox_ba_num.Text.ToLower() == dt.Rows[i][0].ToString().ToLower())
                             {
-                                Listbox__num.Items[0] = "(Already it exists)";
+                                Listbox_ba_num.Items[0] = "(Already it exists)";
                             }
                             else
                             {
@@ -504,7 +504,7 @@ namespace selvalin
                                     {
                                         result = "0" + result;
                                     }
-                                    Listbox__num.Items.Add(Textbox_ba_num.Text + result);
+                                    Listbox_ba_num.Items.Add(Textbox_ba_num.Text + result);
                                 }
                             }
                         }
@@ -515,23 +515,23 @@ namespace selvalin
                     exception(err.ToString());
                 }
 
-                Listbox__num.Show();
+                Listbox_ba_num.Show();
             }
         }
         private void Textbox_ba_num_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Down)
             {
-                Listbox__num.Focus();
+                Listbox_ba_num.Focus();
             }
         }
         private void Textbox_ba_num_Leave(object sender, EventArgs e)
         {
             // Pressing Down moves focus into the list, which also fires Leave. The list stays
             // visible in that case so a code can be picked.
-            if (!Listbox__num.Focused)
+            if (!Listbox_ba_num.Focused)
             {
-                Listbox__num.Hide();
+                Listbox_ba_num.Hide();
             }
         }
 
@@ -719,7 +719,7 @@ namespace selvalin
                 Textbox_person.Text = "";
                 Checkbox_baact.Checked = false;
 
-                Listbox__num.Visible = false;
+                Listbox_ba_num.Visible = false;
 
                 Textbox_ba_num.Focus();
 
@@ -736,12 +736,12 @@ namespace selvalin
         /// _num and number, and Db_bank_input receives them together with num. The returned array
         /// is read at indexes 0 to 5.
         /// </summary>
-        public void update_fill(int num1)
+        public void update_fill(int row_num)
         {
             try
             {
                 String[] txt = new string[6];
-                num = num1;
+                num = row_num;
 
                 txt = Dbconn.Db_bank_load(num);
 
@@ -759,7 +759,7 @@ namespace selvalin
 
                 Textbox_person.Text = txt[5];
 
-                Listbox__num.Visible = false;
+                Listbox_ba_num.Visible = false;
 
                 // Filling the text boxes fires TextChanged, but no key was pressed, so the form is
                 // marked as unchanged again.
@@ -805,15 +805,15 @@ namespace selvalin
         {
             // Clicking the header row or empty space just closes the list and moves on without
             // changing the typed code.
-            if (Listbox__num.SelectedIndex > 0)
+            if (Listbox_ba_num.SelectedIndex > 0)
             {
-                Textbox_ba_num.Text = Listbox__num.SelectedItem.ToString();
-                Listbox__num.Visible = false;
+                Textbox_ba_num.Text = Listbox_ba_num.SelectedItem.ToString();
+                Listbox_ba_num.Visible = false;
                 Textbox_baname.Focus();
             }
             else
             {
-                Listbox__num.Visible = false;
+                Listbox_ba_num.Visible = false;
                 Textbox_baname.Focus();
             }
         }
@@ -850,49 +850,49 @@ namespace selvalin
                     {
                         strCon = clsCommon.Language_Get(strUser, strType, strPage, strFormname, _ctl.Name.ToString());
                         if (strCon != "None")                        
-                            ((Button)_ctl).Text = strCon;
+                            _ctl.Text = strCon;
                     }
                     else if (_octl2 != null)
                     {
                         strCon = clsCommon.Language_Get(strUser, strType, strPage, strFormname, _ctl.Name.ToString());
                         if (strCon != "None")
-                            ((Label)_ctl).Text = strCon;
+                            _ctl.Text = strCon;
                     }
                     else if (_oct3 != null)
                     {
                         strCon = clsCommon.Language_Get(strUser, strType, strPage, strFormname, _ctl.Name.ToString());
                         if (strCon != "None")
-                            ((LinkLabel)_ctl).Text = strCon;
+                            _ctl.Text = strCon;
                     }
                     else if (_octl1 != null)
                     {
                         strCon = clsCommon.Language_Get(strUser, strType, strPage, strFormname, _ctl.Name.ToString());
                         if (strCon != "None")
-                            ((GroupBox)_ctl).Text = strCon;
+                            _ctl.Text = strCon;
                     }
                     else if (_oct4 != null)
                     {
                         strCon = clsCommon.Language_Get(strUser, strType, strPage, strFormname, _ctl.Name.ToString());
                         if (strCon != "None")
-                            ((SimpleButton)_ctl).Text = strCon;
+                            _ctl.Text = strCon;
                     }
                     else if (_oct5 != null)
                     {
                         strCon = clsCommon.Language_Get(strUser, strType, strPage, strFormname, _ctl.Name.ToString());
                         if (strCon != "None")
-                            ((LabelControl)_ctl).Text = strCon;
+                            _ctl.Text = strCon;
                     }
                     else if (_oct6 != null)
                     {
                         strCon = clsCommon.Language_Get(strUser, strType, strPage, strFormname, _ctl.Name.ToString());
                         if (strCon != "None")
-                            ((DevExpress.XtraTab.XtraTabPage)_ctl).Text = strCon;
+                            _ctl.Text = strCon;
                     }
                     else if (_oct7 != null)
                     {
                         strCon = clsCommon.Language_Get(strUser, strType, strPage, strFormname, _ctl.Name.ToString());
                         if (strCon != "None")
-                            ((GroupControl)_ctl).Text = strCon;
+                            _ctl.Text = strCon;
                     }
                     
                     Convert_Language(_ctl);
