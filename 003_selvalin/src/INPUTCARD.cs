@@ -20,7 +20,7 @@ namespace selvalin
         private DevExpress.XtraEditors.TextEdit Textbox_ba_num;
         private DevExpress.XtraEditors.TextEdit Textbox_baname;
         private DevExpress.XtraEditors.TextEdit Textbox_baamount;
-        private ListBox Listbox__num;
+        private ListBox Listbox_ba_num;
         private DevExpress.XtraEditors.SimpleButton Button_input;
         private DevExpress.XtraEditors.SimpleButton Button_cancel;
         private bool first = true;
@@ -37,7 +37,7 @@ namespace selvalin
                 this.Dbconn = Dbconn;
                 if (Dbconn.Oledb_run()) Dbconn.Oledb_Open();
                 Textbox_baamount.Focus();
-                Listbox__num.Hide();
+                Listbox_ba_num.Hide();
                 num = -1;
                 style(this); 
             }
@@ -102,7 +102,7 @@ namespace selvalin
             this.Button_input = new DevExpress.XtraEditors.SimpleButton();
             this.Button_cancel = new DevExpress.XtraEditors.SimpleButton();
             this.Textbox_baamount = new DevExpress.XtraEditors.TextEdit();
-            this.Listbox__num = new System.Windows.Forms.ListBox();
+            this.Listbox_ba_num = new System.Windows.Forms.ListBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.Label_option = new DevExpress.XtraEditors.LabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.Textbox_ba_num.Properties)).BeginInit();
@@ -207,22 +207,22 @@ namespace selvalin
             this.Textbox_baamount.TabIndex = 2;
             this.Textbox_baamount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_baamount_KeyPress);
             // 
-            // Listbox__num
+            // Listbox_ba_num
             // 
-            this.Listbox__num.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Listbox__num.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.Listbox__num.ItemHeight = 14;
-            this.Listbox__num.Location = new System.Drawing.Point(104, 40);
-            this.Listbox__num.Name = "Listbox__num";
-            this.Listbox__num.Size = new System.Drawing.Size(180, 2);
-            this.Listbox__num.TabIndex = 14;
-            this.Listbox__num.Visible = false;
-            this.Listbox__num.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Listbox__num_KeyPress);
-            this.Listbox__num.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Listbox__num_MouseUp);
+            this.Listbox_ba_num.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Listbox_ba_num.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.Listbox_ba_num.ItemHeight = 14;
+            this.Listbox_ba_num.Location = new System.Drawing.Point(104, 40);
+            this.Listbox_ba_num.Name = "Listbox_ba_num";
+            this.Listbox_ba_num.Size = new System.Drawing.Size(180, 2);
+            this.Listbox_ba_num.TabIndex = 14;
+            this.Listbox_ba_num.Visible = false;
+            this.Listbox_ba_num.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Listbox_ba_num_KeyPress);
+            this.Listbox_ba_num.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Listbox_ba_num_MouseUp);
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.Listbox__num);
+            this.groupBox1.Controls.Add(this.Listbox_ba_num);
             this.groupBox1.Controls.Add(this.Textbox_ba_num);
             this.groupBox1.Controls.Add(this.Textbox_baname);
             this.groupBox1.Controls.Add(this.label1);
@@ -317,17 +317,17 @@ namespace selvalin
             }
         }
 
-        private void Listbox__num_KeyPress(object sender, KeyPressEventArgs e)
+        private void Listbox_ba_num_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
             {
                 // Enter or any key on a real suggestion copies it into the code field; on the
                 // status row focus goes back to the text box.
-                if (Listbox__num.SelectedIndex != 0 && Listbox__num.SelectedIndex != -1)
+                if (Listbox_ba_num.SelectedIndex != 0 && Listbox_ba_num.SelectedIndex != -1)
                 {
-                    Textbox_ba_num.Text = Listbox__num.SelectedItem.ToString();
+                    Textbox_ba_num.Text = Listbox_ba_num.SelectedItem.ToString();
                     Textbox_baname.Focus();
-                    Listbox__num.Hide();
+                    Listbox_ba_num.Hide();
                 }
                 else
                 {
@@ -347,9 +347,9 @@ namespace selvalin
             string last_num_2 = "";
             // The suggestion list is rebuilt on every keystroke, including text set in code by
             // update_fill, clear and a list pick.
-            Listbox__num.Items.Clear();
-            Listbox__num.Hide();
-            Listbox__num.Height = 20;
+            Listbox_ba_num.Items.Clear();
+            Listbox_ba_num.Hide();
+            Listbox_ba_num.Height = 20;
             if (Textbox_ba_num.Text.Trim() != "")
             {
                 try
@@ -357,11 +357,11 @@ namespace selvalin
 
                     // Row 0 is reserved for the status text; the list handlers treat index 0 as
                     // "no pick" because of this.
-                    Listbox__num.Items.Insert(0, "(Available code)");
+                    Listbox_ba_num.Items.Insert(0, "(Available code)");
                     DataTable tmp = Dbconn.Db_load_num(Textbox_ba_num.Text.Trim(), "Card", "bacode");
                     if (tmp.Rows.Count != 0)
                     {
-                        Listbox__num.Height = 50;
+                        Listbox_ba_num.Height = 50;
                         for (int a = 0; a < tmp.Rows.Count; a++)
                         {
                             if (Textbox_ba_num.Text.ToLower() == tmp.Rows[a][0].ToString().ToLower())
@@ -369,7 +369,7 @@ namespace selvalin
                                 // A case-insensitive exact match replaces the header row with the
                                 // duplicate warning, so row 0 is always a status line and never a
                                 // selectable code.
-                                Listbox__num.Items[0] = "(Already it exists)";
+                                Listbox_ba_num.Items[0] = "(Already it exists)";
                             }
                             else
                             {
@@ -389,7 +389,7 @@ namespace selvalin
                                     {
                                         last_num_2 = "0" + last_num_2;
                                     }
-                                    Listbox__num.Items.Add(Textbox_ba_num.Text + last_num_2);
+                                    Listbox_ba_num.Items.Add(Textbox_ba_num.Text + last_num_2);
 
                                 }
                             }
@@ -401,7 +401,7 @@ namespace selvalin
                     exception(ee.ToString());
                 }
 
-                Listbox__num.Show();
+                Listbox_ba_num.Show();
             }
         }
 
@@ -476,11 +476,11 @@ namespace selvalin
         {
             if (e.KeyCode == Keys.Down)
             {
-                if (Listbox__num.Visible)
+                if (Listbox_ba_num.Visible)
                 {
-                    Listbox__num.Focus();
-                    if (Listbox__num.Items.Count != 0)
-                        Listbox__num.SelectedItem = Listbox__num.Items[0];
+                    Listbox_ba_num.Focus();
+                    if (Listbox_ba_num.Items.Count != 0)
+                        Listbox_ba_num.SelectedItem = Listbox_ba_num.Items[0];
                 }
             }
         }
@@ -488,9 +488,9 @@ namespace selvalin
         private void Textbox_ba_num_Leave(object sender, EventArgs e)
         {
             // The list stays open while focus moves into it, for example after the Down key.
-            if (!Listbox__num.Focused)
+            if (!Listbox_ba_num.Focused)
             {
-                Listbox__num.Hide();
+                Listbox_ba_num.Hide();
             }
         }
 
@@ -510,7 +510,7 @@ namespace selvalin
                 _num = tmp[0];
                 Textbox_baname.Text = tmp[1];
                 Textbox_baamount.Text = tmp[2];
-                Listbox__num.Visible = false;
+                Listbox_ba_num.Visible = false;
             }
             catch (Exception ee)
             {
@@ -601,7 +601,7 @@ namespace selvalin
                 Textbox_baname.Text = "";
 
                 Textbox_baamount.Text = "";
-                Listbox__num.Visible = false;
+                Listbox_ba_num.Visible = false;
                 Textbox_ba_num.Focus();
             }
             catch (Exception ee)
@@ -706,19 +706,19 @@ namespace selvalin
             catch { }
         }
 
-        private void Listbox__num_MouseUp(object sender, MouseEventArgs e)
+        private void Listbox_ba_num_MouseUp(object sender, MouseEventArgs e)
         {
             // Unlike the key handler, a click on the status row also closes the list and moves on
             // to the card name.
-            if (Listbox__num.SelectedIndex != 0 && Listbox__num.SelectedIndex != -1)
+            if (Listbox_ba_num.SelectedIndex != 0 && Listbox_ba_num.SelectedIndex != -1)
             {
-                Textbox_ba_num.Text = Listbox__num.SelectedItem.ToString();
-                Listbox__num.Visible = false;
+                Textbox_ba_num.Text = Listbox_ba_num.SelectedItem.ToString();
+                Listbox_ba_num.Visible = false;
                 Textbox_baname.Focus();
             }
             else
             {
-                Listbox__num.Visible = false;
+                Listbox_ba_num.Visible = false;
                 Textbox_baname.Focus();
             }
         }
@@ -753,43 +753,43 @@ namespace selvalin
                     if (button != null)
                     {
                         lang = clsCommon.Language_Get(c, d, a, b, ctlControl.Name.ToString());
-                        if (lang != "None") ((System.Windows.Forms.Button)ctlControl).Text = lang;
+                        if (lang != "None") ctlControl.Text = lang;
 
                     }
                     else if (label != null)
                     {
                         lang = clsCommon.Language_Get(c, d, a, b, ctlControl.Name.ToString());
-                        if (lang != "None") ((System.Windows.Forms.Label)ctlControl).Text = lang;
+                        if (lang != "None") ctlControl.Text = lang;
                     }
                     else if (linklabel != null)
                     {
                         lang = clsCommon.Language_Get(c, d, a, b, ctlControl.Name.ToString());
-                        if (lang != "None") ((System.Windows.Forms.LinkLabel)ctlControl).Text = lang;
+                        if (lang != "None") ctlControl.Text = lang;
                     }
                     else if (groupbox != null)
                     {
                         lang = clsCommon.Language_Get(c, d, a, b, ctlControl.Name.ToString());
-                        if (lang != "None") ((System.Windows.Forms.GroupBox)ctlControl).Text = lang;
+                        if (lang != "None") ctlControl.Text = lang;
                     }
                     else if (commandbutton != null)
                     {
                         lang = clsCommon.Language_Get(c, d, a, b, ctlControl.Name.ToString());
-                        if (lang != "None") ((DevExpress.XtraEditors.SimpleButton)ctlControl).Text = lang;
+                        if (lang != "None") ctlControl.Text = lang;
                     }
                     else if (labelcontrol != null)
                     {
                         lang = clsCommon.Language_Get(c, d, a, b, ctlControl.Name.ToString());
-                        if (lang != "None") ((DevExpress.XtraEditors.LabelControl)ctlControl).Text = lang;
+                        if (lang != "None") ctlControl.Text = lang;
                     }
                     else if (xtratabpage != null)
                     {
                         lang = clsCommon.Language_Get(c, d, a, b, ctlControl.Name.ToString());
-                        if (lang != "None") ((DevExpress.XtraTab.XtraTabPage)ctlControl).Text = lang;
+                        if (lang != "None") ctlControl.Text = lang;
                     }
                     else if (groupControl != null)
                     {
                         lang = clsCommon.Language_Get(c, d, a, b, ctlControl.Name.ToString());
-                        if (lang != "None") ((DevExpress.XtraEditors.GroupControl)ctlControl).Text = lang;
+                        if (lang != "None") ctlControl.Text = lang;
                     }
 
 
