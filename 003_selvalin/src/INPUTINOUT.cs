@@ -27,7 +27,7 @@ namespace selvalin
         private DevExpress.XtraEditors.ComboBoxEdit Combobox_irelative;
         private DevExpress.XtraEditors.SimpleButton button1;
         private DevExpress.XtraEditors.SimpleButton button2;
-        private System.Windows.Forms.ListBox Listbox__num;
+        private System.Windows.Forms.ListBox Listbox_i_num;
         private DevExpress.XtraEditors.ComboBoxEdit Combobox_igname1;
         private System.Windows.Forms.GroupBox groupBox1;
         private DevExpress.XtraEditors.LabelControl Label_option;
@@ -139,7 +139,7 @@ namespace selvalin
             this.Combobox_irelative = new DevExpress.XtraEditors.ComboBoxEdit();
             this.button1 = new DevExpress.XtraEditors.SimpleButton();
             this.button2 = new DevExpress.XtraEditors.SimpleButton();
-            this.Listbox__num = new System.Windows.Forms.ListBox();
+            this.Listbox_i_num = new System.Windows.Forms.ListBox();
             this.Combobox_igname1 = new DevExpress.XtraEditors.ComboBoxEdit();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.Label_option = new DevExpress.XtraEditors.LabelControl();
@@ -302,18 +302,18 @@ namespace selvalin
             this.button2.Text = "취 소";
             this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
-            // Listbox__num
+            // Listbox_i_num
             // 
-            this.Listbox__num.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Listbox__num.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.Listbox__num.ItemHeight = 14;
-            this.Listbox__num.Location = new System.Drawing.Point(163, 38);
-            this.Listbox__num.Name = "Listbox__num";
-            this.Listbox__num.Size = new System.Drawing.Size(156, 16);
-            this.Listbox__num.TabIndex = 14;
-            this.Listbox__num.Visible = false;
-            this.Listbox__num.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Listbox__num_KeyPress);
-            this.Listbox__num.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Listbox__num_MouseUp);
+            this.Listbox_i_num.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Listbox_i_num.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.Listbox_i_num.ItemHeight = 14;
+            this.Listbox_i_num.Location = new System.Drawing.Point(163, 38);
+            this.Listbox_i_num.Name = "Listbox_i_num";
+            this.Listbox_i_num.Size = new System.Drawing.Size(156, 16);
+            this.Listbox_i_num.TabIndex = 14;
+            this.Listbox_i_num.Visible = false;
+            this.Listbox_i_num.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Listbox_i_num_KeyPress);
+            this.Listbox_i_num.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Listbox_i_num_MouseUp);
             // 
             // Combobox_igname1
             // 
@@ -332,7 +332,7 @@ namespace selvalin
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.Listbox__num);
+            this.groupBox1.Controls.Add(this.Listbox_i_num);
             this.groupBox1.Controls.Add(this.label4);
             this.groupBox1.Controls.Add(this.Textbox_iuname);
             this.groupBox1.Controls.Add(this.label1);
@@ -414,23 +414,23 @@ namespace selvalin
             int add = 0;
             // Each keystroke rebuilds the suggestion list from scratch, and an empty or blank code
             // leaves it hidden.
-            Listbox__num.Items.Clear();
-            Listbox__num.Hide();
-            Listbox__num.Height = 20;
+            Listbox_i_num.Items.Clear();
+            Listbox_i_num.Hide();
+            Listbox_i_num.Height = 20;
             if (Textbox__num.Text.Trim() != "")
             {
                 try
                 {
                     // Slot 0 is reserved for a status text; the list handlers treat index 0 as
                     // "not a code" and never copy it into the textbox.
-                    Listbox__num.Items.Insert(0, "(Available code)");
+                    Listbox_i_num.Items.Insert(0, "(Available code)");
                     // Queries the database on every text change, so each keystroke costs one round
                     // trip.
                     System.Data.DataTable dt = Dbconn.Db_load_num(Textbox__num.Text.Trim(),"Item","icode");
                     
                     if (dt.Rows.Count != 0)
                     {
-                        Listbox__num.Height = 50;
+                        Listbox_i_num.Height = 50;
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
                             // An exact match, ignoring case, replaces the header in slot 0 instead
@@ -438,7 +438,7 @@ namespace selvalin
                             // never a code.
                             if (Textbox__num.Text.ToLower() == dt.Rows[i][0].ToString().ToLower())
                             {
-                                Listbox__num.Items[0] = "(Already it exists)";
+                                Listbox_i_num.Items[0] = "(Already it exists)";
                             }
                             else
                             {
@@ -463,7 +463,7 @@ namespace selvalin
                                     }
 
                                  
-                                    Listbox__num.Items.Add(Textbox__num.Text + int_str);
+                                    Listbox_i_num.Items.Add(Textbox__num.Text + int_str);
                                 }
                             }
                         }
@@ -473,7 +473,7 @@ namespace selvalin
                 {
                     exception(ee.ToString());
                 }
-                Listbox__num.Show();
+                Listbox_i_num.Show();
             }
         }
 
@@ -500,7 +500,7 @@ namespace selvalin
         {
             if (e.KeyCode == Keys.Down)
             {
-                Listbox__num.Focus();
+                Listbox_i_num.Focus();
                 
             }
             else
@@ -519,9 +519,9 @@ namespace selvalin
         {
             // Keeps the suggestion list open when focus moved into it via the Down key; otherwise
             // the list would vanish before a choice is made.
-            if (!Listbox__num.Focused)
+            if (!Listbox_i_num.Focused)
             {
-                Listbox__num.Hide();
+                Listbox_i_num.Hide();
             }
         }
 
@@ -534,7 +534,7 @@ namespace selvalin
                 // "(Already it exists)" when the typed code is taken. A taken code blocks the save
                 // for a new item (num == -1) and for an edit whose code was changed away from the
                 // loaded _num.
-                if(Listbox__num.Items.Count != 0  && Listbox__num.Items[0].ToString().Substring(0,3) != "(Av")
+                if(Listbox_i_num.Items.Count != 0  && Listbox_i_num.Items[0].ToString().Substring(0,3) != "(Av")
                 {
                     if (num != -1)
                     {
@@ -589,17 +589,17 @@ namespace selvalin
             }
             }
 
-        private void Listbox__num_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void Listbox_i_num_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             try
             {
                 // Index 0 is the status header, so only later entries are copied into the code
                 // box.
-                if (Listbox__num.SelectedIndex != 0)
+                if (Listbox_i_num.SelectedIndex != 0)
                 {
-                    Textbox__num.Text = Listbox__num.SelectedItem.ToString();
+                    Textbox__num.Text = Listbox_i_num.SelectedItem.ToString();
                     Combobox_igname1.Focus();
-                    Listbox__num.Hide();
+                    Listbox_i_num.Hide();
                 }
                 else
                 {
@@ -644,7 +644,7 @@ namespace selvalin
                 Combobox_itype.SelectedIndex = Convert.ToInt32(ddata[3]) - 1;
                 Combobox_iuact.SelectedIndex = Convert.ToInt32(ddata[4]) - 1;
                 Combobox_irelative.SelectedIndex = Convert.ToInt32(ddata[5]) - 1;
-                Listbox__num.Visible = false;
+                Listbox_i_num.Visible = false;
             }
             catch (Exception exc)
             {
@@ -747,7 +747,7 @@ namespace selvalin
             try
             {
                 bool bl = true;
-                if(Listbox__num.Items.Count !=0 && Listbox__num.Items[0].ToString().Substring(0,3) != "(Av")
+                if(Listbox_i_num.Items.Count !=0 && Listbox_i_num.Items[0].ToString().Substring(0,3) != "(Av")
                 {
                     if(num != -1)
                     {
@@ -843,18 +843,18 @@ namespace selvalin
             catch { }
         }
 
-        private void Listbox__num_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void Listbox_i_num_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (Listbox__num.SelectedIndex != 0)
+            if (Listbox_i_num.SelectedIndex != 0)
             {
-                Textbox__num.Text = Listbox__num.SelectedItem.ToString();
-                Listbox__num.Visible = false;
+                Textbox__num.Text = Listbox_i_num.SelectedItem.ToString();
+                Listbox_i_num.Visible = false;
                 Combobox_igname1.Focus();
 
             }
             else
             {
-                Listbox__num.Visible = false;
+                Listbox_i_num.Visible = false;
                 Combobox_igname1.Focus();
             }
         }
@@ -888,44 +888,44 @@ namespace selvalin
                     if (btn != null)
                     {
                         language_value = clsCommon.Language_Get(language_default, language_division, program_id, language_section, ctlname.Name.ToString());
-                        if (language_value != "None") ((Button)(ctlname)).Text = language_value;
+                        if (language_value != "None") ctlname.Text = language_value;
                     }
                     else if (lbl != null)
                     {
                         language_value = clsCommon.Language_Get(language_default, language_division, program_id, language_section, ctlname.Name.ToString());
-                        if (language_value != "None") ((Label)(ctlname)).Text = language_value;
+                        if (language_value != "None") ctlname.Text = language_value;
                     }
                     else if (link != null)
                     {
                         language_value = clsCommon.Language_Get(language_default, language_division, program_id, language_section, ctlname.Name.ToString());
-                        if (language_value != "None") ((LinkLabel)(ctlname)).Text = language_value;
+                        if (language_value != "None") ctlname.Text = language_value;
                     }
                     else if (grp != null)
                     {
                         language_value = clsCommon.Language_Get(language_default, language_division, program_id, language_section, ctlname.Name.ToString());
-                        if (language_value != "None") ((GroupBox)(ctlname)).Text = language_value;
+                        if (language_value != "None") ctlname.Text = language_value;
                     }
                     else if (sbtn != null)
                     {
                         language_value = clsCommon.Language_Get(language_default, language_division, program_id, language_section, ctlname.Name.ToString());
-                        if (language_value != "None") ((DevExpress.XtraEditors.SimpleButton)(ctlname)).Text = language_value;
+                        if (language_value != "None") ctlname.Text = language_value;
                     }
                     else if (lblc != null)
                     {
                         language_value = clsCommon.Language_Get(language_default, language_division, program_id, language_section, ctlname.Name.ToString());
-                        if (language_value != "None") ((DevExpress.XtraEditors.LabelControl)(ctlname)).Text = language_value;
+                        if (language_value != "None") ctlname.Text = language_value;
 
                     }
                     else if (xpage != null)
                     {
                         language_value = clsCommon.Language_Get(language_default, language_division, program_id, language_section, ctlname.Name.ToString());
-                        if (language_value != "None") ((DevExpress.XtraTab.XtraTabPage)(ctlname)).Text = language_value;
+                        if (language_value != "None") ctlname.Text = language_value;
 
                     }
                     else if (grpc != null)
                     {
                         language_value = clsCommon.Language_Get(language_default, language_division, program_id, language_section, ctlname.Name.ToString());
-                        if (language_value != "None") ((DevExpress.XtraEditors.GroupControl)(ctlname)).Text = language_value;
+                        if (language_value != "None") ctlname.Text = language_value;
 
                     }
 
