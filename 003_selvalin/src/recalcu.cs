@@ -13,8 +13,8 @@ namespace selvalin
         string group;
         MAIN Main;
         DBCONN Dbconn;
-        string start__num;
-        string end__num;
+        string start_p_num;
+        string end_p_num;
         /// <summary>
         /// This one array is shared by both drop-down lists and is rebuilt by whichever text box
         /// was typed in last. Index i here must line up with item i of the list that was filled
@@ -39,7 +39,7 @@ namespace selvalin
                 this.type = type;
                 this.id = id;
                 this.Icon = new System.Drawing.Icon(this.GetType(), "icons.003.ico");
-                start__num = ""; end__num = "";
+                start_p_num = ""; end_p_num = "";
                 // Both suggestion lists start hidden and are shown only after typing produces a
                 // non-blank query.
                 Listbox_product1.Visible = false;
@@ -113,14 +113,14 @@ namespace selvalin
                 if (ssearch.ShowDialog(this) == DialogResult.OK)
                 {
                     Textbox_start.Text = ssearch.selectname;
-                    start__num = ssearch.select_num;
+                    start_p_num = ssearch.select_num;
                     // Picking a start product also fills the end when no end has been chosen yet,
                     // so a single pick gives a one-product range. An end that was already chosen
                     // is kept.
-                    if (end__num == "")
+                    if (end_p_num == "")
                     {
                         Textbox_end.Text = ssearch.selectname;
-                        end__num = ssearch.select_num;
+                        end_p_num = ssearch.select_num;
                     }
                 }
                 ssearch.Dispose();
@@ -139,7 +139,7 @@ namespace selvalin
                 if (ssearch.ShowDialog(this) == DialogResult.OK)
                 {
                     Textbox_end.Text = ssearch.selectname;
-                    end__num = ssearch.select_num;
+                    end_p_num = ssearch.select_num;
                 }
                 ssearch.Dispose();
             }
@@ -181,10 +181,10 @@ namespace selvalin
                     Label_ing.Text = LRpMsg3;
 
                     
-                    // An empty start__num and end__num is passed through as-is; the on-screen note
+                    // An empty start_p_num and end_p_num is passed through as-is; the on-screen note
                     // says choosing no product recalculates every product, and both fields start
                     // as "" in the constructor.
-                    DataTable result = Dbconn.recalcu_list(start__num, end__num);
+                    DataTable result = Dbconn.recalcu_list(start_p_num, end_p_num);
                     for(int i=0; i<result.Rows.Count; i++)
                     {
                         // For each product, db_clean_93 runs first, then the BOM recalculation for
@@ -294,13 +294,13 @@ namespace selvalin
                     if (e.KeyCode == Keys.Return)
                     {
                         Textbox_start.Text = Listbox_product1.SelectedItem.ToString();
-                        start__num = p_numbers[Listbox_product1.SelectedIndex];
+                        start_p_num = p_numbers[Listbox_product1.SelectedIndex];
                         // This follows the same rule as the search button: the first start pick
-                        // also sets the end while end__num is still empty.
-                        if (end__num == "")
+                        // also sets the end while end_p_num is still empty.
+                        if (end_p_num == "")
                         {
                             Textbox_end.Text = Listbox_product1.SelectedItem.ToString();
-                            end__num = p_numbers[Listbox_product1.SelectedIndex];
+                            end_p_num = p_numbers[Listbox_product1.SelectedIndex];
                         }
                         Listbox_product1.Visible = false;
                         Textbox_end.Focus();
@@ -343,11 +343,11 @@ namespace selvalin
                 {
                     if (Listbox_product1.Visible) Listbox_product1.Visible = false;
                     Textbox_start.Text = Listbox_product1.SelectedItem.ToString();
-                    start__num = p_numbers[Listbox_product1.SelectedIndex];
-                    if (end__num == "")
+                    start_p_num = p_numbers[Listbox_product1.SelectedIndex];
+                    if (end_p_num == "")
                     {
                         Textbox_end.Text = Listbox_product1.SelectedItem.ToString();
-                        end__num = p_numbers[Listbox_product1.SelectedIndex];
+                        end_p_num = p_numbers[Listbox_product1.SelectedIndex];
                     }
                     Listbox_product1.Visible = false;
 
@@ -416,11 +416,11 @@ namespace selvalin
                     if (ssearch.ShowDialog(this) == DialogResult.OK)
                     {
                         Textbox_start.Text = ssearch.selectname;
-                        start__num = ssearch.select_num;
-                        if (end__num == "")
+                        start_p_num = ssearch.select_num;
+                        if (end_p_num == "")
                         {
                             Textbox_end.Text = ssearch.selectname;
-                            end__num = ssearch.select_num;
+                            end_p_num = ssearch.select_num;
                         }
                     }
                     ssearch.Dispose();
@@ -440,7 +440,7 @@ namespace selvalin
             {
                 Listbox_product1.Items.Clear();
                 // Tab's key-up reaches the box that Tab (or Shift+Tab) moves to; it edits nothing.
-                if (e.KeyCode != Keys.Tab && e.KeyCode != Keys.ShiftKey) start__num = "";
+                if (e.KeyCode != Keys.Tab && e.KeyCode != Keys.ShiftKey) start_p_num = "";
                 try
                 {
 
@@ -492,7 +492,7 @@ namespace selvalin
                         Textbox_end.Text = Listbox_product2.SelectedItem.ToString();
                         // This indexes the shared p_numbers array, which is valid only when this
                         // list was the one filled most recently.
-                        end__num = p_numbers[Listbox_product2.SelectedIndex];
+                        end_p_num = p_numbers[Listbox_product2.SelectedIndex];
                         Listbox_product2.Visible = false;
                         Button_go.Focus();
                     }
@@ -534,7 +534,7 @@ namespace selvalin
                 {
                     if (Listbox_product2.Visible) Listbox_product2.Visible = false;
                     Textbox_end.Text = Listbox_product2.SelectedItem.ToString();
-                    end__num = p_numbers[Listbox_product2.SelectedIndex];
+                    end_p_num = p_numbers[Listbox_product2.SelectedIndex];
 
                     Listbox_product2.Visible = false;
                     Button_go.Focus();
@@ -598,7 +598,7 @@ namespace selvalin
                     if (ssearch.ShowDialog(this) == DialogResult.OK)
                     {
                         Textbox_end.Text = ssearch.selectname;
-                        end__num = ssearch.select_num;
+                        end_p_num = ssearch.select_num;
                     }
                     ssearch.Dispose();
                 }
@@ -615,7 +615,7 @@ namespace selvalin
             else
             {
                 Listbox_product2.Items.Clear();
-                if (e.KeyCode != Keys.Tab && e.KeyCode != Keys.ShiftKey) end__num = "";
+                if (e.KeyCode != Keys.Tab && e.KeyCode != Keys.ShiftKey) end_p_num = "";
                 try
                 {
 
@@ -735,42 +735,42 @@ namespace selvalin
                     if (aBtn != null)
                     {
                         strConvertedText = clsCommon.Language_Get(lanopt, langId, orgName, ctlName, c.Name.ToString());
-                        if (strConvertedText != "None") ((Button)c).Text = strConvertedText;
+                        if (strConvertedText != "None") c.Text = strConvertedText;
                     }
                     else if (lbl != null)
                     {
                         strConvertedText = clsCommon.Language_Get(lanopt, langId, orgName, ctlName, c.Name.ToString());
-                        if (strConvertedText != "None") ((Label)c).Text = strConvertedText;
+                        if (strConvertedText != "None") c.Text = strConvertedText;
                     }
                     else if (llbl != null)
                     {
                         strConvertedText = clsCommon.Language_Get(lanopt, langId, orgName, ctlName, c.Name.ToString());
-                        if (strConvertedText != "None") ((LinkLabel)c).Text = strConvertedText;
+                        if (strConvertedText != "None") c.Text = strConvertedText;
                     }
                     else if (gb != null)
                     {
                         strConvertedText = clsCommon.Language_Get(lanopt, langId, orgName, ctlName, c.Name.ToString());
-                        if (strConvertedText != "None") ((GroupBox)c).Text = strConvertedText;
+                        if (strConvertedText != "None") c.Text = strConvertedText;
                     }
                     else if (simpbtn != null)
                     {
                         strConvertedText = clsCommon.Language_Get(lanopt, langId, orgName, ctlName, c.Name.ToString());
-                        if (strConvertedText != "None") ((DevExpress.XtraEditors.SimpleButton)c).Text = strConvertedText;
+                        if (strConvertedText != "None") c.Text = strConvertedText;
                     }
                     else if (devLabel != null)
                     {
                         strConvertedText = clsCommon.Language_Get(lanopt, langId, orgName, ctlName, c.Name.ToString());
-                        if (strConvertedText != "None") ((DevExpress.XtraEditors.LabelControl)c).Text = strConvertedText;
+                        if (strConvertedText != "None") c.Text = strConvertedText;
                     }
                     else if (TabPage != null)
                     {
                         strConvertedText = clsCommon.Language_Get(lanopt, langId, orgName, ctlName, c.Name.ToString());
-                        if (strConvertedText != "None") ((DevExpress.XtraTab.XtraTabPage)c).Text = strConvertedText;
+                        if (strConvertedText != "None") c.Text = strConvertedText;
                     }
                     else if (GroupCtrl != null)
                     {
                         strConvertedText = clsCommon.Language_Get(lanopt, langId, orgName, ctlName, c.Name.ToString());
-                        if (strConvertedText != "None") ((DevExpress.XtraEditors.GroupControl)c).Text = strConvertedText;
+                        if (strConvertedText != "None") c.Text = strConvertedText;
                     }
 
                     Convert_Language(c);
