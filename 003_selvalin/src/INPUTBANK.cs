@@ -449,8 +449,8 @@ namespace selvalin
         }
         private void Textbox_ba_num_TextChanged(object sender, EventArgs e)
         {
-            int number = 0;
-            int number1 = 0;
+            int suffix_len = 0;
+            int next_num = 0;
             // Every keystroke rebuilds the suggestion list from scratch and hides it. It is shown
             // again only when the trimmed text is non-empty.
             Listbox_ba_num.Items.Clear();
@@ -494,13 +494,13 @@ namespace selvalin
                                 // The catch below then logs it and the remaining rows are skipped.
                                 if (Check_int(dt.Rows[i][0].ToString().Substring(Textbox_ba_num.Text.Length)))
                                 {
-                                    number = dt.Rows[i][0].ToString().Substring(Textbox_ba_num.Text.Length).Length;
-                                    number1 = Convert.ToInt32(dt.Rows[i][0].ToString().Substring(Textbox_ba_num.Text.Length)) + 1;
+                                    suffix_len = dt.Rows[i][0].ToString().Substring(Textbox_ba_num.Text.Length).Length;
+                                    next_num = Convert.ToInt32(dt.Rows[i][0].ToString().Substring(Textbox_ba_num.Text.Length)) + 1;
 
-                                    result = number1.ToString();
+                                    result = next_num.ToString();
 
-                                    number1 = result.Length;
-                                    for (int j = 0; j < (number - number1); j++)
+                                    next_num = result.Length;
+                                    for (int j = 0; j < (suffix_len - next_num); j++)
                                     {
                                         result = "0" + result;
                                     }
