@@ -225,12 +225,12 @@ namespace selvalin
         {
             try
             {
-                string text = "0";
+                string part_num = "0";
                 try
                 {
                     // The department falls back to "0" when nothing is picked.
                     // EditValue.ToString() throws on a null value, which is caught here.
-                    text = this.Combobox_part_num.EditValue.ToString();
+                    part_num = this.Combobox_part_num.EditValue.ToString();
                 }
                 catch (Exception exception)
                 {
@@ -249,7 +249,7 @@ namespace selvalin
 
                     // Saves the record and keeps the form open for the next entry. Pay type goes
                     // in as the Tag letter, money as Int64/decimal, and dates as "yyyy-MM-dd".
-                    if (this.Dbconn.Db_user_input(this.Textbox_u_num.Text, this.Textbox_upass.Text, text, this.Textbox_uname.Text, this.Textbox_uphone.Text, this.Textbox_ucellphone.Text, this.Textbox_uaddress1.Text, this.Textbox_uaddress2.Text, this.Textbox_uresno.Text, this.DateTime_udate.DateTime.ToString("u").Substring(0, 10), 0, this.ulevel, this.num, this._num, this.Textbox_status.Text, this.Textbox_memo.Text, this.Textbox_zipcode.Text, this.comboStype.Tag.ToString(), Convert.ToInt64(this.spinPrice.Value), Convert.ToDecimal(this.spinAmount.Value), Convert.ToInt32(this.spinsStep.Value), this.DateTime_odate.DateTime.ToString("yyyy-MM-dd"), Convert.ToInt32(this.spinsDate.Value), Convert.ToInt32(this.spinFamilyCount.Value), this.comboAccount.Text + ")" + this.txtAccount.Text, this.Textbox_email.Text))
+                    if (this.Dbconn.Db_user_input(this.Textbox_u_num.Text, this.Textbox_upass.Text, part_num, this.Textbox_uname.Text, this.Textbox_uphone.Text, this.Textbox_ucellphone.Text, this.Textbox_uaddress1.Text, this.Textbox_uaddress2.Text, this.Textbox_uresno.Text, this.DateTime_udate.DateTime.ToString("u").Substring(0, 10), 0, this.ulevel, this.num, this._num, this.Textbox_status.Text, this.Textbox_memo.Text, this.Textbox_zipcode.Text, this.comboStype.Tag.ToString(), Convert.ToInt64(this.spinPrice.Value), Convert.ToDecimal(this.spinAmount.Value), Convert.ToInt32(this.spinsStep.Value), this.DateTime_odate.DateTime.ToString("yyyy-MM-dd"), Convert.ToInt32(this.spinsDate.Value), Convert.ToInt32(this.spinFamilyCount.Value), this.comboAccount.Text + ")" + this.txtAccount.Text, this.Textbox_email.Text))
                     {
                         // When opened from INPUTBASIC, its list is refreshed so the new user
                         // appears there.
@@ -980,11 +980,11 @@ namespace selvalin
         {
             try
             {
-                string text = "0";
+                string part_num = "0";
                 try
                 {
                     // A missing department is saved as "0".
-                    text = (this.Combobox_part_num.EditValue == null) ? "0" : this.Combobox_part_num.EditValue.ToString();
+                    part_num = (this.Combobox_part_num.EditValue == null) ? "0" : this.Combobox_part_num.EditValue.ToString();
                 }
                 catch (Exception exception)
                 {
@@ -1002,7 +1002,7 @@ namespace selvalin
                     }
                     // Same save as Button_addinput_Click, but on success the dialog closes with OK
                     // instead of clearing.
-                    if (this.Dbconn.Db_user_input(this.Textbox_u_num.Text, this.Textbox_upass.Text, text, this.Textbox_uname.Text, this.Textbox_uphone.Text, this.Textbox_ucellphone.Text, this.Textbox_uaddress1.Text, this.Textbox_uaddress2.Text, this.Textbox_uresno.Text, this.DateTime_udate.DateTime.ToString("u").Substring(0, 10), 0, this.ulevel, this.num, this._num, this.Textbox_status.Text, this.Textbox_memo.Text, this.Textbox_zipcode.Text, this.comboStype.Tag.ToString(), Convert.ToInt64(this.spinPrice.Value), Convert.ToDecimal(this.spinAmount.Value), Convert.ToInt32(this.spinsStep.Value), this.DateTime_odate.DateTime.ToString("yyyy-MM-dd"), Convert.ToInt32(this.spinsDate.Value), Convert.ToInt32(this.spinFamilyCount.Value), this.comboAccount.Text + ")" + this.txtAccount.Text, this.Textbox_email.Text))
+                    if (this.Dbconn.Db_user_input(this.Textbox_u_num.Text, this.Textbox_upass.Text, part_num, this.Textbox_uname.Text, this.Textbox_uphone.Text, this.Textbox_ucellphone.Text, this.Textbox_uaddress1.Text, this.Textbox_uaddress2.Text, this.Textbox_uresno.Text, this.DateTime_udate.DateTime.ToString("u").Substring(0, 10), 0, this.ulevel, this.num, this._num, this.Textbox_status.Text, this.Textbox_memo.Text, this.Textbox_zipcode.Text, this.comboStype.Tag.ToString(), Convert.ToInt64(this.spinPrice.Value), Convert.ToDecimal(this.spinAmount.Value), Convert.ToInt32(this.spinsStep.Value), this.DateTime_odate.DateTime.ToString("yyyy-MM-dd"), Convert.ToInt32(this.spinsDate.Value), Convert.ToInt32(this.spinFamilyCount.Value), this.comboAccount.Text + ")" + this.txtAccount.Text, this.Textbox_email.Text))
                     {
                         this.form_exit = true;
                         base.DialogResult = DialogResult.OK;
