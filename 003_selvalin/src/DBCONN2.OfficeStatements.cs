@@ -6,29 +6,29 @@ namespace selvalin
 		{
 			xml_load();
 			System.Windows.Forms.Application.DoEvents();
-			string text = "";
-			string text2 = "";
-			string[] array = new string[]
+			string strsql = "";
+			string credit_contents = "";
+			string[] sql_where = new string[]
 			{
 				"",
 				"",
 				"",
 				""
 			};
-			string[] array2 = new string[]
+			string[] date_where = new string[]
 			{
 				"",
 				""
 			};
-			long num = 0L;
+			long balance = 0L;
 			// The dates are swapped when given in reverse order, so the range always runs from the
 			// earlier date to the later one.
-			System.DateTime dateTime = System.Convert.ToDateTime(date_start);
-			System.DateTime dateTime2 = System.Convert.ToDateTime(date_end);
+			System.DateTime start_date = System.Convert.ToDateTime(date_start);
+			System.DateTime end_date = System.Convert.ToDateTime(date_end);
 			if (System.Convert.ToDateTime(date_start) > System.Convert.ToDateTime(date_end))
 			{
-				dateTime = System.Convert.ToDateTime(date_end);
-				dateTime2 = System.Convert.ToDateTime(date_start);
+				start_date = System.Convert.ToDateTime(date_end);
+				end_date = System.Convert.ToDateTime(date_start);
 			}
 			System.Data.DataTable result;
 			try
@@ -53,29 +53,29 @@ namespace selvalin
 			// with credit 92.
 			if (type == 1)
 			{
-				array[0] = "(A.atype=1 or A.atype=4) ";
-				array[1] = "atype=91 ";
-				array[2] = "(atype=1 or atype=91) ";
-				array[3] = "atype=4 ";
-				text2 = this.strCreditPrice2;
+				sql_where[0] = "(A.atype=1 or A.atype=4) ";
+				sql_where[1] = "atype=91 ";
+				sql_where[2] = "(atype=1 or atype=91) ";
+				sql_where[3] = "atype=4 ";
+				credit_contents = this.strCreditPrice2;
 			}
 			else
 			{
-				array[0] = "(A.atype=2 or A.atype=3) ";
-				array[1] = "atype=92 ";
-				array[2] = "(atype=2 or atype=92) ";
-				array[3] = "atype=3 ";
-				text2 = this.strCreditPrice1;
+				sql_where[0] = "(A.atype=2 or A.atype=3) ";
+				sql_where[1] = "atype=92 ";
+				sql_where[2] = "(atype=2 or atype=92) ";
+				sql_where[3] = "atype=3 ";
+				credit_contents = this.strCreditPrice1;
 			}
 			// The opening filter takes everything before the start day. The range filter runs from
 			// the start of the first day to the end of the last day.
-			array2[0] = "and (adate<cdate('" + selvalin.SelvaLin_Common.GetDate(make_start(dateTime, "day"), "day") + "'))";
-			array2[1] = string.Concat(new object[]
+			date_where[0] = "and (adate<cdate('" + selvalin.SelvaLin_Common.GetDate(make_start(start_date, "day"), "day") + "'))";
+			date_where[1] = string.Concat(new object[]
 			{
 				"and (A.adate between cdate('",
-				make_start(dateTime, "day"),
+				make_start(start_date, "day"),
 				"') and cdate('",
-				make_end(dateTime2, "day"),
+				make_end(end_date, "day"),
 				"'))"
 			});
 			try
@@ -88,25 +88,25 @@ namespace selvalin
 				this.dt.Columns.Add("nright_price");
 				this.dt.Columns.Add("keyindex");
 				this.dt.Columns.Add("addinfo");
-				string text3 = "";
-				string text4 = "";
-				string text5 = "";
-				string text6 = "";
+				string carry_date = "";
+				string last_date = "";
+				string vat_label = "";
+				string last_keyindex = "";
 				long num2 = 0L;
-				long num3 = 0L;
-				long num4;
-				long num5;
+				long carry_price = 0L;
+				long month_total;
+				long month_right;
 				long num6;
-				// The daily accumulators (num8, num9), the monthly ones (num4, num5) and the grand
-				// ones (num7, num10) all start at 0. Each level rolls into the next when it
-				// closes.
-				long num7 = num5 = (num6 = num3);
-				long num8;
-				long num9 = num4 = (num8 = num7);
-				long num10;
-				num5 = (num10 = num6);
-				long num15 = 0L;
-				long num16 = 0L;
+				// The daily accumulators (day_total, day_right), the monthly ones (month_total,
+				// month_right) and the grand ones (grand_total, grand_right) all start at 0. Each
+				// level rolls into the next when it closes.
+				long grand_total = month_right = (num6 = carry_price);
+				long day_total;
+				long day_right = month_total = (day_total = grand_total);
+				long grand_right;
+				month_right = (grand_right = num6);
+				long rec_total = 0L;
+				long rec_right = 0L;
 				try
 				{
 					try
@@ -114,9 +114,9 @@ namespace selvalin
 						// Opening balance = the unsettled amounts of documents and credit before
 						// the start, minus Supply totals plus sales before the start. Failures are
 						// logged, and the balance keeps whatever was computed so far.
-						text = "select IIf(IsNull(sum(nright_price)),0,Format(sum(nright_price),0)) from BuySell where " + array[2] + " and o_num=" + office + " " + array2[0];
-						this.Oledbcomm.CommandText = text;
-						num = ConvertInt64(this.Oledbcomm.ExecuteScalar().ToString());
+						strsql = "select IIf(IsNull(sum(nright_price)),0,Format(sum(nright_price),0)) from BuySell where " + sql_where[2] + " and o_num=" + office + " " + date_where[0];
+						this.Oledbcomm.CommandText = strsql;
+						balance = ConvertInt64(this.Oledbcomm.ExecuteScalar().ToString());
 					}
 					catch (System.Exception ex)
 					{
@@ -124,13 +124,13 @@ namespace selvalin
 					}
 					try
 					{
-						text = "select IIf(IsNull(sum(total_price+sale_price)),0,Format(sum(total_price+sale_price),0)) from Supply where " + array[3] + " and o_num=" + office + " " + array2[0];
-						this.Oledbcomm.CommandText = text;
-						num -= ConvertInt64(this.Oledbcomm.ExecuteScalar().ToString());
+						strsql = "select IIf(IsNull(sum(total_price+sale_price)),0,Format(sum(total_price+sale_price),0)) from Supply where " + sql_where[3] + " and o_num=" + office + " " + date_where[0];
+						this.Oledbcomm.CommandText = strsql;
+						balance -= ConvertInt64(this.Oledbcomm.ExecuteScalar().ToString());
 					}
-					catch (System.Exception ex2)
+					catch (System.Exception ex)
 					{
-						exception(ex2.ToString());
+						exception(ex.ToString());
 					}
 					System.Data.DataRow dataRow = this.dt.NewRow();
 					if (type == 1)
@@ -141,39 +141,39 @@ namespace selvalin
 					{
 						dataRow["contents"] = this.strPreUnpaid;
 					}
-					dataRow["nright_price"] = com_clong(num.ToString(), true);
+					dataRow["nright_price"] = com_clong(balance.ToString(), true);
 					this.dt.Rows.Add(dataRow);
-					text = "select total_price,adate from BuySell AS A WHERE o_num=" + office + " and " + array[1] + array2[1];
-					this.Oledbcomm.CommandText = text;
+					strsql = "select total_price,adate from BuySell AS A WHERE o_num=" + office + " and " + sql_where[1] + date_where[1];
+					this.Oledbcomm.CommandText = strsql;
 					this.Oledbreader = this.Oledbcomm.ExecuteReader();
 					// Only the first credit row in the range is read. Its amount and day are held
 					// until a later document, or the end of the loop, places it.
 					if (this.Oledbreader.Read())
 					{
-						num3 = ConvertInt64(this.Oledbreader["total_price"].ToString());
-						text3 = selvalin.SelvaLin_Common.GetDate(this.Oledbreader.GetDateTime(1), "day");
+						carry_price = ConvertInt64(this.Oledbreader["total_price"].ToString());
+						carry_date = selvalin.SelvaLin_Common.GetDate(this.Oledbreader.GetDateTime(1), "day");
 					}
 					this.Oledbreader.Close();
-					text = "SELECT A.keyindex,A.adate,A.atype,B.total_price,B.right_price,B.sale_price,B.addinfo,B.amount_option,etc_price,card_price,";
-					text += "S.total_price,S.sale_price,S.addinfo,";
-					text += "BP.supply_price,BP.tax_price,BP.sub_type, ";
-					text += "('>>> '+P.pname+', '+P.pstandard+', '+P.pdstandard+', '+CSTR(BP.unit)+P.punit+', '+CSTR(BP.unit_price)+'원') as context ";
-					text += "FROM (((Appear AS A ";
-					text += "LEFT OUTER JOIN BuySell AS B ON B.keyindex=A.keyindex)";
-					text += "LEFT OUTER JOIN Supply AS S ON S.keyindex=A.keyindex)";
-					text += "LEFT OUTER JOIN BuySell_products AS BP ON BP.keyindex=A.keyindex )";
-					text += "LEFT OUTER JOIN Products AS P ON BP.p_num=P.num ";
+					strsql = "SELECT A.keyindex,A.adate,A.atype,B.total_price,B.right_price,B.sale_price,B.addinfo,B.amount_option,etc_price,card_price,";
+					strsql += "S.total_price,S.sale_price,S.addinfo,";
+					strsql += "BP.supply_price,BP.tax_price,BP.sub_type, ";
+					strsql += "('>>> '+P.pname+', '+P.pstandard+', '+P.pdstandard+', '+CSTR(BP.unit)+P.punit+', '+CSTR(BP.unit_price)+'원') as context ";
+					strsql += "FROM (((Appear AS A ";
+					strsql += "LEFT OUTER JOIN BuySell AS B ON B.keyindex=A.keyindex)";
+					strsql += "LEFT OUTER JOIN Supply AS S ON S.keyindex=A.keyindex)";
+					strsql += "LEFT OUTER JOIN BuySell_products AS BP ON BP.keyindex=A.keyindex )";
+					strsql += "LEFT OUTER JOIN Products AS P ON BP.p_num=P.num ";
 					// Matching rows of either BuySell or Supply belong to this office.
-					text = text + "WHERE " + array[0] + array2[1] + "and (B.o_num=" + office + " or B.o_num=" + office + " or S.o_num=" + office + " or s.o_num=" + office + ") ";
+					strsql = strsql + "WHERE " + sql_where[0] + date_where[1] + "and (B.o_num=" + office + " or B.o_num=" + office + " or S.o_num=" + office + " or s.o_num=" + office + ") ";
 					// The order by date, keyindex and then list_num keeps each document's lines
 					// together and sorted, which the keyindex change check relies on.
-					text += "order by A.adate,A.keyindex,BP.list_num";
-					this.Oledbcomm.CommandText = text;
+					strsql += "order by A.adate,A.keyindex,BP.list_num";
+					this.Oledbcomm.CommandText = strsql;
 					this.Oledbreader = this.Oledbcomm.ExecuteReader();
-					long num11;
-					long num12;
-					long num13;
-					long num14 = num13 = (num12 = (num11 = 0L));
+					long pre_card_price;
+					long pre_etc_price;
+					long pre_sale_price;
+					long pre_tax_price = pre_sale_price = (pre_etc_price = (pre_card_price = 0L));
 					while (this.Oledbreader.Read())
 					{
 						try
@@ -183,105 +183,105 @@ namespace selvalin
 							// discount, expense and card-fee lines still held for the previous
 							// document must be written out, or they would end up under the wrong
 							// document.
-							if (text6 == "" || text6 != this.Oledbreader["keyindex"].ToString())
+							if (last_keyindex == "" || last_keyindex != this.Oledbreader["keyindex"].ToString())
 							{
-								if (num14 != 0L)
+								if (pre_tax_price != 0L)
 								{
-									System.Data.DataRow dataRow2 = this.dt.NewRow();
-									dataRow2["contents"] = ">>> " + this.strVat + text5;
-									dataRow2["total_price"] = com_clong(num14.ToString(), true);
-									this.dt.Rows.Add(dataRow2);
+									System.Data.DataRow vat_row = this.dt.NewRow();
+									vat_row["contents"] = ">>> " + this.strVat + vat_label;
+									vat_row["total_price"] = com_clong(pre_tax_price.ToString(), true);
+									this.dt.Rows.Add(vat_row);
 								}
-								if (num13 != 0L)
+								if (pre_sale_price != 0L)
 								{
-									System.Data.DataRow dataRow3 = this.dt.NewRow();
-									dataRow3["contents"] = ">>> " + this.strDiscount;
-									dataRow3["total_price"] = com_clong((-1L * num13).ToString(), true);
-									this.dt.Rows.Add(dataRow3);
+									System.Data.DataRow discount_row = this.dt.NewRow();
+									discount_row["contents"] = ">>> " + this.strDiscount;
+									discount_row["total_price"] = com_clong((-1L * pre_sale_price).ToString(), true);
+									this.dt.Rows.Add(discount_row);
 								}
-								if (num12 != 0L)
+								if (pre_etc_price != 0L)
 								{
-									System.Data.DataRow dataRow4 = this.dt.NewRow();
-									dataRow4["contents"] = ">>> " + this.strExpenses;
-									dataRow4["total_price"] = com_clong(num12.ToString(), true);
-									this.dt.Rows.Add(dataRow4);
+									System.Data.DataRow expense_row = this.dt.NewRow();
+									expense_row["contents"] = ">>> " + this.strExpenses;
+									expense_row["total_price"] = com_clong(pre_etc_price.ToString(), true);
+									this.dt.Rows.Add(expense_row);
 								}
-								if (num11 != 0L)
+								if (pre_card_price != 0L)
 								{
-									System.Data.DataRow dataRow5 = this.dt.NewRow();
-									dataRow5["contents"] = ">>> " + this.strCardFee;
-									dataRow5["total_price"] = com_clong(num11.ToString(), true);
-									this.dt.Rows.Add(dataRow5);
+									System.Data.DataRow card_row = this.dt.NewRow();
+									card_row["contents"] = ">>> " + this.strCardFee;
+									card_row["total_price"] = com_clong(pre_card_price.ToString(), true);
+									this.dt.Rows.Add(card_row);
 								}
 								// Clear the held per-document amounts so they are not written out
 								// a second time under the next document.
 								long reset = 0L;
-								num11 = reset;
-								num13 = reset;
-								num12 = reset;
-								num14 = reset;
+								pre_card_price = reset;
+								pre_sale_price = reset;
+								pre_etc_price = reset;
+								pre_tax_price = reset;
 								// Carried-over credit is shown before the first document dated
-								// after it. text3 is filled only from the first credit row, and it
+								// after it. carry_date is filled only from the first credit row, and it
 								// is cleared once its row is written, so it is inserted at most
 								// once. The Length check skips it once cleared.
-								if (text3.Length == 10 && this.Oledbreader.GetDateTime(1) > System.Convert.ToDateTime(text3))
+								if (carry_date.Length == 10 && this.Oledbreader.GetDateTime(1) > System.Convert.ToDateTime(carry_date))
 								{
 									// When the credit row falls on a new day or month, close the
 									// open daily or monthly total first. Otherwise the credit
 									// amount would be added to the previous period.
-									if (text3 != text4)
+									if (carry_date != last_date)
 									{
-										if (text4 != "" && text3 != text4)
+										if (last_date != "" && carry_date != last_date)
 										{
-											this.diagram_office_statement(text4, num8, num9, this.strDaily);
-											num4 += num8;
-											num5 += num9;
-											num9 = (num8 = 0L);
+											this.diagram_office_statement(last_date, day_total, day_right, this.strDaily);
+											month_total += day_total;
+											month_right += day_right;
+											day_right = (day_total = 0L);
 										}
-										if (text4 != "" && text3.Substring(0, 7) != text4.Substring(0, 7))
+										if (last_date != "" && carry_date.Substring(0, 7) != last_date.Substring(0, 7))
 										{
-											this.diagram_office_statement(text4.Substring(0, 7), num4, num5, this.strMonthly);
-											num7 += num4;
-											num10 += num5;
-											num5 = (num4 = 0L);
+											this.diagram_office_statement(last_date.Substring(0, 7), month_total, month_right, this.strMonthly);
+											grand_total += month_total;
+											grand_right += month_right;
+											month_right = (month_total = 0L);
 										}
 									}
-									System.Data.DataRow dataRow6 = this.dt.NewRow();
-									dataRow6["bsdate"] = text3;
+									System.Data.DataRow carry_row = this.dt.NewRow();
+									carry_row["bsdate"] = carry_date;
 									if (type == 1)
 									{
-										dataRow6["contents"] = this.strUnPayableBack;
+										carry_row["contents"] = this.strUnPayableBack;
 									}
 									else
 									{
-										dataRow6["contents"] = this.strUnpaidBack;
+										carry_row["contents"] = this.strUnpaidBack;
 									}
-									num += num3;
-									num8 += num3;
-									dataRow6["right_price"] = 0;
-									dataRow6["nright_price"] = com_clong(num.ToString(), true);
-									dataRow6["total_price"] = com_clong(num3.ToString(), true);
-									text4 = text3;
-									text3 = "";
-									this.dt.Rows.Add(dataRow6);
+									balance += carry_price;
+									day_total += carry_price;
+									carry_row["right_price"] = 0;
+									carry_row["nright_price"] = com_clong(balance.ToString(), true);
+									carry_row["total_price"] = com_clong(carry_price.ToString(), true);
+									last_date = carry_date;
+									carry_date = "";
+									this.dt.Rows.Add(carry_row);
 								}
 								// A change of day closes the daily subtotal. Its amounts roll up
 								// into the monthly accumulators and then restart at zero.
-								if (text4 != "" && selvalin.SelvaLin_Common.GetDate(this.Oledbreader.GetDateTime(1), "day") != text4)
+								if (last_date != "" && selvalin.SelvaLin_Common.GetDate(this.Oledbreader.GetDateTime(1), "day") != last_date)
 								{
-									this.diagram_office_statement(text4, num8, num9, this.strDaily);
-									num4 += num8;
-									num5 += num9;
-									num9 = (num8 = 0L);
+									this.diagram_office_statement(last_date, day_total, day_right, this.strDaily);
+									month_total += day_total;
+									month_right += day_right;
+									day_right = (day_total = 0L);
 								}
 								// Months are compared by the first 7 characters of the day string,
 								// which is the year and month.
-								if (text4 != "" && selvalin.SelvaLin_Common.GetDate(this.Oledbreader.GetDateTime(1), "month") != text4.Substring(0, 7))
+								if (last_date != "" && selvalin.SelvaLin_Common.GetDate(this.Oledbreader.GetDateTime(1), "month") != last_date.Substring(0, 7))
 								{
-									this.diagram_office_statement(text4.Substring(0, 7), num4, num5, this.strMonthly);
-									num7 += num4;
-									num10 += num5;
-									num5 = (num4 = 0L);
+									this.diagram_office_statement(last_date.Substring(0, 7), month_total, month_right, this.strMonthly);
+									grand_total += month_total;
+									grand_right += month_right;
+									month_right = (month_total = 0L);
 								}
 								// Types 3 and 4 come from Supply. Their sale_price enters as a
 								// negative charge and total_price as the paid amount. For example,
@@ -289,15 +289,15 @@ namespace selvalin
 								// + (-50) = 650.
 								if (this.Oledbreader["atype"].ToString() == "3" || this.Oledbreader["atype"].ToString() == "4")
 								{
-									num15 = ConvertInt64(this.Oledbreader["S.sale_price"].ToString()) * -1L;
-									num16 = ConvertInt64(this.Oledbreader["S.total_price"].ToString());
-									num = num - num16 + num15;
+									rec_total = ConvertInt64(this.Oledbreader["S.sale_price"].ToString()) * -1L;
+									rec_right = ConvertInt64(this.Oledbreader["S.total_price"].ToString());
+									balance = balance - rec_right + rec_total;
 									dataRow = this.dt.NewRow();
 									dataRow["bsdate"] = selvalin.SelvaLin_Common.GetDate(this.Oledbreader.GetDateTime(1), "day");
-									dataRow["contents"] = text2;
-									dataRow["total_price"] = com_clong(num15.ToString(), true);
-									dataRow["right_price"] = com_clong(num16.ToString(), true);
-									dataRow["nright_price"] = com_clong(num.ToString(), true);
+									dataRow["contents"] = credit_contents;
+									dataRow["total_price"] = com_clong(rec_total.ToString(), true);
+									dataRow["right_price"] = com_clong(rec_right.ToString(), true);
+									dataRow["nright_price"] = com_clong(balance.ToString(), true);
 									dataRow["keyindex"] = this.Oledbreader["keyindex"].ToString();
 									dataRow["addinfo"] = this.Oledbreader["S.addinfo"].ToString().Replace('\n', ' ').Replace('\r', ' ');
 									this.dt.Rows.Add(dataRow);
@@ -307,57 +307,57 @@ namespace selvalin
 									// For a purchase or sale, the balance rises by the document
 									// total and falls by the paid part. For example, 650 - 200 +
 									// 500 = 950.
-									num15 = ConvertInt64(this.Oledbreader["B.total_price"].ToString());
-									num16 = ConvertInt64(this.Oledbreader["right_price"].ToString());
-									num = num - num16 + num15;
-									System.Data.DataRow dataRow7 = this.dt.NewRow();
-									dataRow7["bsdate"] = selvalin.SelvaLin_Common.GetDate(this.Oledbreader.GetDateTime(1), "day");
+									rec_total = ConvertInt64(this.Oledbreader["B.total_price"].ToString());
+									rec_right = ConvertInt64(this.Oledbreader["right_price"].ToString());
+									balance = balance - rec_right + rec_total;
+									System.Data.DataRow document_row = this.dt.NewRow();
+									document_row["bsdate"] = selvalin.SelvaLin_Common.GetDate(this.Oledbreader.GetDateTime(1), "day");
 									if (type == 1)
 									{
-										dataRow7["contents"] = this.strProductPurchase;
+										document_row["contents"] = this.strProductPurchase;
 									}
 									else
 									{
-										dataRow7["contents"] = this.strProductSales;
+										document_row["contents"] = this.strProductSales;
 									}
-									dataRow7["total_price"] = com_clong(num15.ToString(), true);
-									dataRow7["right_price"] = com_clong(num16.ToString(), true);
-									dataRow7["nright_price"] = com_clong(num.ToString(), true);
-									dataRow7["keyindex"] = this.Oledbreader["keyindex"].ToString();
-									dataRow7["addinfo"] = this.Oledbreader["B.addinfo"].ToString().Replace('\n', ' ').Replace('\r', ' ');
-									this.dt.Rows.Add(dataRow7);
+									document_row["total_price"] = com_clong(rec_total.ToString(), true);
+									document_row["right_price"] = com_clong(rec_right.ToString(), true);
+									document_row["nright_price"] = com_clong(balance.ToString(), true);
+									document_row["keyindex"] = this.Oledbreader["keyindex"].ToString();
+									document_row["addinfo"] = this.Oledbreader["B.addinfo"].ToString().Replace('\n', ' ').Replace('\r', ' ');
+									this.dt.Rows.Add(document_row);
 									// amount_option selects the label appended to this document's
 									// VAT line. Values other than 1, 2 or 3 are appended as they
 									// stand.
-									text5 = this.Oledbreader["amount_option"].ToString();
-									if (text5 == "1")
+									vat_label = this.Oledbreader["amount_option"].ToString();
+									if (vat_label == "1")
 									{
-										text5 = "(" + this.strVatExcluded + ")";
+										vat_label = "(" + this.strVatExcluded + ")";
 									}
 									else
 									{
-										if (text5 == "2")
+										if (vat_label == "2")
 										{
-											text5 = "(" + this.strVatIncluded + ")";
+											vat_label = "(" + this.strVatIncluded + ")";
 										}
 										else
 										{
-											if (text5 == "3")
+											if (vat_label == "3")
 											{
-												text5 = "(" + this.strDutyFree + ")";
+												vat_label = "(" + this.strDutyFree + ")";
 											}
 										}
 									}
 									// These amounts are held back and written out only after all
 									// product lines of this document.
-									num12 = ConvertInt64(this.Oledbreader["etc_price"].ToString());
-									num13 = ConvertInt64(this.Oledbreader["B.sale_price"].ToString());
-									num11 = ConvertInt64(this.Oledbreader["card_price"].ToString());
+									pre_etc_price = ConvertInt64(this.Oledbreader["etc_price"].ToString());
+									pre_sale_price = ConvertInt64(this.Oledbreader["B.sale_price"].ToString());
+									pre_card_price = ConvertInt64(this.Oledbreader["card_price"].ToString());
 								}
-								num8 += num15;
-								num9 += num16;
-								text6 = this.Oledbreader["keyindex"].ToString();
-								text4 = selvalin.SelvaLin_Common.GetDate(this.Oledbreader.GetDateTime(1), "day");
+								day_total += rec_total;
+								day_right += rec_right;
+								last_keyindex = this.Oledbreader["keyindex"].ToString();
+								last_date = selvalin.SelvaLin_Common.GetDate(this.Oledbreader.GetDateTime(1), "day");
 							}
 							// Product lines are added for every reader row of a type 1 or 2
 							// document, including the row that opened it.
@@ -370,119 +370,119 @@ namespace selvalin
 								if (this.Oledbreader["sub_type"].ToString() == "2" || this.Oledbreader["sub_type"].ToString() == "8")
 								{
 									dataRow["total_price"] = com_clong((System.Convert.ToDouble(this.Oledbreader["supply_price"].ToString()) * -1.0).ToString(), true);
-									num14 -= ConvertInt64(this.Oledbreader["tax_price"].ToString());
+									pre_tax_price -= ConvertInt64(this.Oledbreader["tax_price"].ToString());
 								}
 								else
 								{
 									dataRow["total_price"] = com_clong(this.Oledbreader["supply_price"].ToString(), true);
-									num14 += ConvertInt64(this.Oledbreader["tax_price"].ToString());
+									pre_tax_price += ConvertInt64(this.Oledbreader["tax_price"].ToString());
 								}
 								this.dt.Rows.Add(dataRow);
 							}
 						}
-						catch (System.Exception ex3)
+						catch (System.Exception ex)
 						{
-							exception(ex3.ToString());
+							exception(ex.ToString());
 						}
 					}
 					this.Oledbreader.Close();
 					// The last document never meets a keyindex change inside the loop, so its held
 					// lines are written out here.
-					if (num14 != 0L)
+					if (pre_tax_price != 0L)
 					{
-						System.Data.DataRow dataRow8 = this.dt.NewRow();
-						dataRow8["contents"] = ">>> " + this.strVat + text5;
-						dataRow8["total_price"] = com_clong(num14.ToString(), true);
-						this.dt.Rows.Add(dataRow8);
+						System.Data.DataRow vat_row = this.dt.NewRow();
+						vat_row["contents"] = ">>> " + this.strVat + vat_label;
+						vat_row["total_price"] = com_clong(pre_tax_price.ToString(), true);
+						this.dt.Rows.Add(vat_row);
 					}
-					if (num13 != 0L)
+					if (pre_sale_price != 0L)
 					{
-						System.Data.DataRow dataRow9 = this.dt.NewRow();
-						dataRow9["contents"] = ">>> " + this.strDiscount;
-						dataRow9["total_price"] = com_clong((-1L * num13).ToString(), true);
-						this.dt.Rows.Add(dataRow9);
+						System.Data.DataRow discount_row = this.dt.NewRow();
+						discount_row["contents"] = ">>> " + this.strDiscount;
+						discount_row["total_price"] = com_clong((-1L * pre_sale_price).ToString(), true);
+						this.dt.Rows.Add(discount_row);
 					}
-					if (num12 != 0L)
+					if (pre_etc_price != 0L)
 					{
-						System.Data.DataRow dataRow10 = this.dt.NewRow();
-						dataRow10["contents"] = ">>> " + this.strExpenses;
-						dataRow10["total_price"] = com_clong(num12.ToString(), true);
-						this.dt.Rows.Add(dataRow10);
+						System.Data.DataRow expense_row = this.dt.NewRow();
+						expense_row["contents"] = ">>> " + this.strExpenses;
+						expense_row["total_price"] = com_clong(pre_etc_price.ToString(), true);
+						this.dt.Rows.Add(expense_row);
 					}
-					if (num11 != 0L)
+					if (pre_card_price != 0L)
 					{
-						System.Data.DataRow dataRow11 = this.dt.NewRow();
-						dataRow11["contents"] = ">>> " + this.strCardFee;
-						dataRow11["total_price"] = com_clong(num11.ToString(), true);
-						this.dt.Rows.Add(dataRow11);
+						System.Data.DataRow card_row = this.dt.NewRow();
+						card_row["contents"] = ">>> " + this.strCardFee;
+						card_row["total_price"] = com_clong(pre_card_price.ToString(), true);
+						this.dt.Rows.Add(card_row);
 					}
 					// If no document in the range was dated after it, a pending credit row would
 					// otherwise never be written, so it is added here.
-					if (text3 != "")
+					if (carry_date != "")
 					{
-						if (text4 != "" && text3 != text4)
+						if (last_date != "" && carry_date != last_date)
 						{
-							this.diagram_office_statement(text4, num8, num9, this.strDaily);
-							num4 += num8;
-							num5 += num9;
-							num9 = (num8 = 0L);
+							this.diagram_office_statement(last_date, day_total, day_right, this.strDaily);
+							month_total += day_total;
+							month_right += day_right;
+							day_right = (day_total = 0L);
 						}
-						if (text4 != "" && text3.Substring(0, 7) != text4.Substring(0, 7))
+						if (last_date != "" && carry_date.Substring(0, 7) != last_date.Substring(0, 7))
 						{
-							this.diagram_office_statement(text4.Substring(0, 7), num4, num5, this.strMonthly);
-							num7 += num4;
-							num10 += num5;
-							num5 = (num4 = 0L);
+							this.diagram_office_statement(last_date.Substring(0, 7), month_total, month_right, this.strMonthly);
+							grand_total += month_total;
+							grand_right += month_right;
+							month_right = (month_total = 0L);
 						}
-						System.Data.DataRow dataRow12 = this.dt.NewRow();
-						dataRow12["bsdate"] = text3;
+						System.Data.DataRow carry_row = this.dt.NewRow();
+						carry_row["bsdate"] = carry_date;
 						if (type == 1)
 						{
-							dataRow12["contents"] = this.strUnPayableBack;
+							carry_row["contents"] = this.strUnPayableBack;
 						}
 						else
 						{
-							dataRow12["contents"] = this.strUnpaidBack;
+							carry_row["contents"] = this.strUnpaidBack;
 						}
-						num += num3;
-						num8 += num3;
-						dataRow12["right_price"] = 0;
-						dataRow12["nright_price"] = com_clong(num.ToString(), true);
-						dataRow12["total_price"] = com_clong(num3.ToString(), true);
-						text4 = text3;
-						text3 = "";
-						this.dt.Rows.Add(dataRow12);
+						balance += carry_price;
+						day_total += carry_price;
+						carry_row["right_price"] = 0;
+						carry_row["nright_price"] = com_clong(balance.ToString(), true);
+						carry_row["total_price"] = com_clong(carry_price.ToString(), true);
+						last_date = carry_date;
+						carry_date = "";
+						this.dt.Rows.Add(carry_row);
 					}
 					// Totals are written only when there is more than the opening row. The last
 					// day and month are still open, so they are closed here before the grand total
 					// row.
 					if (this.dt.Rows.Count >= 2)
 					{
-						this.diagram_office_statement(text4, num8, num9, this.strDaily);
-						num4 += num8;
-						num5 += num9;
-						this.diagram_office_statement(text4.Substring(0, 7), num4, num5, this.strMonthly);
-						num7 += num4;
-						num10 += num5;
+						this.diagram_office_statement(last_date, day_total, day_right, this.strDaily);
+						month_total += day_total;
+						month_right += day_right;
+						this.diagram_office_statement(last_date.Substring(0, 7), month_total, month_right, this.strMonthly);
+						grand_total += month_total;
+						grand_right += month_right;
 						dataRow = this.dt.NewRow();
 						// RowError holds the row level: "111" marks the grand total, matching
 						// diagram_office_statement.
 						dataRow.RowError = "111";
 						dataRow["contents"] = "(" + this.strTotal + ")";
-						dataRow["total_price"] = com_clong(num7.ToString(), true);
-						dataRow["right_price"] = com_clong(num10.ToString(), true);
+						dataRow["total_price"] = com_clong(grand_total.ToString(), true);
+						dataRow["right_price"] = com_clong(grand_right.ToString(), true);
 						this.dt.Rows.Add(dataRow);
 					}
 				}
-				catch (System.Exception ex4)
+				catch (System.Exception ex)
 				{
-					exception(ex4.ToString());
+					exception(ex.ToString());
 				}
 				result = this.dt;
 			}
-			catch (System.Exception ex5)
+			catch (System.Exception ex)
 			{
-				exception(ex5.ToString());
+				exception(ex.ToString());
 				result = this.dt;
 			}
 			return result;
@@ -572,29 +572,29 @@ namespace selvalin
 		/// </summary>
 		private long nright_carry(string o_num, string date, int type)
 		{
-			System.DateTime dateTime = System.Convert.ToDateTime(date);
-			long num = 0L;
-			long num2 = 0L;
-			string text = "";
-			string text2 = "";
-			string text3 = "";
-			long num3 = 0L;
-			long num4 = 0L;
+			System.DateTime cut_date = System.Convert.ToDateTime(date);
+			long carry = 0L;
+			long supply_sum = 0L;
+			string atype_buysell = "";
+			string atype_supply = "";
+			string atype_credit = "";
+			long buysell_sum = 0L;
+			long call_net = 0L;
 			long officeNum;
 			// A non-numeric o_num becomes 0.
 			long.TryParse(o_num, out officeNum);
 			o_num = officeNum.ToString();
 			if (type == 1)
 			{
-				text = "1";
-				text2 = "4";
-				text3 = "91";
+				atype_buysell = "1";
+				atype_supply = "4";
+				atype_credit = "91";
 			}
 			else
 			{
-				text = "2";
-				text2 = "3";
-				text3 = "92";
+				atype_buysell = "2";
+				atype_supply = "3";
+				atype_credit = "92";
 			}
 			try
 			{
@@ -603,9 +603,9 @@ namespace selvalin
 					"select sum(total_price) from BuySell where o_num=",
 					o_num,
 					" and atype=",
-					text,
+					atype_buysell,
 					" and adate < cdate('",
-					make_start(dateTime, "day"),
+					make_start(cut_date, "day"),
 					"')"
 				});
 				this.Oledbreader = this.Oledbcomm.ExecuteReader();
@@ -617,7 +617,7 @@ namespace selvalin
 						// stays 0.
 						if (this.Oledbreader[0].ToString() != "")
 						{
-							num3 = ConvertInt64(this.Oledbreader[0].ToString());
+							buysell_sum = ConvertInt64(this.Oledbreader[0].ToString());
 						}
 					}
 					catch (System.Exception ex)
@@ -631,9 +631,9 @@ namespace selvalin
 					"select sum(total_price) from BuySell where o_num=",
 					o_num,
 					" and atype=",
-					text3,
+					atype_credit,
 					" and adate < cdate('",
-					make_start(dateTime, "day"),
+					make_start(cut_date, "day"),
 					"')"
 				});
 				this.Oledbreader = this.Oledbcomm.ExecuteReader();
@@ -643,12 +643,12 @@ namespace selvalin
 					{
 						if (this.Oledbreader[0].ToString() != "")
 						{
-							num3 += ConvertInt64(this.Oledbreader[0].ToString());
+							buysell_sum += ConvertInt64(this.Oledbreader[0].ToString());
 						}
 					}
-					catch (System.Exception ex2)
+					catch (System.Exception ex)
 					{
-						exception(ex2.ToString());
+						exception(ex.ToString());
 					}
 				}
 				this.Oledbreader.Close();
@@ -657,14 +657,14 @@ namespace selvalin
 					"select sum(call_price) as price from Call where o_num=",
 					o_num,
 					" and atype=",
-					text,
+					atype_buysell,
 					" and cdate <cdate('",
-					make_start(dateTime, "day"),
+					make_start(cut_date, "day"),
 					"')"
 				});
 				// The call_type groups swap with type. The first query below adds to the call net
 				// and the second subtracts from it.
-				if (text == "1")
+				if (atype_buysell == "1")
 				{
 					this.Oledbcomm.CommandText += " and (call_type=2 or call_type=14 or call_type=22 or call_type=23 or call_type=32)";
 				}
@@ -679,12 +679,12 @@ namespace selvalin
 					{
 						if (this.Oledbreader["price"].ToString() != "")
 						{
-							num4 = ConvertInt64(this.Oledbreader["price"].ToString());
+							call_net = ConvertInt64(this.Oledbreader["price"].ToString());
 						}
 					}
-					catch (System.Exception ex3)
+					catch (System.Exception ex)
 					{
-						exception(ex3.ToString());
+						exception(ex.ToString());
 					}
 				}
 				this.Oledbreader.Close();
@@ -693,12 +693,12 @@ namespace selvalin
 					"select sum(call_price) as price from Call where o_num=",
 					o_num,
 					" and atype=",
-					text,
+					atype_buysell,
 					" and cdate <cdate('",
-					make_start(dateTime, "day"),
+					make_start(cut_date, "day"),
 					"')"
 				});
-				if (text == "1")
+				if (atype_buysell == "1")
 				{
 					this.Oledbcomm.CommandText += " and (call_type=1 or call_type=13 or call_type=21 or call_type=31)";
 				}
@@ -713,12 +713,12 @@ namespace selvalin
 					{
 						if (this.Oledbreader["price"].ToString() != "")
 						{
-							num4 -= ConvertInt64(this.Oledbreader["price"].ToString());
+							call_net -= ConvertInt64(this.Oledbreader["price"].ToString());
 						}
 					}
-					catch (System.Exception ex4)
+					catch (System.Exception ex)
 					{
-						exception(ex4.ToString());
+						exception(ex.ToString());
 					}
 				}
 				this.Oledbreader.Close();
@@ -727,9 +727,9 @@ namespace selvalin
 					"select sum(total_price) from Supply where o_num=",
 					o_num,
 					" and atype=",
-					text2,
+					atype_supply,
 					" and adate < cdate('",
-					make_start(dateTime, "day"),
+					make_start(cut_date, "day"),
 					"')"
 				});
 				this.Oledbreader = this.Oledbcomm.ExecuteReader();
@@ -739,23 +739,23 @@ namespace selvalin
 					{
 						if (this.Oledbreader[0].ToString() != "")
 						{
-							num2 = ConvertInt64(this.Oledbreader[0].ToString());
+							supply_sum = ConvertInt64(this.Oledbreader[0].ToString());
 						}
 					}
-					catch (System.Exception ex5)
+					catch (System.Exception ex)
 					{
-						exception(ex5.ToString());
+						exception(ex.ToString());
 					}
 				}
 				this.Oledbreader.Close();
 				// If any query throws, the remaining steps are skipped and 0 is returned.
-				num = num3 - num4 - num2;
+				carry = buysell_sum - call_net - supply_sum;
 			}
-			catch (System.Exception ex6)
+			catch (System.Exception ex)
 			{
-				exception(ex6.ToString());
+				exception(ex.ToString());
 			}
-			return num;
+			return carry;
 		}
 	}
 }
