@@ -92,19 +92,16 @@ namespace selvalin
 				string last_date = "";
 				string vat_label = "";
 				string last_keyindex = "";
-				long num2 = 0L;
 				long carry_price = 0L;
-				long month_total;
-				long month_right;
-				long num6;
 				// The daily accumulators (day_total, day_right), the monthly ones (month_total,
 				// month_right) and the grand ones (grand_total, grand_right) all start at 0. Each
 				// level rolls into the next when it closes.
-				long grand_total = month_right = (num6 = carry_price);
-				long day_total;
-				long day_right = month_total = (day_total = grand_total);
-				long grand_right;
-				month_right = (grand_right = num6);
+				long day_total = 0L;
+				long day_right = 0L;
+				long month_total = 0L;
+				long month_right = 0L;
+				long grand_total = 0L;
+				long grand_right = 0L;
 				long rec_total = 0L;
 				long rec_right = 0L;
 				try
