@@ -610,58 +610,58 @@ namespace selvalin
             {
                 foreach (Control com in ctl.Controls)
                 {
-                    System.Windows.Forms.Button text1 = com as System.Windows.Forms.Button;
-                    System.Windows.Forms.GroupBox text2 = com as System.Windows.Forms.GroupBox;
-                    System.Windows.Forms.Label text3 = com as System.Windows.Forms.Label;
-                    System.Windows.Forms.LinkLabel text4 = com as System.Windows.Forms.LinkLabel;
-                    DevExpress.XtraEditors.SimpleButton text5 = com as DevExpress.XtraEditors.SimpleButton;
-                    DevExpress.XtraEditors.LabelControl text6 = com as DevExpress.XtraEditors.LabelControl;
-                    DevExpress.XtraTab.XtraTabPage text7 = com as DevExpress.XtraTab.XtraTabPage;
-                    DevExpress.XtraEditors.GroupControl text8 = com as DevExpress.XtraEditors.GroupControl;
+                    System.Windows.Forms.Button button = com as System.Windows.Forms.Button;
+                    System.Windows.Forms.GroupBox groupBox = com as System.Windows.Forms.GroupBox;
+                    System.Windows.Forms.Label label = com as System.Windows.Forms.Label;
+                    System.Windows.Forms.LinkLabel linkLabel = com as System.Windows.Forms.LinkLabel;
+                    DevExpress.XtraEditors.SimpleButton simpleButton = com as DevExpress.XtraEditors.SimpleButton;
+                    DevExpress.XtraEditors.LabelControl labelControl = com as DevExpress.XtraEditors.LabelControl;
+                    DevExpress.XtraTab.XtraTabPage tabPage = com as DevExpress.XtraTab.XtraTabPage;
+                    DevExpress.XtraEditors.GroupControl groupControl = com as DevExpress.XtraEditors.GroupControl;
 
                     // "None" is the lookup result meaning no translation, and the designer text is
                     // kept.
                     strTemp = "None";
 
-                    if (text1 != null)
+                    if (button != null)
                     {
                         strTemp = clsCommon.Language_Get(keyText1, keyText2, formtext, formname, com.Name.ToString());
-                        if (strTemp != "None") ((System.Windows.Forms.Button)com).Text = strTemp;
+                        if (strTemp != "None") button.Text = strTemp;
                     }
-                    else if (text3 != null)
+                    else if (label != null)
                     {
                         strTemp = clsCommon.Language_Get(keyText1, keyText2, formtext, formname, com.Name.ToString());
-                        if (strTemp != "None") ((System.Windows.Forms.Label)com).Text = strTemp;
+                        if (strTemp != "None") label.Text = strTemp;
                     }
-                    else if (text4 != null)
+                    else if (linkLabel != null)
                     {
                         strTemp = clsCommon.Language_Get(keyText1, keyText2, formtext, formname, com.Name.ToString());
-                        if (strTemp != "None") ((System.Windows.Forms.LinkLabel)com).Text = strTemp;
+                        if (strTemp != "None") linkLabel.Text = strTemp;
                     }
-                    else if (text2 != null)
+                    else if (groupBox != null)
                     {
                         strTemp = clsCommon.Language_Get(keyText1, keyText2, formtext, formname, com.Name.ToString());
-                        if (strTemp != "None") ((System.Windows.Forms.GroupBox)com).Text = strTemp;
+                        if (strTemp != "None") groupBox.Text = strTemp;
                     }
-                    else if (text5 != null)
+                    else if (simpleButton != null)
                     {
                         strTemp = clsCommon.Language_Get(keyText1, keyText2, formtext, formname, com.Name.ToString());
-                        if (strTemp != "None") ((DevExpress.XtraEditors.SimpleButton)com).Text = strTemp;
+                        if (strTemp != "None") simpleButton.Text = strTemp;
                     }
-                    else if (text6 != null)
+                    else if (labelControl != null)
                     {
                         strTemp = clsCommon.Language_Get(keyText1, keyText2, formtext, formname, com.Name.ToString());
-                        if (strTemp != "None") ((DevExpress.XtraEditors.LabelControl)com).Text = strTemp;
+                        if (strTemp != "None") labelControl.Text = strTemp;
                     }
-                    else if (text7 != null)
+                    else if (tabPage != null)
                     {
                         strTemp = clsCommon.Language_Get(keyText1, keyText2, formtext, formname, com.Name.ToString());
-                        if (strTemp != "None") ((DevExpress.XtraTab.XtraTabPage)com).Text = strTemp;
+                        if (strTemp != "None") tabPage.Text = strTemp;
                     }
-                    else if (text8 != null)
+                    else if (groupControl != null)
                     {
                         strTemp = clsCommon.Language_Get(keyText1, keyText2, formtext, formname, com.Name.ToString());
-                        if (strTemp != "None") ((DevExpress.XtraEditors.GroupControl)com).Text = strTemp;
+                        if (strTemp != "None") groupControl.Text = strTemp;
                     }
 
                     // The recursion reaches controls nested in group boxes and tabs, including

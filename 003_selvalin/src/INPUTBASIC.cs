@@ -2323,62 +2323,62 @@ namespace selvalin
             string _se = string.Empty;
             try
             {
-                foreach (Control obj2 in ctl.Controls)
+                foreach (Control control in ctl.Controls)
                 {
-                    Button o1 = obj2 as Button;
-                    GroupBox o2 = obj2 as GroupBox;
-                    Label o3 = obj2 as Label;
-                    System.Windows.Forms.LinkLabel o4 = obj2 as System.Windows.Forms.LinkLabel;
-                    DevExpress.XtraEditors.SimpleButton o5 = obj2 as DevExpress.XtraEditors.SimpleButton;
-                    DevExpress.XtraEditors.LabelControl o6 = obj2 as DevExpress.XtraEditors.LabelControl;
-                    DevExpress.XtraTab.XtraTabPage o7 = obj2 as DevExpress.XtraTab.XtraTabPage;
-                    DevExpress.XtraEditors.GroupControl o8 = obj2 as DevExpress.XtraEditors.GroupControl;
+                    Button button = control as Button;
+                    GroupBox group_box = control as GroupBox;
+                    Label label = control as Label;
+                    System.Windows.Forms.LinkLabel link_label = control as System.Windows.Forms.LinkLabel;
+                    DevExpress.XtraEditors.SimpleButton simple_button = control as DevExpress.XtraEditors.SimpleButton;
+                    DevExpress.XtraEditors.LabelControl label_control = control as DevExpress.XtraEditors.LabelControl;
+                    DevExpress.XtraTab.XtraTabPage tab_page = control as DevExpress.XtraTab.XtraTabPage;
+                    DevExpress.XtraEditors.GroupControl group_control = control as DevExpress.XtraEditors.GroupControl;
                     // Language_Get returns "None" when there is no translation, and the designer
                     // text is kept in that case.
                     _se = "None";
-                    if (o1 != null)
+                    if (button != null)
                     {
-                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, obj2.Name.ToString());
-                        if (_se != "None") ((Button)obj2).Text = _se;
+                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, control.Name.ToString());
+                        if (_se != "None") button.Text = _se;
                     }
-                    else if (o3 != null)
+                    else if (label != null)
                     {
-                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, obj2.Name.ToString());
-                        if (_se != "None") ((Label)obj2).Text = _se;
+                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, control.Name.ToString());
+                        if (_se != "None") label.Text = _se;
                     }
-                    else if (o4 != null)
+                    else if (link_label != null)
                     {
-                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, obj2.Name.ToString());
-                        if (_se != "None") ((System.Windows.Forms.LinkLabel)obj2).Text = _se;
+                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, control.Name.ToString());
+                        if (_se != "None") link_label.Text = _se;
                     }
-                    else if (o2 != null)
+                    else if (group_box != null)
                     {
-                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, obj2.Name.ToString());
-                        if (_se != "None") ((System.Windows.Forms.GroupBox)obj2).Text = _se;
+                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, control.Name.ToString());
+                        if (_se != "None") group_box.Text = _se;
                     }
-                    else if (o5 != null)
+                    else if (simple_button != null)
                     {
-                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, obj2.Name.ToString());
-                        if (_se != "None") ((DevExpress.XtraEditors.SimpleButton)obj2).Text = _se;
+                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, control.Name.ToString());
+                        if (_se != "None") simple_button.Text = _se;
                     }
-                    else if (o6 != null)
+                    else if (label_control != null)
                     {
-                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, obj2.Name.ToString());
-                        if (_se != "None") ((DevExpress.XtraEditors.LabelControl)obj2).Text = _se;
+                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, control.Name.ToString());
+                        if (_se != "None") label_control.Text = _se;
                     }
-                    else if (o7 != null)
+                    else if (tab_page != null)
                     {
-                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, obj2.Name.ToString());
-                        if (_se != "None") ((DevExpress.XtraTab.XtraTabPage)obj2).Text = _se;
+                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, control.Name.ToString());
+                        if (_se != "None") tab_page.Text = _se;
                     }
-                    else if (o8 != null)
+                    else if (group_control != null)
                     {
-                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, obj2.Name.ToString());
-                        if (_se != "None") ((DevExpress.XtraEditors.GroupControl)obj2).Text = _se;
+                        _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, control.Name.ToString());
+                        if (_se != "None") group_control.Text = _se;
                     }
                     // Child controls are translated recursively, so labels and buttons inside
                     // panels are reached too.
-                    Convert_Language(obj2);
+                    Convert_Language(control);
                 }
             }
             catch (Exception ex)
@@ -2396,10 +2396,10 @@ namespace selvalin
             string _se = string.Empty;
             try
             {
-                foreach (BarItem obj2 in ctl.Items)
+                foreach (BarItem item in ctl.Items)
                 {
-                    _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, obj2.Name.ToString());
-                    if (_se != "None") obj2.Caption = _se;
+                    _se = clsCommon.Language_Get(d_1, m_1, f_name, c_name, item.Name.ToString());
+                    if (_se != "None") item.Caption = _se;
                 }
             }
             catch (Exception ex)

@@ -4613,56 +4613,56 @@ namespace selvalin
                         conv_text = clsCommon.Language_Get(form_language_type, form_version, str_form, form_find,
                                                            ctc.Name.ToString());
                         if (conv_text != "None")
-                            ((Button)(ctc)).Text = conv_text;
+                            btn.Text = conv_text;
                     }
                     else if (lb != null)
                     {
                         conv_text = clsCommon.Language_Get(form_language_type, form_version, str_form, form_find,
                                                            ctc.Name.ToString());
                         if (conv_text != "None")
-                            ((Label)(ctc)).Text = conv_text;
+                            lb.Text = conv_text;
                     }
                     else if (lklb != null)
                     {
                         conv_text = clsCommon.Language_Get(form_language_type, form_version, str_form, form_find,
                                                            ctc.Name.ToString());
                         if (conv_text != "None")
-                            ((LinkLabel)(ctc)).Text = conv_text;
+                            lklb.Text = conv_text;
                     }
                     else if (grp != null)
                     {
                         conv_text = clsCommon.Language_Get(form_language_type, form_version, str_form, form_find,
                                                            ctc.Name.ToString());
                         if (conv_text != "None")
-                            ((GroupBox)(ctc)).Text = conv_text;
+                            grp.Text = conv_text;
                     }
                     else if (s_btn != null)
                     {
                         conv_text = clsCommon.Language_Get(form_language_type, form_version, str_form, form_find,
                                                            ctc.Name.ToString());
                         if (conv_text != "None")
-                            ((SimpleButton)(ctc)).Text = conv_text;
+                            s_btn.Text = conv_text;
                     }
                     else if (l_btn != null)
                     {
                         conv_text = clsCommon.Language_Get(form_language_type, form_version, str_form, form_find,
                                                            ctc.Name.ToString());
                         if (conv_text != "None")
-                            ((LabelControl)(ctc)).Text = conv_text;
+                            l_btn.Text = conv_text;
                     }
                     else if (xtb_page != null)
                     {
                         conv_text = clsCommon.Language_Get(form_language_type, form_version, str_form, form_find,
                                                            ctc.Name.ToString());
                         if (conv_text != "None")
-                            ((XtraTabPage)(ctc)).Text = conv_text;
+                            xtb_page.Text = conv_text;
                     }
                     else if (g_type != null)
                     {
                         conv_text = clsCommon.Language_Get(form_language_type, form_version, str_form, form_find,
                                                            ctc.Name.ToString());
                         if (conv_text != "None")
-                            ((GroupControl)(ctc)).Text = conv_text;
+                            g_type.Text = conv_text;
                     }
                     Convert_Language(ctc);
                 }

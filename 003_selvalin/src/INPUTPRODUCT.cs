@@ -1958,42 +1958,42 @@ namespace selvalin
                     if (button != null)
                     {
                         conversion = clsCommon.Language_Get(country_set, language_set, before_name, form_name, c.Name.ToString());
-                        if (conversion != "None") ((System.Windows.Forms.Button)c).Text = conversion;
+                        if (conversion != "None") button.Text = conversion;
                     }
                     else if (label != null)
                     {
                         conversion = clsCommon.Language_Get(country_set, language_set, before_name, form_name, c.Name.ToString());
-                        if (conversion != "None") ((System.Windows.Forms.Label)c).Text = conversion;
+                        if (conversion != "None") label.Text = conversion;
                     }
                     else if (linklabel != null)
                     {
                         conversion = clsCommon.Language_Get(country_set, language_set, before_name, form_name, c.Name.ToString());
-                        if (conversion != "None") ((System.Windows.Forms.LinkLabel)c).Text = conversion;
+                        if (conversion != "None") linklabel.Text = conversion;
                     }
                     else if (groupbox != null)
                     {
                         conversion = clsCommon.Language_Get(country_set, language_set, before_name, form_name, c.Name.ToString());
-                        if (conversion != "None") ((System.Windows.Forms.GroupBox)c).Text = conversion;
+                        if (conversion != "None") groupbox.Text = conversion;
                     }
                     else if (simplebutton != null)
                     {
                         conversion = clsCommon.Language_Get(country_set, language_set, before_name, form_name, c.Name.ToString());
-                        if (conversion != "None") ((DevExpress.XtraEditors.SimpleButton)c).Text = conversion;
+                        if (conversion != "None") simplebutton.Text = conversion;
                     }
                     else if (labelcontrol != null)
                     {
                         conversion = clsCommon.Language_Get(country_set, language_set, before_name, form_name, c.Name.ToString());
-                        if (conversion != "None") ((DevExpress.XtraEditors.LabelControl)c).Text = conversion;
+                        if (conversion != "None") labelcontrol.Text = conversion;
                     }
                     else if (tabpage != null)
                     {
                         conversion = clsCommon.Language_Get(country_set, language_set, before_name, form_name, c.Name.ToString());
-                        if (conversion != "None") ((DevExpress.XtraTab.XtraTabPage)c).Text = conversion;
+                        if (conversion != "None") tabpage.Text = conversion;
                     }
                     else if (groupcontrol != null)
                     {
                         conversion = clsCommon.Language_Get(country_set, language_set, before_name, form_name, c.Name.ToString());
-                        if (conversion != "None") ((DevExpress.XtraEditors.GroupControl)c).Text = conversion;
+                        if (conversion != "None") groupcontrol.Text = conversion;
                     }
 
                     Convert_Language(c);

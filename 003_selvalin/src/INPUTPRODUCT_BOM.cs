@@ -607,14 +607,14 @@ namespace selvalin
                 foreach (Control cont in ctl.Controls)
                 {
                     #region
-                    Button c1 = cont as Button;
-                    GroupBox c2 = cont as GroupBox;
-                    Label c3 = cont as Label;
-                    LinkLabel c4 = cont as LinkLabel;
-                    DevExpress.XtraEditors.SimpleButton c5 = cont as DevExpress.XtraEditors.SimpleButton;
-                    DevExpress.XtraEditors.LabelControl c6 = cont as DevExpress.XtraEditors.LabelControl;
-                    DevExpress.XtraTab.XtraTabPage c7 = cont as DevExpress.XtraTab.XtraTabPage;
-                    DevExpress.XtraEditors.GroupControl c8 = cont as DevExpress.XtraEditors.GroupControl;
+                    Button button = cont as Button;
+                    GroupBox group_box = cont as GroupBox;
+                    Label label = cont as Label;
+                    LinkLabel link_label = cont as LinkLabel;
+                    DevExpress.XtraEditors.SimpleButton simple_button = cont as DevExpress.XtraEditors.SimpleButton;
+                    DevExpress.XtraEditors.LabelControl label_control = cont as DevExpress.XtraEditors.LabelControl;
+                    DevExpress.XtraTab.XtraTabPage tab_page = cont as DevExpress.XtraTab.XtraTabPage;
+                    DevExpress.XtraEditors.GroupControl group_control = cont as DevExpress.XtraEditors.GroupControl;
 
                     // "None" is the value Language_Get is compared against to mean no translation.
                     // In that case the designer text is kept.
@@ -623,53 +623,53 @@ namespace selvalin
                     // The order of these checks matters. LinkLabel derives from Label, so the
                     // Label branch also catches link labels and the LinkLabel branch is never
                     // reached.
-                    if (c1 != null)
+                    if (button != null)
                     {
                         i_object = clsCommon.Language_Get(i_grp_id, i_syscd, i_formtext, i_form, cont.Name.ToString());
                         if (i_object != "None")
-                            ((Button)cont).Text = i_object;
+                            button.Text = i_object;
                     }
-                    else if (c3 != null)
+                    else if (label != null)
                     {
                         i_object = clsCommon.Language_Get(i_grp_id, i_syscd, i_formtext, i_form, cont.Name.ToString());
                         if (i_object != "None")
-                            ((Label)cont).Text = i_object;
+                            label.Text = i_object;
                     }
-                    else if (c4 != null)
+                    else if (link_label != null)
                     {
                         i_object = clsCommon.Language_Get(i_grp_id, i_syscd, i_formtext, i_form, cont.Name.ToString());
                         if (i_object != "None")
-                            ((LinkLabel)cont).Text = i_object;
+                            link_label.Text = i_object;
                     }
-                    else if (c2 != null)
+                    else if (group_box != null)
                     {
                         i_object = clsCommon.Language_Get(i_grp_id, i_syscd, i_formtext, i_form, cont.Name.ToString());
                         if (i_object != "None")
-                            ((GroupBox)cont).Text = i_object;
+                            group_box.Text = i_object;
                     }
-                    else if (c5 != null)
+                    else if (simple_button != null)
                     {
                         i_object = clsCommon.Language_Get(i_grp_id, i_syscd, i_formtext, i_form, cont.Name.ToString());
                         if (i_object != "None")
-                            ((DevExpress.XtraEditors.SimpleButton)cont).Text = i_object;
+                            simple_button.Text = i_object;
                     }
-                    else if (c6 != null)
+                    else if (label_control != null)
                     {
                         i_object = clsCommon.Language_Get(i_grp_id, i_syscd, i_formtext, i_form, cont.Name.ToString());
                         if (i_object != "None")
-                            ((DevExpress.XtraEditors.LabelControl)cont).Text = i_object;
+                            label_control.Text = i_object;
                     }
-                    else if (c7 != null)
+                    else if (tab_page != null)
                     {
                         i_object = clsCommon.Language_Get(i_grp_id, i_syscd, i_formtext, i_form, cont.Name.ToString());
                         if (i_object != "None")
-                            ((DevExpress.XtraTab.XtraTabPage)cont).Text = i_object;
+                            tab_page.Text = i_object;
                     }
-                    else if (c8 != null)
+                    else if (group_control != null)
                     {
                         i_object = clsCommon.Language_Get(i_grp_id, i_syscd, i_formtext, i_form, cont.Name.ToString());
                         if (i_object != "None")
-                            ((DevExpress.XtraEditors.GroupControl)cont).Text = i_object;
+                            group_control.Text = i_object;
                     }
                     #endregion
 

@@ -624,54 +624,54 @@ namespace selvalin
             {
                 foreach (Control control in ctl.Controls)
                 {
-                    System.Windows.Forms.Button b = control as System.Windows.Forms.Button;
-                    System.Windows.Forms.GroupBox c = control as System.Windows.Forms.GroupBox;
-                    System.Windows.Forms.Label d = control as System.Windows.Forms.Label;
-                    System.Windows.Forms.LinkLabel e = control as System.Windows.Forms.LinkLabel;
-                    DevExpress.XtraEditors.SimpleButton f = control as DevExpress.XtraEditors.SimpleButton;
-                    DevExpress.XtraEditors.LabelControl g = control as DevExpress.XtraEditors.LabelControl;
-                    DevExpress.XtraTab.XtraTabPage h = control as DevExpress.XtraTab.XtraTabPage;
-                    DevExpress.XtraEditors.GroupControl gc = control as DevExpress.XtraEditors.GroupControl;
+                    System.Windows.Forms.Button button = control as System.Windows.Forms.Button;
+                    System.Windows.Forms.GroupBox groupbox = control as System.Windows.Forms.GroupBox;
+                    System.Windows.Forms.Label label = control as System.Windows.Forms.Label;
+                    System.Windows.Forms.LinkLabel linklabel = control as System.Windows.Forms.LinkLabel;
+                    DevExpress.XtraEditors.SimpleButton simplebutton = control as DevExpress.XtraEditors.SimpleButton;
+                    DevExpress.XtraEditors.LabelControl labelcontrol = control as DevExpress.XtraEditors.LabelControl;
+                    DevExpress.XtraTab.XtraTabPage tabpage = control as DevExpress.XtraTab.XtraTabPage;
+                    DevExpress.XtraEditors.GroupControl groupcontrol = control as DevExpress.XtraEditors.GroupControl;
                     temp = "None";
-                    if (b != null)
+                    if (button != null)
                     {
                         temp = clsCommon.Language_Get(step, usecode, fname, cname, control.Name.ToString());
-                        if (temp != "None") ((System.Windows.Forms.Button)control).Text = temp;
+                        if (temp != "None") button.Text = temp;
                     }
-                    else if (d != null)
+                    else if (label != null)
                     {
                         temp = clsCommon.Language_Get(step, usecode, fname, cname, control.Name.ToString());
-                        if (temp != "None") ((System.Windows.Forms.Label)control).Text = temp;
+                        if (temp != "None") label.Text = temp;
                     }
-                    else if (e != null)
+                    else if (linklabel != null)
                     {
                         temp = clsCommon.Language_Get(step, usecode, fname, cname, control.Name.ToString());
-                        if (temp != "None") ((System.Windows.Forms.LinkLabel)control).Text = temp;
+                        if (temp != "None") linklabel.Text = temp;
                     }
-                    else if (c != null)
+                    else if (groupbox != null)
                     {
                         temp = clsCommon.Language_Get(step, usecode, fname, cname, control.Name.ToString());
-                        if (temp != "None") ((System.Windows.Forms.GroupBox)control).Text = temp;
+                        if (temp != "None") groupbox.Text = temp;
                     }
-                    else if (f != null)
+                    else if (simplebutton != null)
                     {
                         temp = clsCommon.Language_Get(step, usecode, fname, cname, control.Name.ToString());
-                        if (temp != "None") ((DevExpress.XtraEditors.SimpleButton)control).Text = temp;
+                        if (temp != "None") simplebutton.Text = temp;
                     }
-                    else if (g != null)
+                    else if (labelcontrol != null)
                     {
                         temp = clsCommon.Language_Get(step, usecode, fname, cname, control.Name.ToString());
-                        if (temp != "None") ((DevExpress.XtraEditors.LabelControl)control).Text = temp;
+                        if (temp != "None") labelcontrol.Text = temp;
                     }
-                    else if (h != null)
+                    else if (tabpage != null)
                     {
                         temp = clsCommon.Language_Get(step, usecode, fname, cname, control.Name.ToString());
-                        if (temp != "None") ((DevExpress.XtraTab.XtraTabPage)control).Text = temp;
+                        if (temp != "None") tabpage.Text = temp;
                     }
-                    else if (gc != null)
+                    else if (groupcontrol != null)
                     {
                         temp = clsCommon.Language_Get(step, usecode, fname, cname, control.Name.ToString());
-                        if (temp != "None") ((DevExpress.XtraEditors.GroupControl)control).Text = temp;
+                        if (temp != "None") groupcontrol.Text = temp;
                     }
                     Convert_Language(control);
                 }

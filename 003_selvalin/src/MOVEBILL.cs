@@ -1124,49 +1124,49 @@ namespace selvalin
                     {
                         mess = clsCommon.Language_Get(data_field, Language, Formname, FormCode, child.Name.ToString());
                         if (mess != "None")
-                            ((Button)child).Text = mess;
+                            button.Text = mess;
                     }
                     else if (label != null)
                     {
                         mess = clsCommon.Language_Get(data_field, Language, Formname, FormCode, child.Name.ToString());
                         if (mess != "None")
-                            ((Label)child).Text = mess;
+                            label.Text = mess;
                     }
                     else if (linklabel != null)
                     {
                         mess = clsCommon.Language_Get(data_field, Language, Formname, FormCode, child.Name.ToString());
                         if (mess != "None")
-                            ((LinkLabel)child).Text = mess;
+                            linklabel.Text = mess;
                     }
                     else if (groupbox != null)
                     {
                         mess = clsCommon.Language_Get(data_field, Language, Formname, FormCode, child.Name.ToString());
                         if (mess != "None")
-                            ((GroupBox)child).Text = mess;
+                            groupbox.Text = mess;
                     }
                     else if (simplebutton != null)
                     {
                         mess = clsCommon.Language_Get(data_field, Language, Formname, FormCode, child.Name.ToString());
                         if (mess != "None")
-                            ((SimpleButton)child).Text = mess;
+                            simplebutton.Text = mess;
                     }
                     else if (labelcontrol != null)
                     {
                         mess = clsCommon.Language_Get(data_field, Language, Formname, FormCode, child.Name.ToString());
                         if (mess != "None")
-                            ((LabelControl)child).Text = mess;
+                            labelcontrol.Text = mess;
                     }
                     else if (Tab != null)
                     {
                         mess = clsCommon.Language_Get(data_field, Language, Formname, FormCode, child.Name.ToString());
                         if (mess != "None")
-                            ((DevExpress.XtraTab.XtraTabPage)child).Text = mess;
+                            Tab.Text = mess;
                     }
                     else if (groupControl != null)
                     {
                         mess = clsCommon.Language_Get(data_field, Language, Formname, FormCode, child.Name.ToString());
                         if (mess != "None")
-                            ((DevExpress.XtraEditors.GroupControl)child).Text = mess;
+                            groupControl.Text = mess;
                     }
                     // Recursion reaches controls inside group boxes and other containers.
                     Convert_Language(child);

@@ -1339,49 +1339,49 @@ namespace selvalin
                     {
                         temp = clsCommon.Language_Get(mode, type, dd, f_name, con.Name.ToString());
                         if (temp != "None")
-                            ((System.Windows.Forms.Button)con).Text = temp;
+                            btn.Text = temp;
                     }
                     else if (lbl != null)
                     {
                         temp = clsCommon.Language_Get(mode, type, dd, f_name, con.Name.ToString());
                         if (temp != "None")
-                            ((System.Windows.Forms.Label)con).Text = temp;
+                            lbl.Text = temp;
                     }
                     else if (lki != null)
                     {
                         temp = clsCommon.Language_Get(mode, type, dd, f_name, con.Name.ToString());
                         if (temp != "None")
-                            ((System.Windows.Forms.LinkLabel)con).Text = temp;
+                            lki.Text = temp;
                     }
                     else if (gr != null)
                     {
                         temp = clsCommon.Language_Get(mode, type, dd, f_name, con.Name.ToString());
                         if (temp != "None")
-                            ((System.Windows.Forms.GroupBox)con).Text = temp;
+                            gr.Text = temp;
                     }
                     else if (spl_btn as DevExpress.XtraEditors.SimpleButton != null)
                     {
                         temp = clsCommon.Language_Get(mode, type, dd, f_name, con.Name.ToString());
                         if (temp != "None")
-                            ((System.Windows.Forms.Control)((DevExpress.XtraEditors.SimpleButton)con)).Text = temp;
+                            spl_btn.Text = temp;
                     }
                     else if (lbl_control as DevExpress.XtraEditors.LabelControl != null)
                     {
                         temp = clsCommon.Language_Get(mode, type, dd, f_name, con.Name.ToString());
                         if (temp != "None")
-                            ((System.Windows.Forms.Control)((DevExpress.XtraEditors.LabelControl)con)).Text = temp;
+                            lbl_control.Text = temp;
                     }
                     else if (tbp as DevExpress.XtraTab.XtraTabPage != null)
                     {
                         temp = clsCommon.Language_Get(mode, type, dd, f_name, con.Name.ToString());
                         if (temp != "None")
-                            ((System.Windows.Forms.Control)((DevExpress.XtraTab.XtraTabPage)con)).Text = temp;
+                            tbp.Text = temp;
                     }
                     else if (gc as DevExpress.XtraEditors.GroupControl != null)
                     {
                         temp = clsCommon.Language_Get(mode, type, dd, f_name, con.Name.ToString());
                         if (temp != "None")
-                            ((System.Windows.Forms.Control)((DevExpress.XtraEditors.GroupControl)con)).Text = temp;
+                            gc.Text = temp;
                     }
                     // The recursion sits outside the type checks, so controls nested in panels or
                     // tabs are reached as well.

@@ -371,7 +371,7 @@ namespace selvalin
                     {
                         sLaguage = clsCommon.Language_Get(classify, lan_code, minorFrmName, mainFrmName, ctlActiveCon.Name.ToString());
                         if (sLaguage != "None")
-                            ((Button)ctlActiveCon).Text = sLaguage;
+                            Btn.Text = sLaguage;
                     }
                         // Label인 경우
                     else if (Lbl != null)
@@ -379,28 +379,28 @@ namespace selvalin
                         sLaguage = clsCommon.Language_Get(classify, lan_code, minorFrmName, mainFrmName, ctlActiveCon.Name.ToString());
                         // In label texts, "]]" marks a paragraph break and becomes a blank line.
                         if (sLaguage != "None")
-                            ((Label)ctlActiveCon).Text = sLaguage.Replace("]]", "\r\n\r\n");
+                            Lbl.Text = sLaguage.Replace("]]", "\r\n\r\n");
                     }
                         // LinkLabel인 경우
                     else if (_LinkLabel != null)
                     {
                         sLaguage = clsCommon.Language_Get(classify, lan_code, minorFrmName, mainFrmName, ctlActiveCon.Name.ToString());
                         if (sLaguage != "None")
-                            ((LinkLabel)ctlActiveCon).Text = sLaguage;
+                            _LinkLabel.Text = sLaguage;
                     }
                         // GroupBox인 경우
                     else if (Gb != null)
                     {
                         sLaguage = clsCommon.Language_Get(classify, lan_code, minorFrmName, mainFrmName, ctlActiveCon.Name.ToString());
                         if (sLaguage != "None")
-                            ((GroupBox)ctlActiveCon).Text = sLaguage;
+                            Gb.Text = sLaguage;
                     }
                         // SimpleButton인 경우
                     else if (simpleBtn != null)
                     {
                         sLaguage = clsCommon.Language_Get(classify, lan_code, minorFrmName, mainFrmName, ctlActiveCon.Name.ToString());
                         if (sLaguage != "None")
-                            ((SimpleButton)ctlActiveCon).Text = sLaguage;
+                            simpleBtn.Text = sLaguage;
                     }
                         // LabelControl인 경우
                     else if (_LabelControl != null)
@@ -408,21 +408,21 @@ namespace selvalin
                         sLaguage = clsCommon.Language_Get(classify, lan_code, minorFrmName, mainFrmName, ctlActiveCon.Name.ToString());
                         // Same "]]" paragraph-break rule as plain labels.
                         if (sLaguage != "None")
-                            ((LabelControl)ctlActiveCon).Text = sLaguage.Replace("]]", "\r\n\r\n");
+                            _LabelControl.Text = sLaguage.Replace("]]", "\r\n\r\n");
                     }
                         // XtraTabPage인 경우
                     else if (xtraTabPage != null)
                     {
                         sLaguage = clsCommon.Language_Get(classify, lan_code, minorFrmName, mainFrmName, ctlActiveCon.Name.ToString());
                         if (sLaguage != "None")
-                            ((DevExpress.XtraTab.XtraTabPage)ctlActiveCon).Text = sLaguage;
+                            xtraTabPage.Text = sLaguage;
                     }
                         // GroupControl인 경우
                     else if (_GroupControl != null)
                     {
                         sLaguage = clsCommon.Language_Get(classify, lan_code, minorFrmName, mainFrmName, ctlActiveCon.Name.ToString());
                         if (sLaguage != "None")
-                            ((DevExpress.XtraEditors.GroupControl)ctlActiveCon).Text = sLaguage;
+                            _GroupControl.Text = sLaguage;
                     }
                     {
                         Convert_Language(ctlActiveCon);

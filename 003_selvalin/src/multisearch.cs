@@ -1959,47 +1959,47 @@ namespace selvalin
                     if (button != null)
                     {
                         xComp = clsCommon.Language_Get(xLine, xNum, xPanel, xForm, c.Name.ToString());
-                        if (xComp != "None") ((Button)c).Text = xComp;
+                        if (xComp != "None") button.Text = xComp;
                     }
                     else if (label != null)
                     {
                         xComp = clsCommon.Language_Get(xLine, xNum, xPanel, xForm, c.Name.ToString());
-                        if (xComp != "None") ((Label)c).Text = xComp;
+                        if (xComp != "None") label.Text = xComp;
                     }
                     else if (linklabel != null)
                     {
                         xComp = clsCommon.Language_Get(xLine, xNum, xPanel, xForm, c.Name.ToString());
-                        if (xComp != "None") ((LinkLabel)c).Text = xComp;
+                        if (xComp != "None") linklabel.Text = xComp;
                     }
                     else if (checkbox != null)
                     {
                         xComp = clsCommon.Language_Get(xLine, xNum, xPanel, xForm, c.Name.ToString());
-                        if (xComp != "None") ((CheckBox)c).Text = xComp;
+                        if (xComp != "None") checkbox.Text = xComp;
                     }
                     else if (gbox != null)
                     {
                         xComp = clsCommon.Language_Get(xLine, xNum, xPanel, xForm, c.Name.ToString());
-                        if (xComp != "None") ((GroupBox)c).Text = xComp;
+                        if (xComp != "None") gbox.Text = xComp;
                     }
                     else if (smallbutton != null)
                     {
                         xComp = clsCommon.Language_Get(xLine, xNum, xPanel, xForm, c.Name.ToString());
-                        if (xComp != "None") ((SimpleButton)c).Text = xComp;
+                        if (xComp != "None") smallbutton.Text = xComp;
                     }
                     else if (labelcontrol != null)
                     {
                         xComp = clsCommon.Language_Get(xLine, xNum, xPanel, xForm, c.Name.ToString());
-                        if (xComp != "None") ((LabelControl)c).Text = xComp;
+                        if (xComp != "None") labelcontrol.Text = xComp;
                     }
                     else if (tabpage != null)
                     {
                         xComp = clsCommon.Language_Get(xLine, xNum, xPanel, xForm, c.Name.ToString());
-                        if (xComp != "None") ((DevExpress.XtraTab.XtraTabPage)c).Text = xComp;
+                        if (xComp != "None") tabpage.Text = xComp;
                     }
                     else if (gb != null)
                     {
                         xComp = clsCommon.Language_Get(xLine, xNum, xPanel, xForm, c.Name.ToString());
-                        if (xComp != "None") ((DevExpress.XtraEditors.GroupControl)c).Text = xComp;
+                        if (xComp != "None") gb.Text = xComp;
                     }
 
                     Convert_Language(c);
