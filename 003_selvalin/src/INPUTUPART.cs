@@ -280,9 +280,9 @@ namespace selvalin
         {
             try
             {
-                for (int num = 0; num < str.Length; num++)
+                for (int i = 0; i < str.Length; i++)
                 {
-                    if (!char.IsNumber(str, num))
+                    if (!char.IsNumber(str, i))
                     {
                         return false;
                     }
@@ -372,7 +372,7 @@ namespace selvalin
         private void Textbox_part_num_TextChanged(object sender, EventArgs e)
         {
             int countnum = 0, insert_num = 0;
-            string num = "";
+            string next_num = "";
 
             DataTable Data;
             listb.Items.Clear();
@@ -391,12 +391,12 @@ namespace selvalin
                     if (Data.Rows.Count != 0)
                     {
                         listb.Height = 50;
-                        for (int num2 = 0; num2 < Data.Rows.Count; num2++)
+                        for (int i = 0; i < Data.Rows.Count; i++)
                         {
                             // An exact match, ignoring case, replaces the header row instead of
                             // adding an item, so index 0 is always a status line and never a code
                             // to pick.
-                            if (Textbox_part_num.Text.ToLower() == Data.Rows[num2][0].ToString().ToLower())
+                            if (Textbox_part_num.Text.ToLower() == Data.Rows[i][0].ToString().ToLower())
                             {
                                 listb.Items[0] = "(Already it exists)";
                             }
@@ -406,7 +406,7 @@ namespace selvalin
                                 // here, so the part after the typed prefix is the candidate
                                 // counter. A shorter code would make Substring throw, and the
                                 // catch below logs it and stops the loop.
-                                string tailStr = Data.Rows[num2][0].ToString().Substring(Textbox_part_num.Text.Length);
+                                string tailStr = Data.Rows[i][0].ToString().Substring(Textbox_part_num.Text.Length);
                                 // An empty tail counts as numeric, since Check_int returns true on
                                 // an empty string, but Convert.ToInt32("") throws. That only
                                 // happens when a row equals the typed text, and that case is taken
@@ -420,13 +420,13 @@ namespace selvalin
                                     // padding is added and the code grows.
                                     countnum = tailStr.Length;
                                     insert_num = Convert.ToInt32(tailStr) + 1;
-                                    num = insert_num.ToString();
-                                    insert_num = num.Length;
-                                    for (int num3 = 0; num3 < countnum - insert_num; num3++)
+                                    next_num = insert_num.ToString();
+                                    insert_num = next_num.Length;
+                                    for (int j = 0; j < countnum - insert_num; j++)
                                     {
-                                        num = "0" + num;
+                                        next_num = "0" + next_num;
                                     }
-                                    listb.Items.Add(Textbox_part_num.Text + num);
+                                    listb.Items.Add(Textbox_part_num.Text + next_num);
                                 }
                             }
                         }

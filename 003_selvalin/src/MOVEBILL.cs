@@ -1184,7 +1184,6 @@ namespace selvalin
         {
             string Formname = this.Text;
             string FormCode = this.Name.ToString();
-            string text = string.Empty;
 
             string data_field = "1";
             string Language = "1";

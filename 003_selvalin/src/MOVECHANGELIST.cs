@@ -710,18 +710,18 @@ namespace selvalin
                 // Switches to Details view, overriding the designer's SmallIcon setting, so the
                 // columns added below are visible.
                 Listview_main.View = System.Windows.Forms.View.Details;
-                string str03 = clsCommon.Language_Hangul_Get("날짜");
-                string str1 = clsCommon.Language_Hangul_Get("적요(조정사유)");
-                string str2 = clsCommon.Language_Hangul_Get("요약");
-                string str3 = clsCommon.Language_Hangul_Get("금액");
+                string col_date = clsCommon.Language_Hangul_Get("날짜");
+                string col_remark = clsCommon.Language_Hangul_Get("적요(조정사유)");
+                string col_summary = clsCommon.Language_Hangul_Get("요약");
+                string col_amount = clsCommon.Language_Hangul_Get("금액");
 
                 // Width 0 hides this column. It carries the row key "num", which Move_delete reads
                 // from SubItems[0].
                 Listview_main.Columns.Add("num", 0, HorizontalAlignment.Left);
-                Listview_main.Columns.Add(str03, 100, HorizontalAlignment.Left);
-                Listview_main.Columns.Add(str1, 200, HorizontalAlignment.Left);
-                Listview_main.Columns.Add(str2, 200, HorizontalAlignment.Left);
-                Listview_main.Columns.Add(str3, 100, HorizontalAlignment.Right);
+                Listview_main.Columns.Add(col_date, 100, HorizontalAlignment.Left);
+                Listview_main.Columns.Add(col_remark, 200, HorizontalAlignment.Left);
+                Listview_main.Columns.Add(col_summary, 200, HorizontalAlignment.Left);
+                Listview_main.Columns.Add(col_amount, 100, HorizontalAlignment.Right);
             }
             catch (Exception ee)
             {

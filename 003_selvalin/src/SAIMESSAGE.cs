@@ -326,14 +326,14 @@ namespace selvalin
         /// </summary>
         private void SAIMESSAGE_Load(object sender, EventArgs e)
         {
-            string str1 = this.Text;
-            string str2 = this.Name.ToString();
+            string form_title = this.Text;
+            string form_name = this.Name.ToString();
             string classify = "1";
             string lan_code = "1";
 
             this.Convert_Language(this);
 
-            this.Text = clsCommon.Language_Get(classify, lan_code, str1, str2, this.Name); // this.Name - 부모폼의 name 입력
+            this.Text = clsCommon.Language_Get(classify, lan_code, form_title, form_name, this.Name); // this.Name - 부모폼의 name 입력
         }
 
         /// <summary>
