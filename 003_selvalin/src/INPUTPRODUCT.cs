@@ -101,10 +101,10 @@ namespace selvalin
                 // clear this flag.
                 form_exit = true;
                 Application.DoEvents();
-                DataTable kk1 = Dbconn.quick_search_punit();
-                for (int i = 0; i < kk1.Rows.Count; i++)
+                DataTable punit_list = Dbconn.quick_search_punit();
+                for (int i = 0; i < punit_list.Rows.Count; i++)
                 {
-                    Textbox_punit.Properties.Items.Add(kk1.Rows[i]["punit_name"]);
+                    Textbox_punit.Properties.Items.Add(punit_list.Rows[i]["punit_name"]);
                 }
             }
             catch (Exception ex)
@@ -1175,13 +1175,13 @@ namespace selvalin
                                     // 3 digits, giving "AB010". If the increment grows the width
                                     // ("AB99" to "AB100"), no padding is added.
                                     num_name = Convert.ToInt32(dt.Rows[j][0].ToString().Substring(Textbox_p_num.Text.Length)) + 1;
-                                    string tt = num_name.ToString();
-                                    num_name = tt.Length;
+                                    string next_num = num_name.ToString();
+                                    num_name = next_num.Length;
                                     for (int i = 0; i < added_len - num_name; i++)
                                     {
-                                        tt = "0" + tt;
+                                        next_num = "0" + next_num;
                                     }
-                                    listb.Items.Add(Textbox_p_num.Text + tt);
+                                    listb.Items.Add(Textbox_p_num.Text + next_num);
 
                                 }
                             }
@@ -1704,26 +1704,26 @@ namespace selvalin
             // Rounding mode 3 is handled as half-up rounding (mode 1) with a fixed 4 decimal
             // places, whatever the configured digit count.
             if (pro == 3){pro = 1;num_ = 4; }
-            string[] tt = str.Split('.');
+            string[] parts = str.Split('.');
             string result;
             try
             {
                 // With no fractional part, the value is padded with zeros to the configured
                 // places. For example, "1234567" with 2 places and com true becomes
                 // "1,234,567.00"; ".".PadRight(3,'0') gives ".00".
-                if (tt.Length == 1)
+                if (parts.Length == 1)
                 {
                     if (com)
                     {
                         // The lookbehind/lookahead pair puts a comma before every group of three
                         // digits that ends the integer part. "1234567" becomes "1,234,567"; "123"
                         // is left alone.
-                        if (num_ == 0) result = Regex.Replace(tt[0], @"(?<=\d)(?=(\d\d\d)+$)", ",");
-                        else result = Regex.Replace(tt[0], @"(?<=\d)(?=(\d\d\d)+$)", ",") + ".".PadRight(num_ + 1, '0');
+                        if (num_ == 0) result = Regex.Replace(parts[0], @"(?<=\d)(?=(\d\d\d)+$)", ",");
+                        else result = Regex.Replace(parts[0], @"(?<=\d)(?=(\d\d\d)+$)", ",") + ".".PadRight(num_ + 1, '0');
                     }
                     else
                     {
-                        if (num_ == 0) result = tt[0]; else result = tt[0] + ".".PadRight(num_ + 1, '0');
+                        if (num_ == 0) result = parts[0]; else result = parts[0] + ".".PadRight(num_ + 1, '0');
                     }
                 }
                 else
@@ -1731,7 +1731,7 @@ namespace selvalin
                     // Only a fraction longer than the allowed places is rounded. A shorter one is
                     // padded on the right with zeros instead, e.g. "1.5" with 2 places gives
                     // "1.50".
-                    if (tt[1].Length > num_)
+                    if (parts[1].Length > num_)
                     {
                         // pro 0 rounds up through Mathup, pro 1 rounds half-up through Roundup,
                         // and pro 2 truncates. With 2 places, "1.231" becomes 1.24, 1.23 and 1.23
@@ -1740,14 +1740,14 @@ namespace selvalin
                         else if (pro == 1) str = Roundup(str, num_);
                         else if (pro == 2)
                         {
-                            if (num_ == 0) str = tt[0];
-                            else str = tt[0] + "." + tt[1].Substring(0, num_);
+                            if (num_ == 0) str = parts[0];
+                            else str = parts[0] + "." + parts[1].Substring(0, num_);
                         }
                         if (com)
                         {
                             // Rounding can remove the fraction entirely (e.g. "2.999" half-up to 0
                             // places gives "3"), so the split result is checked again rather than
-                            // reusing tt.
+                            // reusing parts.
                             if (str.Split('.').Length == 1)
                             {
                                 result = Regex.Replace(str, @"(?<=\d)(?=(\d\d\d)+$)", ",");
@@ -1774,11 +1774,11 @@ namespace selvalin
                     {
                         if (com)
                         {
-                            result = Regex.Replace(tt[0], @"(?<=\d)(?=(\d\d\d)+$)", ",") + "." + tt[1].PadRight(num_, '0');
+                            result = Regex.Replace(parts[0], @"(?<=\d)(?=(\d\d\d)+$)", ",") + "." + parts[1].PadRight(num_, '0');
                         }
                         else
                         {
-                            result = tt[0] + "." + tt[1].PadRight(num_, '0');
+                            result = parts[0] + "." + parts[1].PadRight(num_, '0');
                         }
                     }
                 }

@@ -923,31 +923,31 @@ namespace selvalin
 
                         return;
                    }
-                    DBCONN_EXCEL Dc2 = new DBCONN_EXCEL();
+                    DBCONN_EXCEL dc_excel = new DBCONN_EXCEL();
 
-                    string m_32 = "";
+                    string right_align = "";
                     try
                     {
                         // If Connect fails, the export returns silently.
-                        if (Dc2.Connect(loc))
+                        if (dc_excel.Connect(loc))
                         {
 
 
                             for (int j = 0; j < Listview_main.Columns.Count; j++)
                             {
-                                m_32 = "";
+                                right_align = "";
                                 // "1" marks a right-aligned column, currently only the amount
                                 // column, for DBCONN_EXCEL.
                                 if (Listview_main.Columns[j].TextAlign == HorizontalAlignment.Right)
-                                    m_32 = "1";
-                                Dc2.Add_column1(Listview_main.Columns[j].Text, m_32);
+                                    right_align = "1";
+                                dc_excel.Add_column1(Listview_main.Columns[j].Text, right_align);
                             }
-                            Dc2.Make_column();
+                            dc_excel.Make_column();
                             for (int j = 0; j < Listview_main.Items.Count; j++)
                             {
-                                Dc2.Add_data(Listview_main.Items[j]);
+                                dc_excel.Add_data(Listview_main.Items[j]);
                             }
-                            Dc2.Close();
+                            dc_excel.Close();
 
                             MessageBox.Show(Dbconn.Language_Message_Get("ALLSTATUS", "Message", "2") + "\nLoc:" + loc);
                         }
@@ -1058,11 +1058,11 @@ namespace selvalin
 
                 // Built from dt, the last loaded table, not from the ListView, so the printed
                 // order ignores any column sort the user applied.
-                DataTable p2 = dt.Copy();
-                p2.TableName = "final";
+                DataTable dt_final = dt.Copy();
+                dt_final.TableName = "final";
 
                 // Drops "num", the first column, so the printout starts at the date column.
-                p2.Columns.RemoveAt(0);
+                dt_final.Columns.RemoveAt(0);
 
 
                 // Renames the remaining columns to the fixed names header1..header20 that the
@@ -1071,13 +1071,13 @@ namespace selvalin
                 // empty. Any column beyond the 20th keeps its original name.
                 for (int i = 0; i < 20; i++)
                 {
-                    if (p2.Columns.Count - 1 < i)
-                        p2.Columns.Add("header" + (i + 1));
+                    if (dt_final.Columns.Count - 1 < i)
+                        dt_final.Columns.Add("header" + (i + 1));
                     else
-                        p2.Columns[i].ColumnName = "header" + (i + 1);
+                        dt_final.Columns[i].ColumnName = "header" + (i + 1);
                 }
 
-                ds_print.Tables.Add(p2);
+                ds_print.Tables.Add(dt_final);
 
                 DataTable dt_print = new DataTable("users");
                 dt_print.Columns.Add("check1", System.Type.GetType("System.String"));
@@ -1086,17 +1086,17 @@ namespace selvalin
                 dt_print.Columns.Add("check4", System.Type.GetType("System.String"));
                 dt_print.Columns.Add("check5", System.Type.GetType("System.String"));
 
-                DataRow dr2 = dt_print.NewRow();
+                DataRow dr_print = dt_print.NewRow();
                 // check is filled by xml_load. An element missing from probe.xml leaves its entry
                 // null, and a failed xml_load leaves check null, so this line throws into the
                 // catch below.
-                dr2["check1"] = check[0];
-                dr2["check2"] = check[1];
-                dr2["check3"] = check[2];
-                dr2["check4"] = check[3];
-                dr2["check5"] = check[4];
+                dr_print["check1"] = check[0];
+                dr_print["check2"] = check[1];
+                dr_print["check3"] = check[2];
+                dr_print["check4"] = check[3];
+                dr_print["check5"] = check[4];
 
-                dt_print.Rows.Add(dr2);
+                dt_print.Rows.Add(dr_print);
 
                 ds_print.Tables.Add(dt_new);
                 ds_print.Tables.Add(dt_print);
