@@ -3238,8 +3238,7 @@ namespace selvalin
             {
                 Dbconn.exception(e.ToString());
             }
-            long a = Dbconn.ConvertInt64(Dbconn.ConvertInt64(price) + temp);
-            return a.ToString();
+            return Dbconn.ConvertInt64(Dbconn.ConvertInt64(price) + temp).ToString();
         }
 
         private void label_Enter(object sender, System.EventArgs e)
