@@ -98,7 +98,6 @@ namespace selvalin
             foreach (Control c in parent.Controls)
             {
                 Button b = c as Button;
-                Label l = c as Label;
                 if (b != null)
                 {
                     if (b.Name != "Button_search_office" && b.Name != "Button_search_user" && b.Name != "Button_fix" && b.Name != "Button_del" && b.Name != "Button_Input" && b.Name != "button2" && b.Name != "button3" && b.Name != "button1")
@@ -748,38 +747,38 @@ namespace selvalin
 
                 // These default arrays are replaced by the query results. The index reads below
                 // assume each result has at least as many entries as its default.
-                string[] str ={ "0", "0", "0", "0", "0", "0" };
-                str = Dbconn3.Db_property_status(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
+                string[] property_status ={ "0", "0", "0", "0", "0", "0" };
+                property_status = Dbconn3.Db_property_status(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
 
-                string[] str2 ={ "0", "0", "0", "0" };
-                str2 = Dbconn3.Db_sale_action(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
+                string[] sale_action ={ "0", "0", "0", "0" };
+                sale_action = Dbconn3.Db_sale_action(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
 
-                string[] str3 ={ "0", "0", "0", "0", "0" };
-                str3 = Dbconn3.Db_sell_status(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
+                string[] sell_status ={ "0", "0", "0", "0", "0" };
+                sell_status = Dbconn3.Db_sell_status(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
 
-                string[] str4 ={ "0", "0", "0", "0" };
-                str4 = Dbconn3.Db_right_status(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
+                string[] right_status ={ "0", "0", "0", "0" };
+                right_status = Dbconn3.Db_right_status(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
 
-                string[] str5 ={ "0", "0", "0", "0" };
-                str5 = Dbconn3.Db_buy_status(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
+                string[] buy_status ={ "0", "0", "0", "0" };
+                buy_status = Dbconn3.Db_buy_status(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
 
-                string[] str6 ={ "0", "0", "0", "0" };
-                str6 = Dbconn3.Db_give_status(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
+                string[] give_status ={ "0", "0", "0", "0" };
+                give_status = Dbconn3.Db_give_status(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
 
-                string[] str7 ={ "0", "0", "0", "0" };
-                str7 = Dbconn3.db_estimate_orders_data(dateTimePicker1.DateTime.ToString("yyyy-MM-dd")); 
+                string[] estimate_orders ={ "0", "0", "0", "0" };
+                estimate_orders = Dbconn3.db_estimate_orders_data(dateTimePicker1.DateTime.ToString("yyyy-MM-dd")); 
                 //estimate orders
 
-                total_right = Dbconn.ConvertInt64(str4[0]) + Dbconn.ConvertInt64(str4[1]) + Dbconn.ConvertInt64(str4[2]) + Dbconn.ConvertInt64(str4[3]) + Dbconn.ConvertInt64(str3[2]);
-                // Total paid for the day. It is the four payment kinds in str6 plus str5[3], and
+                total_right = Dbconn.ConvertInt64(right_status[0]) + Dbconn.ConvertInt64(right_status[1]) + Dbconn.ConvertInt64(right_status[2]) + Dbconn.ConvertInt64(right_status[3]) + Dbconn.ConvertInt64(sell_status[2]);
+                // Total paid for the day. It is the four payment kinds in give_status plus buy_status[3], and
                 // it must stay equal to the sum written to J25.
-                total_give = Dbconn.ConvertInt64(str6[0]) + Dbconn.ConvertInt64(str6[1]) + Dbconn.ConvertInt64(str6[2]) + Dbconn.ConvertInt64(str6[3]) + Dbconn.ConvertInt64(str5[3]);
+                total_give = Dbconn.ConvertInt64(give_status[0]) + Dbconn.ConvertInt64(give_status[1]) + Dbconn.ConvertInt64(give_status[2]) + Dbconn.ConvertInt64(give_status[3]) + Dbconn.ConvertInt64(buy_status[3]);
 
-                string[] str8 ={ "0", "0" };
-                string[] str9 ={ "0", "0" };
+                string[] etc_inout ={ "0", "0" };
+                string[] etc_data ={ "0", "0" };
 
-                str8 = Dbconn3.Db_etc_inout_status(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
-                str9 = Dbconn3.Db_etc_data(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
+                etc_inout = Dbconn3.Db_etc_inout_status(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
+                etc_data = Dbconn3.Db_etc_data(dateTimePicker1.DateTime.ToString("yyyy-MM-dd"));
 
                 dt_bank = new DataTable("bank");
                 // The yyyy-MM-dd string is already 10 characters long, so Substring keeps it
@@ -790,18 +789,18 @@ namespace selvalin
                 // display comes from the template.
                 worksheet.Cells["O2"].Value = dateTimePicker1.DateTime;
 
-                CellDataBind(worksheet, "C5", str[0], 1);
-                CellDataBind(worksheet, "J5", str[3], 1);
-                CellDataBind(worksheet, "Q5", str[4], 1);
+                CellDataBind(worksheet, "C5", property_status[0], 1);
+                CellDataBind(worksheet, "J5", property_status[3], 1);
+                CellDataBind(worksheet, "Q5", property_status[4], 1);
 
-                CellDataBind(worksheet, "C6", str[1], 1);
-                CellDataBind(worksheet, "J6", str[2], 1);
-                CellDataBind(worksheet, "Q6", str[5], 1);
+                CellDataBind(worksheet, "C6", property_status[1], 1);
+                CellDataBind(worksheet, "J6", property_status[2], 1);
+                CellDataBind(worksheet, "Q6", property_status[5], 1);
 
-                CellDataBind(worksheet, "C9", str2[0], 1);
-                CellDataBind(worksheet, "J9", str2[2], 1);
-                CellDataBind(worksheet, "C10", str2[1], 1);
-                CellDataBind(worksheet, "J10", str2[3], 1);
+                CellDataBind(worksheet, "C9", sale_action[0], 1);
+                CellDataBind(worksheet, "J9", sale_action[2], 1);
+                CellDataBind(worksheet, "C10", sale_action[1], 1);
+                CellDataBind(worksheet, "J10", sale_action[3], 1);
 
 
                 // Memos are rebound on every rebuild because loading the template clears them.
@@ -809,44 +808,44 @@ namespace selvalin
                 CellDataBind(worksheet, "H33", Text_memo2.Text.Trim(), 4);
                 CellDataBind(worksheet, "O33", Text_memo3.Text.Trim(), 4);
 
-                CellDataBind(worksheet, "C14", str3[0], 1);
-                CellDataBind(worksheet, "C15", str3[1], 1);
-                CellDataBind(worksheet, "C16", str3[3], 1);
-                CellDataBind(worksheet, "C17", str3[2], 1);
-                CellDataBind(worksheet, "C18", str3[4], 1);
-                CellDataBind(worksheet, "J14", str4[0], 1);
-                CellDataBind(worksheet, "J15", str4[1], 1);
-                CellDataBind(worksheet, "J16", str4[2], 1);
-                CellDataBind(worksheet, "J17", str4[3], 1);
+                CellDataBind(worksheet, "C14", sell_status[0], 1);
+                CellDataBind(worksheet, "C15", sell_status[1], 1);
+                CellDataBind(worksheet, "C16", sell_status[3], 1);
+                CellDataBind(worksheet, "C17", sell_status[2], 1);
+                CellDataBind(worksheet, "C18", sell_status[4], 1);
+                CellDataBind(worksheet, "J14", right_status[0], 1);
+                CellDataBind(worksheet, "J15", right_status[1], 1);
+                CellDataBind(worksheet, "J16", right_status[2], 1);
+                CellDataBind(worksheet, "J17", right_status[3], 1);
                 // Recomputed from the same five values as total_right, so J18 always shows the
                 // same figure.
-                CellDataBind(worksheet, "J18", (Dbconn.ConvertInt64(str4[0]) + Dbconn.ConvertInt64(str4[1]) + Dbconn.ConvertInt64(str4[2]) + Dbconn.ConvertInt64(str4[3]) + Dbconn.ConvertInt64(str3[2])).ToString(), 1);
+                CellDataBind(worksheet, "J18", (Dbconn.ConvertInt64(right_status[0]) + Dbconn.ConvertInt64(right_status[1]) + Dbconn.ConvertInt64(right_status[2]) + Dbconn.ConvertInt64(right_status[3]) + Dbconn.ConvertInt64(sell_status[2])).ToString(), 1);
 
-                CellDataBind(worksheet, "C21", str5[0], 1);
-                CellDataBind(worksheet, "C22", str5[1], 1);
-                CellDataBind(worksheet, "C23", str5[2], 1);
-                CellDataBind(worksheet, "C24", str5[3], 1);
-                CellDataBind(worksheet, "J21", str6[0], 1);
-                CellDataBind(worksheet, "J22", str6[1], 1);
-                CellDataBind(worksheet, "J23", str6[2], 1);
-                CellDataBind(worksheet, "J24", str6[3], 1);
-                CellDataBind(worksheet, "J25", (Dbconn.ConvertInt64(str6[0]) + Dbconn.ConvertInt64(str6[1]) + Dbconn.ConvertInt64(str6[2]) + Dbconn.ConvertInt64(str6[3]) + Dbconn.ConvertInt64(str5[3])).ToString(), 1);
+                CellDataBind(worksheet, "C21", buy_status[0], 1);
+                CellDataBind(worksheet, "C22", buy_status[1], 1);
+                CellDataBind(worksheet, "C23", buy_status[2], 1);
+                CellDataBind(worksheet, "C24", buy_status[3], 1);
+                CellDataBind(worksheet, "J21", give_status[0], 1);
+                CellDataBind(worksheet, "J22", give_status[1], 1);
+                CellDataBind(worksheet, "J23", give_status[2], 1);
+                CellDataBind(worksheet, "J24", give_status[3], 1);
+                CellDataBind(worksheet, "J25", (Dbconn.ConvertInt64(give_status[0]) + Dbconn.ConvertInt64(give_status[1]) + Dbconn.ConvertInt64(give_status[2]) + Dbconn.ConvertInt64(give_status[3]) + Dbconn.ConvertInt64(buy_status[3])).ToString(), 1);
 
 
-                CellDataBind(worksheet, "Q14", str7[0], 1);
-                CellDataBind(worksheet, "Q15", str7[1], 1);
-                CellDataBind(worksheet, "Q16", str7[2], 1);
-                CellDataBind(worksheet, "Q17", str7[3], 1);
+                CellDataBind(worksheet, "Q14", estimate_orders[0], 1);
+                CellDataBind(worksheet, "Q15", estimate_orders[1], 1);
+                CellDataBind(worksheet, "Q16", estimate_orders[2], 1);
+                CellDataBind(worksheet, "Q17", estimate_orders[3], 1);
 
-                CellDataBind(worksheet, "Q21", str8[0], 1);
+                CellDataBind(worksheet, "Q21", etc_inout[0], 1);
                 // Total deposits are today's collections plus other deposits. For example,
-                // total_right 380 plus str8[0] 20 gives 400.
-                CellDataBind(worksheet, "Q22", (total_right + Dbconn.ConvertInt64(str8[0])).ToString(), 1);
-                CellDataBind(worksheet, "Q23", str8[1], 1);
-                // Total withdrawals are today's payments plus other withdrawals from str8[1].
-                CellDataBind(worksheet, "Q24", (total_give + Dbconn.ConvertInt64(str8[1])).ToString(), 1);
-                CellDataBind(worksheet, "Q25", str9[0], 1);
-                CellDataBind(worksheet, "Q26", str9[1], 1);
+                // total_right 380 plus etc_inout[0] 20 gives 400.
+                CellDataBind(worksheet, "Q22", (total_right + Dbconn.ConvertInt64(etc_inout[0])).ToString(), 1);
+                CellDataBind(worksheet, "Q23", etc_inout[1], 1);
+                // Total withdrawals are today's payments plus other withdrawals from etc_inout[1].
+                CellDataBind(worksheet, "Q24", (total_give + Dbconn.ConvertInt64(etc_inout[1])).ToString(), 1);
+                CellDataBind(worksheet, "Q25", etc_data[0], 1);
+                CellDataBind(worksheet, "Q26", etc_data[1], 1);
 
                 // A30 is the single template row for bank accounts. The memo row below it (row 33)
                 // moves down by one row for each account beyond the first.
@@ -867,35 +866,35 @@ namespace selvalin
         /// </summary>
         private void CellDataBind(Worksheet worksheet, string cellPosion, string cellValue, int valueType)
         {
-            Cell stackPriceSummaryCell = ((Cell)worksheet.Cells[cellPosion]);
+            Cell cell = worksheet.Cells[cellPosion];
             if (valueType == 1)
             {
                 // Convert.ToInt64 throws on "", null-free text with decimals such as "12.5", or
                 // non-digits. Inside daily_run that exception is logged and every cell after it
                 // stays unfilled.
-                stackPriceSummaryCell.SetValue(Convert.ToInt64(cellValue));
+                cell.SetValue(Convert.ToInt64(cellValue));
                 // With "#,#", zero displays as an empty cell and 1234567 displays as 1,234,567.
-                stackPriceSummaryCell.NumberFormat = "#,#";
-                stackPriceSummaryCell.Alignment.Horizontal = SpreadsheetHorizontalAlignment.Right;
-                stackPriceSummaryCell.Alignment.Vertical = SpreadsheetVerticalAlignment.Center;
+                cell.NumberFormat = "#,#";
+                cell.Alignment.Horizontal = SpreadsheetHorizontalAlignment.Right;
+                cell.Alignment.Vertical = SpreadsheetVerticalAlignment.Center;
             }
             else if (valueType == 2)
             {
-                stackPriceSummaryCell.SetValue(cellValue);
-                stackPriceSummaryCell.Alignment.Horizontal = SpreadsheetHorizontalAlignment.Center;
-                stackPriceSummaryCell.Alignment.Vertical = SpreadsheetVerticalAlignment.Center;
+                cell.SetValue(cellValue);
+                cell.Alignment.Horizontal = SpreadsheetHorizontalAlignment.Center;
+                cell.Alignment.Vertical = SpreadsheetVerticalAlignment.Center;
             }
             else if (valueType == 3)
             {
-                stackPriceSummaryCell.SetValue(cellValue);
-                stackPriceSummaryCell.Alignment.Horizontal = SpreadsheetHorizontalAlignment.Left;
-                stackPriceSummaryCell.Alignment.Vertical = SpreadsheetVerticalAlignment.Center;
+                cell.SetValue(cellValue);
+                cell.Alignment.Horizontal = SpreadsheetHorizontalAlignment.Left;
+                cell.Alignment.Vertical = SpreadsheetVerticalAlignment.Center;
             }
             else if(valueType == 4)
             {
-                stackPriceSummaryCell.SetValue(cellValue);
-                stackPriceSummaryCell.Alignment.Horizontal = SpreadsheetHorizontalAlignment.Left;
-                stackPriceSummaryCell.Alignment.Vertical = SpreadsheetVerticalAlignment.Top;
+                cell.SetValue(cellValue);
+                cell.Alignment.Horizontal = SpreadsheetHorizontalAlignment.Left;
+                cell.Alignment.Vertical = SpreadsheetVerticalAlignment.Top;
             }
         }
 
@@ -1221,8 +1220,7 @@ namespace selvalin
                 int Sign = System.Math.Sign(number);
                 double roundbase = System.Math.Pow(10, digits);
                 double result = System.Math.Floor(System.Math.Abs(number) * roundbase + 0.5);
-                double d = Sign * result / roundbase;
-                return d.ToString();
+                return (Sign * result / roundbase).ToString();
             }
             catch
             {
@@ -1243,8 +1241,7 @@ namespace selvalin
                 int Sign = System.Math.Sign(number);
                 double roundbase = System.Math.Pow(10, digits);
                 double result = System.Math.Floor(System.Math.Abs(number) * roundbase + 0.9);
-                double d = Sign * result / roundbase;
-                return d.ToString();
+                return (Sign * result / roundbase).ToString();
             }
             catch
             {
@@ -1459,7 +1456,7 @@ namespace selvalin
         }
         private void Panel_wait_Paint(object sender, PaintEventArgs e)
         {
-            Brush aBrush = (Brush)Brushes.Black;
+            Brush aBrush = Brushes.Black;
             e.Graphics.DrawString(clsCommon.Language_Hangul_Get("처리중입니다."), Font, aBrush, 80, 10);
             e.Graphics.DrawString(clsCommon.Language_Hangul_Get("잠시만 기다려 주십시요..."), Font, aBrush, 50, 28);
         }
@@ -1480,7 +1477,7 @@ namespace selvalin
             {
                 foreach (Control c in ctl.Controls)
                 {
-                    Button temp = c as Button;
+                    Button tempButton = c as Button;
                     GroupBox tempGroubox = c as GroupBox;
                     Label tempLabel = c as Label;
                     LinkLabel tempLinkLabel = c as LinkLabel;
@@ -1489,45 +1486,45 @@ namespace selvalin
                     DevExpress.XtraTab.XtraTabPage tempTabPage = c as DevExpress.XtraTab.XtraTabPage;
                     GroupControl tempGCtl = c as GroupControl;
                     sResult = "None";
-                    if (temp != null)
+                    if (tempButton != null)
                     {
                         sResult = clsCommon.Language_Get(lan_gubun, lan_set, iprogram, iname, c.Name.ToString());
-                        if (sResult != "None") ((Button)c).Text = sResult;
+                        if (sResult != "None") tempButton.Text = sResult;
                     }
                     else if (tempLabel != null)
                     {
                         sResult = clsCommon.Language_Get(lan_gubun, lan_set, iprogram, iname, c.Name.ToString());
-                        if (sResult != "None") ((Label)c).Text = sResult;
+                        if (sResult != "None") tempLabel.Text = sResult;
                     }
                     else if (tempLinkLabel != null)
                     {
                         sResult = clsCommon.Language_Get(lan_gubun, lan_set, iprogram, iname, c.Name.ToString());
-                        if (sResult != "None") ((LinkLabel)c).Text = sResult;
+                        if (sResult != "None") tempLinkLabel.Text = sResult;
                     }
                     else if (tempGroubox != null)
                     {
                         sResult = clsCommon.Language_Get(lan_gubun, lan_set, iprogram, iname, c.Name.ToString());
-                        if (sResult != "None") ((GroupBox)c).Text = sResult;
+                        if (sResult != "None") tempGroubox.Text = sResult;
                     }
                     else if (tempSimpleButton != null)
                     {
                         sResult = clsCommon.Language_Get(lan_gubun, lan_set, iprogram, iname, c.Name.ToString());
-                        if (sResult != "None") ((SimpleButton)c).Text = sResult;
+                        if (sResult != "None") tempSimpleButton.Text = sResult;
                     }
                     else if (tempLabelControl != null)
                     {
                         sResult = clsCommon.Language_Get(lan_gubun, lan_set, iprogram, iname, c.Name.ToString());
-                        if (sResult != "None") ((LabelControl)c).Text = sResult;
+                        if (sResult != "None") tempLabelControl.Text = sResult;
                     }
                     else if (tempTabPage != null)
                     {
                         sResult = clsCommon.Language_Get(lan_gubun, lan_set, iprogram, iname, c.Name.ToString());
-                        if (sResult != "None") ((DevExpress.XtraTab.XtraTabPage)c).Text = sResult;
+                        if (sResult != "None") tempTabPage.Text = sResult;
                     }
                     else if (tempGCtl != null)
                     {
                         sResult = clsCommon.Language_Get(lan_gubun, lan_set, iprogram, iname, c.Name.ToString());
-                        if (sResult != "None") ((GroupControl)c).Text = sResult;
+                        if (sResult != "None") tempGCtl.Text = sResult;
                     }
                     Convert_Language(c);
                 }
@@ -1542,7 +1539,6 @@ namespace selvalin
         {
             string iprogram = this.Text;
             string iname = Name.ToString();
-            string group_item = string.Empty;
             string lan_gubun = "1";
             string lan_set = "1";
 
@@ -1551,10 +1547,8 @@ namespace selvalin
             {
                 foreach (BarItem c in ctl.Items)
                 {
-                    int i = 0;
                     sResult = clsCommon.Language_Get(lan_gubun, lan_set, iprogram, iname, c.Name.ToString());
                     if (sResult != "None") c.Caption = sResult;
-                    i++;
                 }
             }
             catch (Exception e) { this.exception(e.ToString()); }
