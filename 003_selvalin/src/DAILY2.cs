@@ -551,7 +551,7 @@ namespace selvalin
                     }
                 }
 
-                style(control as Control);
+                style(control);
             }
         }
         /// <summary>
@@ -702,8 +702,8 @@ namespace selvalin
         }
         private void business_suats1()
         {
-            string[] cnt = new string[] { "0", "0", "0", "0", "0" };
-            cnt=Dbconn3.Db_sell_status(dateTimePicker1.DateTime.ToString("u"));
+            string[] sell = new string[] { "0", "0", "0", "0", "0" };
+            sell=Dbconn3.Db_sell_status(dateTimePicker1.DateTime.ToString("u"));
             string[] right = new string[] { "0", "0", "0", "0" };
             right=Dbconn3.Db_right_status(dateTimePicker1.DateTime.ToString("u"));
             string[] buy = new string[] { "0", "0", "0", "0" };
@@ -712,17 +712,17 @@ namespace selvalin
             give = Dbconn3.Db_give_status(dateTimePicker1.DateTime.ToString("u"));
             string[] esti_order= new string[] { "0", "0", "0", "0" };
             esti_order = Dbconn3.db_estimate_orders_data(dateTimePicker1.DateTime.ToString("u"));
-            dt_today.Rows[0]["t_salecount"] = com_clong(cnt[0],true);
-            dt_today.Rows[0]["t_saleprice"] = com_clong(cnt[1],true);
-            // The sales array is not in display order: cnt[3] is the unpaid balance and cnt[2] the
+            dt_today.Rows[0]["t_salecount"] = com_clong(sell[0],true);
+            dt_today.Rows[0]["t_saleprice"] = com_clong(sell[1],true);
+            // The sales array is not in display order: sell[3] is the unpaid balance and sell[2] the
             // amount collected, as the table rows below also show.
-            dt_today.Rows[0]["t_salenright"] = com_clong(cnt[3],true);
-            dt_today.Rows[0]["t_saleright"] = com_clong(cnt[2],true);
-            dt_today.Rows[0]["t_salemerit"] = com_clong(cnt[4],true);
+            dt_today.Rows[0]["t_salenright"] = com_clong(sell[3],true);
+            dt_today.Rows[0]["t_saleright"] = com_clong(sell[2],true);
+            dt_today.Rows[0]["t_salemerit"] = com_clong(sell[4],true);
             // Total collections is the four collection methods plus the amount collected directly
-            // on sales (cnt[2]). For example, cash 100, bank 200, card 0, bill 50 and 30 collected
+            // on sales (sell[2]). For example, cash 100, bank 200, card 0, bill 50 and 30 collected
             // on sales give 380.
-            total_right = this.Dbconn.ConvertInt64(right[0]) + this.Dbconn.ConvertInt64(right[1]) + this.Dbconn.ConvertInt64(right[2]) + this.Dbconn.ConvertInt64(right[3]) + this.Dbconn.ConvertInt64(cnt[2]);
+            total_right = this.Dbconn.ConvertInt64(right[0]) + this.Dbconn.ConvertInt64(right[1]) + this.Dbconn.ConvertInt64(right[2]) + this.Dbconn.ConvertInt64(right[3]) + this.Dbconn.ConvertInt64(sell[2]);
             dt_today.Rows[0]["t_righcash"] = com_clong(right[0],true);
             dt_today.Rows[0]["t_righbank"] = com_clong(right[1],true);
             dt_today.Rows[0]["t_rigcard"] = com_clong(right[2],true);
@@ -754,7 +754,7 @@ namespace selvalin
             sw.WriteLine("<td height=22 colspan=2 width=20%>견적및발주</th>");
             sw.WriteLine("<tr align=center valign=middle height=22>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>매출업체수</td>");
-            sw.WriteLine("<td width=10% align='right'>" + com_clong(cnt[0],true) + "</td>");
+            sw.WriteLine("<td width=10% align='right'>" + com_clong(sell[0],true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>현금</td>");
             sw.WriteLine("<td width=10% align='right'>" + com_clong(right[0],true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>매입업체수</td>");
@@ -766,7 +766,7 @@ namespace selvalin
             sw.WriteLine("</tr>");
             sw.WriteLine("<tr align=center valign=middle height=22>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>매출액</td>");
-            sw.WriteLine("<td width=10% align='right'>" + com_clong(cnt[1],true) + "</td>");
+            sw.WriteLine("<td width=10% align='right'>" + com_clong(sell[1],true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>은행</td>");
             sw.WriteLine("<td width=10% align='right'>" + com_clong(right[1],true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>매입액</td>");
@@ -778,7 +778,7 @@ namespace selvalin
             sw.WriteLine("</tr>");
             sw.WriteLine("<tr align=center valign=middle height=22>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>미수금</td>");
-            sw.WriteLine("<td width=10% align='right'>" + com_clong(cnt[3],true) + "</td>");
+            sw.WriteLine("<td width=10% align='right'>" + com_clong(sell[3],true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>카드</td>");
             sw.WriteLine("<td width=10% align='right'>" + com_clong(right[2],true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>미지급금</td>");
@@ -790,7 +790,7 @@ namespace selvalin
             sw.WriteLine("</tr>");
             sw.WriteLine("<tr align=center valign=middle height=22>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>수금액</td>");
-            sw.WriteLine("<td width=10% align='right'>" + com_clong(cnt[2],true) + "</td>");
+            sw.WriteLine("<td width=10% align='right'>" + com_clong(sell[2],true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>어음</td>");
             sw.WriteLine("<td width=10% align='right'>" + com_clong(right[3],true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>지급액</td>");
@@ -802,10 +802,10 @@ namespace selvalin
             sw.WriteLine("</tr>");
             sw.WriteLine("<tr align=center valign=middle height=22>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>매출이익</td>");
-            sw.WriteLine("<td width=10% align='right'>" + com_clong(cnt[4],true) + "</td>");
+            sw.WriteLine("<td width=10% align='right'>" + com_clong(sell[4],true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>총수금액</td>");
             // This is the same sum as total_right, recomputed for display.
-            sw.WriteLine("<td width=10% align='right'>" + com_clong((this.Dbconn.ConvertInt64(right[0]) + this.Dbconn.ConvertInt64(right[1]) + this.Dbconn.ConvertInt64(right[2]) + this.Dbconn.ConvertInt64(right[3]) + this.Dbconn.ConvertInt64(cnt[2])).ToString(),true) + "</td>");
+            sw.WriteLine("<td width=10% align='right'>" + com_clong((this.Dbconn.ConvertInt64(right[0]) + this.Dbconn.ConvertInt64(right[1]) + this.Dbconn.ConvertInt64(right[2]) + this.Dbconn.ConvertInt64(right[3]) + this.Dbconn.ConvertInt64(sell[2])).ToString(),true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'> </td>");
             sw.WriteLine("<td width=10% align='right'></td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>총지급액</td>");
@@ -817,8 +817,8 @@ namespace selvalin
         }
         private void property_status()
         {
-            string[] cnt = new string[] { "0", "0", "0", "0", "0", "0" };
-            cnt = Dbconn3.Db_property_status(dateTimePicker1.DateTime.ToString("u"));
+            string[] property = new string[] { "0", "0", "0", "0", "0", "0" };
+            property = Dbconn3.Db_property_status(dateTimePicker1.DateTime.ToString("u"));
             string[] sale = new string[] { "0", "0", "0", "0" };
             sale = Dbconn3.Db_sale_action(dateTimePicker1.DateTime.ToString("u"));
             sw.WriteLine("<hr>[누적영업현황]</hr>");
@@ -828,11 +828,11 @@ namespace selvalin
             sw.WriteLine("<td colspan=4 width=40%>영업활동현황(누적)</th>");
             sw.WriteLine("<tr align=center valign=middle>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>현금</td>");
-            sw.WriteLine("<td width=10% align='right'>" + com_clong(cnt[0],true) + "</td>");
+            sw.WriteLine("<td width=10% align='right'>" + com_clong(property[0],true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>미수금</td>");
-            sw.WriteLine("<td width=10% align='right'>" + com_clong(cnt[3],true) + "</td>");
+            sw.WriteLine("<td width=10% align='right'>" + com_clong(property[3],true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>기타채권</td>");
-            sw.WriteLine("<td width=10% align='right'>" + com_clong(cnt[4],true) + "</td>");
+            sw.WriteLine("<td width=10% align='right'>" + com_clong(property[4],true) + "</td>");
             // When hidden, non-breaking spaces are written so the row keeps its ten cells.
             if (this.business_sum_visible)
             {
@@ -851,11 +851,11 @@ namespace selvalin
             sw.WriteLine("</tr>");
             sw.WriteLine("<tr align=center valign=middle>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>은행</td>");
-            sw.WriteLine("<td width=10% align='right'>" + com_clong(cnt[1],true) + "</td>");
+            sw.WriteLine("<td width=10% align='right'>" + com_clong(property[1],true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>미지급금</td>");
-            sw.WriteLine("<td width=10% align='right'>" + com_clong(cnt[2],true) + "</td>");
+            sw.WriteLine("<td width=10% align='right'>" + com_clong(property[2],true) + "</td>");
             sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>기타채무</td>");
-            sw.WriteLine("<td width=10% align='right'>" + com_clong(cnt[5],true) + "</td>");
+            sw.WriteLine("<td width=10% align='right'>" + com_clong(property[5],true) + "</td>");
             if (this.business_sum_visible)
             {
                 sw.WriteLine("<td bgcolor='#F7F7F7' width=10% align='center'>총매입액</td>");
@@ -874,18 +874,18 @@ namespace selvalin
             sw.WriteLine("</table>");
 
             dr = dt_property.NewRow();
-            dr["td_cash"] = com_clong(cnt[0],true);
-            dr["td_bank"] = com_clong(cnt[1],true);
-            dr["td_cbresult"] = com_clong((this.Dbconn.ConvertInt64(cnt[0]) + this.Dbconn.ConvertInt64(cnt[1])).ToString(),true);
-            dr["td_nright"] = com_clong(cnt[3],true);
-            dr["td_ngive"] = com_clong(cnt[2],true);
-            // This is payables minus receivables, cnt[2] - cnt[3], so 500 owed and 300 receivable
+            dr["td_cash"] = com_clong(property[0],true);
+            dr["td_bank"] = com_clong(property[1],true);
+            dr["td_cbresult"] = com_clong((this.Dbconn.ConvertInt64(property[0]) + this.Dbconn.ConvertInt64(property[1])).ToString(),true);
+            dr["td_nright"] = com_clong(property[3],true);
+            dr["td_ngive"] = com_clong(property[2],true);
+            // This is payables minus receivables, property[2] - property[3], so 500 owed and 300 receivable
             // give 200. The other-claims result in td_bdresult runs the opposite way, claims minus
             // debts.
-            dr["td_nresult"] = com_clong((this.Dbconn.ConvertInt64(cnt[2]) - this.Dbconn.ConvertInt64(cnt[3])).ToString(),true);
-            dr["td_bond"] = com_clong(cnt[4],true);
-            dr["td_debt"] = com_clong(cnt[5],true);
-            dr["td_bdresult"] = com_clong((this.Dbconn.ConvertInt64(cnt[4]) - this.Dbconn.ConvertInt64(cnt[5])).ToString(),true);
+            dr["td_nresult"] = com_clong((this.Dbconn.ConvertInt64(property[2]) - this.Dbconn.ConvertInt64(property[3])).ToString(),true);
+            dr["td_bond"] = com_clong(property[4],true);
+            dr["td_debt"] = com_clong(property[5],true);
+            dr["td_bdresult"] = com_clong((this.Dbconn.ConvertInt64(property[4]) - this.Dbconn.ConvertInt64(property[5])).ToString(),true);
             dt_property.Rows.Add(dr);
             dr = dt_buisness.NewRow();
             if (this.business_sum_visible)
@@ -1274,34 +1274,34 @@ namespace selvalin
         }
         public string com(string str, bool com, string type)
         {
-            // digit is the number of decimals shown and num is the processing mode for them: 0
+            // digit is the number of decimals shown and mode is the processing mode for them: 0
             // rounds up via Mathup, 1 rounds half away from zero via Roundup, 2 truncates. A type
             // other than price or unit leaves both at 0.
             int digit = 0;
-            int num = 0;
+            int mode = 0;
             if (type == "price")
             {
                 digit = p_num;
-                num = p_pro;
+                mode = p_pro;
             }
             else if (type == "unit")
             {
                 digit = u_num;
-                num = u_pro;
+                mode = u_pro;
             }
             // Processing mode 3 is handled the same as mode 1.
-            if (num == 3)
-                num = 1;
+            if (mode == 3)
+                mode = 1;
             // Null, empty and NaN are treated as zero before splitting.
             if (str == null || str == "" || str == "NaN")
                 str = "0";
-            String[] num1 = str.Split('.');
+            String[] parts = str.Split('.');
             string returnstr;
             try
             {
                 // A whole number gets digit zeros appended, so with digit 2, 1234 becomes
                 // 1,234.00.
-                if (num1.Length == 1)
+                if (parts.Length == 1)
                 {
                     if (com)
                     {
@@ -1309,49 +1309,49 @@ namespace selvalin
                         // digits up to the end. 1234567 becomes 1,234,567, and -1234 becomes
                         // -1,234 since the minus sign is not a digit.
                         if (digit == 0)
-                            returnstr = System.Text.RegularExpressions.Regex.Replace(num1[0], @"(?<=\d)(?=(\d\d\d)+$)", ",");
+                            returnstr = System.Text.RegularExpressions.Regex.Replace(parts[0], @"(?<=\d)(?=(\d\d\d)+$)", ",");
                         else
-                            returnstr = System.Text.RegularExpressions.Regex.Replace(num1[0], @"(?<=\d)(?=(\d\d\d)+$)", ",") + ".".PadRight(digit + 1, '0');
+                            returnstr = System.Text.RegularExpressions.Regex.Replace(parts[0], @"(?<=\d)(?=(\d\d\d)+$)", ",") + ".".PadRight(digit + 1, '0');
                     }
                     else
                     {
                         if (digit == 0)
-                            returnstr = num1[0];
+                            returnstr = parts[0];
                         else
-                            returnstr = num1[0] + ".".PadRight(digit + 1, '0');
+                            returnstr = parts[0] + ".".PadRight(digit + 1, '0');
                     }
                 }
-                else if (num1[1].Length <= digit)
+                else if (parts[1].Length <= digit)
                 {
                     // A fraction no longer than digit is padded, not rounded, so with digit 2, 1.5
                     // becomes 1.50.
                     if (com)
                     {
-                        returnstr = System.Text.RegularExpressions.Regex.Replace(num1[0], @"(?<=\d)(?=(\d\d\d)+$)", ",") + "." + num1[1].PadRight(digit, '0');
+                        returnstr = System.Text.RegularExpressions.Regex.Replace(parts[0], @"(?<=\d)(?=(\d\d\d)+$)", ",") + "." + parts[1].PadRight(digit, '0');
                     }
                     else
                     {
-                        returnstr = num1[0] + "." + num1[1].PadRight(digit, '0');
+                        returnstr = parts[0] + "." + parts[1].PadRight(digit, '0');
                     }
                 }
                 else
                 {
                     // Longer fractions are cut to digit places by the mode. With digit 2, 1.234
                     // gives 1.24 in mode 0, 1.23 in mode 1 and 1.23 in mode 2.
-                    if (num == 0)
+                    if (mode == 0)
                     {
                         str = Mathup(str, digit);
                     }
-                    else if (num == 1)
+                    else if (mode == 1)
                     {
                         str = Roundup(str, digit);
                     }
-                    else if (num == 2)
+                    else if (mode == 2)
                     {
                         if (digit == 0)
-                            str = num1[0];
+                            str = parts[0];
                         else
-                            str = num1[0] + "." + num1[1].Substring(0, digit);
+                            str = parts[0] + "." + parts[1].Substring(0, digit);
                     }
                     if (com)
                     {
@@ -1390,10 +1390,9 @@ namespace selvalin
             {
                 double doubled = Convert.ToDouble(value);
                 int sign = Math.Sign(doubled);
-                double num2 = Math.Pow(10, (double)digits);
-                double num3 = Math.Floor((Math.Abs(doubled) * num2) + 0.5);// 0.5로 반올림 0.4떄는 버림
-                double num4 = ((sign * num3) / num2);
-                return num4.ToString();
+                double roundbase = Math.Pow(10, digits);
+                double result = Math.Floor((Math.Abs(doubled) * roundbase) + 0.5);// 0.5로 반올림 0.4떄는 버림
+                return ((sign * result) / roundbase).ToString();
             }
             catch
             {
@@ -1406,13 +1405,12 @@ namespace selvalin
             {
                 double doubled = Convert.ToDouble(value);
                 int sign = Math.Sign(doubled);
-                double num2 = Math.Pow(10, (double)digits);
+                double roundbase = Math.Pow(10, digits);
                 // Adding 0.9 before the floor rounds up only when the remainder is at least a
                 // tenth of the last kept place. 1.21 at one digit is 12.1 + 0.9 = 13, so 1.3,
                 // while 1.201 gives 12.91 and stays 1.2.
-                double num3 = Math.Floor((Math.Abs(doubled) * num2) + 0.9);
-                double num4 = ((sign * num3) / num2);
-                return num4.ToString();
+                double result = Math.Floor((Math.Abs(doubled) * roundbase) + 0.9);
+                return ((sign * result) / roundbase).ToString();
             }
             catch
             {
