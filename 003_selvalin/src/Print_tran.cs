@@ -361,39 +361,39 @@ namespace selvalin
             // overwritten on later calls.
             if (this.dt_config.Rows.Count == 0)
             {
-                DataRow row = this.dt_config.NewRow();
+                DataRow configRow = this.dt_config.NewRow();
                 for (int i = 0; i < this.dt_config.Columns.Count; i++)
                 {
-                    row[i] = "";
+                    configRow[i] = "";
                 }
-                this.dt_config.Rows.Add(row);
+                this.dt_config.Rows.Add(configRow);
             }
             if (this.dt_print.Rows.Count == 0)
             {
-                DataRow row2 = this.dt_print.NewRow();
+                DataRow printRow = this.dt_print.NewRow();
                 for (int j = 0; j < this.dt_print.Columns.Count; j++)
                 {
-                    row2[j] = "";
+                    printRow[j] = "";
                 }
-                this.dt_print.Rows.Add(row2);
+                this.dt_print.Rows.Add(printRow);
             }
             try
             {
-                DataSet set = new DataSet("aaa");
-                set.ReadXml(Application.StartupPath.ToString() + @"\probe.xml");
+                DataSet settings = new DataSet("aaa");
+                settings.ReadXml(Application.StartupPath.ToString() + @"\probe.xml");
                 // These four box values and margin_top/margin_left are read here; the drawing code
                 // only uses the tax_margin_* copies taken below.
-                this.top = Convert.ToInt32(set.Tables["print"].Rows[0]["top"].ToString());
-                this.buttom = Convert.ToInt32(set.Tables["print"].Rows[0]["buttom"].ToString());
-                this.left = Convert.ToInt32(set.Tables["print"].Rows[0]["left"].ToString());
-                this.right = Convert.ToInt32(set.Tables["print"].Rows[0]["right"].ToString());
-                this.margin_top = Convert.ToInt32(set.Tables["print"].Rows[0]["margin_top"].ToString());
-                this.margin_left = Convert.ToInt32(set.Tables["print"].Rows[0]["margin_left"].ToString());
+                this.top = Convert.ToInt32(settings.Tables["print"].Rows[0]["top"].ToString());
+                this.buttom = Convert.ToInt32(settings.Tables["print"].Rows[0]["buttom"].ToString());
+                this.left = Convert.ToInt32(settings.Tables["print"].Rows[0]["left"].ToString());
+                this.right = Convert.ToInt32(settings.Tables["print"].Rows[0]["right"].ToString());
+                this.margin_top = Convert.ToInt32(settings.Tables["print"].Rows[0]["margin_top"].ToString());
+                this.margin_left = Convert.ToInt32(settings.Tables["print"].Rows[0]["margin_left"].ToString());
                 // Missing or non-numeric entries keep the previous tax_margin_top value. A first
                 // failure leaves it at the int default of 0.
                 try
                 {
-                    this.tax_margin_top = Convert.ToInt32(set.Tables["print"].Rows[0]["margin_top"].ToString());
+                    this.tax_margin_top = Convert.ToInt32(settings.Tables["print"].Rows[0]["margin_top"].ToString());
                 }
                 catch
                 {
@@ -402,42 +402,42 @@ namespace selvalin
                 // keeping the last value.
                 try
                 {
-                    this.tax_margin_left = Convert.ToInt32(set.Tables["print"].Rows[0]["margin_left"].ToString());
+                    this.tax_margin_left = Convert.ToInt32(settings.Tables["print"].Rows[0]["margin_left"].ToString());
                 }
                 catch
                 {
                     this.tax_margin_left = 0x19;
                 }
-                this.pre = Convert.ToBoolean(set.Tables["print"].Rows[0]["preview"].ToString());
-                this.dt_config.Rows[0]["colors"] = set.Tables["print"].Rows[0]["colors"].ToString();
-                this.dt_config.Rows[0]["tranuser"] = set.Tables["tran"].Rows[0]["tranuser"].ToString();
-                this.dt_config.Rows[0]["tranpage"] = set.Tables["tran"].Rows[0]["tranpage"].ToString();
-                this.dt_config.Rows[0]["tranpreview"] = set.Tables["tran"].Rows[0]["tranpreview"].ToString();
-                this.dt_config.Rows[0]["trantool"] = set.Tables["tran"].Rows[0]["trantool"].ToString();
-                this.dt_config.Rows[0]["trannumber"] = set.Tables["tran"].Rows[0]["trannumber"].ToString();
-                this.dt_config.Rows[0]["taxpreview"] = set.Tables["tran"].Rows[0]["taxpreview"].ToString();
-                this.dt_config.Rows[0]["taxtool2"] = set.Tables["tran"].Rows[0]["taxtool2"].ToString();
-                this.dt_config.Rows[0]["taxtool"] = set.Tables["tran"].Rows[0]["taxtool"].ToString();
-                this.dt_config.Rows[0]["taxnumber"] = set.Tables["tran"].Rows[0]["taxnumber"].ToString();
-                this.dt_config.Rows[0]["tranremain1"] = set.Tables["tran"].Rows[0]["tranremain1"].ToString();
-                this.dt_config.Rows[0]["tranremain2"] = set.Tables["tran"].Rows[0]["tranremain2"].ToString();
-                this.dt_config.Rows[0]["tranremain3"] = set.Tables["tran"].Rows[0]["tranremain3"].ToString();
-                this.dt_config.Rows[0]["trantax"] = set.Tables["tran"].Rows[0]["trantax"].ToString();
+                this.pre = Convert.ToBoolean(settings.Tables["print"].Rows[0]["preview"].ToString());
+                this.dt_config.Rows[0]["colors"] = settings.Tables["print"].Rows[0]["colors"].ToString();
+                this.dt_config.Rows[0]["tranuser"] = settings.Tables["tran"].Rows[0]["tranuser"].ToString();
+                this.dt_config.Rows[0]["tranpage"] = settings.Tables["tran"].Rows[0]["tranpage"].ToString();
+                this.dt_config.Rows[0]["tranpreview"] = settings.Tables["tran"].Rows[0]["tranpreview"].ToString();
+                this.dt_config.Rows[0]["trantool"] = settings.Tables["tran"].Rows[0]["trantool"].ToString();
+                this.dt_config.Rows[0]["trannumber"] = settings.Tables["tran"].Rows[0]["trannumber"].ToString();
+                this.dt_config.Rows[0]["taxpreview"] = settings.Tables["tran"].Rows[0]["taxpreview"].ToString();
+                this.dt_config.Rows[0]["taxtool2"] = settings.Tables["tran"].Rows[0]["taxtool2"].ToString();
+                this.dt_config.Rows[0]["taxtool"] = settings.Tables["tran"].Rows[0]["taxtool"].ToString();
+                this.dt_config.Rows[0]["taxnumber"] = settings.Tables["tran"].Rows[0]["taxnumber"].ToString();
+                this.dt_config.Rows[0]["tranremain1"] = settings.Tables["tran"].Rows[0]["tranremain1"].ToString();
+                this.dt_config.Rows[0]["tranremain2"] = settings.Tables["tran"].Rows[0]["tranremain2"].ToString();
+                this.dt_config.Rows[0]["tranremain3"] = settings.Tables["tran"].Rows[0]["tranremain3"].ToString();
+                this.dt_config.Rows[0]["trantax"] = settings.Tables["tran"].Rows[0]["trantax"].ToString();
                 // Older settings files have no "tform" column. Adding it with "0" makes the checks
                 // below keep the type the caller passed in.
-                if (!set.Tables["tran"].Columns.Contains("tform"))
+                if (!settings.Tables["tran"].Columns.Contains("tform"))
                 {
-                    set.Tables["tran"].Columns.Add("tform");
-                    set.Tables["tran"].Rows[0]["tform"] = "0";
+                    settings.Tables["tran"].Columns.Add("tform");
+                    settings.Tables["tran"].Rows[0]["tform"] = "0";
                 }
                 // Length > 4 guarantees Substring(0, 5) has five characters to read. Only
                 // statement types are redirected: "1" selects the spd layout and "2" the money
                 // layout.
-                if (((this.type.Length > 4) && (this.type.Substring(0, 5) == "거래명세표")) && (set.Tables["tran"].Rows[0]["tform"].ToString() == "1"))
+                if (((this.type.Length > 4) && (this.type.Substring(0, 5) == "거래명세표")) && (settings.Tables["tran"].Rows[0]["tform"].ToString() == "1"))
                 {
                     this.type = "거래명세표_spd";
                 }
-                else if (((this.type.Length > 4) && (this.type.Substring(0, 5) == "거래명세표")) && (set.Tables["tran"].Rows[0]["tform"].ToString() == "2"))
+                else if (((this.type.Length > 4) && (this.type.Substring(0, 5) == "거래명세표")) && (settings.Tables["tran"].Rows[0]["tform"].ToString() == "2"))
                 {
                     this.type = "거래명세표_money";
                 }
@@ -445,7 +445,7 @@ namespace selvalin
                 // are not drawn.
                 try
                 {
-                    this.dt_config.Rows[0]["tranaccepter"] = set.Tables["tran"].Rows[0]["tranaccepter"].ToString();
+                    this.dt_config.Rows[0]["tranaccepter"] = settings.Tables["tran"].Rows[0]["tranaccepter"].ToString();
                 }
                 catch (Exception ex)
                 {
@@ -453,7 +453,7 @@ namespace selvalin
                 }
                 try
                 {
-                    this.dt_config.Rows[0]["taxuser"] = set.Tables["tran"].Rows[0]["taxuser"].ToString();
+                    this.dt_config.Rows[0]["taxuser"] = settings.Tables["tran"].Rows[0]["taxuser"].ToString();
                 }
                 catch
                 {
@@ -466,7 +466,7 @@ namespace selvalin
                     // the constructor fonts.
                     if ((this.type.Length > 4) && (this.type.Substring(0, 5) == "거래명세표"))
                     {
-                        this.dt_print.Rows[0]["font"] = set.Tables["tran"].Rows[0]["tranfont"];
+                        this.dt_print.Rows[0]["font"] = settings.Tables["tran"].Rows[0]["tranfont"];
                         this.ft_large_16 = new System.Drawing.Font(this.dt_print.Rows[0]["font"].ToString(), 16f, FontStyle.Bold);
                         this.ft_large1 = new System.Drawing.Font(this.dt_print.Rows[0]["font"].ToString(), 16f, FontStyle.Bold);
                         this.ft_large = new System.Drawing.Font(this.dt_print.Rows[0]["font"].ToString(), 18f, FontStyle.Bold);
@@ -483,21 +483,21 @@ namespace selvalin
                         // The file stores column offsets in centimetres; multiplying by 10 gives
                         // the millimetres the drawing code adds to mar_l. For example, p_name 4.2
                         // becomes 42 mm.
-                        this.dt_print.Rows[0]["p_code"] = Convert.ToDouble(set.Tables["tran"].Rows[0]["p_code"]) * 10.0;
-                        this.dt_print.Rows[0]["p_name"] = Convert.ToDouble(set.Tables["tran"].Rows[0]["p_name"]) * 10.0;
-                        this.dt_print.Rows[0]["p_stan"] = Convert.ToDouble(set.Tables["tran"].Rows[0]["p_stan"]) * 10.0;
-                        this.dt_print.Rows[0]["p_dstan"] = Convert.ToDouble(set.Tables["tran"].Rows[0]["p_dstan"]) * 10.0;
-                        this.dt_print.Rows[0]["p_unit"] = Convert.ToDouble(set.Tables["tran"].Rows[0]["p_unit"]) * 10.0;
-                        this.dt_print.Rows[0]["p_count"] = Convert.ToDouble(set.Tables["tran"].Rows[0]["p_count"]) * 10.0;
-                        this.dt_print.Rows[0]["p_price"] = Convert.ToDouble(set.Tables["tran"].Rows[0]["p_price"]) * 10.0;
-                        this.dt_print.Rows[0]["p_gong"] = Convert.ToDouble(set.Tables["tran"].Rows[0]["p_gong"]) * 10.0;
-                        this.dt_print.Rows[0]["p_tax"] = Convert.ToDouble(set.Tables["tran"].Rows[0]["p_tax"]) * 10.0;
-                        this.dt_print.Rows[0]["p_memo"] = Convert.ToDouble(set.Tables["tran"].Rows[0]["p_memo"]) * 10.0;
+                        this.dt_print.Rows[0]["p_code"] = Convert.ToDouble(settings.Tables["tran"].Rows[0]["p_code"]) * 10.0;
+                        this.dt_print.Rows[0]["p_name"] = Convert.ToDouble(settings.Tables["tran"].Rows[0]["p_name"]) * 10.0;
+                        this.dt_print.Rows[0]["p_stan"] = Convert.ToDouble(settings.Tables["tran"].Rows[0]["p_stan"]) * 10.0;
+                        this.dt_print.Rows[0]["p_dstan"] = Convert.ToDouble(settings.Tables["tran"].Rows[0]["p_dstan"]) * 10.0;
+                        this.dt_print.Rows[0]["p_unit"] = Convert.ToDouble(settings.Tables["tran"].Rows[0]["p_unit"]) * 10.0;
+                        this.dt_print.Rows[0]["p_count"] = Convert.ToDouble(settings.Tables["tran"].Rows[0]["p_count"]) * 10.0;
+                        this.dt_print.Rows[0]["p_price"] = Convert.ToDouble(settings.Tables["tran"].Rows[0]["p_price"]) * 10.0;
+                        this.dt_print.Rows[0]["p_gong"] = Convert.ToDouble(settings.Tables["tran"].Rows[0]["p_gong"]) * 10.0;
+                        this.dt_print.Rows[0]["p_tax"] = Convert.ToDouble(settings.Tables["tran"].Rows[0]["p_tax"]) * 10.0;
+                        this.dt_print.Rows[0]["p_memo"] = Convert.ToDouble(settings.Tables["tran"].Rows[0]["p_memo"]) * 10.0;
                     }
                     else
                     {
-                        this.dt_print.Rows[0]["font"] = set.Tables["tran"].Rows[0]["alllistfont"];
-                        this.dt_print.Rows[0]["fontsize"] = set.Tables["tran"].Rows[0]["alllistfontsize"];
+                        this.dt_print.Rows[0]["font"] = settings.Tables["tran"].Rows[0]["alllistfont"];
+                        this.dt_print.Rows[0]["fontsize"] = settings.Tables["tran"].Rows[0]["alllistfontsize"];
                     }
                 }
                 catch
@@ -507,16 +507,16 @@ namespace selvalin
                     // Fallback offsets are used as millimetres without the ×10 scaling.
                     // Convert.ToInt32 rounds half to even, so 9.5 becomes 10, 15.5 becomes 16,
                     // 18.5 becomes 18, and 1.2 and 4.2 become 1 and 4.
-                    this.dt_print.Rows[0]["p_code"] = Convert.ToInt32((double)1.2);
-                    this.dt_print.Rows[0]["p_name"] = Convert.ToInt32((double)4.2);
-                    this.dt_print.Rows[0]["p_stan"] = Convert.ToInt32((double)9.0);
-                    this.dt_print.Rows[0]["p_dstan"] = Convert.ToInt32((double)50.0);
-                    this.dt_print.Rows[0]["p_unit"] = Convert.ToInt32((double)11.0);
-                    this.dt_print.Rows[0]["p_count"] = Convert.ToInt32((double)9.5);
-                    this.dt_print.Rows[0]["p_price"] = Convert.ToInt32((double)12.0);
-                    this.dt_print.Rows[0]["p_gong"] = Convert.ToInt32((double)15.5);
-                    this.dt_print.Rows[0]["p_tax"] = Convert.ToInt32((double)18.5);
-                    this.dt_print.Rows[0]["p_memo"] = Convert.ToInt32((double)18.5);
+                    this.dt_print.Rows[0]["p_code"] = Convert.ToInt32(1.2);
+                    this.dt_print.Rows[0]["p_name"] = Convert.ToInt32(4.2);
+                    this.dt_print.Rows[0]["p_stan"] = Convert.ToInt32(9.0);
+                    this.dt_print.Rows[0]["p_dstan"] = Convert.ToInt32(50.0);
+                    this.dt_print.Rows[0]["p_unit"] = Convert.ToInt32(11.0);
+                    this.dt_print.Rows[0]["p_count"] = Convert.ToInt32(9.5);
+                    this.dt_print.Rows[0]["p_price"] = Convert.ToInt32(12.0);
+                    this.dt_print.Rows[0]["p_gong"] = Convert.ToInt32(15.5);
+                    this.dt_print.Rows[0]["p_tax"] = Convert.ToInt32(18.5);
+                    this.dt_print.Rows[0]["p_memo"] = Convert.ToInt32(18.5);
                 }
             }
             catch (Exception ex)
@@ -2132,17 +2132,17 @@ namespace selvalin
         /// </summary>
         private string com(string str)
         {
-            string str2;
+            string result;
             try
             {
-                str2 = Regex.Replace(str, @"(?<=\d)(?=(\d\d\d)+$)", ",", RegexOptions.None);
+                result = Regex.Replace(str, @"(?<=\d)(?=(\d\d\d)+$)", ",", RegexOptions.None);
             }
             catch (Exception exception)
             {
                 this.exception(exception.ToString());
-                str2 = str;
+                result = str;
             }
-            return str2;
+            return result;
         }
 
         /// <summary>
@@ -2151,32 +2151,32 @@ namespace selvalin
         /// </summary>
         private string decom(string str)
         {
-            string str2 = "";
+            string result = "";
             try
             {
                 for (int i = 0; i < str.Length; i++)
                 {
                     if (char.IsNumber(str, i))
                     {
-                        str2 = str2 + str.Substring(i, 1);
+                        result = result + str.Substring(i, 1);
                     }
                     else if (str.Substring(i, 1) == ".")
                     {
-                        str2 = str2 + str.Substring(i, 1);
+                        result = result + str.Substring(i, 1);
                     }
                     // Only index 0 can add the sign. A minus anywhere else is dropped like any
                     // other non-digit.
                     if ((i == 0) && (str.Substring(0, 1) == "-"))
                     {
-                        str2 = str2 + str.Substring(i, 1);
+                        result = result + str.Substring(i, 1);
                     }
                 }
             }
             catch
             {
-                str2 = str.Replace(",", "");
+                result = str.Replace(",", "");
             }
-            return str2;
+            return result;
         }
 
         /// <summary>
@@ -2200,12 +2200,12 @@ namespace selvalin
         /// </summary>
         private string place(string str)
         {
-            string str2 = "";
+            string spaced = "";
             for (int i = 0; i < str.Length; i++)
             {
-                str2 = str2 + str.Substring(i, 1) + "   ";
+                spaced = spaced + str.Substring(i, 1) + "   ";
             }
-            return str2.Trim();
+            return spaced.Trim();
         }
 
         /// <summary>
@@ -2261,20 +2261,20 @@ namespace selvalin
         /// </summary>
         public long ConvertInt64(object aaa)
         {
-            long num;
+            long rounded;
             if (aaa == (object)"")
             {
                 return 0L;
             }
             try
             {
-                num = Convert.ToInt64(this.Roundup(aaa.ToString(), 0));
+                rounded = Convert.ToInt64(this.Roundup(aaa.ToString(), 0));
             }
             catch
             {
                 return Convert.ToInt64(aaa.ToString().Split(new char[] { '.' })[0]);
             }
-            return num;
+            return rounded;
         }
 
         /// <summary>
@@ -2285,13 +2285,13 @@ namespace selvalin
         {
             try
             {
-                double num = Convert.ToDouble(value);
-                int num2 = Math.Sign(num);
+                double number = Convert.ToDouble(value);
+                int sign = Math.Sign(number);
                 // Scale by 10^digits, round, then scale back. For example, digits 1 gives 1.25 →
                 // 12.5 → 13 → 1.3.
-                double num3 = Math.Pow(10.0, (double)digits);
-                double num4 = Math.Floor((Math.Abs(num) * num3) + 0.5);
-                return (((double)(num2 * num4)) / num3).ToString();
+                double roundbase = Math.Pow(10.0, digits);
+                double result = Math.Floor((Math.Abs(number) * roundbase) + 0.5);
+                return ((sign * result) / roundbase).ToString();
             }
             catch
             {
@@ -2375,35 +2375,35 @@ namespace selvalin
             // next page.
             if ((this.Viewer.StartPage + 1) == this.page_total)
             {
-                string text1 = "The last page.";
+                string message = "The last page.";
                 switch (clsCommon.LANGUAGE_TYPE.ToString())
                 {
                     case "English":
-                        MessageBox.Show(text1);
+                        MessageBox.Show(message);
                         break;
 
                     case "Japan":
-                        MessageBox.Show(text1);
+                        MessageBox.Show(message);
                         break;
 
                     case "China":
-                        MessageBox.Show(text1);
+                        MessageBox.Show(message);
                         break;
 
                     case "Vietnam":
-                        MessageBox.Show(text1);
+                        MessageBox.Show(message);
                         break;
 
                     case "Etc1":
-                        MessageBox.Show(text1);
+                        MessageBox.Show(message);
                         break;
 
                     case "Etc2":
-                        MessageBox.Show(text1);
+                        MessageBox.Show(message);
                         break;
 
                     default:
-                        MessageBox.Show(text1);
+                        MessageBox.Show(message);
                         break;
                 }
             }
@@ -2436,11 +2436,11 @@ namespace selvalin
         {
             try
             {
-                double num = Convert.ToDouble(value);
-                int num2 = Math.Sign(num);
-                double num3 = Math.Pow(10.0, (double)digits);
-                double num4 = Math.Ceiling(Math.Abs(num) * num3);
-                return (((double)(num2 * num4)) / num3).ToString();
+                double number = Convert.ToDouble(value);
+                int sign = Math.Sign(number);
+                double roundbase = Math.Pow(10.0, digits);
+                double result = Math.Ceiling(Math.Abs(number) * roundbase);
+                return ((sign * result) / roundbase).ToString();
             }
             catch
             {
@@ -2457,18 +2457,18 @@ namespace selvalin
         {
             try
             {
-                DataSet set = new DataSet();
+                DataSet errLog = new DataSet();
                 // On first use there is no file, so the table and column are created below.
                 if (new FileInfo(Application.StartupPath + @"\err.log").Exists)
-                    set.ReadXml(Application.StartupPath + @"\err.log");
-                if (!set.Tables.Contains("log"))
-                    set.Tables.Add("log");
-                if (!set.Tables["log"].Columns.Contains("list"))
-                    set.Tables["log"].Columns.Add("list");
-                DataRow row = set.Tables["log"].NewRow();
+                    errLog.ReadXml(Application.StartupPath + @"\err.log");
+                if (!errLog.Tables.Contains("log"))
+                    errLog.Tables.Add("log");
+                if (!errLog.Tables["log"].Columns.Contains("list"))
+                    errLog.Tables["log"].Columns.Add("list");
+                DataRow row = errLog.Tables["log"].NewRow();
                 row["list"] = DateTime.Now.ToString() + "\n" + ee;
-                set.Tables["log"].Rows.Add(row);
-                set.WriteXml(Application.StartupPath + @"\err.log");
+                errLog.Tables["log"].Rows.Add(row);
+                errLog.WriteXml(Application.StartupPath + @"\err.log");
             }
             catch
             {
@@ -2477,7 +2477,6 @@ namespace selvalin
 
         private void Print_tran_Load(object sender, EventArgs e)
         {
-            string str = base.Name.ToString();
             this.Convert_Language(this);
         }
 
@@ -2492,18 +2491,18 @@ namespace selvalin
             string name = base.Name.ToString();
             string lang = "1";
             string sub_id = "1";
-            string text = string.Empty;
+            string caption = string.Empty;
             try
             {
                 foreach (Control control in ctl.Controls)
                 {
                     SimpleButton button = control as SimpleButton;
-                    text = "None";
+                    caption = "None";
                     if (button != null)
                     {
-                        text = clsCommon.Language_Get(lang, sub_id, form, name, control.Name.ToString());
-                        if (text != "None")
-                            control.Text = text;
+                        caption = clsCommon.Language_Get(lang, sub_id, form, name, control.Name.ToString());
+                        if (caption != "None")
+                            control.Text = caption;
                     }
                     // Recurse into every control, not just buttons, so buttons inside panel1 are
                     // reached.
