@@ -125,24 +125,24 @@ namespace selvalin
             {
                 foreach (Control control in parent.Controls)
                 {
-                    object obj2 = control as Button;
-                    object obj3 = control as GroupBox;
-                    object obj4 = control as System.Windows.Forms.Label;
-                    if (obj2 != null)
+                    Button button = control as Button;
+                    GroupBox group_box = control as GroupBox;
+                    System.Windows.Forms.Label label = control as System.Windows.Forms.Label;
+                    if (button != null)
                     {
-                        ((Button)obj2).FlatStyle = FlatStyle.System;
+                        button.FlatStyle = FlatStyle.System;
                     }
-                    else if (obj3 != null)
+                    else if (group_box != null)
                     {
-                        ((GroupBox)obj3).FlatStyle = FlatStyle.System;
+                        group_box.FlatStyle = FlatStyle.System;
                     }
-                    else if (obj4 != null)
+                    else if (label != null)
                     {
-                        ((System.Windows.Forms.Label)obj4).FlatStyle = FlatStyle.System;
+                        label.FlatStyle = FlatStyle.System;
                     }
                     // Group boxes keep the blue ForeColor set in the designer; every other control
                     // is forced to black.
-                    if (obj3 == null)
+                    if (group_box == null)
                     {
                         control.ForeColor = Color.Black;
                     }
@@ -489,34 +489,34 @@ namespace selvalin
                 // Assumes mdbpoint is at least 10 characters long. The last 10 characters are
                 // dropped to get the folder that holds the database. A shorter path throws here,
                 // the error is logged, and db_save returns false.
-                string str = this.Dbconn.mdbpoint.Substring(0, this.Dbconn.mdbpoint.Length - 10);
-                string text2 = this.Combobox_year.Text + "-" + this.Combobox_month.Text;
+                string db_folder = this.Dbconn.mdbpoint.Substring(0, this.Dbconn.mdbpoint.Length - 10);
+                string year_month = this.Combobox_year.Text + "-" + this.Combobox_month.Text;
                 DataSet set = new DataSet("probe");
                 set.ReadXml(Application.StartupPath.ToString() + @"\probe.xml");
-                string str3 = "-1";
-                int num = 0;
+                string next_num = "-1";
+                int last_copy = 0;
                 // The backup folder is named Close_<year>-<month>, for example Close_2015-3, with
                 // no zero padding.
-                string str4 = "Close_" + text2;
+                string backup_name = "Close_" + year_month;
                 // The loop runs over nums.Count but also indexes names[i], so names must have at
                 // least as many entries as nums.
                 for (int i = 0; i < this.Dbconn.nums.Count; i++)
                 {
-                    if (str4 == this.Dbconn.names[i].ToString())
+                    if (backup_name == this.Dbconn.names[i].ToString())
                     {
-                        num = 1;
+                        last_copy = 1;
                     }
                     // Any longer name that starts with the prefix is read as prefix, one separator
                     // character, then a number. Close_2015-12 also starts with Close_2015-1. Its
                     // suffix after one skipped character is empty, so the parse throws, the error
-                    // is logged, and num stays as it was.
-                    if ((str4.Length < this.Dbconn.names[i].ToString().Length) && (str4 == this.Dbconn.names[i].ToString().Substring(0, str4.Length)))
+                    // is logged, and last_copy stays as it was.
+                    if ((backup_name.Length < this.Dbconn.names[i].ToString().Length) && (backup_name == this.Dbconn.names[i].ToString().Substring(0, backup_name.Length)))
                     {
                         try
                         {
-                            if (num < Convert.ToInt32(this.Dbconn.names[i].ToString().Substring(str4.Length + 1)))
+                            if (last_copy < Convert.ToInt32(this.Dbconn.names[i].ToString().Substring(backup_name.Length + 1)))
                             {
-                                num = Convert.ToInt32(this.Dbconn.names[i].ToString().Substring(str4.Length + 1));
+                                last_copy = Convert.ToInt32(this.Dbconn.names[i].ToString().Substring(backup_name.Length + 1));
                             }
                         }
                         catch (System.Exception exception)
@@ -525,24 +525,24 @@ namespace selvalin
                             this.exception(exception.ToString());
                         }
                     }
-                    // str3 ends as the registration number. It starts at -1, takes the larger of
+                    // next_num ends as the registration number. It starts at -1, takes the larger of
                     // itself and nums[i], then goes up by one after every entry. For nums 0 and 1:
                     // max(-1,0)=0 then 1; max(1,1)=1 then 2, so the result is 2. With no entries
                     // it stays -1.
-                    if (Convert.ToInt32(this.Dbconn.nums[i].ToString()) > Convert.ToInt32(str3))
+                    if (Convert.ToInt32(this.Dbconn.nums[i].ToString()) > Convert.ToInt32(next_num))
                     {
-                        str3 = this.Dbconn.nums[i].ToString();
+                        next_num = this.Dbconn.nums[i].ToString();
                     }
-                    str3 = (Convert.ToInt32(str3) + 1).ToString();
+                    next_num = (Convert.ToInt32(next_num) + 1).ToString();
                 }
-                // num is 0 only when no folder for this month is registered yet. An exact match
-                // alone makes num 1, which gives Close_2015-3_2. If Close_2015-3_2 also exists,
-                // num becomes 2 and the new name is Close_2015-3_3.
-                if (num != 0)
+                // last_copy is 0 only when no folder for this month is registered yet. An exact match
+                // alone makes last_copy 1, which gives Close_2015-3_2. If Close_2015-3_2 also exists,
+                // last_copy becomes 2 and the new name is Close_2015-3_3.
+                if (last_copy != 0)
                 {
-                    str4 = str4 + "_" + (num + 1).ToString();
+                    backup_name = backup_name + "_" + (last_copy + 1).ToString();
                 }
-                DirectoryInfo info = new DirectoryInfo(this.Dbconn.mdbpoint.Substring(0, this.Dbconn.mdbpoint.Length - 10) + @"\" + str4);
+                DirectoryInfo info = new DirectoryInfo(this.Dbconn.mdbpoint.Substring(0, this.Dbconn.mdbpoint.Length - 10) + @"\" + backup_name);
                 if (!info.Exists)
                 {
                     info.Create();
@@ -550,29 +550,29 @@ namespace selvalin
                 // The database file is copied before probe.xml is touched. If registration below
                 // fails, the backup folder stays on disk but is not listed. The overwrite flag
                 // replaces an office.mdb already in that folder.
-                File.Copy(this.Dbconn.mdbpoint, this.Dbconn.mdbpoint.Substring(0, this.Dbconn.mdbpoint.Length - 10) + @"\" + str4 + @"\office.mdb", true);
+                File.Copy(this.Dbconn.mdbpoint, this.Dbconn.mdbpoint.Substring(0, this.Dbconn.mdbpoint.Length - 10) + @"\" + backup_name + @"\office.mdb", true);
                 // probe.xml must already contain an office table. Otherwise Tables["office"] is
                 // null, the exception is caught, and false is returned.
                 DataRow row = set.Tables["office"].NewRow();
                 if (this.Dbconn.mdbpoint.Length > 10)
                 {
-                    row["office_Text"] = this.Dbconn.mdbpoint.Substring(0, this.Dbconn.mdbpoint.Length - 10) + @"\" + str4 + @"\office.mdb";
+                    row["office_Text"] = this.Dbconn.mdbpoint.Substring(0, this.Dbconn.mdbpoint.Length - 10) + @"\" + backup_name + @"\office.mdb";
                 }
-                row["num"] = str3;
-                row["name"] = str4;
+                row["num"] = next_num;
+                row["name"] = backup_name;
                 set.Tables["office"].Rows.Add(row);
                 // Rewrites the whole probe.xml with the new row added.
                 set.WriteXml(Application.StartupPath.ToString() + @"\probe.xml");
                 // The program's own list of sites (xml_setting's) takes it too.
-                this.Dbconn.nums.Add(str3);
-                this.Dbconn.names.Add(str4);
+                this.Dbconn.nums.Add(next_num);
+                this.Dbconn.names.Add(backup_name);
                 this.Dbconn.offices.Add(row["office_Text"].ToString());
                 return true;
             }
-            catch (System.Exception exception2)
+            catch (System.Exception exception)
             {
                 // error
-                this.exception(exception2.ToString());
+                this.exception(exception.ToString());
             }
             return false;
         }
@@ -581,21 +581,20 @@ namespace selvalin
         {
             try
             {
-                string text1 = this.Combobox_year.Text + "-" + this.Combobox_month.Text;
                 // Builds the last day of the chosen month. For example, 2015-2-01 plus one month
                 // is 2015-03-01, and minus one day is 2015-02-28. The "u" format begins with
                 // yyyy-MM-dd, so the first 10 characters give "2015-02-28".
-                string s = this.Combobox_year.Text + "-" + this.Combobox_month.Text + "-01";
+                string last_day = this.Combobox_year.Text + "-" + this.Combobox_month.Text + "-01";
                 // Non-numeric year or month text makes this parse throw. The error is logged and
                 // nothing is cleared.
-                DateTime time = Convert.ToDateTime(s);
+                DateTime time = Convert.ToDateTime(last_day);
                 time = time.AddMonths(1);
                 time = time.AddDays(-1.0);
-                s = time.ToString("u").Substring(0, 10);
+                last_day = time.ToString("u").Substring(0, 10);
                 this.button1.Enabled = false;
                 this.Gbox_2.Enabled = false;
                 this.button1.Text = "진행중...";
-                string str2 = this.Dbconn.mdbpoint.Substring(0, this.Dbconn.mdbpoint.Length - 10);
+                string db_folder = this.Dbconn.mdbpoint.Substring(0, this.Dbconn.mdbpoint.Length - 10);
                 // When the backup fails, the user is asked whether to close the month without it.
                 // Answering No skips all three clearing steps.
                 if (this.db_save())
@@ -604,13 +603,13 @@ namespace selvalin
                     // moment.
                     this.Dbconn.Al_delete(this.clear_list());
                     this.Dbconn.AI_clear(this.clear_list());
-                    this.Dbconn.Db_ending(s, this.Checkbox_afterdata.Checked);
+                    this.Dbconn.Db_ending(last_day, this.Checkbox_afterdata.Checked);
                 }
                 else if (MessageBox.Show(this.Dbconn.Language_Message_Get("ENDING", "Message", "1"), this.Dbconn.Language_Message_Get("COMMON", "Message", "1"), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                 {
                     this.Dbconn.Al_delete(this.clear_list());
                     this.Dbconn.AI_clear(this.clear_list());
-                    this.Dbconn.Db_ending(s, this.Checkbox_afterdata.Checked);
+                    this.Dbconn.Db_ending(last_day, this.Checkbox_afterdata.Checked);
                 }
                 // The completion message, Al_clear2 and Close run on every path, including when
                 // the user answered No above.
@@ -732,96 +731,96 @@ namespace selvalin
 
         private void Convert_Language(Control ctl)
         {
-            string text1 = this.Text;
-            string str2 = base.Name.ToString();
-            string str3 = "1";
-            string str4 = "1";
-            string text2 = string.Empty;
+            string caption = this.Text;
+            string name = base.Name.ToString();
+            string lang = "1";
+            string lang_type = "1";
+            string translated = string.Empty;
             try
             {
                 foreach (Control control in ctl.Controls)
                 {
-                    object obj2 = control as System.Windows.Forms.Button;
-                    object obj3 = control as System.Windows.Forms.GroupBox;
-                    object obj4 = control as System.Windows.Forms.Label;
-                    object obj5 = control as System.Windows.Forms.LinkLabel;
-                    object obj6 = control as System.Windows.Forms.CheckBox;
-                    object obj7 = control as DevExpress.XtraEditors.SimpleButton;
-                    object obj8 = control as DevExpress.XtraEditors.LabelControl;
-                    object obj9 = control as DevExpress.XtraTab.XtraTabPage;
-                    object obj10 = control as DevExpress.XtraEditors.GroupControl;
+                    System.Windows.Forms.Button button = control as System.Windows.Forms.Button;
+                    System.Windows.Forms.GroupBox group_box = control as System.Windows.Forms.GroupBox;
+                    System.Windows.Forms.Label label = control as System.Windows.Forms.Label;
+                    System.Windows.Forms.LinkLabel link_label = control as System.Windows.Forms.LinkLabel;
+                    System.Windows.Forms.CheckBox check_box = control as System.Windows.Forms.CheckBox;
+                    DevExpress.XtraEditors.SimpleButton simple_button = control as DevExpress.XtraEditors.SimpleButton;
+                    DevExpress.XtraEditors.LabelControl label_control = control as DevExpress.XtraEditors.LabelControl;
+                    DevExpress.XtraTab.XtraTabPage tab_page = control as DevExpress.XtraTab.XtraTabPage;
+                    DevExpress.XtraEditors.GroupControl group_control = control as DevExpress.XtraEditors.GroupControl;
                     // "None" means no translation was found; the control keeps its designer text.
-                    text2 = "None";
-                    if (obj2 != null)
+                    translated = "None";
+                    if (button != null)
                     {
-                        text2 = clsCommon.Language_Get(str3, str4, text1, str2, control.Name.ToString());
-                        if (text2 != "None")
+                        translated = clsCommon.Language_Get(lang, lang_type, caption, name, control.Name.ToString());
+                        if (translated != "None")
                         {
-                            ((System.Windows.Forms.Button)(obj2)).Text = text2;
+                            button.Text = translated;
                         }
                     }
-                    else if (obj4 != null)
+                    else if (label != null)
                     {
-                        text2 = clsCommon.Language_Get(str3, str4, text1, str2, control.Name.ToString());
-                        if (text2 != "None")
+                        translated = clsCommon.Language_Get(lang, lang_type, caption, name, control.Name.ToString());
+                        if (translated != "None")
                         {
-                            ((System.Windows.Forms.Label)(obj4)).Text = text2;
+                            label.Text = translated;
                         }
                     }
-                    else if (obj5 != null)
+                    else if (link_label != null)
                     {
-                        text2 = clsCommon.Language_Get(str3, str4, text1, str2, control.Name.ToString());
-                        if (text2 != "None")
+                        translated = clsCommon.Language_Get(lang, lang_type, caption, name, control.Name.ToString());
+                        if (translated != "None")
                         {
-                            ((System.Windows.Forms.LinkLabel)(obj5)).Text = text2;
+                            link_label.Text = translated;
                         }
                     }
-                    else if (obj6 != null)
+                    else if (check_box != null)
                     {
-                        text2 = clsCommon.Language_Get(str3, str4, text1, str2, control.Name.ToString());
-                        if (text2 != "None")
+                        translated = clsCommon.Language_Get(lang, lang_type, caption, name, control.Name.ToString());
+                        if (translated != "None")
                         {
-                            ((System.Windows.Forms.CheckBox)(obj6)).Text = text2;
+                            check_box.Text = translated;
                         }
                     }
-                    else if (obj3 != null)
+                    else if (group_box != null)
                     {
-                        text2 = clsCommon.Language_Get(str3, str4, text1, str2, control.Name.ToString());
-                        if (text2 != "None")
+                        translated = clsCommon.Language_Get(lang, lang_type, caption, name, control.Name.ToString());
+                        if (translated != "None")
                         {
-                            ((System.Windows.Forms.GroupBox)(obj3)).Text = text2;
+                            group_box.Text = translated;
                         }
                     }
-                    else if (obj7 != null)
+                    else if (simple_button != null)
                     {
-                        text2 = clsCommon.Language_Get(str3, str4, text1, str2, control.Name.ToString());
-                        if (text2 != "None")
+                        translated = clsCommon.Language_Get(lang, lang_type, caption, name, control.Name.ToString());
+                        if (translated != "None")
                         {
-                            ((DevExpress.XtraEditors.SimpleButton)(obj7)).Text = text2;
+                            simple_button.Text = translated;
                         }
                     }
-                    else if (obj8 != null)
+                    else if (label_control != null)
                     {
-                        text2 = clsCommon.Language_Get(str3, str4, text1, str2, control.Name.ToString());
-                        if (text2 != "None")
+                        translated = clsCommon.Language_Get(lang, lang_type, caption, name, control.Name.ToString());
+                        if (translated != "None")
                         {
-                            ((DevExpress.XtraEditors.LabelControl)(obj8)).Text = text2;
+                            label_control.Text = translated;
                         }
                     }
-                    else if (obj9 != null)
+                    else if (tab_page != null)
                     {
-                        text2 = clsCommon.Language_Get(str3, str4, text1, str2, control.Name.ToString());
-                        if (text2 != "None")
+                        translated = clsCommon.Language_Get(lang, lang_type, caption, name, control.Name.ToString());
+                        if (translated != "None")
                         {
-                            ((DevExpress.XtraTab.XtraTabPage)(obj9)).Text = text2;
+                            tab_page.Text = translated;
                         }
                     }
-                    else if (obj10 != null)
+                    else if (group_control != null)
                     {
-                        text2 = clsCommon.Language_Get(str3, str4, text1, str2, control.Name.ToString());
-                        if (text2 != "None")
+                        translated = clsCommon.Language_Get(lang, lang_type, caption, name, control.Name.ToString());
+                        if (translated != "None")
                         {
-                            ((DevExpress.XtraEditors.GroupControl)(obj10)).Text = text2;
+                            group_control.Text = translated;
                         }
                     }
                     // Recurses into every control, not only the matched types, so nested labels
@@ -838,14 +837,14 @@ namespace selvalin
 
         private void ENDING_Load(object sender, EventArgs e)
         {
-            string text1 = this.Text;
-            string str3 = base.Name.ToString();
+            string caption = this.Text;
+            string name = base.Name.ToString();
             string lang = "1";
-            string str5 = "1";
+            string lang_type = "1";
             this.Convert_Language(this);
             // The title is looked up by form name, using the designer text state_04 as the caption
             // key.
-            this.Text = clsCommon.Language_Get(lang, str5, text1, str3, base.Name);
+            this.Text = clsCommon.Language_Get(lang, lang_type, caption, name, base.Name);
         }
     }
 }
