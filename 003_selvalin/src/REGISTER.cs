@@ -1721,10 +1721,10 @@ namespace selvalin {
 				// be appended with a leading AND.
 				string where = "1=1 ";
 
-				string text1="";
-				string text2="";
-				string text3="";
-				string text4=text3+text2+text1;
+				string where_type="";
+				string where_tax="";
+				string where_state="";
+				string where_office="";
 				if(IsFillter == true)
 				{
 					// Each checkbox group becomes one parenthesised OR clause. The groups are
@@ -1735,72 +1735,72 @@ namespace selvalin {
 						// A tax_option of 3 is treated as the plain invoice family and any other
 						// value as the tax-invoice family. A tax_option_sub of 1 marks a corrected
 						// invoice.
-						text1 += " AND ( [tax_option]<>3 AND [tax_option_sub]=0 ";
+						where_type += " AND ( [tax_option]<>3 AND [tax_option_sub]=0 ";
 					}
 					if(chkTypeNorRe.Checked)
 					{
-						text1 += text1 == "" ? " AND (" : " OR ";
-						text1 += " ([tax_option]<>3 AND [tax_option_sub]=1) ";
+						where_type += where_type == "" ? " AND (" : " OR ";
+						where_type += " ([tax_option]<>3 AND [tax_option_sub]=1) ";
 					}
 					if(chkTypeZero.Checked)
 					{
-						text1 += text1 == "" ? " AND (" : " OR ";
-						text1 += " ([tax_option]=3 AND [tax_option_sub]=0) ";
+						where_type += where_type == "" ? " AND (" : " OR ";
+						where_type += " ([tax_option]=3 AND [tax_option_sub]=0) ";
 					}
 					if(chkTypeZeroRe.Checked)
 					{
-						text1 += text1 == "" ? " AND (" : " OR ";
-						text1 += " ([tax_option]=3 AND [tax_option_sub]=1) ";
+						where_type += where_type == "" ? " AND (" : " OR ";
+						where_type += " ([tax_option]=3 AND [tax_option_sub]=1) ";
 					}
-					where += text1 == "" ? "" : text1 + ") ";
+					where += where_type == "" ? "" : where_type + ") ";
 
 					if(chkTaxNormal.Checked)
 					{
 						// A tax_option of 4 is counted under the zero-rate box, and every other
 						// value under the normal taxation box.
-						text2 += " AND ( [tax_option]<>4 ";
+						where_tax += " AND ( [tax_option]<>4 ";
 					}
 					if(chkTaxSmall.Checked)
 					{
-						text2 += text2 == "" ? " AND (" : " OR ";
-						text2 += " [tax_option]=4 ";
+						where_tax += where_tax == "" ? " AND (" : " OR ";
+						where_tax += " [tax_option]=4 ";
 					}
-					where += text2 == "" ? "" : text2 + ") ";
+					where += where_tax == "" ? "" : where_tax + ") ";
 
 					if(chkStateNo.Checked)
 					{
 						// An issu_seqno of null means not yet sent. Sent rows are grouped by
 						// stat_code into in-process, completed and error. The same groupings are
 						// used for the checkbox counts in xml_load.
-						text3 += " AND ( [issu_seqno] is null ";
+						where_state += " AND ( [issu_seqno] is null ";
 					}
 					if(chkStateProcess.Checked)
 					{
-						text3 += text3 == "" ? " AND (" : " OR ";
-						text3 += " [stat_code] in ('01','02', 06, '07') ";
+						where_state += where_state == "" ? " AND (" : " OR ";
+						where_state += " [stat_code] in ('01','02', 06, '07') ";
 					}
 					if(chkStateSend.Checked)
 					{
-						text3 += text3 == "" ? " AND (" : " OR ";
-						text3 += " [stat_code] = '00' ";
+						where_state += where_state == "" ? " AND (" : " OR ";
+						where_state += " [stat_code] = '00' ";
 					}
 					if(chkStateError.Checked)
 					{
-						text3 += text3 == "" ? " AND (" : " OR ";
-						text3 += " [stat_code] in ('03', '04', '05', '88', '99') ";
+						where_state += where_state == "" ? " AND (" : " OR ";
+						where_state += " [stat_code] in ('03', '04', '05', '88', '99') ";
 					}
-					where += text3 == "" ? "" : text3 + ") ";
+					where += where_state == "" ? "" : where_state + ") ";
 
 					if(chkOfficeNo.Checked)
 					{
-						text4 += " AND ( [company_state]=0 ";
+						where_office += " AND ( [company_state]=0 ";
 					}
 					if(chkOfficeOpen.Checked)
 					{
-						text4 += text4 == "" ? " AND (" : " OR ";
-						text4 += " [company_state]=1 ";
+						where_office += where_office == "" ? " AND (" : " OR ";
+						where_office += " [company_state]=1 ";
 					}
-					where += text4 == "" ? "" : text4 + ") ";
+					where += where_office == "" ? "" : where_office + ") ";
 				}
 
 				gridMain.DataSource = dt_data;
@@ -1824,10 +1824,8 @@ namespace selvalin {
 		/// </summary>
 		private void ColumnGetVisible()
 		{
-			DevExpress.XtraBars.BarCheckItem check;
 			for(int i = 0; i < this.Context_view.LinksPersistInfo.Count; i++)
 			{
-				check = this.Context_view.LinksPersistInfo[i].Item as DevExpress.XtraBars.BarCheckItem;
 				this.gviewMain.Columns[i+1].VisibleIndex= System.Convert.ToInt32(ds.Tables[xml_type].Rows[i]["visible"].ToString());
 			}
 		}
@@ -2065,9 +2063,7 @@ namespace selvalin {
 				using(Print_tax objInput = new Print_tax())
 				{
 					show_wait();
-					DataSet dsprint = null;
-
-					dsprint = new DataSet("print");
+					DataSet dsprint = new DataSet("print");
 					DataTable others = new DataTable("other");	
 					DataTable datas = new DataTable("datas");
 					DataTable checklist = new DataTable("checklist");
@@ -3738,7 +3734,6 @@ namespace selvalin {
 		{
 			string name = this.Text;
 			string group = this.Name.ToString();
-			string skip = string.Empty;
 			string language = "1";
 			string divide = "1";
 			string skip1 = string.Empty;
@@ -3747,10 +3742,8 @@ namespace selvalin {
 			{
 				foreach(DevExpress.XtraBars.BarItem bar in ctl.Items)
 				{
-					int i = 0;
 					skip1 = clsCommon.Language_Get(language, divide, name, group, bar.Name.ToString());
 					if(skip1 != "None") bar.Caption = skip1;
-					++i;
 				}
 			}
 			catch(Exception em2)
@@ -3767,7 +3760,6 @@ namespace selvalin {
 		{
 			string name = this.Text;
 			string group = this.Name.ToString();
-			string skip = string.Empty;
 			string language = "1";
 			string divide = "1";
 			string skip1 = string.Empty;
@@ -3778,7 +3770,6 @@ namespace selvalin {
 				{
 					// 구분자 처리
 					if(ctl.Items[a].GetType().Name != "ToolStripMenuItem") continue;
-					skip1 = "None";
 					skip1 = clsCommon.Language_Get(language, divide, name, group, ctl.Items[a].Name.ToString());
 					if(skip1 != "None") ctl.Items[a].Text = skip1;
 				}
