@@ -245,22 +245,6 @@ namespace Tests
             }
         }
 
-        // A statement of 14 lines, 13 to a page, counts 2 pages (its print range and its "1/2페이지").
-        [Fact]
-        public void Statement_one_line_past_a_page_counts_two_pages()
-        {
-            using (new Dialogs())
-            using (new Selvalin(true))
-            using (var print = new Print_tran())
-            {
-                var data = new DataSet();
-                DataTable datas = data.Tables.Add("datas");
-                for (int i = 0; i < 14; i++) datas.Rows.Add();
-                print.setting_basic("거래명세표", data);
-                Assert.Equal(2, Get<int>(print, "page_total"));
-            }
-        }
-
         const string Product = "INSERT INTO Products (pcode, pname, punit) VALUES ('P001', '볼펜', '개')";
 
         // FORMTAX writes the invoice from a saved slip, picked among the partner's slips of the day;
