@@ -26,24 +26,20 @@ namespace selvalin
         }
         public int Compare(object x, object y)
         {
-            // A summary row as y sorts after x; two summary rows are equal.
+            // Highlighted summary rows have back color (247, 247, 247) and sort after the other
+            // rows, whichever side they are on; two summary rows are equal.
             if (((System.Windows.Forms.ListViewItem)(y)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
                 return (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) ? 0 : -1;
+            if (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
+                return 1;
             try
             {
                 if (notint==false)
                 {
-                    // Highlighted summary rows have back color (247, 247, 247). Returning 1 places
-                    // them after the other rows.
-                    if (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
-                        return 1;
                     // ToInt32 throws on non-numeric text or on values outside the Int32 range.
                     // Both cases land in the catch, which switches to text comparison.
                     return System.Convert.ToInt32(decom(((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text)).CompareTo(System.Convert.ToInt32(decom(((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text)));
                 }
-                else
-                    if (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
-                    return 1;
                 else
                     return String.Compare(((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text, ((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text);
             }
@@ -52,10 +48,7 @@ namespace selvalin
                 // Once any value fails to parse, the flag stays set for this comparer's lifetime,
                 // and every later comparison is by text. A fresh comparer starts numeric again.
                 notint = true;
-                if (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
-                    return 1;
-                else
-                    return String.Compare(((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text, ((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text);
+                return String.Compare(((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text, ((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text);
             }
         }
     }
@@ -81,22 +74,20 @@ namespace selvalin
         }
         public int Compare(object x, object y)
         {
-            // A summary row as y sorts after x; two summary rows are equal.
+            // Highlighted summary rows have back color (247, 247, 247) and sort after the other
+            // rows, whichever side they are on; two summary rows are equal.
             if (((System.Windows.Forms.ListViewItem)(y)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
                 return (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) ? 0 : -1;
+            if (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
+                return 1;
             try
             {
                 if (notint == false)
                 {
-                    if (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
-                        return 1;
                     // The operands are swapped compared with the ascending comparer, so that larger
                     // numbers come first.
                     return System.Convert.ToInt32(decom(((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text)).CompareTo(System.Convert.ToInt32(decom(((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text)));
                 }
-                else
-                    if (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
-                    return 1;
                 else
                     return String.Compare(((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text, ((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text);
             }
@@ -104,10 +95,7 @@ namespace selvalin
             {
                 // This sets the same one-way text fallback as the ascending comparer.
                 notint = true;
-                if (((System.Windows.Forms.ListViewItem)(x)).BackColor == System.Drawing.Color.FromArgb(247, 247, 247))
-                    return 1;
-                else
-                    return String.Compare(((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text, ((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text);
+                return String.Compare(((System.Windows.Forms.ListViewItem)(y)).SubItems[col].Text, ((System.Windows.Forms.ListViewItem)(x)).SubItems[col].Text);
             }
         }
     }
