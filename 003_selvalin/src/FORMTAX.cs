@@ -1754,12 +1754,7 @@ namespace selvalin
         {
             if (Tab_main.SelectedTabPageIndex == 3)
             {
-                if (Radio_write_type_2.Checked)
-                {
-                    clear_datagrid();
-                    check_list();
-                    fill_detail_search();
-                }
+                refill_detail();
             }
             else if (Tab_main.SelectedTabPageIndex == 2)
             {
@@ -1789,13 +1784,8 @@ namespace selvalin
             else
             {
                 // In transaction mode the grid is rebuilt from the current picks right before
-                // saving. The current ticks are applied with check_list first.
-                if(Radio_write_type_2.Checked)
-                {
-                    clear_datagrid();
-                    check_list();
-                    fill_detail_search();
-                }
+                // saving.
+                refill_detail();
                 Db_insert();
                 if (!insert_ok) return;
                 form_exit = true;
@@ -1813,16 +1803,25 @@ namespace selvalin
         /// </summary>
         private void Button_savego_Click(object sender, System.EventArgs e)
         {
-            if(Radio_write_type_2.Checked)
+            refill_detail();
+            Db_insert();
+            if (!insert_ok) return;
+            Clear_tax();
+            form_exit = true;
+        }
+
+        /// <summary>
+        /// In transaction mode, applies the current ticks (check_list) and rebuilds the detail grid
+        /// from them.
+        /// </summary>
+        private void refill_detail()
+        {
+            if (Radio_write_type_2.Checked)
             {
                 clear_datagrid();
                 check_list();
                 fill_detail_search();
             }
-            Db_insert();
-            if (!insert_ok) return;
-            Clear_tax();
-            form_exit = true;
         }
 
         private void form_exit_false(object sender, System.EventArgs e)
