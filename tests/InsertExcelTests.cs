@@ -57,9 +57,9 @@ namespace Tests
                 Assert.Contains("2material(s) are entered.", dialogs.Shown);
             }
 
-            // Row 1 (the header) is outside the default range 2 to 10000; codes are made from Start No 1;
+            // Row 1 (the header) is outside the default range 2 to 10000; codes count up from Start No 1 (P0001);
             // the warehousing amount also opens the product's stock (atype 99).
-            Assert.Equal(new[] { "P0002|Bolt|M6||1200|800", "P0003|Nut|M8||300|150" },
+            Assert.Equal(new[] { "P0001|Bolt|M6||1200|800", "P0002|Nut|M8||300|150" },
                 Query("select pcode, pname, pstandard, pdstandard, psale_price, pstock_price from Products order by num"));
             Assert.Equal(new[] { "99|800|800", "99|150|150" },
                 Query("select bp.atype, bp.stock_price, bp.unit_price from BuySell_products bp join Products p on p.num = bp.p_num order by p.num"));
@@ -96,7 +96,7 @@ namespace Tests
             }
 
             // 매출처 (sales) is 2, 고객 (customer) 4, any other label 3; customers open no stock.
-            Assert.Equal(new[] { "O0002|Acme|2|0|0|0", "O0003|Beta|4|0|0|0", "O0004|Gamma|3|0|0|0" },
+            Assert.Equal(new[] { "O0001|Acme|2|0|0|0", "O0002|Beta|4|0|0|0", "O0003|Gamma|3|0|0|0" },
                 Query("select ocode, onames, otype, use_type, commision, olimit_price from Office order by num").GetRange(0, 3));
             Assert.Equal(new[] { "Acme|2", "Beta|2", "Gamma|2" }, Query("select onames, otype from Office order by num").GetRange(3, 3));
             Assert.Empty(Query("select num from BuySell_products"));

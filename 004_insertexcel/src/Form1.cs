@@ -936,13 +936,13 @@ namespace insert_excel {
 							if(auto_code==true){
 								if(Combo_point.SelectedIndex==1){
 									// The code parameter is added last, matching the code column
-									// placed after the mapped fields. start_cnt starts at 1, so a
-									// start number of 10 gives the first row P0011. PadLeft only
+									// placed after the mapped fields. start_cnt starts at 1, so the
+									// first row gets the start number: 10 gives P0010. PadLeft only
 									// pads, so 12345 keeps all five digits.
-									Oledbcomm.Parameters.Add("@p"+Listview_office.Items.Count, "O"+(ConvertInt64(Textbox_startcode.Text)+start_cnt).ToString().PadLeft(4,'0'));
+									Oledbcomm.Parameters.Add("@p"+Listview_office.Items.Count, "O"+(ConvertInt64(Textbox_startcode.Text)+start_cnt-1).ToString().PadLeft(4,'0'));
 								}
 								else{
-									Oledbcomm.Parameters.Add("@p"+Listview_office.Items.Count, "P"+(ConvertInt64(Textbox_startcode.Text)+start_cnt).ToString().PadLeft(4,'0'));
+									Oledbcomm.Parameters.Add("@p"+Listview_office.Items.Count, "P"+(ConvertInt64(Textbox_startcode.Text)+start_cnt-1).ToString().PadLeft(4,'0'));
 								}
 							}
 							
