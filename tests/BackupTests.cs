@@ -43,6 +43,13 @@ namespace Tests
 
             Assert.Equal("not an archive, just text", File.ReadAllText(dest));
         }
+
+        [Fact]
+        public void ZipOfAMissingFileFails()
+        {
+            string source = Temp("office.mdb");
+            Assert.Throws<FileNotFoundException>(() => new backup.Zip().zip(source, source + ".zip"));
+        }
     }
 
     static class ByteExtensions

@@ -38,6 +38,7 @@ namespace backup
 			}
 			catch
 			{
+				throw;
 			}
 		}
 
