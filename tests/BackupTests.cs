@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Tests
@@ -49,6 +50,20 @@ namespace Tests
         {
             string source = Temp("office.mdb");
             Assert.Throws<FileNotFoundException>(() => new backup.Zip().zip(source, source + ".zip"));
+        }
+
+        [Fact]
+        public void UnzipOfAMissingOrCutArchiveFails()
+        {
+            string source = Temp("office.mdb");
+            File.WriteAllText(source, string.Join(",", Enumerable.Range(0, 10000)));
+            var zip = new backup.Zip();
+            zip.zip(source, source + ".zip");
+            byte[] archive = File.ReadAllBytes(source + ".zip");
+            File.WriteAllBytes(source + ".cut.zip", archive.Take(archive.Length / 2).ToArray());
+
+            Assert.Throws<ICSharpCode.SharpZipLib.SharpZipBaseException>(() => zip.Unzip(source + ".cut.zip", source + ".restored"));
+            Assert.Throws<FileNotFoundException>(() => zip.Unzip(source + ".missing.zip", source + ".restored"));
         }
     }
 

@@ -77,10 +77,14 @@ namespace backup
 			catch(Exception exp)
 			{
 				// A source that is not a zip archive fails with one of these messages; only then is it
-				// copied unchanged, and every other error is dropped.
+				// copied unchanged, and every other error goes on to the caller.
 				if((exp.Message.Length >28 && exp.Message.Substring(0,28) =="Wrong Local header signature") || exp.Message=="EOF in header")
 				{
 					File.Copy(target,dest,true);
+				}
+				else
+				{
+					throw;
 				}
 			}
 		}
