@@ -136,6 +136,23 @@ namespace Tests
         }
 
         [Fact]
+        public void AFailedBackupAtExitIsToldAndTheProgramStillCloses()
+        {
+            using (var dialogs = new Dialogs { Answer = "Yes" })
+            using (var s = new Selvalin(true))
+            {
+                // Folders that hold the backup's names make the zip fail.
+                string[] names = new[] { DateTime.Now, DateTime.Now.AddMinutes(1) }.Select(t =>
+                    Path.Combine(Path.GetDirectoryName(s.Mdb), t.ToString("yyyyMMddHHmm") + ".pck")).ToArray();
+                foreach (string name in names) Directory.CreateDirectory(name);
+                s.Main.Close();
+                foreach (string name in names) Directory.Delete(name);
+                Assert.True(s.Main.IsDisposed);
+                Assert.Contains("백업하지 못했습니다.", dialogs.Shown);
+            }
+        }
+
+        [Fact]
         public void TheLanguageChangedInTheOptionsIsTheNextStartsLanguage()
         {
             const string path = @"SOFTWARE\SolleRex2015WORLD";

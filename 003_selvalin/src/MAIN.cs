@@ -429,14 +429,23 @@ namespace selvalin
 
         /// <summary>
         /// 종료시 백업: zips office.mdb beside it as yyyyMMddHHmm.pck (yyyyMMddHHmm_n.pck when that
-        /// name is taken), the names INPUTCONFIG's manual backup steps around.
+        /// name is taken), the names INPUTCONFIG's manual backup steps around. A failed backup is
+        /// told and the program still closes.
         /// </summary>
         private void backup()
         {
             string file1 = Dbconn.mdbpoint.Substring(0, Dbconn.mdbpoint.Length - 10) + DateTime.Now.ToString("yyyyMMddHHmm");
             string file2 = file1;
             for (int i = 0; File.Exists(file2 + ".pck"); i++) file2 = file1 + "_" + i;
-            new global::backup.Zip().zip(Dbconn.mdbpoint, file2 + ".pck");
+            try
+            {
+                new global::backup.Zip().zip(Dbconn.mdbpoint, file2 + ".pck");
+            }
+            catch (Exception ee)
+            {
+                exception(ee.ToString());
+                MessageBox.Show(lang("백업하지 못했습니다."), Text);
+            }
         }
     }
 }
