@@ -92,6 +92,23 @@ namespace Tests
             }
         }
 
+        // The company settings as Admin_Service writes them: Update sets the one row, Insert adds one.
+        [Fact]
+        public void CompanySettingsWrittenByAdminServiceKeepTheStampImage()
+        {
+            using (new Dialogs())
+            using (var s = new Selvalin())
+            {
+                Admin admin = Admin_Service.Get_Data();
+                admin.stamp_image = new byte[] { 1, 2, 3 };
+                Assert.True(admin.Update());
+                admin.stamp_image = new byte[] { 4, 5 };
+                Assert.True(admin.Insert());
+                Assert.Equal(new object[] { new byte[] { 1, 2, 3 }, new byte[] { 4, 5 } },
+                    s.Query("select stamp_image from Admin").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+            }
+        }
+
         [Fact]
         public void StatementWidthsOfASettingsFileWithoutTheFontAreSavedOnce()
         {

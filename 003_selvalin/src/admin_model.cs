@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
+using System.Data.OleDb;
 
 namespace selvalin
 {
@@ -22,6 +23,29 @@ namespace selvalin
         }
 
         /// <summary>
+        /// 도장 이미지를 매개변수로 넣어 실행
+        /// </summary>
+        private static bool Excute_Stamp(string strSql, object stamp_image)
+        {
+            // A byte array has no SQL text form, so the image goes in as the statement's one
+            // parameter (@stamp_image), on the same connection; null is stored as DBNull. A failure
+            // is logged and gives false, as ExcuteNonQuery does.
+            try
+            {
+                OleDbCommand cmd = new OleDbCommand();
+                cmd.Connection = MdbHelper.mdbConn.Oledbconn;
+                cmd.CommandText = strSql;
+                cmd.Parameters.Add("@stamp_image", stamp_image ?? DBNull.Value);
+                return cmd.ExecuteNonQuery() > 0;
+            }
+            catch (Exception e)
+            {
+                MdbHelper.mdbConn.exception(e.ToString());
+                return false;
+            }
+        }
+
+        /// <summary>
         /// 관리자 환경데이터 입력
         /// </summary>
         /// <param name="admin"></param>
@@ -29,8 +53,8 @@ namespace selvalin
         public static bool Insert(this Admin admin)
         {
             // Builds the SQL by text formatting. String fields pass through Escape_Sql, while
-            // login, regdate and stamp_image are formatted directly. regdate is rendered with the
-            // current culture's DateTime format.
+            // login and regdate are formatted directly, and stamp_image is a parameter. regdate is
+            // rendered with the current culture's DateTime format.
             string strSql = string.Format(@"
                 insert into Admin
                 (
@@ -73,8 +97,8 @@ namespace selvalin
                     , '{14}'
                     , '{15}'
                     , '{16}'
+                    , @stamp_image
                     , '{17}'
-                    , '{18}'
                 ) "
                 , admin.login
                 , Escape_Sql(admin.company_name)
@@ -93,11 +117,10 @@ namespace selvalin
                 , Escape_Sql(admin.apass)
                 , Escape_Sql(admin.web_id)
                 , Escape_Sql(admin.memos)
-                , admin.stamp_image
                 , Escape_Sql(admin.subcode)
                 );
-            // The return value is whatever ExcuteNonQuery reports.
-            return MdbHelper.mdbConn.ExcuteNonQuery(strSql);
+            // The return value is whatever Excute_Stamp reports.
+            return Excute_Stamp(strSql, admin.stamp_image);
         }
 
         /// <summary>
@@ -128,8 +151,8 @@ namespace selvalin
                     , apass =                '{14}'
                     , web_id =               '{15}'
                     , memos =               '{16}'
-                    , stamp_image =       '{17}'
-                    , subcode =             '{18}'
+                    , stamp_image =       @stamp_image
+                    , subcode =             '{17}'
             "
             , admin.login
             , Escape_Sql(admin.company_name)
@@ -148,10 +171,9 @@ namespace selvalin
             , Escape_Sql(admin.apass)
             , Escape_Sql(admin.web_id)
             , Escape_Sql(admin.memos)
-            , admin.stamp_image
             , Escape_Sql(admin.subcode)
             );
-            return MdbHelper.mdbConn.ExcuteNonQuery(strSql);
+            return Excute_Stamp(strSql, admin.stamp_image);
         }
 
         /// <summary>
