@@ -388,6 +388,23 @@ namespace Tests
         }
 
         [Fact]
+        public void DeletingAThemeDropsItsMarginsAndKeepsTheCategoryMargins()
+        {
+            // A category and a theme of the same number, each with its margin in a margin group.
+            using (var app = new Selvalin("INSERT INTO Category (ccode, cname) VALUES ('G01', '문구');" +
+                "INSERT INTO Tcategory (tcode, tname) VALUES ('T01', '신학기');" +
+                "INSERT INTO Margin_group (mg_code, mg_name) VALUES ('M01', '도매');" +
+                "INSERT INTO Margin_cate (mg_num, cate_num, margin) VALUES (1, 1, 10);" +
+                "INSERT INTO Margin_tcate (mg_num, tcate_num, margin) VALUES (1, 1, 20);"))
+            {
+                Get<DBCONN>(app.Main, "Dbconn").Db_basic_delete("Tcategory", 1, "테마정보");
+                Assert.Empty(Rows(app, "select tname from Tcategory"));
+                Assert.Empty(Rows(app, "select margin from Margin_tcate"));
+                Assert.Equal(new[] { "1,1,10" }, Rows(app, "select mg_num, cate_num, margin from Margin_cate"));
+            }
+        }
+
+        [Fact]
         public void CashInOutItem()
         {
             // Items entered on the screen are numbered from 11 (1-10 are the program's own).

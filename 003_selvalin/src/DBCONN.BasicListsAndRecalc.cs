@@ -394,7 +394,7 @@ where num > 10 {1} order by icode,{2},{3}
                 {
                     Oledbcomm.CommandText = "delete from Tcategory where num=" + num;
                     Oledbcomm.ExecuteNonQuery();
-                    Oledbcomm.CommandText = "delete from Margin_cate where cate_num=" + num;
+                    Oledbcomm.CommandText = "delete from Margin_tcate where tcate_num=" + num;
                     Oledbcomm.ExecuteNonQuery();
                 }
                 else if (type == "마진율그룹정보")
