@@ -110,6 +110,23 @@ namespace Tests
         }
 
         [Fact]
+        public void CompanySettingsWrittenByAdminServiceKeepTheDateAndTime()
+        {
+            using (new Dialogs())
+            using (var s = new Selvalin())
+            {
+                // An afternoon time, which the Korean culture writes with its own word (오후).
+                Admin admin = Admin_Service.Get_Data();
+                admin.regdate = new DateTime(2024, 3, 5, 15, 4, 5);
+                Assert.True(admin.Update());
+                admin.regdate = new DateTime(2024, 3, 6, 21, 30, 0);
+                Assert.True(admin.Insert());
+                Assert.Equal(new object[] { new DateTime(2024, 3, 5, 15, 4, 5), admin.regdate },
+                    s.Query("select regdate from Admin").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+            }
+        }
+
+        [Fact]
         public void StatementWidthsOfASettingsFileWithoutTheFontAreSavedOnce()
         {
             using (new Dialogs())

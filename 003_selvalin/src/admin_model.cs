@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 
 namespace selvalin
 {
@@ -54,7 +55,7 @@ namespace selvalin
         {
             // Builds the SQL by text formatting. String fields pass through Escape_Sql, while
             // login and regdate are formatted directly, and stamp_image is a parameter. regdate is
-            // rendered with the current culture's DateTime format.
+            // rendered as yyyy-MM-dd HH:mm:ss, whatever the current culture.
             string strSql = string.Format(@"
                 insert into Admin
                 (
@@ -112,7 +113,7 @@ namespace selvalin
                 , Escape_Sql(admin.zipcode)
                 , Escape_Sql(admin.address1)
                 , Escape_Sql(admin.address2)
-                , admin.regdate
+                , admin.regdate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)
                 , Escape_Sql(admin.aid)
                 , Escape_Sql(admin.apass)
                 , Escape_Sql(admin.web_id)
@@ -166,7 +167,7 @@ namespace selvalin
             , Escape_Sql(admin.zipcode)
             , Escape_Sql(admin.address1)
             , Escape_Sql(admin.address2)
-            , admin.regdate
+            , admin.regdate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)
             , Escape_Sql(admin.aid)
             , Escape_Sql(admin.apass)
             , Escape_Sql(admin.web_id)
