@@ -322,6 +322,25 @@ namespace Tests
         }
 
         [Fact]
+        public void Bond_debt_total_adds_the_card_fee_to_a_card_sale()
+        {
+            using (new Dialogs())
+            using (Selvalin s = Start())
+            {
+                // 어음잔고표: 10,000 sold on a card of fee rate 3 (entry item 4, the program's own for
+                // card sales); the card's row owes its fee, 300, which the total's remain takes off.
+                s.Execute("INSERT INTO Card (bacode, baname, baamount) VALUES ('C01', '국민카드', 3);" +
+                    "INSERT INTO Item (num, icode, igname, iuname, itype, iuact, irelative) VALUES (4, 'I04', '카드채권', '카드매출', 2, 2, 4)");
+                var card = new string[18];
+                card[0] = "카드"; card[1] = "2"; card[2] = Slips.Today; card[3] = Slips.A; card[4] = Slips.U; card[5] = "1"; card[6] = "31"; card[7] = "10000"; card[8] = ""; card[9] = "0";
+                Slips.Db(s).Db_inout_call_input(card, Slips.Keys[2]);
+                DIAGRAM f = Report(s, "cost_02");
+                Assert.Equal(new[] { "10,000", "300" }, Cells(Row(f, "item", "국민카드"), "bond_up", "debt_up"));
+                Assert.Equal(new[] { "10,000", "300", "9,700" }, Cells(Row(f, "item", "(누계)"), "bond_up", "debt_up", "remain"));
+            }
+        }
+
+        [Fact]
         public void Price_reports_show_the_last_prices_and_the_margin()
         {
             using (new Dialogs())

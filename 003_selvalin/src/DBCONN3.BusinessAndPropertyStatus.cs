@@ -206,6 +206,13 @@ public DataTable Db_bond_debt_total(string date_start, string date_end, string g
 
                 Oledbreader.Close();
 
+                // The card's sales of the period, of which the fee is taken below.
+                Oledbcomm.Parameters.Clear();
+                Oledbcomm.Parameters.Add("@ref_num", tmp_dt.Rows[i]["ref_num"].ToString());
+                Oledbcomm.Parameters.Add("@date_start", make_start(db_date_start, "day"));
+                Oledbcomm.Parameters.Add("@date_end", make_start(db_date_end, "day"));
+                Oledbcomm.CommandText = "select sum(total_price) from Inout where relation=4 and itype=2 and ref_num=@ref_num and adate between cdate(@date_start) and cdate(@date_end)";
+
                 Oledbreader = Oledbcomm.ExecuteReader();
 
                 while (Oledbreader.Read()) 
@@ -223,9 +230,9 @@ public DataTable Db_bond_debt_total(string date_start, string date_end, string g
 
                 Oledbreader.Close();
 
-                // A zero total_amount skips the division, so card_amount is never divided by zero.
-                if (total_amount != 0)
-                    card_amount = card_amount / total_amount;
+                // The fee is the card's rate (total_amount, a percent) of its sales: 3 on 10,000
+                // gives 300, and a zero rate gives no fee.
+                card_amount = ConvertInt64(card_amount * total_amount * 0.01);
             }
 
             row = dt.NewRow();
