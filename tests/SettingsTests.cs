@@ -126,6 +126,34 @@ namespace Tests
             }
         }
 
+        // Tooltips saved again beside the program, with a language update file there too: ToolTip.bak
+        // keeps the tooltips saved before.
+        [Fact]
+        public void SavedTooltipsBackUpTheOnesSavedBefore()
+        {
+            Func<string, string, System.Data.DataTable> table = (name, text) =>
+            {
+                var t = new System.Data.DataTable(name);
+                t.Columns.Add("text");
+                t.Rows.Add(text);
+                return t;
+            };
+            string[] files = { "ToolTip.dat", "ToolTip.bak", "db_language.dat", "db_language.bak" };
+            try
+            {
+                table("db_language", "언어").WriteXml(Path.Combine(Application.StartupPath, "db_language.dat"));
+                Assert.True(clsXML.SaveToFile(table("ToolTip", "first")));
+                Assert.True(clsXML.SaveToFile(table("ToolTip", "second")));
+                var bak = new System.Data.DataSet();
+                bak.ReadXml(Path.Combine(Application.StartupPath, "ToolTip.bak"));
+                Assert.Equal("first", bak.Tables[0].Rows[0]["text"]);
+            }
+            finally
+            {
+                foreach (string file in files) File.Delete(Path.Combine(Application.StartupPath, file));
+            }
+        }
+
         [Fact]
         public void StatementWidthsOfASettingsFileWithoutTheFontAreSavedOnce()
         {

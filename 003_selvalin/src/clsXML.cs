@@ -14,12 +14,17 @@ namespace selvalin
         public static bool SaveToFile(DataTable dt)
         {
             DataTable dt_current = new DataTable();
+            DataSet ds_current = new DataSet();
             string bak, file_path;
             bool result = false;
 
             try
             {
-                dt_current = clsXML.LoadToFile();
+                // The current ToolTip.dat (when there is one) is what goes to ToolTip.bak.
+                if (File.Exists(Application.StartupPath + @"\ToolTip.dat"))
+                    ds_current.ReadXml(Application.StartupPath + @"\ToolTip.dat");
+                if (ds_current.Tables.Count > 0)
+                    dt_current = ds_current.Tables[0];
                 dt_current.TableName = "ToolTip";
 
                 bak = @"\ToolTip.bak";
