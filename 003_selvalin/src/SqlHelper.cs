@@ -70,7 +70,7 @@ namespace selvalin
             try { result = comm.ExecuteScalar(); }
             finally { conn.Close(); }
 
-            return int.Parse(result.ToString());
+            return (result == null || result == DBNull.Value) ? 0 : int.Parse(result.ToString());
         }
 
         public DataTable GetDataTable(string SqlQueryText)
