@@ -110,6 +110,26 @@ namespace Tests
         }
 
         [Fact]
+        public void ALineDeletedFromACollectionSlipLeavesTheSignedTotalOfTheOthers()
+        {
+            using (var s = new Selvalin(Partner))
+            {
+                var form = s.Open<INPUTOTHER>("수금전표");
+                Modal<MULTISEARCH>(() => Call(form, "button1_Click", Get<Control>(form, "button1"), EventArgs.Empty), m => Pick(m, "Hanbit Trading"));
+                AddCash(form, "30000");
+                AddCash(form, "5000", 1);
+                AddBank(form, "20000", null);
+                Assert.Equal("45,000", Text(form, "Label_total_price"));
+                // The refund (현금출금) stays and still counts against the collection.
+                Get<ListView>(form, "Listview").Items[2].Selected = true;
+                using (new Dialogs { Answer = "Yes" }) Call(form, "menuItem3_Click_1", null, EventArgs.Empty);
+                Assert.Equal("25,000", Text(form, "Label_total_price"));
+                Call(form, "Button_save_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "25000" }, Rows(s, "select total_price from Supply"));
+            }
+        }
+
+        [Fact]
         public void CashInOutSlipBooksAnItemAgainstAPartnerAndIsChanged()
         {
             using (var s = new Selvalin(Partner.Concat(new[] {
@@ -224,11 +244,13 @@ namespace Tests
             }
         }
 
-        // A cash line through INPUTAMOUNT, in the kind the slip proposes.
-        static void AddCash(INPUTOTHER form, string price)
+        // A cash line through INPUTAMOUNT, in the kind the slip proposes or the kind-th of the list
+        // (0 현금입금, 1 현금출금).
+        static void AddCash(INPUTOTHER form, string price, int kind = -1)
         {
             Modal<INPUTAMOUNT>(() => Call(form, "menuItem1_Click", null, EventArgs.Empty), a =>
             {
+                if (kind >= 0) Get<DevExpress.XtraEditors.ComboBoxEdit>(a, "Combobox_cash_type").SelectedIndex = kind;
                 Get<Control>(a, "Textbox_cash_price").Text = price;
                 Call(a, "Button_input_Click", null, EventArgs.Empty);
             });

@@ -2068,8 +2068,13 @@ namespace selvalin
                         datatable.Rows[Listview.SelectedItems[0].Index].Delete();
                         Listview.SelectedItems[0].Remove();
 
-                        // Always recomputes with the cash in/out rule, whatever the slip kind.
-                        Label_total_price.Text = com(accounts_set().ToString());
+                        // The same rule for each slip kind as acount_item.
+                        switch (atype)
+                        {
+                            case "5": Label_total_price.Text = com(accounts_set().ToString()); break;
+                            case "3": Label_total_price.Text = com(accounts_set_seconds().ToString()); break;
+                            case "4": Label_total_price.Text = com(accounts_set_collect().ToString()); break;
+                        }
 
                         fill_office_price();
                     }
