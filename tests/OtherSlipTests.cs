@@ -130,6 +130,35 @@ namespace Tests
         }
 
         [Fact]
+        public void TheRelatedPartyTypedOnACashItemIsLookedUpAmongTheItemsKind()
+        {
+            using (var s = new Selvalin(Partner.Concat(new[] {
+                "insert into Item (icode, igname, iuname, itype, iuact, irelative) values ('I11', 'Rent', 'Office rent', 1, 1, 2)",
+                "insert into Item (icode, igname, iuname, itype, iuact, irelative) values ('I12', 'Advance', 'Staff advance', 1, 1, 3)" }).ToArray()))
+            {
+                var form = s.Open<INPUTOTHER>("slip_05");
+                var second = Get<Control>(form, "Textbox_second");
+                var list = Get<ListBox>(form, "Listbox_user");
+                // A person item (kind 3) lists persons.
+                Modal<MULTISEARCH>(() => Call(form, "button1_Click", Get<Control>(form, "button1"), EventArgs.Empty), m => Pick(m, "Staff advance"));
+                second.Text = "Ki";
+                Call(form, "Textbox_second_KeyUp", second, new KeyEventArgs(Keys.I));
+                Assert.Equal(new[] { "Kim" }, list.Items.Cast<object>().Select(o => o.ToString()));
+                // A partner item (kind 2) lists partners, and the one picked is saved as the slip's party.
+                Get<Control>(form, "Textbox_first").Text = "";
+                Modal<MULTISEARCH>(() => Call(form, "button1_Click", Get<Control>(form, "button1"), EventArgs.Empty), m => Pick(m, "Office rent"));
+                second.Text = "Han";
+                Call(form, "Textbox_second_KeyUp", second, new KeyEventArgs(Keys.N));
+                Assert.Equal(new[] { "Hanbit Trading" }, list.Items.Cast<object>().Select(o => o.ToString()));
+                list.SelectedIndex = 0;
+                Call(form, "Listbox_user_KeyUp", list, new KeyEventArgs(Keys.Return));
+                AddCash(form, "30000");
+                Call(form, "Button_save_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "2|1" }, Rows(s, "select relation, ref_num from Inout"));
+            }
+        }
+
+        [Fact]
         public void CashInOutSlipBooksAnItemAgainstAPartnerAndIsChanged()
         {
             using (var s = new Selvalin(Partner.Concat(new[] {

@@ -4416,23 +4416,23 @@ namespace selvalin
                         if (Textbox_second.Text.Trim() != "")
                         {
 
-                            // Kind "1" has no related party, so nothing is searched. The second
-                            // "1" test can never be reached.
+                            // Kind "1" has no related party, so nothing is searched. Kinds 2, 3
+                            // and 4 search partners, persons and cards, as button2_Click does.
                             if (into.Split(',')[0] == "1")
                             {
                                 relative = false;
                             }
-                            else if (into.Split(',')[0] == "1")
+                            else if (into.Split(',')[0] == "2")
                             {
                                 dt = Dbconn.quick_search_office(Textbox_second.Text, "", 0);
                                 relative = true;
                             }
-                            else if (into.Split(',')[0] == "2")
+                            else if (into.Split(',')[0] == "3")
                             {
                                 dt = Dbconn.quick_search_user(Textbox_second.Text);
                                 relative = true;
                             }
-                            else if (into.Split(',')[0] == "3")
+                            else if (into.Split(',')[0] == "4")
                             {
                                 dt = Dbconn.quick_search_card(Textbox_second.Text);
                                 relative = true;
