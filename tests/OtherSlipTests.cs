@@ -130,6 +130,27 @@ namespace Tests
         }
 
         [Fact]
+        public void APartnerPickedWithF12InTheFirstFieldBringsItsOwnBalanceAndFee()
+        {
+            using (var s = new Selvalin(Partner.Concat(new[] {
+                "insert into Office (ocode, onames, oname, otype, use_type, ophone, olimit_price, commision) values ('C02', 'Daehan Steel', 'Lee', 3, '0', '051-987-6543', 0, 3)",
+                "insert into BuySell (keyindex, adate, atype, o_num, total_price, nright_price) values (92, '" + Yesterday + "', 2, 2, 50000, 50000)" }).ToArray()))
+            {
+                var form = s.Open<INPUTOTHER>("수금전표");
+                Modal<MULTISEARCH>(() => Call(form, "button1_Click", Get<Control>(form, "button1"), EventArgs.Empty), m => Pick(m, "Hanbit Trading"));
+                AddCash(form, "30000");
+                Assert.Equal("70,000", Text(form, "Label_third"));
+                var first = Get<Control>(form, "Textbox_first");
+                first.Text = "Daehan";
+                Modal<MULTISEARCH>(() => Call(form, "Textbox_first_KeyUp", first, new KeyEventArgs(Keys.F12)), m => Pick(m, "Daehan Steel"));
+                Assert.Equal("3%", Text(form, "Label_fifth"));
+                Assert.Equal("20,000", Text(form, "Label_third"));
+                // The 3% fee makes 30,000 the net of 30,928: the rest is the discount.
+                Assert.Equal("928", Text(form, "Textbox_discount"));
+            }
+        }
+
+        [Fact]
         public void TheRelatedPartyTypedOnACashItemIsLookedUpAmongTheItemsKind()
         {
             using (var s = new Selvalin(Partner.Concat(new[] {

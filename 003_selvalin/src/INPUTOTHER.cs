@@ -3849,6 +3849,8 @@ namespace selvalin
                                 Label_second.Text = data_office[2];
                                 Label_third.Text = data_office[3];
                                 Label_fourth.Text = data_office[0];
+                                office_price = Dbconn.ConvertInt64(decom(data_office[3]));
+                                fill_office_price();
 
                                 name = "";
                                 _num = "";
@@ -3907,6 +3909,10 @@ namespace selvalin
                                 Label_second.Text = data_office[2];
                                 Label_third.Text = data_office[4];
                                 Label_fourth.Text = data_office[0];
+                                Label_fifth.Tag = data_office[5];
+                                Label_fifth.Text = data_office[5] + "%";
+                                office_price = Dbconn.ConvertInt64(decom(data_office[4]));
+                                fill_office_price();
 
                                 name = "";
                                 _num = "";
