@@ -180,6 +180,36 @@ namespace Tests
         }
 
         [Fact]
+        public void APaymentSlipWhoseSaveFailsStaysOpenWithItsLines()
+        {
+            using (var s = new Selvalin(Partner))
+            {
+                var form = s.Open<INPUTOTHER>("slip_03");
+                Modal<MULTISEARCH>(() => Call(form, "button1_Click", Get<Control>(form, "button1"), EventArgs.Empty), m => Pick(m, "Hanbit Trading"));
+                AddCash(form, "10000");
+                Memo(form, "Invoice 18");
+                Call(form, "Button_save_Click", null, EventArgs.Empty);
+
+                // The database refuses the change's rewrite of the slip's Supply row: neither Save
+                // nor Save&New drops the changed slip.
+                s.Execute("create trigger keep_supply before delete on Supply begin select raise(abort, 'locked'); end");
+                form = Reopen(s, "지급전표|Hanbit Trading|Kim|10,000|Invoice 18");
+                EditLine(form, 0, a => Get<Control>(a, "Textbox_cash_price").Text = "12000");
+                Call(form, "Button_save_Click", null, EventArgs.Empty);
+                Assert.False(form.IsDisposed);
+                Call(form, "Button_savego_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "현금출금|12,000|2" }, Lines(form));
+
+                // Once the database takes it, the same slip is saved.
+                s.Execute("drop trigger keep_supply");
+                Call(form, "Button_save_Click", null, EventArgs.Empty);
+                Assert.True(form.IsDisposed);
+                Assert.Equal(new[] { "4|12000|Invoice 18" }, Rows(s, "select atype, total_price, addinfo from Supply"));
+                Assert.Equal(new[] { "2|12000" }, Rows(s, "select call_type, call_price from Call"));
+            }
+        }
+
+        [Fact]
         public void CashInOutSlipBooksAnItemAgainstAPartnerAndIsChanged()
         {
             using (var s = new Selvalin(Partner.Concat(new[] {

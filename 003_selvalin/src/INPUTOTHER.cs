@@ -2711,6 +2711,7 @@ namespace selvalin
             catch (Exception e)
             {
                 Dbconn.exception(e.ToString());
+                throw;
             }
         }
 
@@ -2808,6 +2809,7 @@ namespace selvalin
             catch (Exception e)
             {
                 Dbconn.exception(e.ToString());
+                throw;
             }
         }
 
@@ -3545,7 +3547,7 @@ namespace selvalin
 
 		/// <summary>
 		/// Save and start a new slip. Every field and the line table are reset afterwards, even
-		/// when saving was skipped because Main was running.
+		/// when saving was skipped because Main was running. A failed save keeps the slip as it is.
 		/// </summary>
 		private void Button_savego_Click(object sender, System.EventArgs e)
 		{
@@ -3583,6 +3585,7 @@ namespace selvalin
                 catch (Exception err)
                 {
                     Dbconn.exception(err.ToString());
+                    return;
                 }
             }
 
