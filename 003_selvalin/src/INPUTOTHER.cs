@@ -2645,6 +2645,7 @@ namespace selvalin
             catch (Exception e)
             {
                 Dbconn.exception(e.ToString());
+                throw;
             }
         }
 
