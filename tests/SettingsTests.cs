@@ -428,6 +428,24 @@ namespace Tests
         }
 
         [Fact]
+        public void AStockAdjustmentListWithASizeSettingNotANumberSaysSoAndCloses()
+        {
+            using (var dialogs = new Dialogs())
+            using (var s = new Selvalin())
+            {
+                string file = Path.Combine(Application.StartupPath, clsCommon.Language_Text_XML(clsCommon.config_type.config_xml));
+                var config = System.Xml.Linq.XElement.Load(file);
+                config.Elements("form").Single(f => (string)f.Element("name") == "재고조정").Element("x").Value = "left";
+                config.Save(file);
+                // The message, then the screen closes as it loads.
+                MOVECHANGELIST list = s.Open<MOVECHANGELIST>("state_02");
+
+                Assert.Single(dialogs.Shown);
+                Assert.True(list.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void APeriodIsClosed()
         {
             DateTime month = DateTime.Today.AddMonths(-1);

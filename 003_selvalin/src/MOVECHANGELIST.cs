@@ -20,6 +20,7 @@ namespace selvalin
         private string[] check;
         private System.Data.DataTable dt;
         private bool preview;
+        private bool close_on_load = false;
         private MainMenu mainMenu1;
         private MenuItem menuItem1;
         private MenuItem menuItem2;
@@ -98,7 +99,7 @@ namespace selvalin
                ds.ReadXml(Application.StartupPath.ToString() + "\\" + clsCommon.Language_Text_XML(clsCommon.config_type.config_xml));
                 // The first "form" row named "재고조정" (the name save_form writes) supplies the
                 // window bounds. Any missing table or non-numeric value jumps to the catch, which
-                // shows a message and closes the form.
+                // shows a message and closes the form once it loads.
                 for (int i = 0; i < ds.Tables["form"].Rows.Count; i++)
                 {
                     if (ds.Tables["form"].Rows[i]["name"].ToString() == "재고조정")
@@ -135,9 +136,9 @@ namespace selvalin
             catch
             {
                 MessageBox.Show(Dbconn.Language_Message_Get("DIAGRAM", "Message", "2"));
-                this.Close();
+                close_on_load = true;
             }
-            // fill_data and xml_load still run after the catch has called Close.
+            // fill_data and xml_load still run after the catch; the form closes once it loads.
             fill_data();
             // Must run before any print, because print_dataset reads check and preview.
             xml_load();
@@ -1460,6 +1461,12 @@ namespace selvalin
         /// </summary>
         private void MOVECHANGELIST_Load(object sender, EventArgs e)
         {
+            if (close_on_load)
+            {
+                close_on_load = false;
+                this.Close();
+                return;
+            }
             string dd = this.Text;
             string f_name = this.Name.ToString();
             string mode1 = "1";
