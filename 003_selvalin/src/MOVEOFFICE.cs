@@ -572,6 +572,8 @@ namespace selvalin
 
         private void data_move()
         {
+            // probe.xml as it was before the new site was listed in it.
+            string probe = null;
             try
             {
                 // The new database path is the chosen folder, then the site name as a subfolder,
@@ -626,7 +628,8 @@ namespace selvalin
                 this.ds.Tables[@"office"].Rows.Add(NewItemInstRow);
 
                 // probe.xml is saved here, before Dbconn_new is created and before any clearing.
-                // The new office row therefore stays registered even if a later step throws.
+                // If a later step throws, the catch below writes back the text kept here.
+                probe = File.ReadAllText(Application.StartupPath.ToString() + @"\probe.xml");
                 this.ds.WriteXml(Application.StartupPath.ToString() + @"\probe.xml");
                 // The program's own list of sites (xml_setting's) takes it too.
                 Dbconn.nums.Add(main_num);
@@ -689,6 +692,20 @@ namespace selvalin
             catch (Exception ex)
             {
                 this.exception(ex.ToString());
+                // A step after the new site was listed failed: it is taken out of probe.xml and of
+                // the program's own list again, and the user is told it was not made.
+                if (probe != null)
+                {
+                    File.WriteAllText(Application.StartupPath.ToString() + @"\probe.xml", probe);
+                    int listed = Dbconn.names.IndexOf(this.Textbox_onames.Text);
+                    if (listed >= 0)
+                    {
+                        Dbconn.nums.RemoveAt(listed);
+                        Dbconn.names.RemoveAt(listed);
+                        Dbconn.offices.RemoveAt(listed);
+                    }
+                    MessageBox.Show(Dbconn.Language_Message_Get("MOVEOFFICE", "Message", "4"));
+                }
             }
         }
 
