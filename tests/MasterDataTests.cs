@@ -372,6 +372,50 @@ namespace Tests
         }
 
         [Fact]
+        public void APartnerTypePastTheOneVietnameseLeavesOutIsSavedAndLoadedAsItself()
+        {
+            var language = clsCommon.LANGUAGE_TYPE;
+            try
+            {
+                using (new Dialogs())
+                using (var app = new Selvalin())
+                using (var show = new OnShow())
+                {
+                    clsCommon.LANGUAGE_TYPE = clsCommon.language_enum.Vietnam;
+                    // The list's settings, which ship for Korean and English only.
+                    File.Copy(Path.Combine(Application.StartupPath, "config.xml"), Path.Combine(Application.StartupPath, "config_viet.xml"), true);
+                    var list = app.Open<INPUTBASIC>("basic_04");
+                    // The list holds 매입처, 매출처, 고객 (4): the third is picked.
+                    show.Do<INPUTOFFICE>(partner =>
+                    {
+                        Type(partner, "Textbox_o_num", "C01");
+                        Type(partner, "Textbox_onames", "한빛상사");
+                        Get<ComboBoxEdit>(partner, "Combobox_otype").SelectedIndex = 2;
+                        Call(partner, "Button_input_Click");
+                    });
+                    Click(list, "BarButtonAdd");
+                    Assert.Equal(new[] { "C01,4" }, Rows(app, "select ocode, otype from Office"));
+
+                    int shown = -1;
+                    show.Do<INPUTOFFICE>(partner =>
+                    {
+                        shown = Get<ComboBoxEdit>(partner, "Combobox_otype").SelectedIndex;
+                        Call(partner, "Button_input_Click");
+                    });
+                    Pick(list, "ocode", "C01");
+                    Click(list, "BarButtonModify");
+                    Assert.Equal(2, shown);
+                    Assert.Equal(new[] { "C01,4" }, Rows(app, "select ocode, otype from Office"));
+                }
+            }
+            finally
+            {
+                clsCommon.LANGUAGE_TYPE = language;
+                File.Delete(Path.Combine(Application.StartupPath, "config_viet.xml"));
+            }
+        }
+
+        [Fact]
         public void CreditCard()
         {
             ListJob("basic_05", null, card =>

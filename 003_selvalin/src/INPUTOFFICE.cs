@@ -50,8 +50,8 @@ namespace selvalin
                         Dbconn.SettingCombobox(ref this.Combobox_otype, "otype", "type");
                         if (clsCommon.LANGUAGE_TYPE == clsCommon.language_enum.Vietnam)
                         {
-                            // Vietnamese mode removes the third partner type. Saved indexes after
-                            // it then shift by one relative to other languages.
+                            // Vietnamese mode removes the third partner type. The save and
+                            // update_fill step over it for the types after it.
                             Combobox_otype.Properties.Items.RemoveAt(2);
                         }
                         Combobox_otype.SelectedIndex = 0;
@@ -179,10 +179,11 @@ namespace selvalin
                     // Forces a valid use index before saving. The save-and-add path does not do
                     // this.
                     if (Combobox_use.SelectedIndex == -1) Combobox_use.SelectedIndex = 0;
-                    // The partner type is sent 1-based (SelectedIndex + 1), and update_fill
-                    // subtracts 1 when loading. The use flag is sent 0-based. num is -1 for a new
-                    // record and the loaded key when editing, and _num keeps the code as loaded.
-                    if (!Dbconn.Db_office_input(Textbox_o_num.Text, (this.Combobox_otype.SelectedIndex + 1).ToString(), this.Textbox_phone.Text, this.Textbox_cellphone.Text, this.Textbox_ofax.Text, this.Textbox_email.Text, this.Textbox_homepage.Text, this.Textbox_oaddress1.Text, this.Textbox_oaddress2.Text, this.Textbox_oname.Text, this.Textbox_onames.Text, this.Textbox_oserial.Text, uname, this.Textbox_olimit_price.Text, this.num, this._num, this.Textbox_option1.Text, this.Textbox_option2.Text, group, this.Textbox_pass.Text, this.tema, Textbox_bank.Text, Textbox_bank_number.Text, Textbox_bank_owner.Text, Textbox_bacode.Text, Textbox_info.Text, Textbox_zipcode.Text, Textbox_onamed.Text, Combobox_use.SelectedIndex.ToString(), Textbox_commision.Value.ToString()))
+                    // The partner type is sent 1-based (SelectedIndex + 1, + 2 past the type that
+                    // Vietnamese mode removes), and update_fill maps it back when loading. The
+                    // use flag is sent 0-based. num is -1 for a new record and the loaded key when
+                    // editing, and _num keeps the code as loaded.
+                    if (!Dbconn.Db_office_input(Textbox_o_num.Text, (this.Combobox_otype.SelectedIndex + (clsCommon.LANGUAGE_TYPE == clsCommon.language_enum.Vietnam && this.Combobox_otype.SelectedIndex >= 2 ? 2 : 1)).ToString(), this.Textbox_phone.Text, this.Textbox_cellphone.Text, this.Textbox_ofax.Text, this.Textbox_email.Text, this.Textbox_homepage.Text, this.Textbox_oaddress1.Text, this.Textbox_oaddress2.Text, this.Textbox_oname.Text, this.Textbox_onames.Text, this.Textbox_oserial.Text, uname, this.Textbox_olimit_price.Text, this.num, this._num, this.Textbox_option1.Text, this.Textbox_option2.Text, group, this.Textbox_pass.Text, this.tema, Textbox_bank.Text, Textbox_bank_number.Text, Textbox_bank_owner.Text, Textbox_bacode.Text, Textbox_info.Text, Textbox_zipcode.Text, Textbox_onamed.Text, Combobox_use.SelectedIndex.ToString(), Textbox_commision.Value.ToString()))
                     {
                         System.Windows.Forms.MessageBox.Show(this.Dbconn.Language_Message_Get("INPUTINOUT", "Message", "1"));
                     }
@@ -227,7 +228,7 @@ namespace selvalin
                 }
                 if (Check_require())
                 {
-                    if (!Dbconn.Db_office_input(Textbox_o_num.Text, (this.Combobox_otype.SelectedIndex + 1).ToString(), this.Textbox_phone.Text, this.Textbox_cellphone.Text, this.Textbox_ofax.Text, this.Textbox_email.Text, this.Textbox_homepage.Text, this.Textbox_oaddress1.Text, this.Textbox_oaddress2.Text, this.Textbox_oname.Text, this.Textbox_onames.Text, this.Textbox_oserial.Text, uname, this.Textbox_olimit_price.Text, this.num, this._num, this.Textbox_option1.Text, this.Textbox_option2.Text, group, this.Textbox_pass.Text, this.tema, Textbox_bank.Text, Textbox_bank_number.Text, Textbox_bank_owner.Text, Textbox_bacode.Text, Textbox_info.Text, Textbox_zipcode.Text, Textbox_onamed.Text, Combobox_use.SelectedIndex.ToString(), Textbox_commision.Value.ToString()))
+                    if (!Dbconn.Db_office_input(Textbox_o_num.Text, (this.Combobox_otype.SelectedIndex + (clsCommon.LANGUAGE_TYPE == clsCommon.language_enum.Vietnam && this.Combobox_otype.SelectedIndex >= 2 ? 2 : 1)).ToString(), this.Textbox_phone.Text, this.Textbox_cellphone.Text, this.Textbox_ofax.Text, this.Textbox_email.Text, this.Textbox_homepage.Text, this.Textbox_oaddress1.Text, this.Textbox_oaddress2.Text, this.Textbox_oname.Text, this.Textbox_onames.Text, this.Textbox_oserial.Text, uname, this.Textbox_olimit_price.Text, this.num, this._num, this.Textbox_option1.Text, this.Textbox_option2.Text, group, this.Textbox_pass.Text, this.tema, Textbox_bank.Text, Textbox_bank_number.Text, Textbox_bank_owner.Text, Textbox_bacode.Text, Textbox_info.Text, Textbox_zipcode.Text, Textbox_onamed.Text, Combobox_use.SelectedIndex.ToString(), Textbox_commision.Value.ToString()))
                     {
                         System.Windows.Forms.MessageBox.Show(this.Dbconn.Language_Message_Get("INPUTINOUT", "Message", "1"));
                     }
@@ -462,8 +463,9 @@ namespace selvalin
                 try
                 {
                     // The stored type is 1-based. A value of 0 or a non-number ends up in the
-                    // catch and leaves the previous selection.
-                    Combobox_otype.SelectedIndex = Convert.ToInt32(os[2]) - 1;
+                    // catch and leaves the previous selection. In Vietnamese mode the types after
+                    // the removed third one sit one place earlier in the list.
+                    Combobox_otype.SelectedIndex = Convert.ToInt32(os[2]) - (clsCommon.LANGUAGE_TYPE == clsCommon.language_enum.Vietnam && Convert.ToInt32(os[2]) > 3 ? 2 : 1);
                 }
                 catch (Exception ee) { 
                     exception(ee.ToString());
