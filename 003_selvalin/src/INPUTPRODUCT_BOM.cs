@@ -466,9 +466,9 @@ namespace selvalin
         private void Button_save_Click(object sender, EventArgs e)
         {
             // Save replaces the whole list. It deletes every stored component for p_num and then
-            // inserts each row of dt. If it fails partway, the product can be left with only some
-            // of its components.
+            // inserts each row of dt. If an insert fails, the stored list read here is put back.
             form_exit = true;
+            DataTable stored = Dbconn.Db_load_source_product(p_num);
 
             // 제품 삭제  
             Dbconn.Db_bom_delete(p_num);
@@ -485,7 +485,16 @@ namespace selvalin
             {
                 // Only the component number and quantity are stored. The name, spec and unit
                 // columns in dt are for display only.
-                Dbconn.Db_bom_input(p_num, dr["pnum"].ToString(), dr["unit"].ToString());
+                if (!Dbconn.Db_bom_input(p_num, dr["pnum"].ToString(), dr["unit"].ToString()))
+                {
+                    Dbconn.Db_bom_delete(p_num);
+                    foreach (DataRow old in stored.Rows)
+                        Dbconn.Db_bom_input(p_num, old["pnum"].ToString(), old["unit"].ToString());
+                    Dbconn.Db_bom_products(p_num, stored.Rows.Count != 0 ? 1 : 0);
+                    MessageBox.Show(Dbconn.Language_Message_Get("INPUTOTHER", "Message", "1"));
+                    form_exit = false;
+                    return;
+                }
             }
             this.Close();
         }
