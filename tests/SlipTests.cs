@@ -248,6 +248,30 @@ namespace Tests
             }
         }
 
+        // A product scanned into a saved purchase slip adds its line; the statement then asks to
+        // save the changed slip first, and No prints nothing.
+        [Fact]
+        public void AProductScannedIntoASavedSlipIsToBeSavedBeforeItsStatementPrints()
+        {
+            using (var dialogs = new Dialogs())
+            using (var previews = new Previews())
+            using (var s = new Selvalin(Master.Concat(new[] { "update Products set pbacode='8801234000022' where pcode='P2'" }).ToArray()))
+            {
+                Slips.Trade(Slips.Db(s), "1", Slips.Today, "1", 10, 1000, new string[0][]);
+                s.Main.update_list(-1);
+                SlipList(s).Items[0].Selected = true;
+                Call(s.Main, "Listview_main_DoubleClick", SlipList(s), EventArgs.Empty);
+                INPUTTRADE slip = Selvalin.Opened<INPUTTRADE>();
+
+                Ctl(slip, "Textbox_pbacode").Text = "8801234000022";
+                Call(slip, "Textbox_pbacode_KeyUp", Ctl(slip, "Textbox_pbacode"), new KeyEventArgs(Keys.Return));
+                Assert.Equal(2, Get<DataTable>(slip, "Dt_product").Rows.Count);
+                Call(slip, "Link_tran1_Click");
+                Assert.Single(dialogs.Shown);
+                Assert.Empty(previews.Shown);
+            }
+        }
+
         // With stock prices kept (the stackprice setting), a sale takes its units from the
         // purchase; 전표삭제 of the sale gives them back to it.
         [Fact]

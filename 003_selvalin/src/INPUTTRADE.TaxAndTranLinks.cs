@@ -494,7 +494,9 @@ namespace selvalin
                         if (office_num == "") office_num = "0";
                         Textbox_pbacode.Text = "";                        
                         Textbox_pbacode.Focus();
-                        form_exit = true;                        
+                        // The scan may have added or changed a line (or the partner), so the trade
+                        // is marked as not saved: the print links then ask to save it first.
+                        form_exit = false;
                     }
                     else
                     {
