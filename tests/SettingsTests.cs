@@ -446,6 +446,34 @@ namespace Tests
         }
 
         [Fact]
+        public void ScreensOpenedWithAnUnreadableSettingsFileSaySoAndClose()
+        {
+            string log = Path.Combine(Application.StartupPath, "err.log");
+            File.Delete(log);
+            using (var dialogs = new Dialogs())
+            using (var s = new Selvalin())
+            {
+                string file = Path.Combine(Application.StartupPath, clsCommon.Language_Text_XML(clsCommon.config_type.config_xml));
+                var opens = new Func<Form>[]
+                {
+                    () => s.Open<DIAGRAM>("sell_02"),
+                };
+                foreach (var open in opens)
+                {
+                    // The settings file left empty: the message, then the screen closes as it
+                    // loads and leaves the file as it is.
+                    File.WriteAllText(file, "");
+                    int shown = dialogs.Shown.Count;
+                    Form screen = open();
+                    Assert.True(dialogs.Shown.Count > shown);
+                    Assert.True(screen == null || screen.IsDisposed);
+                    Assert.Equal("", File.ReadAllText(file));
+                }
+                Assert.DoesNotContain("ObjectDisposedException", File.ReadAllText(log));
+            }
+        }
+
+        [Fact]
         public void APeriodIsClosed()
         {
             DateTime month = DateTime.Today.AddMonths(-1);

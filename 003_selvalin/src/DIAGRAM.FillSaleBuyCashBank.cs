@@ -15,7 +15,8 @@ namespace selvalin
         #region saveForm
         private void DIAGRAM_Closing(object sender, FormClosingEventArgs e)
         {
-            save_form();
+            // A report closed as it loads read no settings, so it has none to save.
+            if (!close_on_load) save_form();
             Main.form_close(base.Handle);
         }
 

@@ -398,6 +398,11 @@ namespace selvalin
         #region 폼 로드시 자동 실행
         private void DIAGRAM_Load(object sender, EventArgs e)
         {
+            if (close_on_load)
+            {
+                this.Close();
+                return;
+            }
             // The first flag makes the automatic search run on the first Load only, and only when
             // the search button is enabled.
             if (first)

@@ -53,6 +53,7 @@ namespace selvalin
         int height = 0;
         int where_count = 0;
         Boolean first = true;
+        Boolean close_on_load = false;
         Boolean click = false;
         Boolean preview = false;
         Boolean boolSortGrid = false;
@@ -202,9 +203,9 @@ namespace selvalin
                 }
                 catch
                 {
-                    // Close is called from inside the constructor, so execution continues past
-                    // this point; the code below still runs against whatever ds holds.
-                    Close();
+                    // The form closes once it loads; the code below still runs against whatever
+                    // ds holds.
+                    close_on_load = true;
                 }
             }
 
@@ -222,7 +223,7 @@ namespace selvalin
             }
             catch
             {
-                Close();
+                close_on_load = true;
             }
 
             type = Types;
