@@ -456,7 +456,7 @@ namespace Tests
                 string file = Path.Combine(Application.StartupPath, clsCommon.Language_Text_XML(clsCommon.config_type.config_xml));
                 var opens = new Func<Form>[]
                 {
-                    () => s.Open<DIAGRAM>("sell_02"),
+                    () => s.Open<DIAGRAM>("sell_02"), () => s.Open<INPUTBASIC>("basic_04"),
                 };
                 foreach (var open in opens)
                 {

@@ -37,6 +37,7 @@ namespace selvalin
         private bool preview;
 		private bool first = true;
         private bool click = false;
+        private bool close_on_load = false;
         private int lang = 0;
         public int u_num = 0;
         public int u_pro = 0;
@@ -115,7 +116,7 @@ namespace selvalin
 				{
 					// If the config cannot be read, the user is told, the backup file overwrites
 					// the main config, and the read is tried once more. If that also fails, the
-					// form closes.
+					// form closes once it loads.
 					try
 					{
 						MessageBox.Show(Dbconn.Language_Message_Get("DIAGRAM", "Message", "1"));
@@ -125,7 +126,7 @@ namespace selvalin
 					}
 					catch
 					{
-						this.Close();
+						close_on_load = true;
 					}
 				}
 				#endregion
@@ -144,7 +145,7 @@ namespace selvalin
 				}
 				catch
 				{
-					this.Close();
+					close_on_load = true;
 				}
                 #endregion
 				#region 설정 테이블의 viewer 값을 목록에 담습니다
@@ -2065,6 +2066,12 @@ namespace selvalin
         }
         private void INPUTBASIC_Load(object sender, EventArgs e)
         {
+            if (close_on_load)
+            {
+                close_on_load = false;
+                this.Close();
+                return;
+            }
             string[] splitvalue = type.Split(',');
             string e_item = splitvalue[0];
             // The list is loaded before the saved window state and size are applied.
