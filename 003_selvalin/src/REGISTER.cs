@@ -226,13 +226,13 @@ namespace selvalin {
 			try			
 			{
 				// Column and form layout come from the language config XML. If it is missing, the
-				// form closes.
+				// form closes once it loads.
 				ds.ReadXml(Application.StartupPath.ToString()+"\\"+clsCommon.Language_Text_XML(clsCommon.config_type.config_xml));
 			}
 			catch
 			{
 				MessageBox.Show(Dbconn.Language_Message_Get("DIAGRAM","Message","2"));
-				this.Close();
+				close_on_load = true;
 			}
 			try {
 				this.Datetime_start.Focus();
@@ -2719,8 +2719,8 @@ namespace selvalin {
 		private void REGISTER_Closing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			// The layout is saved before Main is told about the close, while the handle and column
-			// state are still valid.
-			save_form();
+			// state are still valid. A form closed as it loads has no layout of its own to save.
+			if(!close_on_load) save_form();
 			Main.form_close(this.Handle);
 		}
 
@@ -3591,7 +3591,6 @@ namespace selvalin {
 		{
 			if(close_on_load)
 			{
-				close_on_load = false;
 				this.Close();
 				return;
 			}
