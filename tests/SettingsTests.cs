@@ -457,7 +457,7 @@ namespace Tests
                 var opens = new Func<Form>[]
                 {
                     () => s.Open<DIAGRAM>("sell_02"), () => s.Open<INPUTBASIC>("basic_04"),
-                    () => s.Open<REGISTER>("write_02"),
+                    () => s.Open<REGISTER>("write_02"), () => s.Open<INPUTTRADE>("slip_02"),
                 };
                 foreach (var open in opens)
                 {

@@ -808,6 +808,11 @@ namespace selvalin
 
         private void INPUTTRADE_Load(object sender, EventArgs e)
         {
+            if (close_on_load)
+            {
+                this.Close();
+                return;
+            }
             for (int i = 0; i < ds.Tables["form"].Rows.Count; i++)
             {
                 // The saved layout row is found by the first two characters of type plus "전표";

@@ -44,6 +44,7 @@ namespace selvalin
 		private string[] check = null;
 		private bool tranpreview = false;
 		private bool taxpreview = false;
+		private bool close_on_load = false;
 		private DataSet decide_dataset;
 		private DataTable decide_datatable;
 		private DataTable dt;
@@ -96,9 +97,8 @@ namespace selvalin
 				catch
 				{
 					MessageBox.Show(Dbconn.Language_Message_Get("DIAGRAM", "Message", "2"));
-					// Close is called here, but the constructor carries on to the code below; it
-					// is not stopped at this point.
-					this.Close();
+					// The constructor carries on to the code below; the form closes once it loads.
+					close_on_load = true;
 				}
 
 				// From here on, type holds the screen name used for the permission check in

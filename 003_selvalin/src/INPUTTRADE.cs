@@ -272,8 +272,9 @@ using DevExpress.XtraGrid.Views.Base; namespace selvalin
                     }
                 }
             }
-            // The layout is saved before Main is told the window is closing.
-            save_form();
+            // The layout is saved before Main is told the window is closing; a slip closed as it
+            // loads read no settings, so it has none to save.
+            if ( !close_on_load ) save_form();
             Main.form_close( Handle );
             Addproduct = null;
             Inputamount = null;
