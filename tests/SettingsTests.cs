@@ -454,10 +454,14 @@ namespace Tests
             using (var s = new Selvalin())
             {
                 string file = Path.Combine(Application.StartupPath, clsCommon.Language_Text_XML(clsCommon.config_type.config_xml));
+                // Opened while the file still reads: a quotation list, whose 추가 (INPUTORDER) opens
+                // below.
+                REGISTER quotes = s.Open<REGISTER>("write_02");
                 var opens = new Func<Form>[]
                 {
                     () => s.Open<DIAGRAM>("sell_02"), () => s.Open<INPUTBASIC>("basic_04"),
                     () => s.Open<REGISTER>("write_02"), () => s.Open<INPUTTRADE>("slip_02"),
+                    () => { Call(quotes, "item_insert_Click"); return Selvalin.Opened<INPUTORDER>(); },
                 };
                 foreach (var open in opens)
                 {

@@ -359,6 +359,12 @@ namespace selvalin
         #region " 폼 로드"
         private void INPUTORDER_Load(object sender, EventArgs e)
         {
+            if (close_on_load)
+            {
+                close_on_load = false;
+                this.Close();
+                return;
+            }
             Textbox_title.Focus();
             string
                 formname = this.Text,

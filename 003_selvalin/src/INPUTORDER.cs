@@ -27,6 +27,7 @@ namespace selvalin
         string type_sub;
         long keyindex;
         bool preview;
+        bool close_on_load = false;
         MAIN Main;
         DataTable dt;
         DataTable Dt_product;
@@ -199,15 +200,15 @@ namespace selvalin
                 try
                 {
                     // Reads the layout config into ds before the column loop, which looks up
-                    // ds.Tables[this.type]. If the file cannot be read, Close is called and then
-                    // the constructor keeps running. The missing table throws in the next try, and
-                    // that error is logged.
+                    // ds.Tables[this.type]. If the file cannot be read, the form closes once it
+                    // loads and the constructor keeps running. The missing table throws in the
+                    // next try, and that error is logged.
                     ds.ReadXml(Application.StartupPath.ToString() + "\\" + clsCommon.Language_Text_XML((Enum)clsCommon.config_type.config_xml)); //XML파일을 읽고 데이타셋에 넣는다
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString() + "환경설정 파일을 읽을수 없습니다.");
-                    this.Close();
+                    close_on_load = true;
                 }
 
                 try
