@@ -454,14 +454,16 @@ namespace Tests
             using (var s = new Selvalin())
             {
                 string file = Path.Combine(Application.StartupPath, clsCommon.Language_Text_XML(clsCommon.config_type.config_xml));
-                // Opened while the file still reads: a quotation list, whose 추가 (INPUTORDER) opens
-                // below.
+                // Opened while the file still reads: a quotation list and a sales slip, whose 추가
+                // (INPUTORDER) and partner search (MULTISEARCH) open below.
                 REGISTER quotes = s.Open<REGISTER>("write_02");
+                INPUTTRADE slip = s.Open<INPUTTRADE>("slip_02");
                 var opens = new Func<Form>[]
                 {
                     () => s.Open<DIAGRAM>("sell_02"), () => s.Open<INPUTBASIC>("basic_04"),
                     () => s.Open<REGISTER>("write_02"), () => s.Open<INPUTTRADE>("slip_02"),
                     () => { Call(quotes, "item_insert_Click"); return Selvalin.Opened<INPUTORDER>(); },
+                    () => { Call(slip, "Button_search_office_Click"); return Selvalin.Opened<MULTISEARCH>(); },
                 };
                 foreach (var open in opens)
                 {

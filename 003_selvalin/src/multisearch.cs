@@ -28,6 +28,7 @@ namespace selvalin
 		private string cause;
 		private string strt;
 		private bool where = false;
+		private bool close_on_load = false;
 		private DBCONN Dbconn;
         public string select_num;
         public string selectname;
@@ -108,11 +109,11 @@ namespace selvalin
                 }
                 catch
                 {
-                    // If the config cannot be read, Close is requested from inside the
-                    // constructor. Construction still continues, and Fill_listview then logs the
-                    // missing table through its own catch.
+                    // If the config cannot be read, the form closes once it loads. Construction
+                    // still continues, and Fill_listview then logs the missing table through its
+                    // own catch.
                     MessageBox.Show(Dbconn.Language_Message_Get("DIAGRAM", "Message", "2"));
-                    this.Close();
+                    close_on_load = true;
                 }
 
                 // This must run after cause is stored (the Vietnamese header check reads it) and
@@ -2041,6 +2042,12 @@ namespace selvalin
 
 		private void MULTISEARCH_Load(object sender, System.EventArgs e)
 		{
+            if (close_on_load)
+            {
+                close_on_load = false;
+                this.Close();
+                return;
+            }
             // At this point this.Text still holds the kind code set in the constructor, and that
             // code is the panel key for every lookup below.
             string xPanel = this.Text;
