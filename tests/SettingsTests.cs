@@ -92,37 +92,25 @@ namespace Tests
             }
         }
 
-        // The company settings as Admin_Service writes them: Update sets the one row, Insert adds one.
+        // The company settings as Admin_Service writes them: Update sets the one row, Insert adds
+        // one; each keeps its stamp image and its date and time.
         [Fact]
-        public void CompanySettingsWrittenByAdminServiceKeepTheStampImage()
-        {
-            using (new Dialogs())
-            using (var s = new Selvalin())
-            {
-                Admin admin = Admin_Service.Get_Data();
-                admin.stamp_image = new byte[] { 1, 2, 3 };
-                Assert.True(admin.Update());
-                admin.stamp_image = new byte[] { 4, 5 };
-                Assert.True(admin.Insert());
-                Assert.Equal(new object[] { new byte[] { 1, 2, 3 }, new byte[] { 4, 5 } },
-                    s.Query("select stamp_image from Admin").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
-            }
-        }
-
-        [Fact]
-        public void CompanySettingsWrittenByAdminServiceKeepTheDateAndTime()
+        public void CompanySettingsWrittenByAdminServiceKeepTheStampImageAndTheDateAndTime()
         {
             using (new Dialogs())
             using (var s = new Selvalin())
             {
                 // An afternoon time, which the Korean culture writes with its own word (오후).
                 Admin admin = Admin_Service.Get_Data();
+                admin.stamp_image = new byte[] { 1, 2, 3 };
                 admin.regdate = new DateTime(2024, 3, 5, 15, 4, 5);
                 Assert.True(admin.Update());
+                admin.stamp_image = new byte[] { 4, 5 };
                 admin.regdate = new DateTime(2024, 3, 6, 21, 30, 0);
                 Assert.True(admin.Insert());
-                Assert.Equal(new object[] { new DateTime(2024, 3, 5, 15, 4, 5), admin.regdate },
-                    s.Query("select regdate from Admin").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+                var rows = s.Query("select stamp_image, regdate from Admin").Rows.Cast<System.Data.DataRow>();
+                Assert.Equal(new object[] { new byte[] { 1, 2, 3 }, new byte[] { 4, 5 } }, rows.Select(r => r[0]));
+                Assert.Equal(new object[] { new DateTime(2024, 3, 5, 15, 4, 5), admin.regdate }, rows.Select(r => r[1]));
             }
         }
 
