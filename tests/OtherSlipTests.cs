@@ -180,6 +180,37 @@ namespace Tests
         }
 
         [Fact]
+        public void TheBillsOfABillItemAreListedAsTypedAndEnterPicksOneAsTheMouseDoes()
+        {
+            using (var s = new Selvalin(Partner.Concat(new[] {
+                "insert into Item (icode, igname, iuname, itype, iuact, irelative) values ('I11', 'Bill', 'Bill received', 2, 1, 5)",
+                "insert into Call (keyindex, atype, call_type, o_num, call_price, out_num, call_option) values (92, 1, 21, 1, 50000, 'B-100', '2027-01-31')" }).ToArray()))
+            {
+                var picks = new[] { true, false }.Select(mouse =>
+                {
+                    var form = s.Open<INPUTOTHER>("slip_05");
+                    var second = Get<Control>(form, "Textbox_second");
+                    var list = Get<ListBox>(form, "Listbox_user");
+                    Modal<MULTISEARCH>(() => Call(form, "button1_Click", Get<Control>(form, "button1"), EventArgs.Empty), m => Pick(m, "Bill received"));
+                    second.Text = "B-";
+                    Call(form, "Textbox_second_KeyUp", second, new KeyEventArgs(Keys.OemMinus));
+                    Assert.Equal(new[] { "B-100" }, list.Items.Cast<object>().Select(o => o.ToString()));
+                    list.SelectedIndex = 0;
+                    if (mouse)
+                        Call(form, "Listbox_user_MouseUp", list, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    else
+                        Call(form, "Listbox_user_KeyUp", list, new KeyEventArgs(Keys.Return));
+                    var pick = Get<string>(form, "_num") + "|" + Get<string>(form, "bnum");
+                    AddCash(form, "50000");
+                    Call(form, "Button_save_Click", null, EventArgs.Empty);
+                    return pick;
+                }).ToArray();
+                Assert.Equal(new[] { "어음,1|2027-01-31", "어음,1|2027-01-31" }, picks);
+                Assert.Equal(new[] { "5|1", "5|1" }, Rows(s, "select relation, ref_num from Inout"));
+            }
+        }
+
+        [Fact]
         public void APaymentSlipWhoseSaveFailsStaysOpenWithItsLines()
         {
             using (var s = new Selvalin(Partner))

@@ -4449,7 +4449,8 @@ namespace selvalin
                             }
                             else
                             {
-                                if (into.Split(',')[2] == "받을어음")
+                                // As with F12: field 1 "2" lists received bills (BL2), any other issued ones.
+                                if (into.Split(',')[1] == "2")
                                 {
                                     dt = Dbconn.quick_search_bill(Textbox_second.Text, "수취");
                                 }
@@ -4509,6 +4510,12 @@ namespace selvalin
                 if (e.KeyCode == Keys.Return)
                 {
                     _num = quick_num[Listbox_user.SelectedIndex].ToString();
+                    // A bill is kept as a mouse pick keeps it: "어음,<n>", with bnum from its bill data.
+                    if (atype == "5" && into.Split(',')[0] == "5")
+                    {
+                        _num = "어음," + _num;
+                        bnum = quick_num2[Listbox_user.SelectedIndex].ToString().Split(',')[1];
+                    }
                     name = Listbox_user.SelectedItem.ToString();
                     Textbox_second.Text = Listbox_user.SelectedItem.ToString();
                     Listbox_user.Visible = false;
